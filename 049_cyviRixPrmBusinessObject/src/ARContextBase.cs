@@ -533,11 +533,7 @@ namespace cyviRix.Prm.BusinessObject {
 		 			if (value == null) { 
 		 				Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
 			 		} else {
-			 			// The value is converted to UTC here and the setter converts it again.
-			 			// ToUniversalTime treats a Local or Unspecified input as local time and
-			 			// leaves a Utc one alone, so a value that is Unspecified after ChangeType
-			 			// gets its zone offset applied at this step.
-			 			this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+			 			this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			 		}
 		 			break;
 				case "LastModifiedByUid":

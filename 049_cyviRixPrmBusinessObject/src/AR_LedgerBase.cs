@@ -641,7 +641,7 @@ namespace cyviRix.Prm.BusinessObject
                         return null;
                     });
 					else
-                    CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedDate":
 					if (value == null)
@@ -651,7 +651,7 @@ namespace cyviRix.Prm.BusinessObject
                         return null;
                     });
 					else
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType((value == null)?Guid.Empty:value, typeof(Guid));

@@ -1607,9 +1607,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to DateTime and then to UTC before it reaches the
-                        // CreatedDateTime setter.
-                        CreatedDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        CreatedDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 case "LastModifiedDate":
@@ -1623,7 +1621,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 case "LastModifiedByUid":

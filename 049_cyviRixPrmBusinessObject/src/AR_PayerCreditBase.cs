@@ -373,7 +373,7 @@ public AR_PayerCreditBase(DataRow aRow, ObjectContext aContext) : base(aRow, aCo
 			if (value == null)
 				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["CreatedDateTime"] = DBNull.Value; });
 			else
-				CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			break;
 			case "RefundNote":
 			if (value == null)
@@ -394,7 +394,7 @@ public AR_PayerCreditBase(DataRow aRow, ObjectContext aContext) : base(aRow, aCo
 			if (value == null)
 				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LastModifiedDate"] = DBNull.Value; });
 			else
-				LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			break;
 			case "LastModifiedByUid":
 			LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

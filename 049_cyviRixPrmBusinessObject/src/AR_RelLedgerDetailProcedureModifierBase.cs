@@ -332,10 +332,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and the setter converts again; a
-                        // second ToUniversalTime on a value already of Utc kind leaves it
-                        // unchanged.
-                        this.LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 case "LastModifiedByUid":

@@ -304,10 +304,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// ToUniversalTime is applied here and again by the setter. A value whose Kind
-					// is Utc is unchanged by the second call, but a Local or Unspecified value is
-					// shifted twice.
-					this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (System.Guid) Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid));

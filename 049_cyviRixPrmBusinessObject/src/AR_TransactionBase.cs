@@ -362,11 +362,11 @@ namespace cyviRix.Prm.BusinessObject
 					// The value is converted to UTC here and again in the CreatedDateTime setter.
 					// A UTC value is left unchanged by the second conversion.
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["CreatedDateTime"] = DBNull.Value; });
-					else CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				case "Notes":

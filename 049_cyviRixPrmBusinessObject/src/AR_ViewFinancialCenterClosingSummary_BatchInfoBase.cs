@@ -206,7 +206,7 @@ namespace cyviRix.Prm.BusinessObject
 				// A null value clears the column directly under the write lock and bypasses the
 				// property setter and its time conversion.
 				case "CreatedDateTime" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value); 
-					else this.CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+					else this.CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				default : base.SetProperty(propName, value); break;
 			}			
 		}

@@ -189,7 +189,7 @@ namespace cyviRix.Prm.BusinessObject
 				// The value is converted to UTC here and again in the setter; a Utc-kind value is
 				// not shifted a second time.
 				case "CreatedDateTime" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value); 
-					else this.CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+					else this.CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				default : base.SetProperty(propName, value); break;
 			}			
 		}

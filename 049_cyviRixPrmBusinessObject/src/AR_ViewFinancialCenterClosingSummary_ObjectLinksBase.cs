@@ -170,9 +170,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "Type": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Type"] = DBNull.Value; }); return; } Type = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "FinancialCenterUid": FinancialCenterUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				case "Blocking": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Blocking"] = DBNull.Value; }); return; } Blocking = (bool)Convert.ChangeType(value, typeof(bool)); break;
-				// The value is converted to UTC here and again by the property setter;
-				// ToUniversalTime on a UTC-kind DateTime leaves it unchanged.
-				case "CreatedDateTime": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["CreatedDateTime"] = DBNull.Value; }); return; } CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "CreatedDateTime": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["CreatedDateTime"] = DBNull.Value; }); return; } CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

@@ -181,7 +181,7 @@ namespace cyviRix.Prm.BusinessObject{
       else if(propName == "VisitUid") { this.VisitUid = (System.Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); }
       else if(propName == "NotesHTML") { if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return this.Row["NotesHTML"] = System.DBNull.Value; }); else this.NotesHTML = (System.String) Convert.ChangeType(value, typeof(System.String)); }
       else if(propName == "LastModifiedByUid") { this.LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); }
-      else if(propName == "LastModifiedDate") { if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return this.Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+      else if(propName == "LastModifiedDate") { if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return this.Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); }
       else {
         base.SetProperty(propName, value);
       }

@@ -499,10 +499,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					if (value != null)
 					{
-						// The value is converted to UTC here, and the LastModifiedDate setter
-						// converts again. A Utc-kind value is unchanged by the second call, while
-						// a Local or Unspecified one is shifted once here.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					} 
 					else
 					{

@@ -742,9 +742,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastStatementDate": if (value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastStatementDate"] = DBNull.Value); break;}else {this.LastStatementDate = new NeoDate(value); }break;
 				case "CycleTrigger": if (value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CycleTrigger"] = DBNull.Value); break;}else {this.CycleTrigger = (bool)Convert.ChangeType(value, typeof(bool)); }break;
 				case "ExcludeFromAutomatedCollections": if (value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ExcludeFromAutomatedCollections"] = DBNull.Value); break;}else {this.ExcludeFromAutomatedCollections = (bool)Convert.ChangeType(value, typeof(bool)); }break;
-				// The value is converted to UTC before the property setter runs its own
-				// conversion. The setter returns MinValue unchanged.
-				case "LastModifiedDate": if (value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;}else {this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); }break;
+				case "LastModifiedDate": if (value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;}else {this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); }break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				case "CoverageTypeUid": this.CoverageTypeUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				default: base.SetProperty(propName, value); break;

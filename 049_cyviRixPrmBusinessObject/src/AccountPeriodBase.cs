@@ -724,9 +724,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to universal time before it reaches the property
-						// setter.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

@@ -1309,7 +1309,7 @@ namespace cyviRix.Prm.BusinessObject
 				    // LastModifiedDate setter, and that setter calls ToUniversalTime() again for
 				    // anything other than MinValue.
 				    case "LastModifiedDate":  if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-		                else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+		                else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime)); break;
 			    
 				    case "LastModifiedByUid":  LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
 			    

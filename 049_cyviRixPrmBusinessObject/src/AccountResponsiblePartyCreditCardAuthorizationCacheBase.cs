@@ -292,8 +292,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastRefreshDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastRefreshDate"] = DBNull.Value); else LastRefreshDate = new Neo.Core.NeoDate(value); break;
 				case "TotalAuthorizationAmount": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TotalAuthorizationAmount"] = DBNull.Value); else TotalAuthorizationAmount = (System.Decimal)Convert.ChangeType(value, typeof(System.Decimal)); break;
 			case "ConsentDetails": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ConsentDetails"] = DBNull.Value); else ConsentDetails = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
-			// Converted to UTC here before the property setter runs its own UTC conversion.
-			case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+			case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(System.Guid)); break;
 				default: base.SetProperty(propName, value); break;
 			}

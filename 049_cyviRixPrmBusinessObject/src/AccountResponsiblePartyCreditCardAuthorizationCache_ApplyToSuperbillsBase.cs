@@ -148,9 +148,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 		        	else
 		        	{
-		        		// The value is converted to UTC here and again in the setter; a UTC input
-		        		// stays the same, but a local-kind value shifts only once.
-		        		LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+		        		LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 		        	}
 		        	break;
 		        case "LastModifiedByUid": LastModifiedByUid = value == null ? System.Guid.Empty : (System.Guid)Convert.ChangeType(value, typeof(System.Guid)); break;

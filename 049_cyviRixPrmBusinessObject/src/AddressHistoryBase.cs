@@ -822,9 +822,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 					
-					// The value is converted twice here, as for StartDateTime: once here and once
-					// in the LastModifiedDate setter.
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 
 				case "LastModifiedByUid": 

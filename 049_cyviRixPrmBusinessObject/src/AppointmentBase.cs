@@ -1979,11 +1979,11 @@ namespace cyviRix.Prm.BusinessObject
                     // For nullable columns, null clears the column to DBNull under the write lock
                     // and bypasses the typed setter.
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.row["CheckinDateTime"] = DBNull.Value; });
-                    else this.CheckinDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.CheckinDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "DischargeDateTime" : 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.row["DischargeDateTime"] = DBNull.Value; });
-                    else this.DischargeDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.DischargeDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "PatientCaseUid" : this.PatientCaseUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));break;
                 case "PatientUid" : this.PatientUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));break;
@@ -2036,11 +2036,11 @@ namespace cyviRix.Prm.BusinessObject
                 case "CreatedByUid" : this.CreatedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));break;
                 case "CreatedDateTime" : 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.row["CreatedDateTime"] = DBNull.Value; });
-                    else this.CreatedDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.CreatedDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedDate" : 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.row["LastModifiedDate"] = DBNull.Value; });
-                    else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid" : this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));break;
                 case "TriggerOverride" : 
@@ -2075,7 +2075,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "TelehealthApptUpdateEmailLastModifiedDate" : 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.row["TelehealthApptUpdateEmailLastModifiedDate"] = DBNull.Value; });
-                    else this.TelehealthApptUpdateEmailLastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.TelehealthApptUpdateEmailLastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "TelehealthApptUpdateEmailDetails" : 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.row["TelehealthApptUpdateEmailDetails"] = DBNull.Value; });
@@ -2091,7 +2091,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "TelehealthApptUpdateSMSLastModifiedDate" : 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.row["TelehealthApptUpdateSMSLastModifiedDate"] = DBNull.Value; });
-                    else this.TelehealthApptUpdateSMSLastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.TelehealthApptUpdateSMSLastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "TelehealthApptUpdateSMSDetails" : 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.row["TelehealthApptUpdateSMSDetails"] = DBNull.Value; });

@@ -868,7 +868,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["ApptUpdateEmailLastModifiedDate"] = System.DBNull.Value;
 						});
 					else
-						ApptUpdateEmailLastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						ApptUpdateEmailLastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "ApptUpdateEmailDetails":
 					if(value == null)
@@ -904,7 +904,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["ApptUpdateSMSLastModifiedDate"] = System.DBNull.Value;
 						});
 					else
-						ApptUpdateSMSLastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						ApptUpdateSMSLastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "ApptUpdateSMSDetails":
 					if(value == null)
@@ -940,7 +940,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["LastModifiedDate"] = System.DBNull.Value;
 						});
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

@@ -963,15 +963,14 @@ namespace cyviRix.Prm.BusinessObject
 				case "FilePath": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FilePath"] = DBNull.Value); } else { FilePath = (string)Convert.ChangeType(value, typeof(string)); } break;
 				case "FileName": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FileName"] = DBNull.Value); } else { FileName = (string)Convert.ChangeType(value, typeof(string)); } break;
 				case "FileExtension": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FileExtension"] = DBNull.Value); } else { FileExtension = (string)Convert.ChangeType(value, typeof(string)); } break;
-				// The value is converted to UTC here and then passed through the FileDate setter.
-				case "FileDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FileDate"] = DBNull.Value); } else { FileDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				case "FileDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FileDate"] = DBNull.Value); } else { FileDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
 				case "Name": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Name"] = DBNull.Value); } else { Name = (string)Convert.ChangeType(value, typeof(string)); } break;
 				case "Notes": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); } else { Notes = (string)Convert.ChangeType(value, typeof(string)); } break;
 				case "Inactive": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); } else { Inactive = (Boolean)Convert.ChangeType(value, typeof(Boolean)); } break;
 				case "Received": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Received"] = DBNull.Value); } else { Received = (Boolean)Convert.ChangeType(value, typeof(Boolean)); } break;
 				// Same handling as FileDate. Passing null clears the timestamp even though new
 				// rows always get one.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); } else { UserDefined = (short)Convert.ChangeType(value, typeof(short)); } break;
 				case "StrikeOut": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["StrikeOut"] = DBNull.Value); } else { StrikeOut = (Boolean)Convert.ChangeType(value, typeof(Boolean)); } break;

@@ -504,7 +504,7 @@ namespace cyviRix.Prm.BusinessObject {
                 else {
                     // The converted value goes through the LastModifiedDate setter, which stores
                     // it in UTC.
-                    this.LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                 }
                 return;
             }

@@ -513,10 +513,7 @@ namespace cyviRix.Prm.BusinessObject
                   });
                   break;
                }
-               // The value is converted to UTC here and the ChangeDate setter converts it again; a
-               // Local value is unchanged the second time, but an Unspecified value is treated as
-               // local on each call.
-               ChangeDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+               ChangeDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                break;
             case "PatientUid":
                this.PatientUid = (System.Guid) Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));
@@ -541,8 +538,7 @@ namespace cyviRix.Prm.BusinessObject
                   });
                   break;
                }
-               // The same double conversion as ChangeDate applies to LastModifiedDate.
-               LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+               LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                break;
             case "LastModifiedByUid":
                this.LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));

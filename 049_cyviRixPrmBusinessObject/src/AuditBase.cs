@@ -407,10 +407,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["ChangeDate"] = DBNull.Value; });
                         return;
                     }
-                    // ToUniversalTime here is applied again by the ChangeDate setter. For a Local
-                    // or Unspecified input the second call has no further effect, because the
-                    // value is already Utc.
-                    ChangeDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    ChangeDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     return;
                 case @"PatientUid":
                     PatientUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));
@@ -429,7 +426,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
                         return;
                     }
-                    LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     return;
                 case @"LastModifiedByUid":
                     LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));

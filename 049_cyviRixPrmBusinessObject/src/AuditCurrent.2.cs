@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate () { return Row["ChangeDate"] = DBNull.Value; });
                     else
-                        this.ChangeDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.ChangeDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "PatientUid": this.PatientUid = (Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(Guid)); break;
                 case "Description":
@@ -327,7 +327,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate () { return Row["LastModifiedDate"] = DBNull.Value; });
                     else
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(Guid)); break;
                 default: base.SetProperty(propName, value); break;

@@ -220,7 +220,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "UserGroupUid": this.UserGroupUid = (System.Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(System.Guid)); break;
                 // Null clears the column to DBNull under the write lock. Other values are
                 // converted to DateTime first.
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { Row["LastModifiedDate"] = DBNull.Value; return DBNull.Value; } ); else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { Row["LastModifiedDate"] = DBNull.Value; return DBNull.Value; } ); else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(System.Guid)); break;
                 // Names not listed here, including the relation names, go to the base class.
                 default: base.SetProperty(propName, value); break;

@@ -95,7 +95,7 @@ namespace cyviRix.Prm.BusinessObject{
       else if(propName == "ObjectType") { if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return this.Row["ObjectType"] = System.DBNull.Value; }); else this.ObjectType = (System.String) Convert.ChangeType(value, typeof(System.String)); }
       else if(propName == "ErrorTag") { if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return this.Row["ErrorTag"] = System.DBNull.Value; }); else this.ErrorTag = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean)); }
       else if(propName == "WorkflowLogXml") { if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return this.Row["WorkflowLogXml"] = System.DBNull.Value; }); else this.WorkflowLogXml = (System.String) Convert.ChangeType(value, typeof(System.String)); }
-      else if(propName == "LastModifiedDate") { if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return this.Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+      else if(propName == "LastModifiedDate") { if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return this.Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); }
       else {
         base.SetProperty(propName, value);
       }

@@ -120,9 +120,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "WorkflowLogXml": if(value == null) {	Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["WorkflowLogXml"] = System.DBNull.Value); return; }
 				WorkflowLogXml = (string) Convert.ChangeType(value, typeof(string)); return;
 				case "LastModifiedDate": if(value == null) {	Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); return; }
-				// The value is converted to UTC here, and the LastModifiedDate setter converts to
-				// UTC again before storing.
-				LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); return;
+				LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); return;
 			}
 			base.SetProperty(propName, value);
 		}

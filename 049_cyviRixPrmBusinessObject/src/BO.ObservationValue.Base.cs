@@ -1080,7 +1080,7 @@ namespace cyviRix.Prm.BusinessObject
 				// NeoDate is built straight from the argument, with no ChangeType step and no UTC
 				// conversion.
 				case "DateValue": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["DateValue"] = DBNull.Value; }); else DateValue = new NeoDate( value ); return;
-				case "DateTimeValue": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["DateTimeValue"] = DBNull.Value; }); else DateTimeValue = ((DateTime)Convert.ChangeType( value, typeof(DateTime) )).ToUniversalTime(); return;
+				case "DateTimeValue": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["DateTimeValue"] = DBNull.Value; }); else DateTimeValue = (DateTime)Convert.ChangeType( value, typeof(DateTime) ); return;
 				case "MetricValue1": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["MetricValue1"] = DBNull.Value; }); else MetricValue1 = (decimal)Convert.ChangeType( value, typeof(decimal) ); return;
 				case "MetricValue2": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["MetricValue2"] = DBNull.Value; }); else MetricValue2 = (decimal)Convert.ChangeType( value, typeof(decimal) ); return;
 				case "MetricUnits": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["MetricUnits"] = DBNull.Value; }); else MetricUnits = (string)Convert.ChangeType( value, typeof(string) ); return;
@@ -1103,12 +1103,12 @@ namespace cyviRix.Prm.BusinessObject
 				// Null becomes Guid.Empty. The ApproveProvider getter tests only for DBNull, so it
 				// still attempts a lookup with Guid.Empty.
 				case "ApproveProviderUid": ApproveProviderUid = (Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(Guid) ); return;
-				case "ApproveDate": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["ApproveDate"] = DBNull.Value; }); else ApproveDate = ((DateTime)Convert.ChangeType( value, typeof(DateTime) )).ToUniversalTime(); return;
+				case "ApproveDate": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["ApproveDate"] = DBNull.Value; }); else ApproveDate = (DateTime)Convert.ChangeType( value, typeof(DateTime) ); return;
 				case "ReferenceMin": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["ReferenceMin"] = DBNull.Value; }); else ReferenceMin = (string)Convert.ChangeType( value, typeof(string) ); return;
 				case "ReferenceMax": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["ReferenceMax"] = DBNull.Value; }); else ReferenceMax = (string)Convert.ChangeType( value, typeof(string) ); return;
 				case "EnteredByUid": EnteredByUid = (Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(Guid) ); return;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof(Guid) ); return;
-				case "LastModifiedDate": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType( value, typeof(DateTime) )).ToUniversalTime(); return;
+				case "LastModifiedDate": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType( value, typeof(DateTime) ); return;
 				case "MeasurementUnits": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["MeasurementUnits"] = DBNull.Value; }); else MeasurementUnits = (string)Convert.ChangeType( value, typeof(string) ); return;
 				case "StringMin": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["StringMin"] = DBNull.Value; }); else StringMin = (string)Convert.ChangeType( value, typeof(string) ); return;
 				case "StringMax": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["StringMax"] = DBNull.Value; }); else StringMax = (string)Convert.ChangeType( value, typeof(string) ); return;

@@ -721,11 +721,7 @@ namespace cyviRix.Prm.BusinessObject
 				// or true all give Inactives.True. Numbers outside 0 and 1 still cast into the
 				// enum without a check.
 				case "Inactive": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["Inactive"] = DBNull.Value; }); else this.Inactive = (Inactives)Convert.ChangeType(value, typeof(System.Int16)); break;
-				// The value is already changed to UTC before the property setter runs, and the
-				// setter calls ToUniversalTime again. That second call only leaves the value alone
-				// when its Kind is Utc, as ToUniversalTime returns. Keep the two calls lined up if
-				// either one changes.
-				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; }); else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; }); else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value != null ? value : System.Guid.Empty), typeof(System.Guid)); break;
 				default: {	base.SetProperty(propName, value); break; }
 			}

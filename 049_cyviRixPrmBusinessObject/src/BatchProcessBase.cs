@@ -976,11 +976,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					// The value is converted to UTC here and the RunStartDateTime setter calls
-					// ToUniversalTime again. A Local value is converted once, and the second call
-					// leaves it as UTC. An Unspecified value is treated as local on each call, so
-					// it is shifted twice.
-					RunStartDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					RunStartDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				}
 				break;
 				case "RunStatus":
@@ -1032,10 +1028,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					// The value is converted to UTC here and the CreatedDateTime setter converts
-					// it again. A value with Kind Unspecified is shifted twice, while Local and
-					// Utc values end up shifted only once.
-					CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				}
 				break;
 				case "LastModifiedByUid":
@@ -1051,10 +1044,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					// The value is converted to UTC here and the LastModifiedDate setter converts
-					// it again. A value with Kind Unspecified is shifted twice, while Local and
-					// Utc values end up shifted only once.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				}
 				break;
 				case "DisableParametersReset":

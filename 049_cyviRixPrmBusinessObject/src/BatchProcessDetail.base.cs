@@ -181,9 +181,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Uid": this.Uid = (System.Guid) Convert.ChangeType(value==null?System.Guid.Empty:value, typeof(System.Guid)); break;
                 case "Uid2": this.Uid2 = (System.Guid) Convert.ChangeType(value==null?System.Guid.Empty:value, typeof(System.Guid)); break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid) Convert.ChangeType(value==null?System.Guid.Empty:value, typeof(System.Guid)); break;
-                // The value is converted to UTC here and again by the setter. For a value already
-                // in UTC the second conversion leaves it unchanged.
-                case "LastModifiedDate": if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
                 default: base.SetProperty(propName, value); break;
             }
         }

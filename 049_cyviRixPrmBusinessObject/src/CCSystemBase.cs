@@ -356,9 +356,7 @@ namespace cyviRix.Prm.BusinessObject
                         }
                         else
                         {
-                            // The value is converted to UTC here, and the LastModifiedDate setter
-                            // then calls ToUniversalTime on the result.
-                            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                         }
                     }
                     break;

@@ -468,7 +468,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "PublishDate":
 					if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["PublishDate"] = DBNull.Value);
 					else
-						this.PublishDate =  ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.PublishDate =  (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 
 				case "ApplyAllCareTeams":
@@ -502,7 +502,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						this.LastModifiedDate =  ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate =  (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 
 				default:

@@ -465,7 +465,7 @@ public class COBClaimAdjustmentsBase : Neo.Framework.EntityObject<COBClaimAdjust
 				break;
 			case "LastModifiedDate":
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-				else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				break;
 			case "LastModifiedByUid":
 				LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));

@@ -514,7 +514,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); }
-                    else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof (DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof (DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = value == null ? Guid.Empty : (System.Guid)Convert.ChangeType(value, typeof(System.Guid));

@@ -342,9 +342,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes" : { if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["Notes"] = DBNull.Value; }); } else { Notes = (System.String)Convert.ChangeType(value, typeof(System.String)); } break; }
 				case "Inactive" : { if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["Inactive"] = DBNull.Value; }); } else { Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); } break; }
 				case "UserDefined" : { if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["UserDefined"] = DBNull.Value; }); } else { UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); } break; }
-				// The value is converted to UTC here and the setter converts it to UTC again; a
-				// value that is already UTC is not shifted by the second call.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break; 
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); } break; 
 				// A null user id is stored as Guid.Empty, not DBNull, even though the column
 				// allows null.
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((null == value ? System.Guid.Empty : value), typeof(Guid)); break;

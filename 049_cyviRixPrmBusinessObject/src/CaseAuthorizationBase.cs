@@ -1121,9 +1121,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 else
                 {
-                    // The value is converted to UTC here, and the LastModifiedDate setter then
-                    // converts it to UTC again before storing.
-                    LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                 }
                 return;
             }

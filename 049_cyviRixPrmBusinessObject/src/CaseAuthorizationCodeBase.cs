@@ -543,10 +543,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // Converted to UTC here and then again by the property setter. A Local
-                        // time is converted once; after that the Kind is Utc, so the second call
-                        // leaves it unchanged. An Unspecified Kind counts as local time.
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 default:

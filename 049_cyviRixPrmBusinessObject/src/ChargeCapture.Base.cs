@@ -707,7 +707,7 @@ namespace cyviRix.Prm.BusinessObject
                     if(value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = System.DBNull.Value; });    
                     else
-                        LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid)System.Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid));
@@ -716,13 +716,13 @@ namespace cyviRix.Prm.BusinessObject
                     if(value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["HospitalizationStartDate"] = System.DBNull.Value; });    
                     else
-                        HospitalizationStartDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        HospitalizationStartDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "HospitalizationEndDate":
                     if(value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["HospitalizationEndDate"] = System.DBNull.Value; });    
                     else
-                        HospitalizationEndDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        HospitalizationEndDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "AppointmentUid":
                     AppointmentUid = (System.Guid)System.Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid));

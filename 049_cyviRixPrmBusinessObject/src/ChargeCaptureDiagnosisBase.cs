@@ -342,12 +342,12 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate" : 
 					if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); 
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					break;
 				case "LastModifiedByUid" : LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				case "DateApplied" : 
 					if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["DateApplied"] = DBNull.Value); 
-					else DateApplied = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+					else DateApplied = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -258,9 +258,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is made UTC here and the setter converts again; a Local or
-						// Unspecified value ends up converted twice.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof( DateTime ))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof( DateTime ));
 					}
 					break;
 				case "LastModifiedByUid" :
@@ -273,7 +271,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						DateSaved = ((DateTime) Convert.ChangeType(value, typeof( DateTime ))).ToUniversalTime();
+						DateSaved = (DateTime) Convert.ChangeType(value, typeof( DateTime ));
 					}
 					break;
 				default:

@@ -420,9 +420,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate () { return Row["LastModifiedDate"] = DBNull.Value; });
 						return;
 					}
-					// The value is converted to UTC here, and the property setter calls
-					// ToUniversalTime again on the result.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				}
 				case "LastModifiedByUid":
@@ -447,9 +445,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate () { return Row["DateApplied"] = DBNull.Value; });
 						return;
 					}
-					// Same handling as LastModifiedDate: the value is converted to UTC here and
-					// again inside the setter.
-					this.DateApplied = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.DateApplied = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				}
 				default:

@@ -345,7 +345,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock("ChartAccess",() => this.Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "LastModifiedByUid":
                     this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid));

@@ -260,9 +260,7 @@ namespace cyviRix.Prm.BusinessObject
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					 	return;
 					 }             
-                    // The value is converted to UTC here and the setter converts again; an
-                    // already-UTC value is left unchanged by the second call.
-                    LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 	            case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? System.Guid.Empty: value, typeof(System.Guid));

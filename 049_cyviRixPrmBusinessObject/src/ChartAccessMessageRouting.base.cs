@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate": if (value == null)
 					this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); 
 				else
-					this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+					this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (Guid) Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
 				default : base.SetProperty(propName, value); break;
 			}

@@ -433,10 +433,7 @@ namespace cyviRix.Prm.BusinessObject {
                     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate{ var val = Row["ClaimDate"] = System.DBNull.Value; return val; });
                     return;
                 }
-                // The value is converted to UTC here and the ClaimDate setter converts it again.
-                // That is harmless for a DateTime whose Kind is Utc, but a Local or Unspecified
-                // value is shifted once by this call and then once more by the setter.
-                ClaimDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                ClaimDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                 return;
             }
             if (propName == "ClaimingUserUid") {
@@ -468,9 +465,7 @@ namespace cyviRix.Prm.BusinessObject {
                     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate{ var val = Row["LastModifiedDate"] = System.DBNull.Value; return val; });
                     return;
                 }
-                // Same double conversion as ClaimDate: ToUniversalTime here and again inside the
-                // LastModifiedDate setter.
-                LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                 return;
             }
             if (propName == "LastModifiedByUid") {

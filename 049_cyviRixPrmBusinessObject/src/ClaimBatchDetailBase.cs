@@ -523,7 +523,7 @@ namespace cyviRix.Prm.BusinessObject
                             return Row["LastModifiedDate"] = DBNull.Value;
                             });
                     else
-                      this.LastModifiedDate = ( (DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                      this.LastModifiedDate =  (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
 
                 case "LastModifiedByUid":

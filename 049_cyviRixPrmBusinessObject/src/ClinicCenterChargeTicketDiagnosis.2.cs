@@ -360,7 +360,7 @@ namespace cyviRix.Prm.BusinessObject
 							return val;
 						});
 					else
-						LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty (propName, value);

@@ -282,9 +282,7 @@ namespace cyviRix.Prm.BusinessObject
 		    			 this.Name = (string)Convert.ChangeType(value, typeof(string)); break;
 		    case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value != null ? value : Guid.Empty, typeof(Guid)); break;
 		    case "LastModifiedDate": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {return this.Row["LastModifiedDate"] = DBNull.Value;}); break;}
-		    			 // The value is converted to UTC here and again by the setter. A value
-		    			 // already marked Utc comes through unchanged.
-		    			 this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+		    			 this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 		    default : base.SetProperty(propName, value); break;
 		  }
 		}

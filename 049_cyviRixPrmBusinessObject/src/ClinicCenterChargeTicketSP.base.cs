@@ -220,7 +220,7 @@ if(Row["LastModifiedDate"] == DBNull.Value)
 					break;
 				case "LastModifiedDate":
 					if(value != null)
-						LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					else
 						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () =>
 						{

@@ -194,7 +194,7 @@ public class ClinicCenterCppBase : EntityObject<ClinicCenterCpp> {
 				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 				return;
 			}
-			this.LastModifiedDate =((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+			this.LastModifiedDate =(System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 			break;
 		case "LastModifiedByUid":
 			this.LastModifiedByUid = value != null ? (System.Guid) Convert.ChangeType(value, typeof(System.Guid)) : System.Guid.Empty;

@@ -266,9 +266,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null) {
 						EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, delegate() { object ret = Row["LastModifiedDate"] = DBNull.Value; return ret;  } );
 					} else {
-						// Converted to UTC here and again in the setter; the second call leaves a
-						// value already marked UTC unchanged.
-						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

@@ -488,7 +488,7 @@ public class ClinicCenterSettingsBase : EntityObject<ClinicCenterSettings>
                 if(value==null)
                     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>Row["LastModifiedDate"] = DBNull.Value);
                 else
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(DateTime));
                 break;
             case "UserDefined":
                 if(value==null)

@@ -496,10 +496,7 @@ namespace cyviRix.Prm.BusinessObject
 							}
 							else
 							{
-								// The value is turned into UTC here and then the setter turns it
-								// into UTC again. That second step only leaves the value unchanged
-								// when it already has its Kind set to UTC.
-								RequestGeneratedDateTime = ((System.DateTime) Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+								RequestGeneratedDateTime = (System.DateTime) Convert.ChangeType(value,typeof(System.DateTime));
 							}
 						}
 						break;
@@ -550,7 +547,7 @@ namespace cyviRix.Prm.BusinessObject
 							}
 							else
 							{
-								LastModifiedDate = ((System.DateTime) Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+								LastModifiedDate = (System.DateTime) Convert.ChangeType(value,typeof(System.DateTime));
 							}
 						}
 						break;

@@ -439,7 +439,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["CreatedDateTime"] = DBNull.Value; });
                     else
-                        CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     return;
                 case "Reason":
                     if (value == null)
@@ -463,7 +463,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
                     else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     return;
             }
             // Names not handled here are passed to the base implementation.

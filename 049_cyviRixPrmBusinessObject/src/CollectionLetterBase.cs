@@ -142,9 +142,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (value == null) {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					} else {
-						// Converted to UTC here and again in the setter; the second conversion
-						// leaves a UTC value unchanged.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 					}
 				} break;
 				case "UserDefined": { 

@@ -296,7 +296,7 @@ namespace cyviRix.Prm.BusinessObject
 					                                    return new object();
 													});
 					else
-						this.LastPrintedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastPrintedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "Inactive":
 					if (value == null)
@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject
 					                                    return new object();
 													});
 					else
-						this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName,value);

@@ -289,10 +289,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => base.Row["LastModifiedDate"] = DBNull.Value );
 						break;
 					}
-					// The value is converted to UTC here, and the LastModifiedDate setter calls
-					// ToUniversalTime again. A value whose Kind is Local becomes Utc after this
-					// first call, so the second call does not shift it again.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value == null)

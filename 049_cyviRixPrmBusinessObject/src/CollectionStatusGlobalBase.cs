@@ -1096,10 +1096,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case ("LastModifiedDate"):
 					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;}
-					// LastModifiedDate is converted to UTC here and the property setter converts
-					// again; for a Local value the second call leaves it unchanged, but an
-					// Unspecified value is treated as local by each call, so it is shifted twice.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case ("UseStatementCountSinceLastPayment"):
 					if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UseStatementCountSinceLastPayment"] = DBNull.Value); break;}

@@ -613,9 +613,7 @@ namespace cyviRix.Prm.BusinessObject
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));
 					break;
 				case "LastModifiedDate":
-					// The value is converted to UTC here before it reaches the LastModifiedDate
-					// setter, which performs its own UTC conversion as well.
-					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {Row["LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {Row["LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "UserDefined":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {Row["UserDefined"] = System.DBNull.Value; }); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));

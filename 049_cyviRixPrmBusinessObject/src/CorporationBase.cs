@@ -896,7 +896,7 @@ namespace cyviRix.Prm.BusinessObject
                     {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value);
                     }
-                    else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();;
+                    else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));;
                     break;
                 case "LastModifiedByUid":
                     // As with CorporationUid, a null value is stored as Guid.Empty.

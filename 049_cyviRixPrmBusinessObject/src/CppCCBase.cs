@@ -722,10 +722,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and again inside the LastModifiedDate
-						// setter. Calling ToUniversalTime on a value that is already UTC leaves it
-						// unchanged.
-						LastModifiedDate = ((DateTime)System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)System.Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "UserDefined":

@@ -385,7 +385,7 @@ namespace cyviRix.Prm.BusinessObject
                             () => Row["LastModifiedDate"] = DBNull.Value);
                     else
 					    LastModifiedDate =
-							((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							(DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "UserDefined":
                     if (value == null)

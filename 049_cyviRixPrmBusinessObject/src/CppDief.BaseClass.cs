@@ -343,9 +343,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DisplayOrder": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["DisplayOrder"] = System.DBNull.Value; }); else DisplayOrder = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); } break;
 				case "UserDefined": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["UserDefined"] = System.DBNull.Value; }); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); } break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
-				// The value is converted to UTC here and the LastModifiedDate setter converts
-				// again; a Utc-kind DateTime is left unchanged by the second conversion.
-				case "LastModifiedDate": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

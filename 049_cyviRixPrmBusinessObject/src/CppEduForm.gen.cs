@@ -409,10 +409,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // This converts to UTC before the LastModifiedDate setter converts again;
-                        // with a value whose Kind is Local or Unspecified the first call yields
-                        // Kind Utc, so the setter's second conversion leaves it unchanged.
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType( value, typeof( System.DateTime ) )).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType( value, typeof( System.DateTime ) );
                         break;
                     }
                     

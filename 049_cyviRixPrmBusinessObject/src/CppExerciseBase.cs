@@ -430,10 +430,7 @@ namespace cyviRix.Prm.BusinessObject
 						Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = global::System.DBNull.Value; });
 						break;
                     }
-					// The value is converted to UTC here and the LastModifiedDate setter converts
-					// it again; ToUniversalTime on a value already of Utc kind leaves it
-					// unchanged.
-					LastModifiedDate = ((global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -316,9 +316,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "FDB_HIC_SEQN": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FDB_HIC_SEQN"] = DBNull.Value); else FDB_HIC_SEQN = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
                 case "DisplayOrder": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DisplayOrder"] = DBNull.Value); else DisplayOrder = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType((value ?? (object)Guid.Empty), typeof(System.Guid)); break;
-                // The value is converted to UTC here, and the LastModifiedDate setter converts it
-                // again. For a Utc-kind DateTime the second conversion leaves it unchanged.
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
                 case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
                 default: base.SetProperty(propName, value); break;
             }

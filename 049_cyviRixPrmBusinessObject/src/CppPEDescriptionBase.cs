@@ -718,10 +718,7 @@ else
                 case "DisplayOrder": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, (Func<object>)delegate() { return Row["DisplayOrder"] = System.DBNull.Value; }); else DisplayOrder = (int)Convert.ChangeType(value, typeof(int)); return;
                 // Null is stored as Guid.Empty here too, unlike the other optional columns.
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); return;
-                // The value is converted to UTC here, and the LastModifiedDate setter converts
-                // again. Because the value already has Kind Utc, the second conversion leaves it
-                // unchanged. Example: 10:00 local at UTC+2 is stored as 08:00.
-                case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, (Func<object>)delegate() { return Row["LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return;
+                case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, (Func<object>)delegate() { return Row["LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); return;
                 // Values outside the short range make Convert.ChangeType throw OverflowException;
                 // nothing is written in that case.
                 case "UserDefined": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, (Func<object>)delegate() { return Row["UserDefined"] = System.DBNull.Value; }); else UserDefined = (short)Convert.ChangeType(value, typeof(short)); return;

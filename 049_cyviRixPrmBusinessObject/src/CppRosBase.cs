@@ -415,7 +415,7 @@ public class CppRosBase : EntityObject<CppRos> {
                         if (value == null) 
                             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                         else
-                            this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                            this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                         break;
 
                     case "UserDefined":

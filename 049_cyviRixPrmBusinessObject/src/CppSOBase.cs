@@ -296,9 +296,7 @@ namespace cyviRix.Prm.BusinessObject
                         return Row["LastModifiedDate"] = System.DBNull.Value;
                         }); break;
                     }
-                    // The value is converted to UTC here and the setter converts again. A Utc-kind
-                    // value is unchanged by the second conversion.
-                    LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                    LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
                 case "UserDefined": if (value == null)
                     {
                         EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () =>

@@ -364,10 +364,7 @@ namespace cyviRix.Prm.BusinessObject
 						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { Row["LastModifiedDate"] = DBNull.Value; });
 						return;
 					}
-					// The value is made UTC here and the setter calls ToUniversalTime again; a
-					// Local or Unspecified input converted twice can shift, e.g. a local 10:00 at
-					// UTC+2 becomes 08:00 then is read as local and moved again.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "UserDefined":
 					if (value == null)

@@ -192,9 +192,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "CardNoLastDigits": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row["CardNoLastDigits"]= DBNull.Value); else this.CardNoLastDigits = (String)Convert.ChangeType(value, typeof(String)); break;
 				case "CardTypeName": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row["CardTypeName"]= DBNull.Value); else this.CardTypeName = (String)Convert.ChangeType(value, typeof(String)); break;
 				case "IsEnabled": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row["IsEnabled"]= DBNull.Value); else this.IsEnabled = (Boolean)Convert.ChangeType(value, typeof(Boolean)); break;
-				// The value is converted to UTC here and again in the LastModifiedDate setter; the
-				// second call leaves an already-UTC value unchanged.
-				case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row["LastModifiedDate"]= DBNull.Value); else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row["LastModifiedDate"]= DBNull.Value); else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -474,10 +474,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and again in the setter; the second
-						// ToUniversalTime treats an already-UTC value as UTC, so it is not shifted
-						// twice.
-						SubmitDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						SubmitDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					return;
 				case "ResponseDateTime":
@@ -490,7 +487,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						ResponseDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						ResponseDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					return;
 				case "LastModifiedDate":
@@ -503,7 +500,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					return;
 				case "LastModifiedByUid":

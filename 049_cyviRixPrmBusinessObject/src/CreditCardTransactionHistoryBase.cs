@@ -1072,10 +1072,7 @@ namespace cyviRix.Prm.BusinessObject {
 								return this.Row["TxDateTime"] = DBNull.Value;
 							});
 						} else {
-							// ToUniversalTime leaves a Kind.Utc value unchanged, so the second
-							// conversion inside the TxDateTime setter does not shift the time
-							// again.
-							this.TxDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+							this.TxDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 						}
                   break;
 					case "ConsentID":
@@ -1221,9 +1218,7 @@ namespace cyviRix.Prm.BusinessObject {
 								return this.Row["VoidedDateTime"] = DBNull.Value;
 							});
 						} else {
-							// Converted to UTC before the VoidedDateTime setter. A UTC-tagged
-							// result is unchanged by the setter's own conversion.
-							this.VoidedDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+							this.VoidedDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 						}
                   break;
 					case "LastModifiedDate":
@@ -1233,7 +1228,7 @@ namespace cyviRix.Prm.BusinessObject {
 							});
 						} else {
 							// Same UTC handling as TxDateTime and VoidedDateTime.
-							this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+							this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 						}
                   break;
 					case "LastModifiedByUid":

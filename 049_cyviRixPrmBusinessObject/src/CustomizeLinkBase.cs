@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
                     if(value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=>{return Row["LastModifiedDate"] = System.DBNull.Value;});
                     else
-                        LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 }
                 case @"LastModifiedByUid": { LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value == null ? (object)System.Guid.Empty : value, typeof(System.Guid)); break; }

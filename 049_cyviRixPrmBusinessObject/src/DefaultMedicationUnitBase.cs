@@ -305,7 +305,7 @@ namespace cyviRix.Prm.BusinessObject
 							EntityMap.TableName, () =>
 							Row["LastModifiedDate"] = global::System.DBNull.Value);
 					else
-						LastModifiedDate = ((global::System.DateTime)System.Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (global::System.DateTime)System.Convert.ChangeType(value, typeof(global::System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -835,14 +835,12 @@ namespace cyviRix.Prm.BusinessObject
 				case "ReferenceNumber": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["ReferenceNumber"] = DBNull.Value); else ReferenceNumber = (String)Convert.ChangeType(value, typeof(String)); break;
 				case "Void": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Void"] = DBNull.Value); else Void = (Boolean)Convert.ChangeType(value, typeof(Boolean)); break;
 				case "Comment": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Comment"] = DBNull.Value); else Comment = (String)Convert.ChangeType(value, typeof(String)); break;
-				// The value is converted to UTC here and again in the setter. The second
-				// conversion does not change a value that is already Utc.
-				case "CreateDateTime": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["CreateDateTime"] = DBNull.Value); else CreateDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "CreateDateTime": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["CreateDateTime"] = DBNull.Value); else CreateDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "ARBatchUid": ARBatchUid = (Guid)Convert.ChangeType(((value == null) ? Guid.Empty : value), typeof(Guid)); break;
 				case "WhoPaidCorporationUid": WhoPaidCorporationUid = (Guid)Convert.ChangeType(((value == null) ? Guid.Empty : value), typeof(Guid)); break;
 				case "ParentDepositUid": ParentDepositUid = (Guid)Convert.ChangeType(((value == null) ? Guid.Empty : value), typeof(Guid)); break;
 				case "ReplicationAppointmentUid": ReplicationAppointmentUid = (Guid)Convert.ChangeType(((value == null) ? Guid.Empty : value), typeof(Guid)); break;
-				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(((value == null) ? Guid.Empty : value), typeof(Guid)); break;
 				case "TargetFinancialCenterUid": TargetFinancialCenterUid = (Guid)Convert.ChangeType(((value == null) ? Guid.Empty : value), typeof(Guid)); break;
 				// Names not handled here are passed to the base class unchanged.

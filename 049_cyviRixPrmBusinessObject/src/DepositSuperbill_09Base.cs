@@ -217,9 +217,7 @@ namespace cyviRix.Prm.BusinessObject
 						SetNull("CreateDate");
 						return;
 					}
-					// The value is converted to UTC here and again by the CreateDate setter;
-					// ToUniversalTime on a Utc-kind value leaves it unchanged.
-					CreateDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					CreateDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedDate":
 					if (value == null)
@@ -227,7 +225,7 @@ namespace cyviRix.Prm.BusinessObject
 						SetNull("LastModifiedDate");
 						return;
 					}
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

@@ -616,9 +616,7 @@ public class DirectMailUserBase : EntityObject<DirectMailUser>
 				}
 				else
 				{
-					// The value is converted to UTC here and passed to the setter, which also
-					// converts it.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 			default:

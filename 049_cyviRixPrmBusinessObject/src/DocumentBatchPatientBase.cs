@@ -854,7 +854,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
                     break;
 		        default:

@@ -123,7 +123,7 @@ namespace cyviRix.Prm.BusinessObject
        					if(value==null)
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"]=System.DBNull.Value;});
 						else
-       						LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+       						LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
        					break;				case "LastModifiedByUid" : 
        					LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value == null? System.Guid.Empty:value, typeof(System.Guid));
        					break;				default : base.SetProperty(propName,value); 

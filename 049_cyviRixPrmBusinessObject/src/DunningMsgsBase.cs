@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, ()=>(Row["LastModifiedDate"] = DBNull.Value));
 					else
-						LastModifiedDate=((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate=(DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid=(Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

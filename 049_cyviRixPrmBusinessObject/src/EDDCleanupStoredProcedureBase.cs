@@ -149,10 +149,10 @@ namespace cyviRix.Prm.BusinessObject
                 case "EDDCleanupStoredProcedureUid": EDDCleanupStoredProcedureUid = (System.Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); break;
                 case "AppserverName": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["AppserverName"] = DBNull.Value); else AppserverName = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
                 case "StoredProcedureName": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["StoredProcedureName"] = DBNull.Value); else StoredProcedureName = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
-                // Setting null writes DBNull directly under the write lock; property setters would
-                // instead store a type default. The ToUniversalTime here is repeated by the
-                // setter, which is harmless for a value that is already UTC.
-                case "LastModifiedDateUid": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDateUid"] = DBNull.Value); else LastModifiedDateUid = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                // Setting null writes DBNull directly under the write lock. Property setters would instead
+                // store a type default. The property setter converts the value to UTC and handles
+                // DateTime.MinValue (the unset marker) itself, so it is not converted here.
+                case "LastModifiedDateUid": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDateUid"] = DBNull.Value); else LastModifiedDateUid = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 default: base.SetProperty(propName, value); break;
             }
         }

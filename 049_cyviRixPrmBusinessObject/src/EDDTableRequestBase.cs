@@ -240,9 +240,9 @@ namespace cyviRix.Prm.BusinessObject
                 case "TableModelType": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TableModelType"] = DBNull.Value); else TableModelType = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
                 case "TableName": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TableName"] = DBNull.Value); else TableName = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
                 case "Inactive": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); else Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); break;
-                // Null writes DBNull directly under the lock; otherwise the value is moved to UTC
-                // before the setter stores it.
-                case "LastModifiedDateUid": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDateUid"] = DBNull.Value); else LastModifiedDateUid = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                // Null writes DBNull directly under the lock. The property setter converts the value to UTC
+                // and handles DateTime.MinValue (the unset marker) itself, so it is not converted here.
+                case "LastModifiedDateUid": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDateUid"] = DBNull.Value); else LastModifiedDateUid = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 default: base.SetProperty(propName, value); break;
             }
         }

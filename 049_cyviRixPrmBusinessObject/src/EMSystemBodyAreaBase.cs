@@ -221,7 +221,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedByUid" : LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				case "LastModifiedDate" : 
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {  return this.Row["LastModifiedDate"] = DBNull.Value; }); }
-					else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+					else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 					break;
 				case "UserDefined" : 
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {  return this.Row["UserDefined"] = DBNull.Value; }); }

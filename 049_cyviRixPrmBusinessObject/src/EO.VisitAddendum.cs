@@ -256,7 +256,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["AddendumDate"] = DBNull.Value);
 					else
-						this.AddendumDate = (((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime());
+						this.AddendumDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)));
 					break;
 				case "GenerateDocument":
 					if (value == null)
@@ -268,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value);
 					else
-						this.LastModifiedDate = (((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime());
+						this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)));
 					break;
 				default:
 					base.SetProperty(propName, value);

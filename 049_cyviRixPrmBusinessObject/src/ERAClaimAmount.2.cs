@@ -226,10 +226,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is made UTC here and the property setter calls ToUniversalTime
-						// again, so a Local value is converted once and a Utc value is left
-						// unchanged.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					return;
 					

@@ -341,9 +341,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-					    // The incoming value is converted to UTC here and then goes through the
-					    // property setter, which calls ToUniversalTime again.
-					    LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					    LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				// Names not handled here, including the relation name ERAClaimPaymentInfo, go to

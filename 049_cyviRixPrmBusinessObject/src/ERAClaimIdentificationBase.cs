@@ -153,9 +153,7 @@ namespace cyviRix.Prm.BusinessObject
 					ReferenceID = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "LastModifiedDate":
 					if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); return;}
-					// The value is already converted to UTC here and the setter converts it again;
-					// ToUniversalTime on a Utc-kind value leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default: base.SetProperty (propName, value); break;
 			}
 		}

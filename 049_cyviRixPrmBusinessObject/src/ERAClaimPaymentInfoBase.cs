@@ -1578,9 +1578,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						break;
 					 }
-					 // The value is converted to UTC here. The setter's second ToUniversalTime
-					 // leaves a Utc-kind value unchanged, so the time is not shifted twice.
-					 LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					 LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					 break;
 				case "TransactionUid":
 					 TransactionUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

@@ -358,7 +358,7 @@ namespace cyviRix.Prm.BusinessObject
                }
                else
                {
-                  DateTime = ((DateTime)Convert.ChangeType(value ,typeof(DateTime))).ToUniversalTime();
+                  DateTime = (DateTime)Convert.ChangeType(value ,typeof(DateTime));
                }
                break;
             }
@@ -384,7 +384,7 @@ namespace cyviRix.Prm.BusinessObject
                }
                else
                {
-                  LastModifiedDate = ((DateTime)Convert.ChangeType(value ,typeof(DateTime))).ToUniversalTime();
+                  LastModifiedDate = (DateTime)Convert.ChangeType(value ,typeof(DateTime));
                }
                break;
             }

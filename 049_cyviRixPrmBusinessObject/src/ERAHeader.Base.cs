@@ -684,7 +684,7 @@ namespace cyviRix.Prm.BusinessObject
 	      Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
 		}
         else
-        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
         break;
       default:
         base.SetProperty(propName, value);

@@ -236,9 +236,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "CodeListQualifierCode": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return Row[ "CodeListQualifierCode" ] = System.DBNull.Value ; } ) ; else CodeListQualifierCode = (System.String) Convert.ChangeType( value, typeof(System.String) ); break;
                 case "IndustryCode": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return Row[ "IndustryCode" ] = System.DBNull.Value ; } ) ; else IndustryCode = (System.String) Convert.ChangeType( value, typeof(System.String) ); break;
                 case "IndustryCodeERACodeUid": IndustryCodeERACodeUid = value != null ? (System.Guid) Convert.ChangeType( value, typeof(System.Guid) ) : System.Guid.Empty; break;
-                // The value is converted to UTC here and again in the setter; on an already-UTC
-                // value the second conversion changes nothing.
-                case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return Row[ "LastModifiedDate" ] = System.DBNull.Value ; } ) ; else LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime(); break;
+                case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return Row[ "LastModifiedDate" ] = System.DBNull.Value ; } ) ; else LastModifiedDate = (System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ); break;
 
                 default: base.SetProperty( propName, value ); break;
             }

@@ -673,7 +673,7 @@ namespace cyviRix.Prm.BusinessObject
                     // A null clears the column directly, without the MinValue handling in the
                     // property setter.
                     if (value != null)
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     else
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[smap.LastModifiedDate] = DBNull.Value);
                     break;

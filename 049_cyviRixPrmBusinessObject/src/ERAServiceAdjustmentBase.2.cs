@@ -253,7 +253,7 @@ using System.Diagnostics.CodeAnalysis;
 				// second ToUniversalTime leaves a UTC value unchanged.
 				case "LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); }
-					else { LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+					else { LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); }
 					break;
 				case "Sequence":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Sequence"] = System.DBNull.Value; }); }

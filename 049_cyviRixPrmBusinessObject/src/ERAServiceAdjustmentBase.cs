@@ -661,10 +661,7 @@ namespace cyviRix.Prm.BusinessObject {
                         });
                     }
                     else {
-                        // The value is converted to UTC here and the setter converts it again. A
-                        // value with Unspecified kind is treated as local by the first conversion
-                        // and becomes Utc kind, so the second conversion does not shift it again.
-                        this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 case "LedgerDetailUid":

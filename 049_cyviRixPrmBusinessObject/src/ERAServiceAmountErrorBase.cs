@@ -255,9 +255,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> { return Row["LastModifiedDate"] = DBNull.Value; });
 						return;
 					}
-					// The value is converted to UTC here and again by the LastModifiedDate setter;
-					// a UTC value is not shifted a second time.
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "Sequence":
 					if (value == null) {

@@ -246,9 +246,7 @@ namespace cyviRix.Prm.BusinessObject {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
                         return;
                     }
-                    // ToUniversalTime runs here and the LastModifiedDate setter runs it again;
-                    // with a Utc-kind value the second call leaves the time unchanged.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 default:
                     base.SetProperty(propName, value);

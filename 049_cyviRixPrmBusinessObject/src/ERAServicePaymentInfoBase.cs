@@ -1191,7 +1191,7 @@ namespace cyviRix.Prm.BusinessObject
 					if ( value == null )
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return base.Row["LastModifiedDate"] = DBNull.Value; });
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof( System.DateTime ) )).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof( System.DateTime ) );
 					break;
 				case "SuperbillProcedureUid":
 					SuperbillProcedureUid = value == null ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof( System.Guid ) );

@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject
 			if (propName == "LastModifiedDate")
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["LastModifiedDate"] = DBNull.Value; });
 				else
-				LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 			else 
 			if (propName == "Sequence")
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["Sequence"] = DBNull.Value; });

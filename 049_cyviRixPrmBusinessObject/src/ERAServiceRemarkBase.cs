@@ -219,7 +219,7 @@ namespace cyviRix.Prm.BusinessObject
 			if (propName == "LastModifiedDate")
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["LastModifiedDate"] = DBNull.Value; });
 				else
-				LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 			else base.SetProperty(propName, value);
 		}
 	}

@@ -559,7 +559,7 @@ namespace cyviRix.Prm.BusinessObject {
           if (value == null)
             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
           else
-            LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+            LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
           break;
         case "Archived":
           if (value == null)

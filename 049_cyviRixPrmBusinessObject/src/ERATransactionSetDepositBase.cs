@@ -260,9 +260,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// A null value clears the column directly under the write lock, because the
 				// decimal setter cannot hold DBNull.
 				case "MonetaryAmount": { if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["MonetaryAmount"]= DBNull.Value); return; } MonetaryAmount = (decimal) Convert.ChangeType(value, typeof(decimal)); return; }
-				// Converts to UTC here and the LastModifiedDate setter converts again. That second
-				// call has no effect on a Utc-kind value but would shift an Unspecified one.
-				case "LastModifiedDate": { if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"]= DBNull.Value); return; } LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return; }
+				case "LastModifiedDate": { if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"]= DBNull.Value); return; } LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime)); return; }
 			}
 			base.SetProperty(propName, value);
 		}	}

@@ -244,10 +244,7 @@ public class ERATransactionSetErrorBase : EntityObject<ERATransactionSetError>{
                () => { return  Row["ErrorText"] = DBNull.Value;});
             break;
          case "LastModifiedDate":
-            // The value is converted to UTC here and the LastModifiedDate setter converts again;
-            // ToUniversalTime on a value already of UTC kind leaves it unchanged, so the stored
-            // instant stays the same.
-            if (value != null) LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            if (value != null) LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
             else Context.EntityObjectLock.PerformUsingWriteLock(
                emap.TableName,
                () => { return  Row["LastModifiedDate"] = DBNull.Value;});

@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); return;
 

@@ -313,12 +313,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // This value is converted to UTC here and again by the property setter.
-                        // ToUniversalTime on a Kind of Utc leaves it unchanged, but a value with
-                        // Kind Unspecified is treated as local and shifted each time. For example,
-                        // at UTC+2, 10:00 Unspecified becomes 08:00 Utc, and the setter then keeps
-                        // 08:00.
-                        LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                     }
 
                     break;

@@ -916,7 +916,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null ) 
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; });
                     else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 }
                 // Null becomes Guid.Empty rather than DBNull, so GetProperty then returns

@@ -958,9 +958,7 @@ return;
 						return this.Row["DATE_LAST_CHANGED"] = DBNull.Value;
 						});
 					} else { 
-						// After ToUniversalTime here, the value still passes through the property
-						// setter, which also calls ToUniversalTime unless it is DateTime.MinValue.
-						this.DATE_LAST_CHANGED = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.DATE_LAST_CHANGED = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "LAST_CHANGED_BY":
@@ -996,8 +994,7 @@ return;
 						return this.Row["LastModifiedDate"] = DBNull.Value;
 						});
 					} else { 
-						// Goes through the same two-step conversion as DATE_LAST_CHANGED above.
-						this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

@@ -496,10 +496,7 @@ namespace cyviRix.Prm.BusinessObject
 				    }
                     else
                     {
-                        // The value is made UTC here and the property setter calls ToUniversalTime
-                        // again, so a Local value is converted once and then treated as UTC on the
-                        // second call.
-                        SETTLEMENT_DATE = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        SETTLEMENT_DATE = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				    }
                     return;
                 case "SETTLEMENT_STATUS":
@@ -529,10 +526,7 @@ namespace cyviRix.Prm.BusinessObject
 				    }
                     else
                     {
-                        // The value is made UTC here before the setter converts again, so a Local
-                        // value is converted once and its UTC result passes through the second
-                        // call.
-                        LAST_CHANGED_DATE = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LAST_CHANGED_DATE = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				    }
                     return;
                 case "LAST_CHANGED_BY":
@@ -552,10 +546,7 @@ namespace cyviRix.Prm.BusinessObject
 				    }
                     else
                     {
-                        // The value is made UTC here before the setter converts again, so a Local
-                        // value is converted once and its UTC result passes through the second
-                        // call.
-                        LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				    }
                     return;
                 case "LastModifiedByUid":

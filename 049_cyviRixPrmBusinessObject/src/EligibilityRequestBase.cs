@@ -1261,7 +1261,7 @@ namespace cyviRix.Prm.BusinessObject
         case "RequestDateTime":
           // For non-Guid columns, null clears the column to DBNull under the write lock. Any other
           // value goes through the typed property.
-          if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RequestDateTime"] = DBNull.Value); else RequestDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RequestDateTime"] = DBNull.Value); else RequestDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         case "DateOfService":
           // A NeoDate is built from the raw value. Only its DateTime part is stored.
@@ -1271,7 +1271,7 @@ namespace cyviRix.Prm.BusinessObject
           if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["MainAccountOnly"] = DBNull.Value); else MainAccountOnly = ((System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)));
           break;
         case "TransmitDateTime":
-          if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TransmitDateTime"] = DBNull.Value); else TransmitDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TransmitDateTime"] = DBNull.Value); else TransmitDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         case "TransmitStatus":
           if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TransmitStatus"] = DBNull.Value); else TransmitStatus = ((System.String)Convert.ChangeType(value, typeof(System.String)));
@@ -1345,7 +1345,7 @@ namespace cyviRix.Prm.BusinessObject
           if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RequestType"] = DBNull.Value); else RequestType = ((System.String)Convert.ChangeType(value, typeof(System.String)));
           break;
         case "LastModifiedDate":
-          if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         case "LastModifiedByUid":
           LastModifiedByUid = ((System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)));

@@ -240,7 +240,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value);
 						return;
 					}
-					this.CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+					this.CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					break;
 				case "LastModifiedByUid": this.LastModifiedByUid = value == null ? System.Guid.Empty : (System.Guid)Convert.ChangeType(value, typeof(System.Guid)); break;
 				case "LastModifiedDate": 
@@ -249,7 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -359,15 +359,13 @@ namespace cyviRix.Prm.BusinessObject
 					if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["Note"]=DBNull.Value); return; } Note = (System.String)Convert.ChangeType(value, typeof(System.String)); 
 					break;
 				case "CreatedDateTime":
-					// The value is converted to UTC here and again in the setter; for an already
-					// UTC value the second call makes no change.
-					if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["CreatedDateTime"]=DBNull.Value); return; } CreatedDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+					if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["CreatedDateTime"]=DBNull.Value); return; } CreatedDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 					break;
 				case "LastModifiedByUid":
 					if (value==null) { LastModifiedByUid = System.Guid.Empty; return; } LastModifiedByUid = (System.Guid)Convert.ChangeType(value, typeof(System.Guid));
 					break;
 				case "LastModifiedDate":
-					if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["LastModifiedDate"]=DBNull.Value); return; } LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+					if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["LastModifiedDate"]=DBNull.Value); return; } LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 					break;
 				default:
 					base.SetProperty(propName, value);

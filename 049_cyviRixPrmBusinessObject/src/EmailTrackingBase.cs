@@ -500,10 +500,7 @@ namespace cyviRix.Prm.BusinessObject
 					} 
 					else 
 					{
-						// The value is converted to UTC here and then passes through the property
-						// setter, which calls ToUniversalTime again. A Utc-kind value is not
-						// shifted a second time.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 					

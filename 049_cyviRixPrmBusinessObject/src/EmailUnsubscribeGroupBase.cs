@@ -225,7 +225,7 @@ default: return false;
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return (object)(Row["LastModifiedDate"] = global::System.DBNull.Value); });
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value == null)

@@ -259,9 +259,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			case "LastModifiedDate":
 				if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; }
-				// The value is converted to UTC here and again by the property setter, so a caller
-				// passing local time has it adjusted twice.
-				LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			case "LastModifiedByUid":
 				LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid));

@@ -324,17 +324,15 @@ public class DocumentBatchBase : EntityObject<DocumentBatch>
                 // Convert.ChangeType throws for values outside the int range, such as a long above
                 // int.MaxValue.
                 case "Aggregate_PatientNumber": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Aggregate_PatientNumber"] = DBNull.Value); else Aggregate_PatientNumber = (int) Convert.ChangeType(value, typeof (int)); return;
-                // The value is converted to UTC here and then passed to the property setter, which
-                // applies ToUniversalTime to it again.
-                case "Aggregate_StartDateTime": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Aggregate_StartDateTime"] = DBNull.Value); else Aggregate_StartDateTime = ((System.DateTime) Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime(); return;
+                case "Aggregate_StartDateTime": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Aggregate_StartDateTime"] = DBNull.Value); else Aggregate_StartDateTime = (System.DateTime) Convert.ChangeType(value, typeof (System.DateTime)); return;
                 case "Aggregate_TotalPatientNumber": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Aggregate_TotalPatientNumber"] = DBNull.Value); else Aggregate_TotalPatientNumber = (int) Convert.ChangeType(value, typeof (int)); return;
                 case "Aggregate_Error": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Aggregate_Error"] = DBNull.Value); else Aggregate_Error = (string) Convert.ChangeType(value, typeof (string)); return;
-                case "Individual_StartDateTime": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Individual_StartDateTime"] = DBNull.Value); else Individual_StartDateTime = ((System.DateTime) Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime(); return;
+                case "Individual_StartDateTime": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Individual_StartDateTime"] = DBNull.Value); else Individual_StartDateTime = (System.DateTime) Convert.ChangeType(value, typeof (System.DateTime)); return;
                 case "Archive": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Archive"] = DBNull.Value); else Archive = (bool) Convert.ChangeType(value, typeof (bool)); return;
-                case "CreatedDateTime": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value); else CreatedDateTime = ((System.DateTime) Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime(); return;
+                case "CreatedDateTime": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value); else CreatedDateTime = (System.DateTime) Convert.ChangeType(value, typeof (System.DateTime)); return;
                 // Null is stored as Guid.Empty, the same as DocumentBatchUid.
                 case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof (Guid)); return;
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime(); return;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof (System.DateTime)); return;
                 // Names not listed here go to the base class.
                 default: base.SetProperty(propName, value); return;
         }

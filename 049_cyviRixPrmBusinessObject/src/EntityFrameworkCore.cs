@@ -666,9 +666,7 @@ namespace cyviRix.Prm.BusinessObject {
                     this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
                 }
                 else {
-                    // The value is converted to UTC here, before it goes through the
-                    // LastModifiedDate setter.
-                    this.LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(DateTime)));
                 }
             }
             else if ((propName == "InNumeratorExclusion")) {

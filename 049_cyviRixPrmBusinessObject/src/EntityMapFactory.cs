@@ -474,7 +474,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object col; Row[@"LastModifiedDate"] = col = System.DBNull.Value; return col; });
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 					break;
 				default: base.SetProperty(propName, value); break;
 			}

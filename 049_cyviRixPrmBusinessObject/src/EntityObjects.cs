@@ -589,9 +589,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is turned to UTC here and again by the LastModifiedDate
-						// setter; ToUniversalTime treats an already-UTC DateTime as unchanged.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

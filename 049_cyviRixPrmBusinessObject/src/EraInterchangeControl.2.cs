@@ -164,9 +164,7 @@ namespace cyviRix.Prm.BusinessObject {
                     if(value == null) {
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row[@"DateTime"] = System.DBNull.Value; });
                     } else {
-                        // The value is moved to UTC here and the setter calls ToUniversalTime
-                        // again; for a Utc-kind value that second call leaves it unchanged.
-                        DateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        DateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                            break;
                 }
@@ -182,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject {
                     if(value == null) {
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row[@"LastModifiedDate"] = System.DBNull.Value; });
                     } else {
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                            break;
                 }

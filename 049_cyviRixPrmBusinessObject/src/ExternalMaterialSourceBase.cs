@@ -583,10 +583,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			}
 			
-					// The value is converted to UTC here and again in the LastModifiedDate setter;
-					// ToUniversalTime on a Utc-kind value does not shift it again, but an
-					// Unspecified-kind value is treated as local time.
-					LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 								
 						case "LastModifiedByUid": 	LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));

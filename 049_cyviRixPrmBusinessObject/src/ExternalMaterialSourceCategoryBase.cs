@@ -185,9 +185,7 @@ namespace cyviRix.Prm.BusinessObject
         case "IsTrackable": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["IsTrackable"] = DBNull.Value); else IsTrackable = (Boolean) Convert.ChangeType(value, typeof(Boolean)); break;
         case "AdditionalData": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["AdditionalData"] = DBNull.Value); else AdditionalData = (String) Convert.ChangeType(value, typeof(String)); break;
         case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (Int16) Convert.ChangeType(value, typeof(Int16)); break;
-        // The value is converted to UTC before the setter, which calls ToUniversalTime again; a
-        // value whose Kind is already Utc is unchanged by the second call.
-        case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+        case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
         case "LastModifiedByUid": LastModifiedByUid = value == null ? Guid.Empty : (Guid) Convert.ChangeType(value, typeof(Guid)); break;
         default: base.SetProperty(propName, value); break;
       }

@@ -470,9 +470,7 @@ namespace cyviRix.Prm.BusinessObject
 		            }
 		            else
 		            {
-		                // The value is turned to UTC here, and then the property setter calls
-		                // ToUniversalTime again. A Utc-kind value is not shifted a second time.
-		                this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+		                this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 		            }
 		            break;
 		        }

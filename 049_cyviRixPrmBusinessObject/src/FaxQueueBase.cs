@@ -1490,13 +1490,11 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "SubmitTime":
 					if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["SubmitTime"] = DBNull.Value); return; }
-					// The value is converted with ToUniversalTime here before it is handed to the
-					// SubmitTime setter.
-					SubmitTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					SubmitTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "CompletionTime":
 					if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["CompletionTime"] = DBNull.Value); return; }
-					CompletionTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					CompletionTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "Duration":
 					if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Duration"] = DBNull.Value); return; }
@@ -1606,7 +1604,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate":
 					if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; }
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 			}
 

@@ -1192,10 +1192,7 @@ public virtual GarvivexFeeScheduleFee GarvivexFeeScheduleFeeFeeScheduleFeePrefer
 					if (value == null) {
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					} else {
-						// The value is converted to UTC here and again inside the setter. A second
-						// ToUniversalTime leaves a UTC-kind value unchanged, so the stored time is
-						// shifted only once.
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

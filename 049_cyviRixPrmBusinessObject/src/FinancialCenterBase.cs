@@ -1281,10 +1281,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "IncludeProcedureCode":	{ if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["IncludeProcedureCode"] = System.DBNull.Value);} else {this.IncludeProcedureCode = (Boolean)Convert.ChangeType(value, typeof(Boolean));}; return;}
 				case "IncludeCompletedOrClosed":	{ if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["IncludeCompletedOrClosed"] = System.DBNull.Value);} else {this.IncludeCompletedOrClosed = (Boolean)Convert.ChangeType(value, typeof(Boolean));}; return;}
 				case "BlockSuperbillCreationThroughVisitDate":	{ if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["BlockSuperbillCreationThroughVisitDate"] = System.DBNull.Value);} else {this.BlockSuperbillCreationThroughVisitDate = new Neo.Core.NeoDate(value);}; return;}
-				// The value is converted to UTC before the setter runs, and the setter converts it
-				// again. DateTime.ToUniversalTime leaves a value whose Kind is already Utc
-				// unchanged.
-				case "LastModifiedDate":	{ if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["LastModifiedDate"] = System.DBNull.Value);} else {this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();}; return;}
+				case "LastModifiedDate":	{ if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["LastModifiedDate"] = System.DBNull.Value);} else {this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));}; return;}
 				case "LastModifiedByUid":	{ this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); return;}
 				case "StatementModelUid":	{ this.StatementModelUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); return;}
 				case "MerchantId":	{ if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["MerchantId"] = System.DBNull.Value);} else {this.MerchantId = (String)Convert.ChangeType(value, typeof(String));}; return;}

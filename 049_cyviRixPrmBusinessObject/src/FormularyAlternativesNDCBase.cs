@@ -338,7 +338,7 @@ namespace cyviRix.Prm.BusinessObject
 					 return;
 				case "ListEffectiveDate":
 					 if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>Row["ListEffectiveDate"] = DBNull.Value);
-					 else ListEffectiveDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					 else ListEffectiveDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					 return;
 				case "ImportedVersion":
 					 if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>Row["ImportedVersion"] = DBNull.Value);
@@ -346,7 +346,7 @@ namespace cyviRix.Prm.BusinessObject
 					 return;
 				case "LastModifiedDate":
 					 if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>Row["LastModifiedDate"] = DBNull.Value);
-					 else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					 else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					 return;
 				case "LastModifiedByUid":
 					 LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));

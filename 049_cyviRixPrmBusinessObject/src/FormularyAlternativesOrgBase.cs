@@ -244,12 +244,10 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (bool) Convert.ChangeType(value, typeof(bool)); break;
 				case "Inactive": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); else Inactive = (bool) Convert.ChangeType(value, typeof(bool)); break;
 				case "Notes": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); else Notes = (string) Convert.ChangeType(value, typeof(string)); break;
-				// ToUniversalTime is applied here and again in the property setter; a value whose
-				// Kind is already UTC is not shifted by the second call.
-				case "ListEffectiveDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ListEffectiveDate"] = DBNull.Value); else ListEffectiveDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
-				case "LastDownloadedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastDownloadedDate"] = DBNull.Value); else LastDownloadedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "ListEffectiveDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ListEffectiveDate"] = DBNull.Value); else ListEffectiveDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
+				case "LastDownloadedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastDownloadedDate"] = DBNull.Value); else LastDownloadedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 				case "ImportedVersion": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ImportedVersion"] = DBNull.Value); else ImportedVersion = (long) Convert.ChangeType(value, typeof(long)); break;
-				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				default: base.SetProperty(propName, value); break;
 			}

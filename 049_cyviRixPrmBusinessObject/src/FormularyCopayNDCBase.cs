@@ -437,7 +437,7 @@ namespace cyviRix.Prm.BusinessObject
 				    if (value == null)	this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>  {
 				     return this.Row["ListEffectiveDate"] = DBNull.Value; });
                     else 
-                    	this.ListEffectiveDate = ((DateTime)Convert.ChangeType(value , typeof(System.DateTime))).ToUniversalTime();
+                    	this.ListEffectiveDate = (DateTime)Convert.ChangeType(value , typeof(System.DateTime));
                     break;
                 case "ImportedVersion":
 				    if (value == null)	this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>  {
@@ -449,7 +449,7 @@ namespace cyviRix.Prm.BusinessObject
 				    if (value == null)	this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>  {
 				     return this.Row["LastModifiedDate"] = DBNull.Value; });
                     else 
-                    	this.LastModifiedDate = ((DateTime)Convert.ChangeType(value , typeof(System.DateTime))).ToUniversalTime();
+                    	this.LastModifiedDate = (DateTime)Convert.ChangeType(value , typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

@@ -400,15 +400,12 @@ namespace cyviRix.Prm.BusinessObject
                 case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (bool)Convert.ChangeType(value, typeof(bool)); break;
                 case "Inactive": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); else Inactive = (bool)Convert.ChangeType(value, typeof(bool)); break;
                 case "Notes": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); else Notes = (string)Convert.ChangeType(value, typeof(string)); break;
-                // The value is converted to UTC here and the setter then calls ToUniversalTime on
-                // it again; a DateTime of Kind Utc is unchanged by the second call, so the row
-                // gets the same UTC instant.
-                case "ListEffectiveDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ListEffectiveDate"] = DBNull.Value); else ListEffectiveDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
-                case "LastDownloadedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastDownloadedDate"] = DBNull.Value); else LastDownloadedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "ListEffectiveDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ListEffectiveDate"] = DBNull.Value); else ListEffectiveDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
+                case "LastDownloadedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastDownloadedDate"] = DBNull.Value); else LastDownloadedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 // Convert.ChangeType throws on values that don't fit a long, such as a string that
                 // is not a number, and the row is left as it was.
                 case "ImportedVersion": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ImportedVersion"] = DBNull.Value); else ImportedVersion = (long)Convert.ChangeType(value, typeof(long)); break;
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value != null ? value : Guid.Empty, typeof(Guid)); break;
 
                 // Names not handled above go to the base class.

@@ -697,7 +697,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { return this.Row["ListEffectiveDate"] = DBNull.Value; });
                         
                     } else {
-                        this.ListEffectiveDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.ListEffectiveDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     
                     break;
@@ -717,7 +717,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; });
                         
                     } else {
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     
                     break;

@@ -518,7 +518,7 @@ namespace cyviRix.Prm.BusinessObject
                             return Row["ListEffectiveDate"] = DBNull.Value;
                         });
                     else
-                        ListEffectiveDate = ((DateTime) Convert.ChangeType( value, typeof(System.DateTime))).ToUniversalTime();
+                        ListEffectiveDate = (DateTime) Convert.ChangeType( value, typeof(System.DateTime));
                     break;
                 case "LastDownloadedDate":
                     if(value == null)
@@ -527,7 +527,7 @@ namespace cyviRix.Prm.BusinessObject
                             return Row["LastDownloadedDate"] = DBNull.Value;
                         });
                     else
-                        LastDownloadedDate = ((DateTime) Convert.ChangeType( value, typeof(System.DateTime))).ToUniversalTime();
+                        LastDownloadedDate = (DateTime) Convert.ChangeType( value, typeof(System.DateTime));
                     break;
                 case "ImportedVersion":
                     if(value == null)
@@ -545,7 +545,7 @@ namespace cyviRix.Prm.BusinessObject
                             return Row["LastModifiedDate"] = DBNull.Value;
                         });
                     else
-                        LastModifiedDate = ((DateTime) Convert.ChangeType( value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime) Convert.ChangeType( value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid));

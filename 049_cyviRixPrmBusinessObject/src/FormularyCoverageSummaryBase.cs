@@ -303,9 +303,7 @@ Row["ImportedVersion"] != DBNull.Value;
 					}
 					else
 					{
-						// The value is made UTC here and the setter calls ToUniversalTime again;
-						// for a UTC value that second call does not change it.
-						this.ListEffectiveDate = ((DateTime)Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+						this.ListEffectiveDate = (DateTime)Convert.ChangeType(value,typeof(DateTime));
 					}
 					break;
 				case "ImportedVersion": 
@@ -325,7 +323,7 @@ Row["ImportedVersion"] != DBNull.Value;
 					}
 					else
 					{
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(DateTime));
 					}
 					break;
 				case "LastModifiedByUid": this.LastModifiedByUid = ((Guid)Convert.ChangeType(value == null ? Guid.Empty : value,typeof(Guid))); break;

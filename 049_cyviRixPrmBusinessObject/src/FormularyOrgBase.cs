@@ -1390,7 +1390,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, ()=> {return Row["LastDownloadedDate"] = DBNull.Value;} );
 					else 
-						LastDownloadedDate =  ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastDownloadedDate =  (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 
 				case "SourceName":
@@ -1453,7 +1453,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, ()=> {return Row["LastModifiedDate"] = DBNull.Value;} );
 					else 
-						LastModifiedDate =  ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate =  (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 
 				default:

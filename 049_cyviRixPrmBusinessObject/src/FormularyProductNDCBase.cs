@@ -406,10 +406,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["ListEffectiveDate"] = DBNull.Value);
 						break;
 					}
-					// The value is converted to UTC here, then the ListEffectiveDate setter calls
-					// ToUniversalTime again; a Utc-kind value is left unchanged by the second
-					// call.
-					this.ListEffectiveDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.ListEffectiveDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "ImportedVersion":
 					if(value == null) {
@@ -423,7 +420,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						break;
 					}
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

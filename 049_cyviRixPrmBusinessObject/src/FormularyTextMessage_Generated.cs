@@ -221,7 +221,7 @@ namespace cyviRix.Prm.BusinessObject
 
                 case "LastModifiedDate":
                     if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-                    else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
 
                 case "LastModifiedByUid":

@@ -472,7 +472,7 @@ namespace cyviRix.Prm.BusinessObject
                 	if (value==null) {
                 	    Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                 	} else {
-                	    DateTime ts = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                	    DateTime ts = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 	    this.LastModifiedDate = ts;
                 	}
                     break;

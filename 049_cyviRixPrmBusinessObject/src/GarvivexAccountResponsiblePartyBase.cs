@@ -744,7 +744,7 @@ namespace cyviRix.Prm.BusinessObject
                             emap.TableName, 
                             () => Row["LastModifiedDate"] = DBNull.Value);
                     else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     return;
                 default:
                     // Names not handled here, including the relation names that GetProperty

@@ -620,9 +620,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "SFNote": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return this.Row["SFNote"] = DBNull.Value; }); } else { this.SFNote = (string)Convert.ChangeType(value, typeof(string)); } break;
 				case "PayFrequency": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return this.Row["PayFrequency"] = DBNull.Value; }); } else { this.PayFrequency = (short)Convert.ChangeType(value, typeof(short)); } break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
-				// The value is converted to UTC before it is passed to the LastModifiedDate
-				// setter.
-				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return this.Row["LastModifiedDate"] = DBNull.Value; }); } else { this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return this.Row["LastModifiedDate"] = DBNull.Value; }); } else { this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
 				// Unknown names are handed to the base class, matching GetProperty.
 				default: base.SetProperty(propName, value); break;
 			}

@@ -233,7 +233,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 
 				default : base.SetProperty(propName, value); break;

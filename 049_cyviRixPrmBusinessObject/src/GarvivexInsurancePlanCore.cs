@@ -485,9 +485,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["Notes"] = DBNull.Value); else Notes = (System.String)Convert.ChangeType(value, typeof(System.String));  break;
 				case "UserDefined": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));  break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));  break;
-				// The value is converted to UTC here, and the LastModifiedDate setter then calls
-				// ToUniversalTime again. A Utc-kind DateTime is unchanged by the second call.
-				case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();  break;
+				case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));  break;
 				default: base.SetProperty(propName, value); break;
 
 			}

@@ -280,9 +280,7 @@ namespace cyviRix.Prm.BusinessObject
                         }); 
 				        return;
                     }
-				    // The first ToUniversalTime yields a value of kind Utc, so the setter's own
-				    // ToUniversalTime leaves it unchanged and the time is not shifted twice.
-				    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     return;
                 }
 			

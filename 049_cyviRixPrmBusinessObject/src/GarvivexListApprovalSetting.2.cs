@@ -210,9 +210,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
 						break;
 					}
-					// The value is converted to UTC here, and the property setter converts it
-					// again. ToUniversalTime on a Utc-kind value leaves it unchanged.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -435,7 +435,7 @@ namespace cyviRix.Prm.BusinessObject
 						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, delegate { base.Row["LastModifiedDate"]= System.DBNull.Value; return base.Row; });
 					}
 					else
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default: base.SetProperty(propName, value); break;
 			}

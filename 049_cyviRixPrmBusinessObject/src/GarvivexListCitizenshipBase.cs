@@ -246,7 +246,7 @@ namespace cyviRix.Prm.BusinessObject
                         return Row["LastModifiedDate"] = DBNull.Value;
                     });
 				else
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				break;
 			default:
 				base.SetProperty(propName, value);

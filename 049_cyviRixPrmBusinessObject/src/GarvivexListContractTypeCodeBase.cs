@@ -328,10 +328,7 @@ namespace cyviRix.Prm.BusinessObject {
                         Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, ()=> {this.Row["LastModifiedDate"] = DBNull.Value;});
                             break;
                     }
-                    // The value is converted to UTC here, and the property setter calls
-                    // ToUniversalTime again. That second call only leaves the value unchanged when
-                    // the Kind is Utc after this conversion.
-                    this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     break;
                 default:
                     base.SetProperty(propName, value);

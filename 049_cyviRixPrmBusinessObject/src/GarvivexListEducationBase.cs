@@ -285,9 +285,7 @@ namespace cyviRix.Prm.BusinessObject {
                         Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, ()=> {this.Row["LastModifiedDate"] = DBNull.Value;});
                             break;
                     }
-                    // Converted to UTC here, and the setter calls ToUniversalTime again; that
-                    // second call only leaves the value unchanged when its Kind is Utc.
-                    this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     break;
                 default:
                     base.SetProperty(propName, value);

@@ -287,7 +287,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = System.DBNull.Value;}); 
 						else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

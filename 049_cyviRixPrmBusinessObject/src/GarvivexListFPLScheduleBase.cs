@@ -518,9 +518,7 @@ namespace cyviRix.Prm.BusinessObject
           }
           else
           {
-            // This converts to UTC before the LastModifiedDate setter, which calls ToUniversalTime
-            // again. For a value whose Kind is Utc that second call leaves it unchanged.
-            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           }
           break;
         default:

@@ -268,9 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, ()=>{return Row["LastModifiedDate"] = DBNull.Value; }); return; }
-					// The value is turned to UTC here, and the property setter calls
-					// ToUniversalTime again before storing.
-					LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 			}
 		

@@ -390,7 +390,7 @@ namespace cyviRix.Prm.BusinessObject {
 							Row["LastModifiedDate"] = DBNull.Value;
 						});
 					else
-						this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default : base.SetProperty(propName, value); break;
 			}

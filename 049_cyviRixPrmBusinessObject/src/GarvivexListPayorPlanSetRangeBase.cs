@@ -721,12 +721,7 @@ if (Row["LastModifiedDate"] == DBNull.Value) Row["LastModifiedDate"] = System.Da
                     LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));
                     break;
                 case "LastModifiedDate":
-                    // Unlike the LastModifiedDate setter, this branch converts to UTC before the
-                    // setter runs, and the setter converts again. A value with Kind Local or
-                    // Unspecified is first moved to UTC here. The setter then treats that UTC
-                    // value as already UTC, so the row gets the same instant as a direct property
-                    // set would give.
-                    if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 default:
                     // Any other name, including the relation names that GetProperty handles, is

@@ -335,9 +335,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value goes to UTC here and again in the property setter; converting
-						// a UTC value again leaves it unchanged.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType( value, typeof(System.DateTime) );
 					}
 					return;
 				default:

@@ -425,10 +425,7 @@ namespace cyviRix.Prm.BusinessObject
                         }
                         else
                         {
-                            // The value is made UTC here and passed to the setter, which calls
-                            // ToUniversalTime again; for a Utc-kind value the second call makes no
-                            // further change.
-                            this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+                            this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
                         }
                         break;
                     }

@@ -301,9 +301,7 @@ namespace cyviRix.Prm.BusinessObject
                         }
                         else
                         {
-                            // The value is made UTC here and also in the setter; for a Utc-kind
-                            // value the second call has no effect.
-                            this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+                            this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
                         }
                         break;
                     }

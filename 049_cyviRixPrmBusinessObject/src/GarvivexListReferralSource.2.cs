@@ -231,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, ()=>{return Row["LastModifiedDate"] = System.DBNull.Value;});
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
                 default: base.SetProperty(propName, value); break;
             }
         }

@@ -184,7 +184,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 				{

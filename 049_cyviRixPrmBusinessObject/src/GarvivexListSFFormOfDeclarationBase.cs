@@ -295,7 +295,7 @@ namespace cyviRix.Prm.BusinessObject
 			
 				case "LastModifiedDate":
 					if ( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; } ); }
-					else { LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+					else { LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); }
 					break;
 																																													
 				default:

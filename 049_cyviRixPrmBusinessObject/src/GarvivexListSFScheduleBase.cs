@@ -306,10 +306,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
                         return;
                     }
-                    // The value goes to UTC here and then passes through the setter's
-                    // ToUniversalTime again; for a value whose Kind is Local or Unspecified this
-                    // can shift it twice, by offset 2h, stored as 2h earlier than given.
-                    LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     return;
                 default:
                     base.SetProperty(propName, value);

@@ -429,7 +429,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.Row["LastModifiedDate"] = System.DBNull.Value; });
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 default:
 					base.SetProperty(propName, value);

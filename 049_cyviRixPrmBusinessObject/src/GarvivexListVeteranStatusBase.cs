@@ -180,7 +180,7 @@ public class GarvivexListVeteranStatusBase : EntityObject<GarvivexListVeteranSta
 			if (value == null)
 				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row["LastModifiedDate"] = DBNull.Value);
 			else
-				LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 			break;
 		default: base.SetProperty(propName, value); break;
 		}

@@ -750,7 +750,7 @@ Row["Homeless"] != DBNull.Value);
 				case "LastModifiedDate":
 					// A null value clears the column. Any other value goes through the
 					// LastModifiedDate setter, which also treats DateTime.MinValue as unset.
-					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value ?? Guid.Empty), typeof(Guid)); break;
 

@@ -1012,10 +1012,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						return;
 					}
-					// This converts to UTC and the property setter converts again. A value whose
-					// Kind is Local or Unspecified becomes UTC here, so the second conversion in
-					// the setter leaves it unchanged.
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "ApprovalPeriodUid":
 					this.ApprovalPeriodUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

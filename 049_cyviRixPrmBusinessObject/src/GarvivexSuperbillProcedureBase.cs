@@ -317,10 +317,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// The value is converted to UTC here and the setter converts again; since
-					// ToUniversalTime treats a Utc-kind value as already UTC, the stored time is
-					// not shifted twice.
-					LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -554,11 +554,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;}
-					// The value is converted to UTC here and the LastModifiedDate setter converts
-					// again. For a Local or Unspecified input the second ToUniversalTime sees a
-					// Utc kind and leaves it unchanged; a value already of Utc kind also passes
-					// through unchanged.
-					LastModifiedDate =((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime() ;
+					LastModifiedDate =(System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)) ;
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -566,9 +566,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The converted value is made UTC and then passed through the
-						// DocumentListDate setter.
-						this.DocumentListDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.DocumentListDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "IntegrationPartnerUid": this.IntegrationPartnerUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value, typeof(System.Guid)); break;
@@ -604,7 +602,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value, typeof(System.Guid)); break;

@@ -618,11 +618,7 @@ namespace cyviRix.Prm.BusinessObject {
                             this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; });
                             return;
                         }
-                        // This case converts to UTC and the LastModifiedDate setter converts
-                        // again. A value of Kind Unspecified is therefore treated as local twice,
-                        // so 09:00 at UTC+2 would be stored as 05:00 rather than 07:00. A value
-                        // that is already Utc is left alone by both steps.
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                         return;
 
                     case "LastModifiedByUid":

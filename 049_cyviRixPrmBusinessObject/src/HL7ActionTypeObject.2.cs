@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName,() => Row[propName] = DBNull.Value);
 					else
-					    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (value == null ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)));

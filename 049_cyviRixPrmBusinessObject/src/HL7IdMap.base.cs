@@ -314,7 +314,7 @@ namespace cyviRix.Prm.BusinessObject
 					// The value is converted to UTC here, and the LastModifiedDate setter converts
 					// again. That second call is a no-op only when Kind is Utc.
 					if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return (base.Row["LastModifiedDate"] = DBNull.Value); });
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -395,7 +395,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; } );
 					else
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? (object)System.Guid.Empty : value), typeof(System.Guid));

@@ -330,10 +330,7 @@ public virtual System.Guid LastModifiedByUid
     				        	}
     				        	else
     				        	{
-    				        	  // This converts to UTC, and the LastModifiedDate setter converts
-    				        	  // again. A second ToUniversalTime on a Utc-kind value leaves it
-    				        	  // unchanged.
-    				        	  LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+    				        	  LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
     				        	}
     				        }
     				

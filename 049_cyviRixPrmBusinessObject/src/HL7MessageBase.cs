@@ -527,9 +527,7 @@ namespace cyviRix.Prm.BusinessObject {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => (this.Row["RetryTime"] = DBNull.Value));
                         return;
                     }
-                    // ToUniversalTime runs here and again in the setter; the second call makes no
-                    // change because the first already marks the value as UTC.
-                    this.RetryTime = ((DateTime)(Convert.ChangeType(value, typeof(DateTime)))).ToUniversalTime();
+                    this.RetryTime = (DateTime)(Convert.ChangeType(value, typeof(DateTime)));
                     return;
                 case "RetryMinutes":
                     if ((value == null)) {
@@ -543,9 +541,7 @@ namespace cyviRix.Prm.BusinessObject {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => (this.Row["LastModifiedDate"] = DBNull.Value));
                         return;
                     }
-                    // Converted twice in the same way as RetryTime; the stored value is the UTC
-                    // instant.
-                    this.LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(DateTime)));
                     return;
                 case "LastModifiedByUid":
                     this.LastModifiedByUid = ((System.Guid)(Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid))));

@@ -354,7 +354,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate": 
 				{
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value;});}
-					else{ this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();}
+					else{ this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));}
 					break;
 				}
 				case "LastModifiedByUid": 

@@ -284,9 +284,7 @@ namespace cyviRix.Prm.BusinessObject
                         break;
                     }
             
-                    // Converted to UTC here, and the setter calls ToUniversalTime again; a
-                    // DateTime already of UTC kind is unchanged by the second call.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));

@@ -1892,11 +1892,7 @@ namespace cyviRix.Prm.BusinessObject {
                                 });
                     }
                     else {
-                        // Only this path converts the incoming value to UTC before calling the
-                        // LastModifiedDate setter, which converts again unless the value is
-                        // DateTime.MinValue. The MinValue check therefore sees the already
-                        // converted value.
-                        this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     return;
                 case "LastModifiedByUid":

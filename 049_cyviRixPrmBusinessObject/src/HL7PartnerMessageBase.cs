@@ -383,10 +383,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "ElementStartPos" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["ElementStartPos"] = DBNull.Value); } else this.ElementStartPos = (Int16)Convert.ChangeType(value, typeof(Int16)); return;
 				case "ProcessorAQN" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["ProcessorAQN"] = DBNull.Value); } else this.ProcessorAQN = (String)Convert.ChangeType(value, typeof(String)); return;
 				case "UserDefined" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["UserDefined"] = DBNull.Value); } else this.UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); return;
-				// The value is converted to UTC here and the LastModifiedDate setter converts it
-				// again; for a UTC DateTime the second call leaves it unchanged, while Unspecified
-				// kind would be shifted twice.
-				case "LastModifiedDate" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value); } else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); return;
+				case "LastModifiedDate" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value); } else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); return;
 				case "LastModifiedByUid" : this.LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(Guid)); return;
 				case "OrderActionTemplateXml" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["OrderActionTemplateXml"] = DBNull.Value); } else this.OrderActionTemplateXml = (String)Convert.ChangeType(value, typeof(String)); return;
 				case "FormEditAQN" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["FormEditAQN"] = DBNull.Value); } else this.FormEditAQN = (String)Convert.ChangeType(value, typeof(String)); return;

@@ -719,10 +719,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate":
 				if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName , () => Row["LastModifiedDate"] = System.DBNull.Value ); return; }
-					// The value is converted to UTC here and the LastModifiedDate setter converts
-					// it to UTC again. A Local or Unspecified value becomes Utc after the first
-					// call, so the second call leaves it unchanged.
-					LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				default:
 					base.SetProperty(propName, value);

@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
           break;
         case "LastModifiedDate":
           if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; });
-          else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         case "LastModifiedByUid":
           LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));

@@ -355,9 +355,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock<object>(this.EntityMap.TableName, () => { this.Row["LastModifiedDate"] = global::System.DBNull.Value; return null; }); 
                         return; 
                     }
-                    // Converted to UTC here and again by the LastModifiedDate setter;
-                    // ToUniversalTime on a value already marked Utc leaves it unchanged.
-                    this.LastModifiedDate = ((global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime(); 
+                    this.LastModifiedDate = (global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime)); 
                     return;
                 case "LastModifiedByUid": this.LastModifiedByUid = (global::System.Guid)global::System.Convert.ChangeType(value == null ? global::System.Guid.Empty : value, typeof(global::System.Guid)); return;
             }

@@ -532,7 +532,7 @@ namespace cyviRix.Prm.BusinessObject
 				if (value == null)
 					EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 				else
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			case "UserDefined":
 				if (value == null)

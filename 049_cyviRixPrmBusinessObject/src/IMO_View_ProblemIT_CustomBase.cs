@@ -455,10 +455,7 @@ namespace cyviRix.Prm.BusinessObject
                                                         }
                                                         else
                                                         {
-                                                            // The value is made UTC here and again in the
-                                                            // LastModifiedDate setter. A second ToUniversalTime
-                                                            // on a value already marked UTC leaves it unchanged.
-                                                            this.LastModifiedDate = ((DateTime)(System.Convert.ChangeType(value, typeof(DateTime)))).ToUniversalTime();
+                                                            this.LastModifiedDate = (DateTime)(System.Convert.ChangeType(value, typeof(DateTime)));
                                                         }
                                                     }
                                                     else

@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "SentDate":
 					if(value == null) {					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return (object)(Row["SentDate"] = System.DBNull.Value); }); return; }
-					SentDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					SentDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "RetryAttempts":
 					if(value == null) {					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return (object)(Row["RetryAttempts"] = System.DBNull.Value); }); return; }
@@ -340,7 +340,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if(value == null) {					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return (object)(Row["LastModifiedDate"] = System.DBNull.Value); }); return; }
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModififedByUid":
 					LastModififedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));

@@ -319,9 +319,7 @@ namespace cyviRix.Prm.BusinessObject {
                       Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ProcessedDate"] = DBNull.Value );
                       break;
                   }
-                  // The value is made UTC here and ProcessedDate's setter converts again; for a
-                  // UTC value ToUniversalTime leaves it unchanged.
-                  ProcessedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                  ProcessedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                   break;
               case "RetryAttempts":
                   if ( value == null ) {
@@ -356,7 +354,7 @@ namespace cyviRix.Prm.BusinessObject {
                       Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value );
                       break;
                   }
-                  LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                  LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                   break;
               case "LastModifiedByUid":
                   // A null is stored as Guid.Empty rather than DBNull, so IsDBNullValue then

@@ -565,7 +565,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Null clears the column under the write lock; other values are converted to UTC
 				// and then passed to the setter, which converts again.
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return base.Row["SentDateTime"] = DBNull.Value; } );
-				else SentDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				else SentDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			case "RawSend": 
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return base.Row["RawSend"] = DBNull.Value; } );
@@ -573,7 +573,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			case "RepliedDateTime": 
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return base.Row["RepliedDateTime"] = DBNull.Value; } );
-				else RepliedDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				else RepliedDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			case "HttpStatusCode": 
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return base.Row["HttpStatusCode"] = DBNull.Value; } );

@@ -488,9 +488,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					// The value is converted to UTC here, and the SentDate setter converts it
-					// again.
-					SentDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					SentDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 
@@ -556,7 +554,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 

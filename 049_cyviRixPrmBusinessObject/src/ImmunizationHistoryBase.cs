@@ -1337,9 +1337,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=>{ return Row["OriginCreateTime"] = DBNull.Value; });
                         break;
                     }
-                    // The value is converted to UTC here before it is passed to the property
-                    // setter.
-                    OriginCreateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    OriginCreateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "InactiveDate":
                     if (value == null)
@@ -1376,7 +1374,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=>{ return Row["VXUSentDateTime"] = DBNull.Value; });
                         break;
                     }
-                    VXUSentDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    VXUSentDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
@@ -1387,7 +1385,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=>{ return Row["LastModifiedDate"] = DBNull.Value; });
                         break;
                     }
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "NDC11":
                     if (value == null)

@@ -234,10 +234,7 @@ namespace cyviRix.Prm.BusinessObject
 				             // the typed setter, which would need a NeoDate.
 				             case "DateVaccineDue": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["DateVaccineDue"] = DBNull.Value); else DateVaccineDue = new NeoDate(value); break;
 				             case "EarliestDatetoGive": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["EarliestDatetoGive"] = DBNull.Value); else EarliestDatetoGive = new NeoDate(value); break;
-				             // The value is converted to UTC here and the property setter converts
-				             // again; its ToUniversalTime call treats a UTC value as already
-				             // converted.
-				             case "DateImmzRecordReceived": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["DateImmzRecordReceived"] = DBNull.Value); else DateImmzRecordReceived = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				             case "DateImmzRecordReceived": if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["DateImmzRecordReceived"] = DBNull.Value); else DateImmzRecordReceived = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 				             default: base.SetProperty(propName, value); break;
 				        }                 
 		}

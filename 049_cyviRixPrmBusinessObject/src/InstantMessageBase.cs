@@ -374,7 +374,7 @@ namespace cyviRix.Prm.BusinessObject {
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ConversationDate"] = System.DBNull.Value);
                     else    
-                        this.ConversationDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.ConversationDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                 break;
                 case "Notes" :
                     if (value == null)
@@ -392,7 +392,7 @@ namespace cyviRix.Prm.BusinessObject {
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
                     else    
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                 break;
                 case "LastModifiedByUid" : 
                     // The null-to-Guid.Empty mapping is the same as for the other Guid columns,

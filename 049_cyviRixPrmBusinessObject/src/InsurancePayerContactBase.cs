@@ -1093,9 +1093,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // This value is converted to UTC here, and then the LastModifiedDate
-                        // setter calls ToUniversalTime again on the result.
-                        this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
 

@@ -419,9 +419,7 @@ public MessageCollectionRelation MessageCollectionInsurancePromise
                 case "Notes": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Notes"] = DBNull.Value; }); else Notes = (String)Convert.ChangeType(value, typeof(String)); break;
                 case "IsCompleted": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["IsCompleted"] = DBNull.Value; }); else IsCompleted = (Boolean)Convert.ChangeType(value, typeof(Boolean)); break;
                 case "IsBroken": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["IsBroken"] = DBNull.Value; }); else IsBroken = (Boolean)Convert.ChangeType(value, typeof(Boolean)); break;
-                // The value is turned to UTC here and again in the LastModifiedDate setter; the
-                // second call leaves a Utc-kind value unchanged.
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
                 default: base.SetProperty(propName, value); break;
             }

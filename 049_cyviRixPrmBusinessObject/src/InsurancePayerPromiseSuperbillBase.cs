@@ -603,7 +603,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-					else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -2760,9 +2760,7 @@ namespace cyviRix.Prm.BusinessObject
                     });
                     return;
                 }
-                // Converted to UTC here. The LastModifiedDate setter then applies ToUniversalTime
-                // to the result.
-                this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                 return;
             }
             if ((propName == "LastModifiedByUid"))

@@ -547,11 +547,7 @@ namespace cyviRix.Prm.BusinessObject {
 								() => Row["LastModifiedDate"] = System.DBNull.Value);
 					}
 					else {
-						// The value is made UTC here and the LastModifiedDate setter calls
-						// ToUniversalTime again. For an Unspecified value the second call is
-						// treated as local once more, so the offset can be applied twice. Keep
-						// this in mind before changing either conversion.
-						LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
 					}
 					return;
 				case "LastModifiedByUid":

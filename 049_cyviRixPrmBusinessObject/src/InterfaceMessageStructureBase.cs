@@ -449,10 +449,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Inactive": if (value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>  { return base.Row[ "Inactive"] = DBNull.Value; }); }else{ this.Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); }; break;
                 case "Notes": if (value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>  { return base.Row[ "Notes"] = DBNull.Value; }); }else{ this.Notes = (System.String)Convert.ChangeType(value, typeof(System.String)); }; break;
                 case "LastModifiedByUid": this.LastModifiedByUid =  (System.Guid)Convert.ChangeType(((value == null)?Guid.Empty:value), typeof(System.Guid)); break;
-                // ToUniversalTime yields a DateTime of kind Utc. The property setter's own
-                // ToUniversalTime therefore leaves it unchanged, so the value is shifted only
-                // once.
-                case "LastModifiedDate": if (value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>  { return base.Row[ "LastModifiedDate"] = DBNull.Value; }); }else{ this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }; break;
+                case "LastModifiedDate": if (value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>  { return base.Row[ "LastModifiedDate"] = DBNull.Value; }); }else{ this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); }; break;
                 // Names not handled here, including the relation names, go to the base class.
                 default: base.SetProperty(propName , value); break;
             }

@@ -451,11 +451,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here, and the DateStarted setter converts
-						// it again. A Local value is shifted once and a Utc one is kept as it is.
-						// An Unspecified value is treated as local by both calls, so it ends up
-						// shifted twice.
-						DateStarted = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						DateStarted = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				
@@ -469,7 +465,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						DateEnded = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						DateEnded = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				
@@ -543,7 +539,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				

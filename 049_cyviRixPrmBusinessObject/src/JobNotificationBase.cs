@@ -390,7 +390,7 @@ public class JobNotificationBase : EntityObject<JobNotification>{
                     if(value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     else
-                        LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid)System.Convert.ChangeType(

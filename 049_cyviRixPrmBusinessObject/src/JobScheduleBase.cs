@@ -425,17 +425,15 @@ namespace cyviRix.Prm.BusinessObject
 		case "RunImmediately" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["RunImmediately"] = System.DBNull.Value); else RunImmediately = (bool) System.Convert.ChangeType(value, typeof(bool)); break;
 		case "JobScheduleTimeBaseUid" : JobScheduleTimeBaseUid = (Guid) System.Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break; 
 		case "JobRepeatInterval" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["JobRepeatInterval"] = System.DBNull.Value); else JobRepeatInterval = (string) System.Convert.ChangeType(value, typeof(string)); break;
-		// Date values are converted to universal time here and then again by the property setter;
-		// a value that is already UTC is left unchanged by the second call.
-		case "JobRepeatFrom" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["JobRepeatFrom"] = System.DBNull.Value); else JobRepeatFrom = ((DateTime) System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+		case "JobRepeatFrom" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["JobRepeatFrom"] = System.DBNull.Value); else JobRepeatFrom = (DateTime) System.Convert.ChangeType(value, typeof(DateTime)); break;
 		case "JobRestart" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["JobRestart"] = System.DBNull.Value); else JobRestart = (bool) System.Convert.ChangeType(value, typeof(bool)); break;
 		case "JobSuccessHistoryDepth" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["JobSuccessHistoryDepth"] = System.DBNull.Value); else JobSuccessHistoryDepth = (int) System.Convert.ChangeType(value, typeof(int)); break;
 		case "LastModifiedByUid" : LastModifiedByUid = (Guid) System.Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break; 
-		case "LastModifiedDate" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = ((DateTime) System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+		case "LastModifiedDate" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = (DateTime) System.Convert.ChangeType(value, typeof(DateTime)); break;
 		// Convert.ChangeType to short throws OverflowException for a value outside the short
 		// range, for example 40000.
 		case "UserDefined" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["UserDefined"] = System.DBNull.Value); else UserDefined = (short) System.Convert.ChangeType(value, typeof(short)); break;
-		case "LastErrorDate" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["LastErrorDate"] = System.DBNull.Value); else LastErrorDate = ((DateTime) System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+		case "LastErrorDate" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["LastErrorDate"] = System.DBNull.Value); else LastErrorDate = (DateTime) System.Convert.ChangeType(value, typeof(DateTime)); break;
 		case "JobServer" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["JobServer"] = System.DBNull.Value); else JobServer = (short) System.Convert.ChangeType(value, typeof(short)); break;
 		case "ActionAQN" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["ActionAQN"] = System.DBNull.Value); else ActionAQN = (string) System.Convert.ChangeType(value, typeof(string)); break;
 				// Names not handled here go to the base class, which owns the relation and other

@@ -512,7 +512,7 @@ namespace cyviRix.Prm.BusinessObject
                     if(value == null )
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => (Row["LastModifiedDate"] = DBNull.Value));
                     else
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "OID":
                     if(value == null )

@@ -233,10 +233,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate":
 					if (value == null) {  Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["LastModifiedDate"] = System.DBNull.Value; }); return; }
-					// The value is already converted to UTC here, and the LastModifiedDate setter
-					// converts again; for a Local value the second conversion has no further
-					// effect.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "UserDefined":
 					if (value == null) {  Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { return Row["UserDefined"] = System.DBNull.Value; }); return; }

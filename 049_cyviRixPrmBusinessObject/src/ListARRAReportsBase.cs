@@ -238,9 +238,7 @@ namespace cyviRix.Prm.BusinessObject
 					LastModifiedByUid = (System.Guid) Convert.ChangeType( ( value == null ) ? Guid.Empty : value, typeof(System.Guid) );
 					break;
 				case "LastModifiedDate":
-					// The value is converted to UTC here and the LastModifiedDate setter converts
-					// it again; a non-MinValue date passes through ToUniversalTime twice.
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); else LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ) ).ToUniversalTime();
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); else LastModifiedDate = (System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ) ;
 					break;
 				default:
 					base.SetProperty( propName, value );

@@ -296,11 +296,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is already converted to UTC here, and the LastModifiedDate
-                        // setter calls ToUniversalTime again. A second call on a Utc-kind value
-                        // leaves it unchanged, but an Unspecified value read back from storage
-                        // would be treated as local and shifted twice.
-                        this.LastModifiedDate = ((DateTime)(Convert.ChangeType(value,typeof(DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)(Convert.ChangeType(value,typeof(DateTime)));
                     }
                     break;
                 case "UserDefined":

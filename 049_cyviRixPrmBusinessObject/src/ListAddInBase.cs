@@ -528,9 +528,7 @@ namespace cyviRix.Prm.BusinessObject
         				this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
         				break;
         			}
-    				// The converted value goes through the LastModifiedDate setter, which also
-    				// applies ToUniversalTime before storing.
-    				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+    				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
     				break;
         		default:
         			// Names not handled here, such as relation names, are delegated to the base

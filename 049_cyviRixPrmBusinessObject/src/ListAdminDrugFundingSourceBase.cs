@@ -226,7 +226,7 @@ namespace cyviRix.Prm.BusinessObject
 				if (value == null)
 					EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 				else
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				break;
 			case "LastModifiedByUid":
 				// A null value becomes Guid.Empty rather than DBNull.

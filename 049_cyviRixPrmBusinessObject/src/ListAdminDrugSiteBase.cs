@@ -270,9 +270,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-					// The value is converted to UTC here and again in the setter; ToUniversalTime
-					// on a value already of Utc kind leaves it unchanged.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "LastModifiedByUid":
 					// As with the key, null is stored as Guid.Empty rather than DBNull.

@@ -278,7 +278,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = DBNull.Value);
-                    else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 default:
                     base.SetProperty(propName, value);

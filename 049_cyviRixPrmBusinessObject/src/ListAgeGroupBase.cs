@@ -396,7 +396,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// As with the key, a null value becomes Guid.Empty rather than clearing the
 				// column.
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));  break;
-				case "LastModifiedDate": if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); break; } LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();  break;
+				case "LastModifiedDate": if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); break; } LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));  break;
 				case "UserDefined": if (value==null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); break; } UserDefined = (System.Int16) Convert.ChangeType(value, typeof(System.Int16));  break;
 				// Names not handled by this entity are passed to the base implementation.
 				default: base.SetProperty(propName, value); break;

@@ -211,9 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null) {
 						Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 					} else {
-		                // ToUniversalTime runs here and again inside the LastModifiedDate setter,
-		                // so a Local or Unspecified value is converted twice.
-		                LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+		                LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
 					}
 		            break;
 				default:

@@ -502,10 +502,7 @@ namespace cyviRix.Prm.BusinessObject {
             });
             break;
           }
-          // The value is converted to UTC here, and then converted again by the LastModifiedDate
-          // setter. For a Local or Unspecified value the second call changes nothing, so the
-          // stored time is correct.
-          this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
           break;
         default:
           base.SetProperty(propName, value);

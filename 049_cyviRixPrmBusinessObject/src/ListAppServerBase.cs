@@ -344,13 +344,13 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 					    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastConnectedDate"] = DBNull.Value);
 					else
-						this.LastConnectedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastConnectedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedDate" :
 					if (value == null)
 					    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 default:
                     base.SetProperty(propName, value);

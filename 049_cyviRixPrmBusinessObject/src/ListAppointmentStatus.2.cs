@@ -629,11 +629,7 @@ namespace cyviRix.Prm.BusinessObject
 		                    } );
 		                    return;
 	                    }
-	                    // The value is converted to UTC here and the property setter converts it
-	                    // again. For a Local or Unspecified input the second call leaves it
-	                    // unchanged, because ToUniversalTime treats a Utc-kind value as already
-	                    // converted.
-	                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+	                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 	                return;
 	            case "LastModifiedByUid":
 	                LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

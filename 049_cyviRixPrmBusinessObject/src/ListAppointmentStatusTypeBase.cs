@@ -281,9 +281,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converted to UTC here and then again by the setter; ToUniversalTime on a
-						// UTC value leaves it unchanged.
-						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;

@@ -586,9 +586,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;				
 				case "LastModifiedDate":
 					if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; } ); return; }
-					// The value is converted to UTC here and again in the property setter; for a
-					// value whose Kind is already Utc the second conversion leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;				
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

@@ -270,9 +270,7 @@ namespace cyviRix.Prm.BusinessObject
 					LastModifiedByUid = (System.Guid) Convert.ChangeType( ( value == null ) ? Guid.Empty : value, typeof(System.Guid) );
 					break;
 				case "LastModifiedDate":
-					// The value is made UTC here and again by the property setter, so it goes
-					// through ToUniversalTime twice.
-					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); else LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ) ).ToUniversalTime();
+					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); else LastModifiedDate = (System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) ) ;
 					break;
 				case "UserDefined":
 					if( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["UserDefined"] = DBNull.Value ); else UserDefined = (System.Int16) Convert.ChangeType( value, typeof(System.Int16) );

@@ -848,9 +848,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "SummaryOfCare" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["SummaryOfCare"] = System.DBNull.Value); else SummaryOfCare = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean)); break;
 				case "SnomedConceptID" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["SnomedConceptID"] = System.DBNull.Value); else SnomedConceptID = (System.String) Convert.ChangeType(value, typeof(System.String)); break;
 				case "DescriptionUid" : DescriptionUid = (System.Guid) Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break;
-				// The value is converted to UTC here, and the LastModifiedDate setter then applies
-				// its own ToUniversalTime before storing.
-				case "LastModifiedDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid" : LastModifiedByUid = (System.Guid) Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break;
 				case "MessageSubTypeUid" : MessageSubTypeUid = (System.Guid) Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break;
 				case "UserDefined" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["UserDefined"] = System.DBNull.Value); else UserDefined = (System.Int16) Convert.ChangeType(value, typeof(System.Int16)); break;

@@ -381,10 +381,7 @@ using Neo.Core.Util;
                 	}
                     else
                     {
-                        // The value is converted to UTC here and again by the LastModifiedDate
-                        // setter; a Local or Unspecified input is converted by the first call and
-                        // the resulting UTC value is left unchanged by the second.
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 default:

@@ -286,8 +286,7 @@ namespace cyviRix.Prm.BusinessObject
           EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
           break;
         }
-        // The value is converted to UTC here and then again by the LastModifiedDate setter.
-        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
         break;
       default:
         base.SetProperty(propName, value);

@@ -419,10 +419,7 @@ namespace cyviRix.Prm.BusinessObject
 						Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () =>Row["LastModifiedDate"] = System.DBNull.Value);
 						break; 
 					}                   
-                    // Converts to UTC before the property setter converts again. ToUniversalTime
-                    // on a value whose Kind is Utc leaves it unchanged, so the second call does
-                    // not shift it; a value with Kind Unspecified is treated as local both times.
-                    LastModifiedDate = ((DateTime)System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)System.Convert.ChangeType(value, typeof(DateTime));
 					break;
 				 default:
 					// Names not handled here fall through to the base entity, so relation names

@@ -273,9 +273,7 @@ namespace cyviRix.Prm.BusinessObject
           }
           else
           {
-            // This converts to UTC once here, and the LastModifiedDate setter converts again;
-            // ToUniversalTime on a Utc-kind value leaves it unchanged.
-            this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+            this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
           }
           break;
         case "UserDefined": 

@@ -509,7 +509,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
-					else LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					else LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 					
 				case "StoreIntermediateData":

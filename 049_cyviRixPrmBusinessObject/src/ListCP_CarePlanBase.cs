@@ -360,9 +360,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = System.DBNull.Value); else this.UserDefined = (short) System.Convert.ChangeType(value, typeof(short)); break;
 				case "Inactive": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["Inactive"] = System.DBNull.Value); else this.Inactive = (bool) System.Convert.ChangeType(value, typeof(bool)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid) System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
-				// The value is made UTC before the setter converts again. ToUniversalTime on a
-				// Kind=Utc value makes no change, so the time is not shifted twice.
-				case "LastModifiedDate": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); else this.LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); else this.LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default:
 					// Names not handled here, including LOINC and Description, go to the base
 					// class.

@@ -574,13 +574,9 @@ namespace cyviRix.Prm.BusinessObject
 						delegate { return Row["LastModifiedDate"] = DBNull.Value; });
 				}
 					else {
-					// The value is converted to UTC here and again in the LastModifiedDate setter.
-					// A DateTime of Kind Utc passes the second conversion unchanged, but one of
-					// Kind Unspecified is treated as local both times, so its offset is applied
-					// twice.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(
+					LastModifiedDate = (DateTime)Convert.ChangeType(
 						value, typeof(System.DateTime)
-						)).ToUniversalTime();
+						);
 				}
 					break;
 			

@@ -366,10 +366,7 @@ namespace cyviRix.Prm.BusinessObject {
 						return;
 					case "LastModifiedDate":
 						if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate(){ return (Row["LastModifiedDate"] = DBNull.Value); }); return; }
-						// The value is converted to UTC here and then passed to the
-						// LastModifiedDate setter, which calls ToUniversalTime again; on an
-						// already-UTC value that second call leaves it unchanged.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 						return;
 					case "LastModifiedByUid":
 						// A null value becomes Guid.Empty, not DBNull, so LastModifiedByUid is

@@ -134,9 +134,7 @@ namespace cyviRix.Prm.BusinessObject
                case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); } else {UserDefined = (Int16)(Convert.ChangeType(value,typeof(Int16)));} break;
                case "Inactive": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); } else {Inactive = (bool)(Convert.ChangeType(value,typeof(bool)));} break;
                case "LastModifiedByUid": LastModifiedByUid = (Guid)(Convert.ChangeType(value ?? Guid.Empty,typeof(Guid))); break;
-               // The value is made UTC here, and the setter calls ToUniversalTime again.
-               // Converting a Utc-kind DateTime twice does not shift it.
-               case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else {LastModifiedDate = ((DateTime)(Convert.ChangeType(value,typeof(DateTime)))).ToUniversalTime();} break;
+               case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else {LastModifiedDate = (DateTime)(Convert.ChangeType(value,typeof(DateTime)));} break;
                // Names not handled here go to the base class.
                default: base.SetProperty(propName, value); break;
             }

@@ -788,9 +788,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and again by the property setter;
-						// converting a UTC value a second time leaves it unchanged.
-						LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value,typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

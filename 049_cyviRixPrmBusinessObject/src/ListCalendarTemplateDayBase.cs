@@ -728,10 +728,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and then passed to the
-                        // LastModifiedDate setter, which converts it to UTC again. The second
-                        // conversion leaves the value unchanged only because its Kind is now Utc.
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(DateTime));
                     }
                     return;
 

@@ -289,7 +289,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = DBNull.Value);
                     else
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     // Null is stored as Guid.Empty, not DBNull, even though the column allows

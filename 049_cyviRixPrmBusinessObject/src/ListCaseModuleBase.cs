@@ -339,7 +339,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "FormLayoutUid": if (value == null) FormLayoutUid = System.Guid.Empty; else FormLayoutUid = (System.Guid)Convert.ChangeType(value, typeof(System.Guid)); break;
                 case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); else UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
                 case "LastModifiedByUid": if (value == null) LastModifiedByUid = System.Guid.Empty; else LastModifiedByUid = (System.Guid)Convert.ChangeType(value, typeof(System.Guid)); break;
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else /*Convert to UTC time*/ LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else /*Convert to UTC time*/ LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 default: base.SetProperty(propName, value); break;
             }
         }

@@ -530,7 +530,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();					
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));					
 					break;
 				}
 								default:

@@ -434,7 +434,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> { object o = Row["LastModifiedDate"] = System.DBNull.Value; return o; });
 					else
-						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					// Unknown names are passed to the base class.

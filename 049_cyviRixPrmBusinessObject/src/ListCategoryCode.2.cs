@@ -272,9 +272,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converted to UTC here and again in the property setter; a DateTime
-						// already marked UTC stays as it is on the second conversion.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

@@ -283,9 +283,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and again by the LastModifiedDate
-						// setter; a UTC DateTime is unchanged by the second call.
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

@@ -236,9 +236,7 @@ namespace cyviRix.Prm.BusinessObject {
                         EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; } );
                         break;
                     }
-                    // Converted to UTC here as well as in the property setter; on a value already
-                    // in UTC the second conversion does not change it.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
                 break;
                 default: base.SetProperty(propName, value); break;
             }

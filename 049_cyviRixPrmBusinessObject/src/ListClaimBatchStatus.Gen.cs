@@ -170,7 +170,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate": 
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } 
-					else { LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+					else { LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); }
 					break;
 				case "UserDefined": 
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); } 

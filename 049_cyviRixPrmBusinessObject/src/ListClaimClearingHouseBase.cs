@@ -853,7 +853,7 @@ namespace cyviRix.Prm.BusinessObject
           if (value == null)
             this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => row["LastModifiedDate"] = System.DBNull.Value);
           else
-            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           break;
         case "ClaimCreatorAQN":
           if (value == null)

@@ -586,10 +586,7 @@ namespace cyviRix.Prm.BusinessObject
 					if( value == null ) {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					} else {
-						// The value is made UTC here and converted again by the setter.
-						// ToUniversalTime leaves a value that is already UTC unchanged, so this
-						// double conversion does not shift it.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

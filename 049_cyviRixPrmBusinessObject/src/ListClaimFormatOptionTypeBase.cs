@@ -440,10 +440,7 @@ namespace cyviRix.Prm.BusinessObject {
             });
             break;
           }
-          // The value is converted to UTC here and again in the setter. For a value that is
-          // already UTC, the second conversion leaves it unchanged.
-          LastModifiedDate = ((global::System.DateTime)(global::System.Convert.ChangeType(value, typeof(global::System.DateTime))))
- .ToUniversalTime();
+          LastModifiedDate = (global::System.DateTime)(global::System.Convert.ChangeType(value, typeof(global::System.DateTime)));
           break;
         case "LastModifiedByUid":
           LastModifiedByUid = ((global::System.Guid)(global::System.Convert.ChangeType((value == null) 

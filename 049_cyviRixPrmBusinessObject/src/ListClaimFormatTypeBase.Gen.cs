@@ -387,9 +387,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate":
 			{
 				if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); break; }
-				// The value goes to UTC here and the property setter converts it to UTC again; for
-				// an input that is already UTC the second step does nothing.
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			}
 			case "LastModifiedByUid":

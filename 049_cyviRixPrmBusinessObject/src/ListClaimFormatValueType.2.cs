@@ -681,10 +681,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here, and the LastModifiedDate setter
-                        // converts it again. A value that is already UTC is unchanged by the
-                        // second call, so the stored time is converted only once.
-                        this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     
                     break;

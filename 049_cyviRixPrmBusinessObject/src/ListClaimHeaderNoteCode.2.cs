@@ -238,9 +238,7 @@ namespace cyviRix.Prm.BusinessObject
 					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
 					break;
 				}
-				// Converted to UTC here and again in the setter. A value whose kind is already UTC
-				// is not changed by the second conversion.
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 				default:
 				base.SetProperty(propName, value);

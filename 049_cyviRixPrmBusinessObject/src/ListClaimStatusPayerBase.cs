@@ -231,7 +231,7 @@ namespace cyviRix.Prm.BusinessObject
 						if (value == null)
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						else
-							LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 						break;
 					// A null value stores Guid.Empty rather than DBNull, unlike the other optional
 					// columns.

@@ -396,10 +396,7 @@ namespace cyviRix.Prm.BusinessObject
                                                 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, ()=>this.Row["LastModifiedDate"] = System.DBNull.Value);
                                                 return;
                                             }
-                                            // The value is converted to UTC here and the setter
-                                            // converts again; for a value of Kind Utc the second
-                                            // conversion changes nothing.
-                                            this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                                            this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                                         }
                                         else
                                         {

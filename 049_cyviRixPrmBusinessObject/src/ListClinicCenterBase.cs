@@ -678,12 +678,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and the LastModifiedDate setter
-						// converts it again. A Local or Unspecified input is therefore shifted
-						// twice, while a Utc input stays unchanged. DateTime.MinValue is also
-						// shifted here before the setter's MinValue check sees it, so DBNull is
-						// the only reliable way to clear the field.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType( value , typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType( value , typeof(System.DateTime));
 					}
 					break;
 				default:

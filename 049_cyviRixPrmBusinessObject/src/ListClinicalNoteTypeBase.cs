@@ -322,7 +322,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value );
                     else
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LOINCUid":
                     LOINCUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));

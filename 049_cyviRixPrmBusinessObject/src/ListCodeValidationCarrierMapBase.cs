@@ -217,7 +217,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null) 
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else 
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof( DateTime ))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof( DateTime ));
 					return;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof( Guid )); return;
 			}

@@ -336,7 +336,7 @@ SetRowValue<System.DateTime>("LastModifiedDate", epocValue == System.DateTime.Mi
                         }
                         ); 
                     else
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
                     break;
 				case "UserDefined" : 
                     if (value == null)

@@ -350,7 +350,7 @@ namespace cyviRix.Prm.BusinessObject
                             Row["LastModifiedDate"] = System.DBNull.Value));
                     }
                     else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 default:
                     // Names not handled here go to the base class.

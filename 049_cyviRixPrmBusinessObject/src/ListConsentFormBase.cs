@@ -361,9 +361,9 @@ public class ListConsentFormBase : Neo.Framework.EntityObject< ListConsentForm >
             case "RootObjectType": { if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ "RootObjectType" ] = DBNull.Value ); }  else {  RootObjectType = (System.String)Convert.ChangeType(value, typeof(System.String)); }  break; }
             case "AttachmentTypeUid": { AttachmentTypeUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty: value, typeof(System.Guid)); break; }
             case "LastModifiedByUid": { LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty: value, typeof(System.Guid)); break; }
-            // A null value clears the date. Any other value is converted to UTC before it reaches
-            // the setter.
-            case "LastModifiedDate": { if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ "LastModifiedDate" ] = DBNull.Value ); }  else {  LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }  break; }
+            // A null value clears the date. The property setter converts the value to UTC and handles
+            // DateTime.MinValue (the unset marker) itself, so it is not converted here.
+            case "LastModifiedDate": { if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row[ "LastModifiedDate" ] = DBNull.Value ); }  else {  LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); }  break; }
             default: { base.SetProperty (propName , value); break; }
         }
     }

@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => this.Row["LastModifiedDate"] = System.DBNull.Value);
 					else
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 				case "UserDefined":
 					if (value == null)

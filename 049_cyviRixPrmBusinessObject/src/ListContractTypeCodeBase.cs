@@ -284,10 +284,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 
-					// This converts to UTC before the property setter, which converts to UTC
-					// again. A value of kind Utc is unchanged by this; a Local value converts once
-					// and the second call does nothing.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -387,10 +387,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and the setter converts again;
-						// ToUniversalTime treats a UTC value as already UTC, so the stored time
-						// does not shift.
-						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

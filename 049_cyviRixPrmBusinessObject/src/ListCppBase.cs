@@ -1167,7 +1167,7 @@ namespace cyviRix.Prm.BusinessObject
 				  this.Context.EntityObjectLock, emap.TableName, 
 					() => { return this.Row["LastModifiedDate"] = System.DBNull.Value; });
 				else
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 			}
 			else
 				base.SetProperty(propName, value);

@@ -407,10 +407,7 @@ namespace cyviRix.Prm.BusinessObject
 						return;
 					}
 
-					// The value is converted to UTC here and then handed to the LastModifiedDate
-					// setter, which calls ToUniversalTime again; a value that is already UTC stays
-					// unchanged.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "UserDefined":
 					if(value == null)

@@ -420,9 +420,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			else
 			{
-			// The value is converted to UTC here, and the LastModifiedDate setter converts it to
-			// UTC again before storing.
-			LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+			LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 			}
 				break;
 			case "LastModifiedByUid": 

@@ -474,9 +474,7 @@ namespace cyviRix.Prm.BusinessObject
 					} 
 					else 
 					{
-						// The value is made UTC here, and the LastModifiedDate setter calls
-						// ToUniversalTime again, so a Local value passes through two conversions.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value,typeof(DateTime));
 					}
 					break;
 				case "ExternalID":

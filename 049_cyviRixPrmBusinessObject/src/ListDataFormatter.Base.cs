@@ -443,9 +443,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// Converted to UTC here, and the setter converts again; for a value that is
-					// already UTC this makes no difference.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value == null)

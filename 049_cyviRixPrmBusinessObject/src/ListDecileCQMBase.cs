@@ -1680,8 +1680,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 }
 
-                    // The value is converted to UTC here before the LastModifiedDate setter runs.
-                    LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 
                     break;
                 

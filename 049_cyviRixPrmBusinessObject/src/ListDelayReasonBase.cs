@@ -297,9 +297,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "LastModifiedDate":
 					if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
 					} else {
-						// The value is made UTC here, and the LastModifiedDate setter calls
-						// ToUniversalTime again.
-						LastModifiedDate =  ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate =  (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 						}
 					break;
 				default:

@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 				if (value==null){ Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return base.Row["LastModifiedDate"] = System.DBNull.Value;}); 
 				}
 				else
-				LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime) Convert.ChangeType( value, typeof(System.DateTime));
 				break;
 				case "UserDefined": 
 				if (value==null){ Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return base.Row["UserDefined"] = System.DBNull.Value;}); 

@@ -384,9 +384,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// ToUniversalTime runs here and again inside the setter, so a local time
-						// is shifted twice; a UTC input is left as it is.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				default:

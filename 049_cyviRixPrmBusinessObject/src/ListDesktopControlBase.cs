@@ -408,9 +408,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 else
                 {
-                    // The value is converted to UTC here, and the LastModifiedDate setter converts
-                    // it again.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 }
                 break;
 

@@ -498,7 +498,7 @@ namespace cyviRix.Prm.BusinessObject
                 // OverflowException.
                 case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 case "LexicalCode": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LexicalCode"] = DBNull.Value); else LexicalCode = (Int64)Convert.ChangeType(value, typeof(Int64)); break;
                 case "LexicalDescription": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LexicalDescription"] = DBNull.Value); else LexicalDescription = (String)Convert.ChangeType(value, typeof(String)); break;
                 case "ParentLexicalCode": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ParentLexicalCode"] = DBNull.Value); else ParentLexicalCode = (Int64)Convert.ChangeType(value, typeof(Int64)); break;

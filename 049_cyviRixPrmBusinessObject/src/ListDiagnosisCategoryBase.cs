@@ -387,7 +387,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if ( value == null ) { EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, delegate() { object result = null; this.Row["LastModifiedDate"] = result = DBNull.Value; return result; });
- } else { this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof( DateTime ) )).ToUniversalTime(); }
+ } else { this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof( DateTime ) ); }
 					break;
 				default:
 					base.SetProperty( propName, value );

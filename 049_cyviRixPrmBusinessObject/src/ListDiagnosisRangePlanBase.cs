@@ -319,9 +319,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// This converts to UTC here and the setter converts again; a UTC value
-						// passes the second conversion unchanged.
-						LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					}
 
 					break;

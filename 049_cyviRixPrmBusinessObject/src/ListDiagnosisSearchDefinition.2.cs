@@ -392,10 +392,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
 					else
 					{
-						// The LastModifiedDate setter also calls ToUniversalTime, so a UTC value
-						// passes through unchanged. A Local or Unspecified input becomes UTC here,
-						// and that result is then Kind Utc.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				

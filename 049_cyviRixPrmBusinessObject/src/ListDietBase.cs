@@ -248,10 +248,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 				case "LastModifiedDate":
 				if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); break; }
-				// The value is converted to UTC here and converted again in the setter. A local
-				// input such as 10:00 at UTC+2 becomes 08:00 here, and because its Kind is now Utc
-				// the setter leaves it as 08:00.
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 				default:
 				base.SetProperty(propName, value);

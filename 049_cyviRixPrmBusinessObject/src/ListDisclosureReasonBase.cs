@@ -297,9 +297,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value goes to UTC here and the setter calls ToUniversalTime again;
-						// for a Utc-kind value the second call changes nothing.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "UserDefined":

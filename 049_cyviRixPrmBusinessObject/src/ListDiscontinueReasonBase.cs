@@ -346,10 +346,7 @@ namespace cyviRix.Prm.BusinessObject
 						}
 						else
 						{
-						    // The value is converted to UTC here and the property setter converts
-						    // again. This has no further effect on Utc-kind values but shifts
-						    // values whose kind is Unspecified.
-						    LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime();
+						    LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof (System.DateTime));
 						}
                         break;
 					case "UserDefined":

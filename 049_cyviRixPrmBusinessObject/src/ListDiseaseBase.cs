@@ -533,10 +533,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and the setter calls ToUniversalTime
-						// again. An already-UTC value is unchanged by the second call, but a value
-						// of Unspecified kind is shifted at each call.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
                 default:

@@ -136,9 +136,7 @@ namespace cyviRix.Prm.BusinessObject
 						}
 						else
 						{
-							// The setter already converts to UTC, so calling ToUniversalTime first
-							// only matters for values whose Kind is Local or Unspecified.
-							LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 						}
 						break;
 				default: base.SetProperty(propName, value); break;

@@ -348,9 +348,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null) { 
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = global::System.DBNull.Value; }); 
                     } else { 
-                        // ToUniversalTime is applied here and again in the setter; a Local or
-                        // Unspecified input ends up shifted twice, while a Utc input is unchanged.
-                        LastModifiedDate = ((global::System.DateTime)System.Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (global::System.DateTime)System.Convert.ChangeType(value, typeof(global::System.DateTime));
                     }
                     break;
                 case "LastModifiedByUid":

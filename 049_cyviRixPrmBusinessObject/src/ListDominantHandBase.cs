@@ -330,12 +330,7 @@ namespace cyviRix.Prm.BusinessObject {
                         }
                         else {
                         
-                                                // The value is converted to UTC here and the
-                                                // LastModifiedDate setter converts it again. For a
-                                                // Local or Unspecified value the second call has no
-                                                // further effect, since ToUniversalTime leaves a Utc
-                                                // value unchanged.
-                                                LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                                                LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                                             }
                         break;
                     }

@@ -537,7 +537,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, ()=> Row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "FindTableUid":
 					FindTableUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

@@ -225,9 +225,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Inactive": if(value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["Inactive"] = DBNull.Value); } else { Inactive = (bool)Convert.ChangeType(value, typeof(System.Boolean)); } break;
 				case "UserDefined": if(value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["UserDefined"] = DBNull.Value); } else { UserDefined = (Int16)Convert.ChangeType(value, typeof(System.Int16)); } break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(System.Guid)); break;
-				// The value goes to UniversalTime here, and the property setter converts it again.
-				// Converting an already-UTC value a second time leaves it unchanged.
-				case "LastModifiedDate": if(value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": if(value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
 				default:
 				base.SetProperty(propName, value);
 				break;

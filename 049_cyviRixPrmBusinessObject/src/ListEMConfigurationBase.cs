@@ -254,13 +254,13 @@ namespace cyviRix.Prm.BusinessObject
           if (value == null)
             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["StartDate"] = DBNull.Value);
           else
-            StartDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+            StartDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         case "ReplacedDate":
           if (value == null)
             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ReplacedDate"] = DBNull.Value);
           else
-            ReplacedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+            ReplacedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         case "Configuration":
           if (value == null)
@@ -293,7 +293,7 @@ namespace cyviRix.Prm.BusinessObject
           if (value == null)
             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
           else
-            LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+            LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         default:
           base.SetProperty(propName, value);

@@ -365,10 +365,7 @@ namespace cyviRix.Prm.BusinessObject
                                    }
                                    else
                                    {
-                                          // ToUniversalTime is applied here and again in the
-                                          // setter; because the first call marks the value as Utc,
-                                          // the second leaves it unchanged.
-                                          this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                                          this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                                    }
                                    break;
                              case "UserDefined":

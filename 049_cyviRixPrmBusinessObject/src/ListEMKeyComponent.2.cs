@@ -284,9 +284,7 @@ namespace cyviRix.Prm.BusinessObject {
 ;
                 }
                 else {
-                    // The converted value goes to the LastModifiedDate setter, which also applies
-                    // ToUniversalTime before storing.
-                    this.LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(DateTime)));
                 }
                 return;
             }

@@ -434,10 +434,7 @@ namespace cyviRix.Prm.BusinessObject
 																() => {return base.Row["LastModifiedDate"] = System.DBNull.Value;}
 															);
 					} else {
-						// The value is converted to UTC here, and the property setter applies
-						// ToUniversalTime again. The second call has no effect, because the value
-						// is already marked UTC.
-						this.LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 

@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
                     else
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 // Names not handled here go to the base class.
                 default: base.SetProperty(propName, value); break;

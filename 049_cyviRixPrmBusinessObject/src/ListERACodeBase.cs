@@ -293,11 +293,7 @@ namespace cyviRix.Prm.BusinessObject
                 break;
                 case "LastModifiedDate":
                     if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; }
-                    // The value is converted to UTC here and then converted again by the
-                    // LastModifiedDate setter. A Local or Unspecified value passed to
-                    // ToUniversalTime is shifted each time, so a value of either kind moves by the
-                    // offset twice on this path but once when the property is set directly.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 break;
             default:
                 // Names not handled here go to the base class, which covers the relation

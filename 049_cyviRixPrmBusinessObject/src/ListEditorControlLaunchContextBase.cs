@@ -409,9 +409,7 @@ public override void SetProperty(string propName, object value) {
                 Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = (object)DBNull.Value);
                 break;
             }
-            // The value is converted to UTC here, and the setter converts again; for a Utc value,
-            // ToUniversalTime leaves it unchanged.
-            LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+            LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
             break;
 
         case "LastModifiedByUid":

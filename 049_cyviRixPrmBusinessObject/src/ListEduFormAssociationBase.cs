@@ -353,10 +353,7 @@ namespace cyviRix.Prm.BusinessObject
           }
           else
           {
-            // This converts to UTC before the setter does the same conversion again. A UTC-kind
-            // value passes through unchanged, but an Unspecified value is shifted once here and
-            // then kept.
-            LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
           }
           break;
           case "UserDefined":

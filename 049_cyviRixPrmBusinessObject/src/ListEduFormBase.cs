@@ -814,7 +814,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "PatientCommunications": this.PatientCommunications = (UidList)value; break;
 				case "UserDefined": if (value != null) this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));
 						else this.Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, delegate { return this.Row["UserDefined"] = DBNull.Value; }); break;
-				case "LastModifiedDate": if (value != null) this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				case "LastModifiedDate": if (value != null) this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 						else this.Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, delegate { return this.Row["LastModifiedDate"] = DBNull.Value; }); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				case "LicenseCode": if (value != null) this.LicenseCode = (System.String)Convert.ChangeType(value, typeof(System.String));

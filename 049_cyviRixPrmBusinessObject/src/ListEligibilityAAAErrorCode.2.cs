@@ -279,9 +279,7 @@ namespace cyviRix.Prm.BusinessObject
                     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedByDate"] = DBNull.Value; });
                     return;
                   }
-                  // The value is converted to UTC here, and the LastModifiedByDate setter converts
-                  // it to UTC again.
-                  LastModifiedByDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                  LastModifiedByDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                   
         break;
         default: base.SetProperty(propName, value); break;

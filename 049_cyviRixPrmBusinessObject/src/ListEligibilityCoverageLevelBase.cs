@@ -238,9 +238,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); break; }
-					// The incoming value is converted to UTC here and again in the setter; for a
-					// UTC value the second conversion leaves it unchanged.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "UserDefined":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["UserDefined"] = DBNull.Value; }); break; }

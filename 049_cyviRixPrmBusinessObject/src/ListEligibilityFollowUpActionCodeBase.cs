@@ -101,9 +101,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "Notes": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = System.DBNull.Value); else this.Notes = ((System.String)Convert.ChangeType(value, typeof(System.String))); break;
 			case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = System.DBNull.Value); else this.UserDefined = ((System.Int16)Convert.ChangeType(value, typeof(System.Int16))); break;
 			case "LastModifiedByUid": this.LastModifiedByUid = value == null ? Guid.Empty : ((Guid)Convert.ChangeType(value, typeof(Guid))); break;
-			// Converted to UTC here and again in the setter. ToUniversalTime leaves a value that
-			// is already UTC-kind unchanged.
-			case "LastModifiedByDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedByDate"] = System.DBNull.Value); else this.LastModifiedByDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+			case "LastModifiedByDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedByDate"] = System.DBNull.Value); else this.LastModifiedByDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 			default: base.SetProperty(propName, value); break;
 			}}
 	}

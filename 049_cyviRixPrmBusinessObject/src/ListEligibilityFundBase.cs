@@ -359,10 +359,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and converted again by the setter;
-						// ToUniversalTime on a DateTime whose Kind is already Utc returns it
-						// unchanged.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "UserDefined":

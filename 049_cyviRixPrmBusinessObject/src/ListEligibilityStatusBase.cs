@@ -395,7 +395,7 @@ namespace cyviRix.Prm.BusinessObject
 				if(value == null)
 					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
 				else		
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 				
 			case "UserDefined":	

@@ -359,9 +359,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value becomes UTC here and the setter converts again;
-						// ToUniversalTime on a value already marked UTC leaves it as it is.
-						this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default: base.SetProperty(propName, value); break;

@@ -194,9 +194,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; }
-					// Converted to UTC here, and the property setter converts again;
-					// ToUniversalTime on a value already marked UTC leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => Row["UserDefined"] = DBNull.Value); break; }

@@ -283,9 +283,7 @@ namespace cyviRix.Prm.BusinessObject
             EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
             break;
           }
-          // The value is converted to UTC here and again by the setter; for a UTC-kind DateTime
-          // the second conversion leaves it unchanged.
-          this.LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          this.LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
           break;
 
         case "UserDefined":

@@ -233,7 +233,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, ()=> Row["LastModifiedDate"] = System.DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					// Null is stored as Guid.Empty, not DBNull.

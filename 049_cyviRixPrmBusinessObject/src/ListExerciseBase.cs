@@ -324,10 +324,7 @@ namespace cyviRix.Prm.BusinessObject {
 							);
 							return;
 						}
-						// The value is converted to UTC here and then again by the
-						// LastModifiedDate setter; for a value whose Kind is already Utc the
-						// second conversion leaves it unchanged.
-						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 						return;
 					}
 

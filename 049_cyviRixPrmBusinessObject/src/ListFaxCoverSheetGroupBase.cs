@@ -285,9 +285,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 						return;
 					}
-					// Converted to UTC here and again inside the setter. ToUniversalTime on a Utc
-					// value returns it unchanged, so the result is the same.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				default :
 					base.SetProperty(propName, value);

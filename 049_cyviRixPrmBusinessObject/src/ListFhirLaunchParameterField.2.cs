@@ -295,10 +295,7 @@ namespace cyviRix.Prm.BusinessObject {
           if( value == null ) {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
           } else {
-            // Converted to UTC here, and the property setter calls ToUniversalTime again. A Local
-            // or Unspecified value can therefore be shifted twice, while a Utc-kind value is left
-            // unchanged.
-            LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
           }
           break;
         case "SqlTemplate":

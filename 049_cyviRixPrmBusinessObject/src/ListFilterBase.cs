@@ -444,7 +444,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     if (value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-                    else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     return;
                 case "UserDefined":
                     if (value == null)

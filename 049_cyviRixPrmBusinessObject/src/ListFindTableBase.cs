@@ -905,7 +905,7 @@ namespace cyviRix.Prm.BusinessObject
 
                 case "LicenseCode": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LicenseCode"] = DBNull.Value; }); return; }; LicenseCode = (string)Convert.ChangeType(value, typeof(string)); break;
 
-                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); return; }; LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); return; }; LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 
                 // A null LastModifiedByUid is stored as Guid.Empty.
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;

@@ -297,7 +297,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 default:

@@ -180,7 +180,7 @@ namespace cyviRix.Prm.BusinessObject
 				else Inactive = (bool)Convert.ChangeType(value, typeof(bool));
 				break;
 				case "LastModifiedDate":	if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(EntityMap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value;});
-				else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				break;
 				case "LastModifiedByUid":	LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
 				break;

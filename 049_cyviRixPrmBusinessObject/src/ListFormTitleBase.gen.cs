@@ -393,9 +393,7 @@ namespace cyviRix.Prm.BusinessObject
                     	return;
 					}
 					
-					// The value is made UTC here and the setter calls ToUniversalTime again; for a
-					// Utc kind value the second call leaves it unchanged.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				return;
 
 				case "UserDefined":

@@ -831,9 +831,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-					// The value is converted to DateTime and then to UTC before it reaches the
-					// property setter.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "AuxiliaryLinkToPrimaryFormattingTemplateUid":
 					AuxiliaryLinkToPrimaryFormattingTemplateUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));

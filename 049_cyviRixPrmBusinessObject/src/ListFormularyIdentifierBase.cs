@@ -381,9 +381,7 @@ public partial class ListFormularyIdentifierBase : EntityObject<ListFormularyIde
           this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastDownloadedDate"] = DBNull.Value; });
           break;
         }
-        // The value is made UTC here and the setter calls ToUniversalTime again; for a Local or
-        // Unspecified kind this can shift the time twice.
-        LastDownloadedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+        LastDownloadedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
         break;
       case "SourceName":
         if(value==null) {
@@ -435,7 +433,7 @@ public partial class ListFormularyIdentifierBase : EntityObject<ListFormularyIde
           this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
           break;
         }
-        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
         break;
       default:
         base.SetProperty(propName, value);

@@ -290,9 +290,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = System.DBNull.Value); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
 				case "Notes" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = System.DBNull.Value); else Notes = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "LastModifiedByUid" : LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
-				// The value is converted to UTC here and then converted again by the
-				// LastModifiedDate setter.
-				case "LastModifiedDate" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate" : if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default:
 					base.SetProperty(propName, value);
 					break;

@@ -236,10 +236,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); } else { UserDefined = (bool)Convert.ChangeType(value, typeof(bool)); } break;
                 case "Notes": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); } else { Notes = (string)Convert.ChangeType(value, typeof(string)); } break;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
-                // The value is converted to UTC here and again in the LastModifiedDate setter.
-                // With a Local or Unspecified kind the first call already shifts it and marks it
-                // UTC, so the second call leaves it alone.
-                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
                 default:
                     base.SetProperty(propName, value);
                     break;

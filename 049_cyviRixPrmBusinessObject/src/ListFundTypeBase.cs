@@ -219,9 +219,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => this.Row["Notes"] = System.DBNull.Value); else Notes = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "Inactive" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => this.Row["Inactive"] = System.DBNull.Value); else Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); break;
 				case "LastModifiedByUid" : LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
-				// The value is converted to UTC here and the setter converts it again; a value
-				// whose Kind is already Utc is not shifted a second time.
-				case "LastModifiedDate" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => this.Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => this.Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "UserDefined" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => this.Row["UserDefined"] = System.DBNull.Value); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
 				default : base.SetProperty(propName, value); break;
 			}

@@ -396,9 +396,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// The value is converted to UTC here and the LastModifiedDate setter converts
-					// again; for an input already UTC the second conversion leaves it unchanged.
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -472,9 +472,7 @@ namespace cyviRix.Prm.BusinessObject
 				
 				case "LastModifiedDate":
 					if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => Row["LastModifiedDate"] = DBNull.Value); return; }
-					// The value is converted to UTC here and again by the setter; a second
-					// ToUniversalTime on a Utc-kind value leaves it unchanged.
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				
 				case "conceptId":

@@ -218,9 +218,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "Inactive" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); break; } Inactive = (Boolean) Convert.ChangeType(value, typeof(Boolean)); break;
 			case "UserDefined" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); break; } UserDefined = (Int16) Convert.ChangeType(value, typeof(Int16)); break;
 			case "LastModifiedByUid" : LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
-			// The value is turned into UTC here and the setter converts again; ToUniversalTime on
-			// a Utc-kind value leaves it unchanged.
-			case "LastModifiedDate" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; } LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+			case "LastModifiedDate" : if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; } LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 			default : base.SetProperty(propName, value); break;
 			}
 		}

@@ -760,7 +760,7 @@ namespace cyviRix.Prm.BusinessObject
             break;
           }
           // $CUSTOMCODE - INSERT CODE BELOW THIS COMMENT
-          this.FileDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+          this.FileDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           // $CUSTOMCODE - INSERT CODE BELOW THIS COMMENT
           break;
         case "ExternalID":
@@ -835,7 +835,7 @@ namespace cyviRix.Prm.BusinessObject
             break;
           }
           // $CUSTOMCODE - INSERT CODE BELOW THIS COMMENT
-          this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+          this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           // $CUSTOMCODE - INSERT CODE BELOW THIS COMMENT
           break;
         case "LastModifiedByUid":

@@ -536,7 +536,7 @@ namespace cyviRix.Prm.BusinessObject
                     base.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => base.Row["LastModifiedDate"] = System.DBNull.Value);
                     return;
                 }
-                this.LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                this.LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                 return;
             }
             base.SetProperty(propName, value);

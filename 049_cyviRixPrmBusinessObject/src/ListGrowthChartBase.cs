@@ -1282,10 +1282,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value;});
                         return;
                     }
-                    // The value is converted to UTC before the setter runs. The result has Utc
-                    // kind, so the setter's own ToUniversalTime leaves it unchanged. A MinValue
-                    // input may be shifted here before it reaches the setter.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "UserDefined":
                     if (value == null)

@@ -165,7 +165,7 @@ namespace cyviRix.Prm.BusinessObject {
         case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break;
         case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {
             return Row["LastModifiedDate"] = DBNull.Value;
-          }); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+          }); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
         default: base.SetProperty(propName, value); break;
       }
     }

@@ -681,7 +681,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Null clears the column to DBNull. Otherwise the value is converted to a DateTime
                 // before the typed setter is called.
                 if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object _val = Row["AlertAcknowledgedDate"] = System.DBNull.Value; return _val; }); }
-                else { this.AlertAcknowledgedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+                else { this.AlertAcknowledgedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)); }
                 break;
             case "FollowVaccineSchedule":
                 if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object _val = Row["FollowVaccineSchedule"] = System.DBNull.Value; return _val; }); }
@@ -701,7 +701,7 @@ namespace cyviRix.Prm.BusinessObject
                 break;
             case "LastModifiedDate":
                 if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object _val = Row["LastModifiedDate"] = System.DBNull.Value; return _val; }); }
-                else { this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+                else { this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)); }
                 break;
             case "LastModifiedByUid":
                 this.LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid));

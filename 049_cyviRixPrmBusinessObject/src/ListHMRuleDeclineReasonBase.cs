@@ -221,7 +221,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate" : 
                     if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); }
-					else this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					else this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "UserDefined" : 
                     if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["UserDefined"] = DBNull.Value; }); }

@@ -409,9 +409,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converted to UTC here and again by the setter; for a value already in
-						// UTC the second conversion leaves it unchanged.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

@@ -288,8 +288,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
 					else
 					{
-				        // Converted to UTC here, and the setter calls ToUniversalTime again.
-				        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
 				    return;
 				case ("LastModifiedByUid"): 

@@ -285,7 +285,7 @@ namespace cyviRix.Prm.BusinessObject
                if (value == null)
                   this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=>this.Row["LastModifiedDate"] = System.DBNull.Value);
                else
-                  this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                  this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                break;
             case "UserDefined":
                if (value == null)

@@ -906,10 +906,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "ClinicCenterOverride": this.ClinicCenterOverride = (KdbOverride)value; break;
 				case "ProviderOverride": this.ProviderOverride = (KdbOverride)value; break;
 				case "LicenseCode": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LicenseCode"] = DBNull.Value; }); } else { this.LicenseCode = (string)Convert.ChangeType(value, typeof(string)); } break;
-				// This path converts to UTC, and then the LastModifiedDate setter converts to UTC
-				// again. A Local or Unspecified value therefore goes through ToUniversalTime
-				// twice.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; }); } else { this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; }); } else { this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); break;
 
 				// Names not listed here are handled by the base class.

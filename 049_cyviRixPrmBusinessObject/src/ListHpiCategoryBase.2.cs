@@ -272,7 +272,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => (Row["LastModifiedDate"] = DBNull.Value));
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => (Row["UserDefined"] = DBNull.Value));

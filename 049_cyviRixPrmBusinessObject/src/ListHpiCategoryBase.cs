@@ -693,9 +693,7 @@ namespace cyviRix.Prm.BusinessObject {
 					}
 					else
 					{
-						// Converted to UTC here and again in the property setter; a value that is
-						// already UTC is unchanged by the second conversion.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				default:

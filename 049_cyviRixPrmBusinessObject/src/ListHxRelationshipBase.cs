@@ -609,7 +609,7 @@ namespace cyviRix.Prm.BusinessObject
                   Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, new Func<object>(()
                   => Row["LastModifiedDate"] = (DBNull.Value)));
                else
-                  LastModifiedDate =((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                  LastModifiedDate =(DateTime)Convert.ChangeType(value, typeof(DateTime));
                break;
             default:
                // Names not listed are handled by the base class.

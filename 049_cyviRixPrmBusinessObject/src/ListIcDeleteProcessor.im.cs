@@ -493,11 +493,7 @@ namespace cyviRix.Prm.BusinessObject
 						}
 						else
 						{
-							// The value is converted to UTC here, and the LastModifiedDate setter
-							// calls ToUniversalTime again. A Local or Unspecified value is
-							// therefore shifted twice. For example, 10:00 at UTC+2 becomes 08:00
-							// and then 06:00.
-							LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 						}
 						break;
 						

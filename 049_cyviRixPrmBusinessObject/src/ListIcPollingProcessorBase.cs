@@ -237,8 +237,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "IsPriority": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["IsPriority"] = DBNull.Value; }); } else IsPriority = (Boolean)Convert.ChangeType(value, typeof(Boolean));break;
 			case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); } else UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16));break;
 			case "Inactive": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Inactive"] = DBNull.Value; }); } else Inactive = (Boolean)Convert.ChangeType(value, typeof(Boolean));break;
-			// The value is made UTC here and the setter calls ToUniversalTime again on it.
-			case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
+			case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));break;
 			// As with the key, null becomes Guid.Empty rather than DBNull.
 			case "LastModifiedByUid" : LastModifiedByUid = (Guid)Convert.ChangeType((value==null?Guid.Empty:value), typeof(Guid)); break;
 			default:

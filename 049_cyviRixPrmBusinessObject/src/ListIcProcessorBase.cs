@@ -502,7 +502,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["LastModifiedDate"] = DBNull.Value;
 						});
 					else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
 				}
 				case "LastModifiedByUid":

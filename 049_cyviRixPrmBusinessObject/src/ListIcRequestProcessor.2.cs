@@ -702,7 +702,7 @@ namespace cyviRix.Prm.BusinessObject
 					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					return;
 				}
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				return;
 			case "LastModifiedByUid":
 				LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? (object)Guid.Empty : value, typeof(System.Guid));

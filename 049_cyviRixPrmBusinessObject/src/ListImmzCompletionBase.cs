@@ -378,7 +378,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return base.Row["LastModifiedDate"] = DBNull.Value; });
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -433,9 +433,7 @@ namespace cyviRix.Prm.BusinessObject
                         } );
                         break;
                     }
-                    // Converted to UTC here and again in the setter; a value already marked UTC is
-                    // unchanged by the second call.
-                    this.LastModifiedDate = ((System.DateTime)Convert.ChangeType( value, typeof( System.DateTime ) )).ToUniversalTime();
+                    this.LastModifiedDate = (System.DateTime)Convert.ChangeType( value, typeof( System.DateTime ) );
                     break;
 
                 default :

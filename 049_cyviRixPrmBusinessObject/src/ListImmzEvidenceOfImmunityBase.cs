@@ -388,10 +388,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-					// ToUniversalTime runs here and again in the LastModifiedDate setter; a Local
-					// or Unspecified input is converted by the first call, and the second leaves
-					// the Utc result unchanged.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
             default:
                 base.SetProperty(propName, value);

@@ -376,10 +376,7 @@ namespace cyviRix.Prm.BusinessObject
                         }
                         else
                         {
-                            // The value is converted to UTC here and again in the property setter.
-                            // A DateTime whose Kind is already Utc is unchanged by the second
-                            // call.
-                            LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                            LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                         }
                         break;
                     }

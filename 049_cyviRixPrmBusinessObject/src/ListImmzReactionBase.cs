@@ -350,9 +350,7 @@ namespace cyviRix.Prm.BusinessObject
    }
    else
    {
-    // Converted to UTC here and again in the setter; a second call on a Utc value leaves it
-    // unchanged.
-    this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+    this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
    }
     break;
    default:

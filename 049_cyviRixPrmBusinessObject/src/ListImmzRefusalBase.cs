@@ -130,9 +130,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "UserDefined": if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); } else UserDefined = (System.Int16) Convert.ChangeType(value, typeof(System.Int16)); break;
                 case "Inactive": if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); } else Inactive = (bool) Convert.ChangeType(value, typeof(bool)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType((value == null ? (object) Guid.Empty : value), typeof(System.Guid)); break;
-                // The value is turned into UTC here, and the setter does this again. A value
-                // already marked UTC is left unchanged by the second conversion.
-                case "LastModifiedDate": if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
                 
                 default: base.SetProperty(propName, value); break;
             }

@@ -321,9 +321,7 @@ namespace cyviRix.Prm.BusinessObject {
         if (value == null) {
           this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
         } else {
-          // The setter converts to UTC again; ToUniversalTime on a value that is already Utc-kind
-          // leaves it unchanged.
-          LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+          LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
         }
         break;
       default:

@@ -234,9 +234,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Null is stored as Guid.Empty, not DBNull, so IsDBNullValue reports false
                 // afterwards.
                 case @"LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType( value == null ? System.Guid.Empty : value, typeof(System.Guid) ); break;
-                // The value is made UTC here and the property setter calls ToUniversalTime again;
-                // a UTC kind is left unchanged by that second call.
-                case @"LastModifiedDate": if ( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, delegate () { return Row[@"LastModifiedDate"] = DBNull.Value; });} else LastModifiedDate = (( DateTime ) Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime(); break;
+                case @"LastModifiedDate": if ( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, delegate () { return Row[@"LastModifiedDate"] = DBNull.Value; });} else LastModifiedDate = ( DateTime ) Convert.ChangeType(value,typeof(DateTime)); break;
             default:
                 base.SetProperty(propName, value);
                 break;

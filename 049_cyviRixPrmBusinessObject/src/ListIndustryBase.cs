@@ -342,9 +342,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converted to UTC here and again by the setter; a DateTime already marked
-						// Utc is unchanged by the second call.
-						this.LastModifiedDate = ((global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime));
 					}
 					break;
 				case "UserDefined":

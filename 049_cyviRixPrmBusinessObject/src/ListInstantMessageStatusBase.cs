@@ -265,10 +265,7 @@ readonly UserPRMRelation _UserPRMInstantMessageStatus;
 				case "LastModifiedDate":
 					if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(
 						EntityMap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); return; }
-					// The value is converted to UTC here and then passes through a setter that
-					// calls ToUniversalTime again, so an Unspecified-kind value is shifted once at
-					// each step.
-					this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "UserDefined":
 					if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(

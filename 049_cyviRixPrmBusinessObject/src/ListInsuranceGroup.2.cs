@@ -304,7 +304,7 @@ public class ListInsuranceGroupBase : Neo.Framework.EntityObject<ListInsuranceGr
 				}
 				else
 				{
-					LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 			case "UserDefined":

@@ -220,10 +220,7 @@ namespace cyviRix.Prm.BusinessObject
 				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = System.DBNull.Value);
 				return;
 			}
-			// The value is converted to UTC here and the property setter converts it again;
-			// ToUniversalTime on a value already marked Utc leaves it unchanged, so a Utc-kind
-			// input is not shifted twice.
-			LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+			LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 			return;
 		default:
 			base.SetProperty(propName, value);

@@ -685,7 +685,7 @@ namespace cyviRix.Prm.BusinessObject
                     // ToUniversalTime leaves a Utc-kind value unchanged, so the setter's own
                     // conversion does not shift it a second time.
                     if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => (this.Row["LastModifiedDate"] = DBNull.Value));
-                    else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                     
                 case "LastModifiedByUid":

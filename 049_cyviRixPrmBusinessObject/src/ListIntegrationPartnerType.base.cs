@@ -406,10 +406,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here, and the LastModifiedDate setter then
-						// applies ToUniversalTime a second time. For a Local kind this is a no-op
-						// on the second pass, but an Unspecified value would be shifted twice.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 

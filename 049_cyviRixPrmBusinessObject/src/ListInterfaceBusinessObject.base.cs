@@ -262,7 +262,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else							
 										
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value == null)

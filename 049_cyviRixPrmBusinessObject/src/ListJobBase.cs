@@ -541,9 +541,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return (this.Row["LastModifiedDate"] = DBNull.Value); });
                         return;
                     }
-                    // The value is converted to UTC here and again by the LastModifiedDate setter.
-                    // A second ToUniversalTime on a Utc-kind value leaves it unchanged.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
                     return;
                 case "UserDefined":
                     if (value == null) 

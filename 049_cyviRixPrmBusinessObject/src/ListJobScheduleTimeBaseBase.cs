@@ -183,9 +183,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Inactive": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["Inactive"] = System.DBNull.Value; }); else this.Inactive = (bool) System.Convert.ChangeType(value, typeof(bool)); break;
 				case "Value": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["Value"] = System.DBNull.Value; }); else this.Value = (int) System.Convert.ChangeType(value, typeof(int)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid) System.Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); break;
-				// This converts to UTC and the setter converts again; ToUniversalTime treats a
-				// Utc-kind value as already UTC, so it is not shifted twice.
-				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["UserDefined"] = System.DBNull.Value; }); else this.UserDefined = (Int16) System.Convert.ChangeType(value, typeof(Int16)); break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -390,9 +390,7 @@ namespace cyviRix.Prm.BusinessObject
       Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, ()=> Row["LastModifiedDate"] = DBNull.Value );
       return;
      }
-     // The value is turned to UTC here and again in the LastModifiedDate setter; a Utc-kind
-     // DateTime is unchanged by the second call.
-     LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+     LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(DateTime));
      return;
    }
    // Names not matched above, the relation names included, go to the base class.

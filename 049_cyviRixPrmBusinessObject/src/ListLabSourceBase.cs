@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject
                 // The value is converted to UTC here, and the LastModifiedDate setter then calls
                 // ToUniversalTime again on that result.
                 if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-                else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 break;
             //End Case: LastModifiedDate
             //Begin Case: LastModifiedByUid

@@ -540,7 +540,7 @@ public override void SetProperty(string propName, object value)
 			if( value == null ) 
 				this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 			else
-				LastModifiedDate = ((System.DateTime) Converter.ChangeType( value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime) Converter.ChangeType( value, typeof(System.DateTime));
         	break;
 		case "UserDefined":
 			if( value == null ) 

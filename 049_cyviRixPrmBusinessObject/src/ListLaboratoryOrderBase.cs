@@ -744,7 +744,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 					    Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "AttachmentTypeUid":
 					AttachmentTypeUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid));

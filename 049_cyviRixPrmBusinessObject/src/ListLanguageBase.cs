@@ -684,9 +684,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 						}
 
-					// The value is converted to UTC before the setter converts it again;
-					// Unspecified-kind input is treated as local time on both conversions.
-					this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value,  typeof(System.DateTime));
 					break;
 					} 
 

@@ -403,7 +403,7 @@ namespace cyviRix.Prm.BusinessObject
 						return Row["LastModifiedDate"] = DBNull.Value; 
 						});
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime) )).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime) );
 					break;
 
 				case "AttachmentGroupUid":

@@ -683,9 +683,7 @@ namespace cyviRix.Prm.BusinessObject
                         base.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["CreatedDateTime"] = System.DBNull.Value);
                         break;
                     }
-                    // The value is converted to UTC here and again inside the setter; a value
-                    // already of UTC kind is left unchanged by the second call.
-                    CreatedDateTime = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    CreatedDateTime = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     break;
                 case "Inactive":
                     if ((value == null))
@@ -723,7 +721,7 @@ namespace cyviRix.Prm.BusinessObject
                         base.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = System.DBNull.Value);
                         break;
                     }
-                    LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     break;
                 case "PreProcessAQN":
                     if ((value == null))

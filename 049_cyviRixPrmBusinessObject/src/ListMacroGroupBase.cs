@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject
 							);                    
 					}
 					else
-						LastModifiedDate = ((global::System.DateTime)Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (global::System.DateTime)Convert.ChangeType(value, typeof(global::System.DateTime));
                     break;
 				case @"LastModifiedByUid":
  					LastModifiedByUid = (global::System.Guid) Convert.ChangeType(value == null ? global::System.Guid.Empty : value, typeof(global::System.Guid));

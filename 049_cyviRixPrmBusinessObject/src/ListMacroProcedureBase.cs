@@ -196,9 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 				// setter.
 				case "IsPerformed": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["IsPerformed"] = DBNull.Value; }); return; } IsPerformed = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType((value != null) ? value : System.Guid.Empty, typeof(System.Guid)); break;
-				// The value goes to UTC here and the setter converts it again; ToUniversalTime on
-				// a Utc-kind value leaves it unchanged.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value; }); return; } LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value; }); return; } LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

@@ -204,7 +204,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Like the key, null is written as Guid.Empty, so this column cannot be reset to
 				// DBNull through SetProperty.
 				case "LastModifiedByUid": LastModifiedByUid=(Guid)Convert.ChangeType(value == null ? Guid.Empty:value,typeof(Guid)); break;
-				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "UserDefined": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined=(Int16)Convert.ChangeType(value,typeof(Int16)); break;
 				// Names not handled above fall through to the base class.
 				default: base.SetProperty(propName, value); break;

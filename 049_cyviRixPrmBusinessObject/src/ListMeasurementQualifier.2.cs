@@ -376,7 +376,7 @@ Row["Notes"] = DBNull.Value;
 Row["LastModifiedDate"] = DBNull.Value; 
 						return DBNull.Value; }); 
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 					case "UserDefined":
                     if (value == null)

@@ -238,7 +238,7 @@ namespace cyviRix.Prm.BusinessObject
 					if ( value == null )
 						Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; } );
 					else
-						this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value , typeof( System.DateTime ) )).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value , typeof( System.DateTime ) );
 					break;
 
 				default:

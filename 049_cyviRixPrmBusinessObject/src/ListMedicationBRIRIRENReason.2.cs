@@ -289,9 +289,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "SnomedConceptID": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["SnomedConceptID"] = System.DBNull.Value; }); } else {SnomedConceptID = (System.String)System.Convert.ChangeType(value, typeof(System.String));} break;
                 case "DescriptionUid": DescriptionUid = (System.Guid)System.Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid)System.Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); break;
-                // ToUniversalTime is applied here and again in the property setter. A Local value
-                // converts once, and the second call treats the now-Utc value as unchanged.
-                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); } else {LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();} break;
+                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); } else {LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));} break;
                 // ChangeType to Int16 throws OverflowException for values outside -32768 to 32767.
                 case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = System.DBNull.Value; }); } else {UserDefined = (System.Int16)System.Convert.ChangeType(value, typeof(System.Int16));} break;
                 default: base.SetProperty(propName, value); break;

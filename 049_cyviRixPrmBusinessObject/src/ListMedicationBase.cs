@@ -499,10 +499,7 @@ namespace cyviRix.Prm.BusinessObject
         
         case "LastModifiedDate":
 		  if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); break; } 
-          // The converted value is made UTC here and the LastModifiedDate setter calls
-          // ToUniversalTime again; a Local value is shifted only once because the second call sees
-          // Kind Utc.
-          LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         
         case "LastModifiedByUid":

@@ -403,10 +403,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here, and the property setter converts it
-						// to UTC again; for a value of Unspecified kind the second step can shift
-						// it again.
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 						break;
 				case "LastModifiedByUid":

@@ -251,10 +251,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, delegate { return this.Row[ "UserDefined" ] = DBNull.Value; }); else this.UserDefined = ( System.Int16 ) Convert.ChangeType( value, typeof( System.Int16 ) ); break;
 				case "Inactive": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, delegate { return this.Row[ "Inactive" ] = DBNull.Value; }); else this.Inactive = ( System.Boolean ) Convert.ChangeType( value, typeof( System.Boolean ) ); break;
 				case "Notes": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, delegate { return this.Row[ "Notes" ] = DBNull.Value; }); else this.Notes = ( System.String ) Convert.ChangeType( value, typeof( System.String ) ); break;
-				// The value is converted to UTC here and then again by the property setter; the
-				// double conversion matters when the incoming DateTime is Local or Unspecified,
-				// since ToUniversalTime treats Unspecified as local time.
-				case "LastModifiedDate": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, delegate { return this.Row[ "LastModifiedDate" ] = DBNull.Value; }); else this.LastModifiedDate = ( ( DateTime ) Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime(); break;
+				case "LastModifiedDate": if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, delegate { return this.Row[ "LastModifiedDate" ] = DBNull.Value; }); else this.LastModifiedDate =  ( DateTime ) Convert.ChangeType( value, typeof( DateTime ) ) ; break;
 				// Same as the key column: null is stored as Guid.Empty, not DBNull, even though
 				// the schema allows DBNull for this column.
 				case "LastModifiedByUid": this.LastModifiedByUid = ( System.Guid? ) Convert.ChangeType( value ?? Guid.Empty, typeof( System.Guid ) ) ?? Guid.Empty; break;

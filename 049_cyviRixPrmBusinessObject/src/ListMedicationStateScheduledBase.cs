@@ -281,10 +281,7 @@ namespace cyviRix.Prm.BusinessObject {
             case "LastModifiedDate":
                 if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, new Func<object>(() => { return Row["LastModifiedDate"] = DBNull.Value; })); return; }
 
-                // Converted to UTC here and again in the property setter; ToUniversalTime on a
-                // Utc-kind value leaves it unchanged, but a Local- or Unspecified-kind value is
-                // converted here first.
-                LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 break;
             default:
                 base.SetProperty(propName, value);

@@ -365,9 +365,7 @@ namespace cyviRix.Prm.BusinessObject
 					    );
                         return;
                     }
-                   // The value is converted to UTC here and again in the setter. The second
-                   // conversion leaves a Utc-kind value unchanged.
-                   LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                   LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                    return;
                case "UserDefined":
                     if (value == null) { 

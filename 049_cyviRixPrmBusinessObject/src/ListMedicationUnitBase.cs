@@ -523,9 +523,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=> Row["LastModifiedDate"] = DBNull.Value);}
                     else 
                     {
-                        // Converted to UTC here and again in the setter; for a value whose Kind is
-                        // already UTC the second call changes nothing.
-                        LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 

@@ -283,7 +283,7 @@ namespace cyviRix.Prm.BusinessObject {
                     if (value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.row["LastModifiedDate"] = DBNull.Value);
                     else
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

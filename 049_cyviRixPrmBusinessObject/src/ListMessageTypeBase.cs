@@ -676,7 +676,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return row["LastModifiedDate"] = DBNull.Value; });
-                    else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     // A null value becomes Guid.Empty, not DBNull.

@@ -442,7 +442,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,  () => this.Row["LastModifiedDate"] = System.DBNull.Value);
 					else
-						this.LastModifiedDate = ((DateTime)System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)System.Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if(value == null)

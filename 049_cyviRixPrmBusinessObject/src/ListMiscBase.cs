@@ -611,7 +611,7 @@ else { ListType = (string)Convert.ChangeType(value,typeof(string)); } break;
                 case "LastModifiedDate" : if (value == null) { (Context.EntityObjectLock).PerformUsingWriteLock(emap.TableName, () =>   
                 {return base.Row["LastModifiedDate"] = System.DBNull.Value;})
 ; } 
-else { LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime(); } break;
+else { LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime)); } break;
                 // The same Int16 range rule as DisplayOrder applies here. Null clears the column
                 // to DBNull instead of restoring the constructor default of 1.
                 case "UserDefined" : if (value == null) { (Context.EntityObjectLock).PerformUsingWriteLock(emap.TableName, () =>   

@@ -224,9 +224,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "ReasonCodeHierarchy" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["ReasonCodeHierarchy"] = DBNull.Value; }); else ReasonCodeHierarchy = (System.Int32) Convert.ChangeType(value, typeof(System.Int32)); break;
                 case "Inactive" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Inactive"] = DBNull.Value; }); else Inactive = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean)); break;
                 case "UserDefined" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); else UserDefined = (System.Int16) Convert.ChangeType(value, typeof(System.Int16)); break;
-                // The value is converted to UTC here and again by the property setter; a value
-                // that is already UTC is not shifted again.
-                case "LastModifiedDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid" : LastModifiedByUid = (Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
                 
                 default : base.SetProperty(propName, value); break;

@@ -278,9 +278,7 @@ namespace cyviRix.Prm.BusinessObject {
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     }
                     else {
-                        // The value is converted to UTC here and again by the setter;
-                        // ToUniversalTime on a Utc-kind value leaves it unchanged.
-                        LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 default:

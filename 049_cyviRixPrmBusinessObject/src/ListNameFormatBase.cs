@@ -440,7 +440,7 @@ namespace cyviRix.Prm.BusinessObject
 							return base.Row["LastModifiedDate"] = System.DBNull.Value;
 						});
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 		
 			default:

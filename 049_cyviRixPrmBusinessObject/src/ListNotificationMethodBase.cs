@@ -272,7 +272,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
 					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = System.DBNull.Value);
                     else
-                       this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                       this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
 				
 				default:

@@ -143,9 +143,7 @@ namespace cyviRix.Prm.BusinessObject
               if(value == null) {
                 EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
               } else {
-                  // Converted to UTC here and again in the LastModifiedDate setter. For a value
-                  // already in UTC kind, the second conversion leaves it unchanged.
-                  LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                  LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
               }
               break;
             case "LastModifiedByUid":

@@ -343,10 +343,7 @@ namespace cyviRix.Prm.BusinessObject
 					case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
 					case "LicenseCode": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LicenseCode"] = DBNull.Value); else LicenseCode = (string)Convert.ChangeType(value, typeof(string)); break;
 					case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
-					// The value is converted to UTC here and the property setter converts it
-					// again. An input of Unspecified or Local kind gets the offset applied once
-					// here, and a value that is already UTC is left unchanged by ToUniversalTime.
-					case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+					case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                     default:
                         base.SetProperty (propName,value);
                         break;

@@ -717,7 +717,7 @@ base.AddRelation("Timespan", base.EntityMap.GetRelationInfo("Timespan"));
                 case "LastModifiedDate": 
                     if(value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value;});}
 					else
-                     LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+                     LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
                  break;
 
                 case "UserDefined": 

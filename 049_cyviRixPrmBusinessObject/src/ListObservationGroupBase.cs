@@ -404,11 +404,8 @@ public class ListObservationGroupBase : EntityObject<ListObservationGroup>
                 }
                 else
                 {
-                    // The value is converted to UTC here, and the LastModifiedDate setter converts
-                    // it again. A value of Kind Utc is unchanged by the second call, but an
-                    // Unspecified value is shifted a second time.
-                    LastModifiedDate = ((DateTime)
-                        Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)
+                        Convert.ChangeType(value, typeof(DateTime));
                 }
                 break;
 

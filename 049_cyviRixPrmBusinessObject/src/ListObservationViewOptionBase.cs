@@ -469,7 +469,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedByUid":
 				LastModifiedByUid = value == null? Guid.Empty: (Guid) Convert.ChangeType(value, typeof(Guid)); break;
 			case "LastModifiedDate":
-				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); } break;
 
 			default:
 				base.SetProperty(propName, value);

@@ -285,10 +285,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "OccupationCode": if (value == null) base.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["OccupationCode"] =System.DBNull.Value); else OccupationCode = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "Notes": if (value == null) base.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["Notes"] =System.DBNull.Value); else Notes = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
-				// The value is converted to UTC here and again in the property setter. The second
-				// conversion changes nothing unless the Kind is Unspecified, where ToUniversalTime
-				// treats the time as local.
-				case "LastModifiedDate": if (value == null) base.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] =System.DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) base.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] =System.DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				// Convert.ChangeType throws OverflowException for values outside the Int16 range.
 				case "UserDefined": if (value == null) base.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["UserDefined"] =System.DBNull.Value); else UserDefined = (Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
 				default: base.SetProperty(propName, value); break;

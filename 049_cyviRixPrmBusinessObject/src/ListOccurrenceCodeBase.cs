@@ -341,10 +341,7 @@ namespace cyviRix.Prm.BusinessObject {
         // As with the key, null is stored as Guid.Empty rather than DBNull, even though the column
         // allows null.
         case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
-        // The value is converted to UTC here, and the LastModifiedDate setter converts it again. A
-        // value that is already UTC is left unchanged by ToUniversalTime, so the second conversion
-        // has no effect.
-        case "LastModifiedDate": if (value != null) LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); else this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); break;
+        case "LastModifiedDate": if (value != null) LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); else this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); break;
         // Names not matched here, such as relation names, are handed to the base class.
         default: base.SetProperty(propName, value); break;
       }

@@ -351,9 +351,7 @@ namespace cyviRix.Prm.BusinessObject
 					this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value;} );
 				else
 				{
-					// ToUniversalTime is applied here and again in the property setter. A Local
-					// value is already Utc by the second call, so it does not shift twice.
-					this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value,typeof(System.DateTime));
 				}
 				break;
 			case "LastModifiedByUid" :

@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
                         // This converts to UTC before the property setter converts again; that
                         // second step leaves a UTC value unchanged.
                         if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.Row["LastModifiedDate"] = System.DBNull.Value; }); }
-                        else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                         break;
                     }
                     // Names not handled here are passed on to the base class.

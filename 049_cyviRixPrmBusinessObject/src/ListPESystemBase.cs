@@ -177,8 +177,7 @@ namespace cyviRix.Prm.BusinessObject
         case "UserDefined": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => {return this.Row["UserDefined"] = DBNull.Value;});} else this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
         case "Notes": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => {return this.Row["Notes"] = DBNull.Value;});} else this.Notes = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
         case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value ?? System.Guid.Empty), typeof(System.Guid)); break;
-        // The setter also converts to UTC, so an already UTC value passes through unchanged.
-        case "LastModifiedDate": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => {return this.Row["LastModifiedDate"] = DBNull.Value;});} else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+        case "LastModifiedDate": if(value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => {return this.Row["LastModifiedDate"] = DBNull.Value;});} else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
         default:
           base.SetProperty(propName, value);
           break;

@@ -616,7 +616,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		else
 		{
-		LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+		LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 		}
 		 break;
 				default: base.SetProperty(propName, value); break;

@@ -209,7 +209,7 @@ namespace cyviRix.Prm.BusinessObject
                             return this.Row["LastModifiedDate"] = DBNull.Value;
                         });
                     else
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     return;
                 case "UserDefined":
                     if (value == null)

@@ -796,9 +796,7 @@ namespace cyviRix.Prm.BusinessObject
                 Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                 break;
               }
-              // The value is converted to UTC here, and the property setter then calls
-              // ToUniversalTime again.
-              LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+              LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
               break;
             case "UserDefined":
               if(value == null) 

@@ -376,12 +376,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // ToUniversalTime is applied here and again in the LastModifiedDate
-                        // setter. A value of kind Utc is left unchanged by the second call, but a
-                        // Local or Unspecified value is converted first and then treated as local
-                        // again. For example, 10:00 Unspecified at UTC+2 becomes 08:00 Utc here
-                        // and stays 08:00.
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
                     break;
                 default:

@@ -129,7 +129,7 @@ namespace cyviRix.Prm.BusinessObject {
       else if (propName == "Notes") {if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); } else this.Notes = (System.String)Convert.ChangeType(value, typeof(System.String));}
       else if (propName == "UserDefined") {if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); } else this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));}
       else if (propName == "LastModifiedByUid") this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid));
-      else if (propName == "LastModifiedDate") {if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();}
+      else if (propName == "LastModifiedDate") {if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));}
       else base.SetProperty(propName, value);
     }
   }

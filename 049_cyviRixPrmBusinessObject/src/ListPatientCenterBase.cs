@@ -352,9 +352,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // Converted to UTC here and again in the setter; the second
-                        // ToUniversalTime leaves a DateTime whose kind is already Utc unchanged.
-                        this.LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(DateTime)));
                     }
                     break;
                 default:

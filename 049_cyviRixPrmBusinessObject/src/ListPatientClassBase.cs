@@ -328,7 +328,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return base.Row["LastModifiedDate"] = DBNull.Value;});
-                    else this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "UserDefined":
                     if (value == null)

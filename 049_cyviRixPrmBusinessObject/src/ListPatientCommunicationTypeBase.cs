@@ -317,9 +317,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // ToUniversalTime here and again in the setter; on a Local value the
-                        // second call leaves it unchanged because the Kind is then Utc.
-                        this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof (DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof (DateTime));
                         break;
                     }
                 case "LastModifiedByUid":

@@ -184,9 +184,7 @@ public class ListPatientConditionBase : Neo.Framework.EntityObject<ListPatientCo
             case "Color": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName,delegate { var res = Row["Color"] = DBNull.Value; return res;}); else this.Color = (int)Convert.ChangeType(value, typeof(int)); break;
             case "Inactive": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName,delegate { var res = Row["Inactive"] = DBNull.Value; return res;}); else this.Inactive = (bool)Convert.ChangeType(value, typeof(bool)); break;
             case "UserDefined": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName,delegate { var res = Row["UserDefined"] = DBNull.Value; return res;}); else this.UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
-            // The value is converted to UTC here and the LastModifiedDate setter converts it
-            // again; ToUniversalTime on a Utc-kind value leaves it unchanged.
-            case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName,delegate { var res = Row["LastModifiedDate"] = DBNull.Value; return res;}); else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+            case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName,delegate { var res = Row["LastModifiedDate"] = DBNull.Value; return res;}); else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
             case "LastModifiedByUid": this.LastModifiedByUid = (value == null ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid))); break;
             // Names not handled above fall through to the base implementation.
             default: base.SetProperty(propName, value); break;

@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value; } );
 					else
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType( value, typeof( System.DateTime ) )).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType( value, typeof( System.DateTime ) );
 					break;
 				}
 				case "LastModifiedByUid" : 

@@ -408,9 +408,7 @@ namespace cyviRix.Prm.BusinessObject {
                         });
                     }
                     else {
-                        // The value is converted to UTC here and again in the setter; the second
-                        // call leaves it unchanged only when the Kind is already Utc.
-                        LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 case @"UserDefined":

@@ -366,10 +366,7 @@ namespace cyviRix.Prm.BusinessObject {
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value );
                         break;
                     } 
-                    // ToUniversalTime is applied here, and the LastModifiedDate setter applies it
-                    // again. A DateTime whose Kind is Local or Unspecified would be shifted twice,
-                    // while a Utc value is unaffected.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 default:
                     base.SetProperty(propName, value);

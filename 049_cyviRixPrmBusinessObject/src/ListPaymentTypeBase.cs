@@ -355,9 +355,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Notes"] = DBNull.Value; }); } else Notes = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "Inactive": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Inactive"] = DBNull.Value; }); } else Inactive = (bool)Convert.ChangeType(value, typeof(bool)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
-				// ToUniversalTime is applied here and again by the LastModifiedDate setter, so the
-				// value is converted twice.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); } else UserDefined = (short)Convert.ChangeType(value, typeof(short)); break;
 				case "AllowsScanner": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["AllowsScanner"] = DBNull.Value; }); } else AllowsScanner = (bool)Convert.ChangeType(value, typeof(bool)); break;
 				case "InternalCardType": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["InternalCardType"] = DBNull.Value; }); } else InternalCardType = (string)Convert.ChangeType(value, typeof(string)); break;

@@ -640,9 +640,7 @@ namespace cyviRix.Prm.BusinessObject {
                         });
                         return;
                     }
-                    // The value is converted to UTC here and then passed to the LastModifiedDate
-                    // setter, which applies ToUniversalTime again to anything other than MinValue.
-                    this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     return;
                 case "LastModifiedByUid":
                     this.LastModifiedByUid = ((System.Guid)(Convert.ChangeType(((value == null) 

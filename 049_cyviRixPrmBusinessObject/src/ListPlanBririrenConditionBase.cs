@@ -211,9 +211,7 @@ namespace cyviRix.Prm.BusinessObject {
 							return Row["LastModifiedDate"] = DBNull.Value;
 						});
 					} else {
-						// The value is made universal here and the setter converts it again; a Utc
-						// DateTime is unchanged by ToUniversalTime, so no double shift occurs.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				default:

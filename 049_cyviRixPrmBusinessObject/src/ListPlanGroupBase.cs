@@ -524,7 +524,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value);
 						break;
 					}
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 
 				default:

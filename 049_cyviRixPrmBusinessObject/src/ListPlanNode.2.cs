@@ -445,11 +445,7 @@ namespace cyviRix.Prm.BusinessObject {
 							return Row["LastModifiedDate"] = DBNull.Value;
 						});
 					} else {
-						// The value is converted to UTC here and the setter converts it to UTC
-						// again; this is a no-op only when the value is already UTC, otherwise a
-						// Local or Unspecified kind shifts once here and the setter then sees a
-						// Utc kind and leaves it.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "FindTableUid" : FindTableUid = (System.Guid)Convert.ChangeType(value != null ? value : Guid.Empty, typeof(System.Guid)); break;

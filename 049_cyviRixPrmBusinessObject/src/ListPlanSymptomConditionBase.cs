@@ -187,9 +187,7 @@ namespace cyviRix.Prm.BusinessObject{
 				case "Inactive" : if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return base.Row["Inactive"] = System.DBNull.Value; }); break; } else this.Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); break;
 				case "UserDefined" : if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return base.Row["UserDefined"] = System.DBNull.Value; }); break; } else this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
 				case "LastModifiedByUid" : this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
-				// The value is made UTC here, and the LastModifiedDate setter converts it again.
-				// For a Local-kind value the second conversion leaves it unchanged.
-				case "LastModifiedDate" : if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return base.Row["LastModifiedDate"] = System.DBNull.Value; }); break; } else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate" : if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return base.Row["LastModifiedDate"] = System.DBNull.Value; }); break; } else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default: base.SetProperty(propName, value); break; 
 			}
 		}

@@ -463,7 +463,7 @@ namespace cyviRix.Prm.BusinessObject
 			
 				case "LastModifiedDate": 
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, (Func<object>)(() => Row["LastModifiedDate"] = DBNull.Value) );
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 		
 				default:

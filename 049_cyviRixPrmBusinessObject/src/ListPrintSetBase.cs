@@ -330,10 +330,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// ToUniversalTime here and again in the setter: a Local value is converted
-					// once, and a Utc value stays unchanged the second time. An Unspecified value
-					// is treated as local.
-					this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

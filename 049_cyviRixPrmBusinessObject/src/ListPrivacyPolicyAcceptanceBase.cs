@@ -232,7 +232,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value); }
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["UserDefined"] = DBNull.Value); }

@@ -676,9 +676,7 @@ namespace cyviRix.Prm.BusinessObject
           Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => {return Row["LastModifiedDate"] = System.DBNull.Value;});
             break;
           }
-          // The value is converted to UTC here and the setter converts it again; ToUniversalTime
-          // on a value that is already UTC leaves it unchanged.
-          this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           break;
         case "LastModifiedByUid":
           this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value==null? System.Guid.Empty : value, typeof(System.Guid));

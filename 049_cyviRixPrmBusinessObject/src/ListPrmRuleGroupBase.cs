@@ -334,9 +334,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// ToUniversalTime is applied here and again in the setter; a value with
-						// Kind Utc is not shifted a second time.
-						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

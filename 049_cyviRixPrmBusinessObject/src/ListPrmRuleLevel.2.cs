@@ -244,9 +244,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Inactive": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[/*!DBNull% "Inactive"*/"Inactive"] = /*!*/DBNull.Value); } else { Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); } break;
 				case "UserDefined": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[/*!DBNull% "UserDefined"*/"UserDefined"] = /*!*/DBNull.Value); } else { UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); } break;
 				case "DisplayOrder": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[/*!DBNull% "DisplayOrder"*/"DisplayOrder"] = /*!*/DBNull.Value); } else { DisplayOrder = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); } break;
-				// The value is converted to UTC here, and the setter converts it again;
-				// ToUniversalTime on a value whose Kind is already Utc leaves it unchanged.
-				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[/*!DBNull% "LastModifiedDate"*/"LastModifiedDate"] = /*!*/DBNull.Value); } else { LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[/*!DBNull% "LastModifiedDate"*/"LastModifiedDate"] = /*!*/DBNull.Value); } else { LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
             	default: base.SetProperty (propName, value); break;
             }

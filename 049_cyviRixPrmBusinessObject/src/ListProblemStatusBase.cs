@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case  "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				case  "LastModifiedDate": 
 					if( value == null ) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-					else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+					else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 					break;
 				default: base.SetProperty( propName, value ); break;
 			}

@@ -1985,7 +1985,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "SortToBottom": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { object o_ = base.Row["SortToBottom"] = System.DBNull.Value; return o_; }); } else { SortToBottom = (bool)Convert.ChangeType(value, typeof(bool)); } break;
                 case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { object o_ = base.Row["UserDefined"] = System.DBNull.Value; return o_; }); } else { UserDefined = (short)Convert.ChangeType(value, typeof(short)); } break;
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid)); break;
-                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { object o_ = base.Row["LastModifiedDate"] = System.DBNull.Value; return o_; }); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { object o_ = base.Row["LastModifiedDate"] = System.DBNull.Value; return o_; }); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
                 default: base.SetProperty(propName, value); break;
             }
         }

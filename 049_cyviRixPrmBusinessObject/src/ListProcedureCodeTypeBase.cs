@@ -293,7 +293,7 @@ namespace cyviRix.Prm.BusinessObject {
             else if ((propName == "LastModifiedDate")) {
                 if (value == null)
                     this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = System.DBNull.Value);
-                else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
             }
             else if ((propName == "UserDefined")) {
                 if (value == null)

@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = System.DBNull.Value; });
 						}
 						else
-							LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+							LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 						return;
 					case "UserDefined":
 						if ( value == null ) 

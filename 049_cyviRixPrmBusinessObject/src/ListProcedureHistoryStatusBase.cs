@@ -235,9 +235,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Inactive":  if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = DBNull.Value); else Inactive = (System.Boolean) Convert.ChangeType(value, typeof(System.Boolean)); break;
                 case "UserDefined":  if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (System.Int16) Convert.ChangeType(value, typeof(System.Int16)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
-                // The value is made UTC here and then passed to the LastModifiedDate setter, which
-                // converts it to UTC again.
-                case "LastModifiedDate":  if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate":  if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); break;
                 default:
                     base.SetProperty(propName, value);
                     break;

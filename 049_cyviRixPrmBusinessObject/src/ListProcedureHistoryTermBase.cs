@@ -238,10 +238,7 @@ public class ListProcedureHistoryTermBase: EntityObject<ListProcedureHistoryTerm
 			case "Inactive": { if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Inactive"] = (object)DBNull.Value); } else { Inactive = (Boolean)Convert.ChangeType(value, typeof(Boolean)); } break; }
 			case "UserDefined": { if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = (object)DBNull.Value); } else { UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); } break; }
 			case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
-			// This branch converts to UTC before calling the LastModifiedDate setter, and the
-			// setter converts again. A value of Kind Utc is unchanged by the second
-			// ToUniversalTime; an Unspecified value would be treated as local and shifted twice.
-			case "LastModifiedDate": { if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = (object)DBNull.Value); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break; }
+			case "LastModifiedDate": { if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = (object)DBNull.Value); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break; }
 			default: { base.SetProperty(propName, value); break; }
 		}
 	} // SetProperty

@@ -746,7 +746,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = System.DBNull.Value);
                     else
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
     
                 case "UserDefined":

@@ -441,7 +441,7 @@ namespace cyviRix.Prm.BusinessObject
 			}
 			else
 			{
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 			}
 			return;
 		case "UserDefined":

@@ -323,10 +323,7 @@ namespace cyviRix.Prm.BusinessObject {
 				    }
 				    else
 				    {
-				        // The setter converts to UTC again. For a value that is already UTC this
-				        // second conversion has no effect, so the stored time is not shifted
-				        // twice.
-				        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				    }
 				    break;
 			    case "UserDefined":

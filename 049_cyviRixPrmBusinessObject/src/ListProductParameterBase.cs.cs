@@ -646,7 +646,7 @@ namespace cyviRix.Prm.BusinessObject
 			});
 					}
 					else
-						DateTimeValue = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						DateTimeValue = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				return ;
 				case @"DecimalValue":
 					if (value == null)
@@ -723,7 +723,7 @@ namespace cyviRix.Prm.BusinessObject
 			});
 					}
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				return ;
 				case @"LastModifiedByUid":
 				LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));

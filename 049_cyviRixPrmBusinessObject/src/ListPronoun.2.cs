@@ -733,7 +733,7 @@ namespace cyviRix.Prm.BusinessObject
 					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					return;
 				}
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				return;
 			default:
 				base.SetProperty(propName, value);

@@ -370,9 +370,7 @@ EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.T
 		return;
         case "LastModifiedDate":
 		if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; }
-		// Converted to UTC here, and the setter converts again; a value already in UTC is not
-		// shifted a second time.
-		LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+		LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 		return;
         case "UserDefined":
 		if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["UserDefined"] = DBNull.Value); return; }

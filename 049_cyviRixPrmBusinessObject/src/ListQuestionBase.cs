@@ -1512,7 +1512,7 @@ namespace cyviRix.Prm.BusinessObject
 					});
 				}
 				else
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			break;
 					// Names not handled here are passed to the base class.
 					default: base.SetProperty(propName, value); break;

@@ -277,7 +277,7 @@ namespace cyviRix.Prm.BusinessObject
                     // Converted to UTC here and again by the property setter; ToUniversalTime on a
                     // value already of Utc kind leaves it unchanged.
                     if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-                    else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
 
                 default:

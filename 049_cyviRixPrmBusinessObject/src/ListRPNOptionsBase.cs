@@ -202,9 +202,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Settings": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Settings"] = DBNull.Value); else Settings = (System.String) Convert.ChangeType(value, typeof(System.String)); break;
 				case "UserPRMUid": UserPRMUid = (Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
-				// The value goes to UTC here and the LastModifiedDate setter converts it again
-				// before storing.
-				case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "UserDefined": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else UserDefined = (System.Int16) Convert.ChangeType(value, typeof(System.Int16)); break;
 				default:
 					base.SetProperty(propName, value);

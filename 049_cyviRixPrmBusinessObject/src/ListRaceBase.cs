@@ -316,7 +316,7 @@ namespace cyviRix.Prm.BusinessObject
                    break;
                 case "LastModifiedDate":
                    if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate()  { return this.Row["LastModifiedDate"] = System.DBNull.Value; });
-                   else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                   else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                    break;
                 case "UserDefined":
                    if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate()  { return this.Row["UserDefined"] = System.DBNull.Value; });

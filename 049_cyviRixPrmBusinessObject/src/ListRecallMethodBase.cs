@@ -264,7 +264,7 @@ Row["UserDefined"] != System.DBNull.Value  && true ; } }
         }
         else
         {
-          LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
         }
         break;
 

@@ -304,7 +304,7 @@ Row["UserDefined"] != System.DBNull.Value  && true ; } }
         }
         else
         {
-          LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
         }
         break;
 

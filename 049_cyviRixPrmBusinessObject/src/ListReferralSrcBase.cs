@@ -249,9 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
 						return;
 					} else {					
-						// Converted to UTC here and then again in the setter; for a value that is
-						// already UTC the second call leaves it as it is.
-						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					return;
 				

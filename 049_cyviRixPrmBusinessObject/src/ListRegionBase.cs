@@ -289,10 +289,7 @@ namespace cyviRix.Prm.BusinessObject
 				LastModifiedByUid = (System.Guid) Convert.ChangeType(value??System.Guid.Empty, typeof(System.Guid));
 				break;
 			case "LastModifiedDate":
-				// Converts to UTC here, and the LastModifiedDate setter converts again.
-				// ToUniversalTime on a value already marked Utc leaves it unchanged, so this
-				// happens only once.
-				if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				break;
 			case "UserDefined":
 				// Convert.ChangeType throws OverflowException when the value is outside the Int16

@@ -406,10 +406,7 @@ namespace cyviRix.Prm.BusinessObject
                         EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
                         break;
                     }
-                    // The value is converted to UTC here and again in the LastModifiedDate setter.
-                    // DateTime.ToUniversalTime treats a Utc-kind value as already converted, but a
-                    // value of unspecified kind is shifted each time.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
 
                 case "ExternalID":

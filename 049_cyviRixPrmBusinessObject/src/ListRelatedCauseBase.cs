@@ -179,10 +179,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "ANSICode": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["ANSICode"] = DBNull.Value; }); else ANSICode = (System.String)Convert.ChangeType(value,  typeof(System.String)); break;
                 case "Notes": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Notes"] = DBNull.Value; }); else Notes = (System.String)Convert.ChangeType(value,  typeof(System.String)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
-                // The value is converted to UTC here and the LastModifiedDate setter converts
-                // again; this has no further effect only when the Kind is already UTC after the
-                // first call.
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate =  ((System.DateTime)Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate =  (System.DateTime)Convert.ChangeType(value,  typeof(System.DateTime)); break;
                 // ChangeType to Int16 throws OverflowException for values outside -32768 to 32767.
                 case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); else UserDefined = (System.Int16)Convert.ChangeType(value,  typeof(System.Int16)); break;
                 default: base.SetProperty(propName, value); break;

@@ -242,9 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DisplayOrder" : if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName,()=>{ return (Row["DisplayOrder"] = DBNull.Value); }); return; } this.DisplayOrder = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); return;
 				case "UserDefined" : if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName,()=>{ return (Row["UserDefined"] = DBNull.Value); }); return; } this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); return;
 				case "LastModifiedByUid" : this.LastModifiedByUid = (System.Guid)Convert.ChangeType(((value == null) ? System.Guid.Empty : value), typeof(System.Guid)); return;
-				// The value is converted to UTC here and the LastModifiedDate setter converts it
-				// to UTC again before storing.
-				case "LastModifiedDate" : if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName,()=>{ return (Row["LastModifiedDate"] = DBNull.Value); }); return; } this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return;
+				case "LastModifiedDate" : if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName,()=>{ return (Row["LastModifiedDate"] = DBNull.Value); }); return; } this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); return;
 				// Unknown names, including relation names, go to the base class.
 				default : base.SetProperty(propName, value); return;
 			}

@@ -160,9 +160,7 @@ namespace cyviRix.Prm.BusinessObject
                 // skipped.
                 case "SqlScript": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => { return Row["SqlScript"] = DBNull.Value; });} else { this.SqlScript = (string) System.Convert.ChangeType(value, typeof(string)); } break;
                 case "CacheMachineUid": this.CacheMachineUid = (Guid) System.Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
-                // The value is made UTC here and the setter converts again. For a Utc kind that
-                // second conversion changes nothing; MinValue stays as it is.
-                case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });} else { this.LastModifiedDate = ((DateTime) System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+                case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });} else { this.LastModifiedDate = (DateTime) System.Convert.ChangeType(value, typeof(DateTime)); } break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (Guid) System.Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
                 default:
                     base.SetProperty(propName, value);

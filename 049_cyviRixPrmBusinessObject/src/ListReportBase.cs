@@ -725,7 +725,7 @@ namespace cyviRix.Prm.BusinessObject {
 				break;
 				case "LastModifiedDate":
 				if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else
-				LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				break;
 				case "Modifier":
 				if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Modifier"] = DBNull.Value); else

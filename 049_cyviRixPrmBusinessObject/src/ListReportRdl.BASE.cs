@@ -583,9 +583,7 @@ namespace cyviRix.Prm.BusinessObject {
 );
                         break;
                     }
-                    // The value is turned into UTC here and then passed through the
-                    // LastModifiedDate setter, which also calls ToUniversalTime before storing.
-                    this.LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     break;
                 case "LastModifiedByUid":
                     // Null becomes Guid.Empty instead of DBNull, unlike the nullable string and

@@ -228,7 +228,7 @@ namespace cyviRix.Prm.BusinessObject
                 else this.Inactive = (System.Boolean)Convert.ChangeType( value, typeof( System.Boolean ) ); break;
                 case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(
                 emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value );
-                else this.LastModifiedDate = ( (DateTime)Convert.ChangeType( value, typeof( System.DateTime ) ) ).ToUniversalTime(); break;
+                else this.LastModifiedDate =  (DateTime)Convert.ChangeType( value, typeof( System.DateTime ) ) ; break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType( value == null ? Guid.Empty : value, typeof( System.Guid ) ); break;
                 default: base.SetProperty( propName, value ); break;
             }

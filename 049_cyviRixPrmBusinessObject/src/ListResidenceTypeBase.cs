@@ -224,9 +224,7 @@ namespace cyviRix.Prm.BusinessObject {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					}
 					else {
-						// The value is converted to UTC before the setter's own conversion;
-						// ToUniversalTime on a value already marked UTC leaves it unchanged.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					}
  
 					break;

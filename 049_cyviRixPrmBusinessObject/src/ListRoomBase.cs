@@ -403,9 +403,7 @@ namespace cyviRix.Prm.BusinessObject
                             return;
                         }
 
-                        // The value is converted to UTC here and again in the property setter. For
-                        // a Local-kind value the second call leaves it unchanged.
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                         break;
                     }
 

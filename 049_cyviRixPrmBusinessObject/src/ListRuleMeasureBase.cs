@@ -402,9 +402,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Values outside the Int16 range make Convert.ChangeType throw an
 				// OverflowException.
 				case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); break; } UserDefined = (Int16) Convert.ChangeType(value, typeof(Int16)); break;
-				// The value is converted to UTC here, and the property setter converts it to UTC
-				// again before storing it.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; } LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; } LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 				// As with RuleMeasureUid, null is stored as Guid.Empty, not DBNull.
 				case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
 				case "CustomMatchingQualifier": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CustomMatchingQualifier"] = DBNull.Value); break; } CustomMatchingQualifier = (String) Convert.ChangeType(value, typeof(String)); break;

@@ -197,9 +197,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return base.Row["Notes"] = DBNull.Value; }); else this.Notes = (String) Convert.ChangeType(value, typeof(String)); break;
 				case "UserDefined": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return base.Row["UserDefined"] = DBNull.Value; }); else this.UserDefined = (Int16) Convert.ChangeType(value, typeof(Int16)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
-				// ToUniversalTime is applied here and again in the setter. A value of Kind Utc is
-				// unchanged by this, but a Local or Unspecified value is converted twice.
-				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return base.Row["LastModifiedDate"] = DBNull.Value; }); else this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return base.Row["LastModifiedDate"] = DBNull.Value; }); else this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
                 default: base.SetProperty(propName, value); break;
             }
         }

@@ -271,10 +271,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate" :
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); return; }
-					// The value is converted to UTC here and then again by the LastModifiedDate
-					// setter. Only a DateTime of Kind Utc or Local is unaffected by the second
-					// call; one of Kind Unspecified is shifted twice.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "UserDefined" :
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["UserDefined"] = DBNull.Value; }); return; }

@@ -301,7 +301,7 @@ namespace cyviRix.Prm.BusinessObject
 					else
 						this.LastModifiedDate = 
 
-					((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					(System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 
 					break;
 			case "UserDefined":

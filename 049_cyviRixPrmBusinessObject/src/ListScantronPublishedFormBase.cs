@@ -304,10 +304,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if(value == null) {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){return Row["LastModifiedDate"] = DBNull.Value;});
 					} else {
-					    // Converted to UTC before the setter, which calls ToUniversalTime again;
-					    // for a value whose Kind is already Utc the second call leaves it
-					    // unchanged.
-					    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

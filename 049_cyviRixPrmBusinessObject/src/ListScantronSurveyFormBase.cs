@@ -368,10 +368,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here, and the property setter calls
-                        // ToUniversalTime again. A Utc-kind value is unchanged by this, but a
-                        // Local-kind one is converted once.
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                     

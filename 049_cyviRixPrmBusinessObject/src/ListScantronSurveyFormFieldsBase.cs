@@ -588,9 +588,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else 
 				{ 
-					// The value is converted to UTC here, and the property setter converts it to
-					// UTC again. Converting a value that is already UTC leaves it unchanged.
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); 
 				}
 				break;
 				default: base.SetProperty(propName, value);

@@ -360,10 +360,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-					    // The value is converted to UTC here, and the LastModifiedDate setter
-					    // calls ToUniversalTime again. A value of DateTimeKind.Utc is left
-					    // unchanged by that second call.
-					    LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+					    LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
                     }	
 					break;				
                 

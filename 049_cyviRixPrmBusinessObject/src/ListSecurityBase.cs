@@ -490,10 +490,7 @@ namespace cyviRix.Prm.BusinessObject
     			    }
     			    else
     			    {
-                         // The value is turned into UTC here and then again inside the
-                         // LastModifiedDate setter. A Utc-kind value comes out of that second call
-                         // unchanged.
-                         LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                         LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
     			    }
     			    break;
     			    default:

@@ -294,10 +294,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null) {
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; });
 					} else {
-						// The value is converted to UTC here and again by the property setter. A
-						// UTC value is unchanged by the second call, and a local one is converted
-						// only once.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

@@ -294,7 +294,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
 					}
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				break;
 			
 				default: base.SetProperty(propName, value); break;

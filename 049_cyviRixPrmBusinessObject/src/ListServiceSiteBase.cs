@@ -1364,7 +1364,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, (Func<object>)(() => { return base.Row["LastModifiedDate"] = DBNull.Value; }));
                     else
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     // Like the other Guid columns, a null value becomes Guid.Empty rather than

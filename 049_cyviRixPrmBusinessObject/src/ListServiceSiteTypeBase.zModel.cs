@@ -235,7 +235,7 @@ namespace cyviRix.Prm.BusinessObject {
 				break;
 			case "LastModifiedDate":
 				if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
-				else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				break;
 			case "UserDefined":
 				if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["UserDefined"] = DBNull.Value; });

@@ -400,9 +400,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 				else
 				{
-				// Converted to UTC here and converted again by the setter; a second
-				// ToUniversalTime on a Utc-kind value leaves it unchanged.
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 			case "conceptId":

@@ -211,11 +211,7 @@ namespace cyviRix.Prm.BusinessObject {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate{return Row["LastModifiedDate"] = DBNull.Value;});
 						break;
 					}
-					// The value is converted to UTC here and then again by the property setter. A
-					// Local or Unspecified input is therefore shifted twice unless its Kind ends
-					// up Utc after the first call, which ToUniversalTime ensures, so the second
-					// call leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value==null)

@@ -224,9 +224,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
                     else
                     {
-                    	// Converted to UTC here and again in the setter. A value that is already
-                    	// UTC is unchanged by the second call.
-                    	this.LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    	this.LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 case "LastModifiedByUid":

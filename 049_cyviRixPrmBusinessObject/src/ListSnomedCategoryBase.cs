@@ -527,10 +527,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and the property setter converts
-                        // again. A Utc-kind value is unchanged by the second step; an Unspecified
-                        // one is shifted twice.
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
 				default:

@@ -212,9 +212,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "ANSICode": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["ANSICode"] = DBNull.Value; }); return; } this.ANSICode = (System.String)Convert.ChangeType(value, typeof(System.String)); return;
 				case "Notes": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["Notes"] = DBNull.Value; }); return; } this.Notes = (System.String)Convert.ChangeType(value, typeof(System.String)); return;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); return;
-				// The value is converted to UTC here and again by the setter; for a Utc-kind value
-				// the second step changes nothing.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); return; } this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); return;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); return; } this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); return;
 				case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["UserDefined"] = DBNull.Value; }); return; } this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); return;
 				default: base.SetProperty(propName, value); return;
 			}

@@ -292,9 +292,7 @@ namespace cyviRix.Prm.BusinessObject
         }
         else
         {
-          // The value is made UTC here and the property setter calls ToUniversalTime again; a
-          // value already in UTC is unchanged by the second call.
-          LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof (DateTime))).ToUniversalTime();
+          LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof (DateTime));
         }
         break;
       case "UserDefined": 

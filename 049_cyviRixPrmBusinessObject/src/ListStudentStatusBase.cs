@@ -291,9 +291,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "ANSICode": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ANSICode"] = System.DBNull.Value);else ANSICode = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "Notes": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = System.DBNull.Value);else Notes = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
                 case "LastModifiedByUid": LastModifiedByUid = value != null ? (System.Guid)Convert.ChangeType(value, typeof(System.Guid)) : System.Guid.Empty; break;
-				// The value is turned to UTC here and again by the LastModifiedDate setter;
-				// ToUniversalTime on a value already marked Utc leaves it unchanged.
-				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				// Convert.ChangeType throws OverflowException for values outside the Int16 range.
 				case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = System.DBNull.Value);else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
                 default: base.SetProperty(propName, value); break;

@@ -242,10 +242,7 @@ namespace cyviRix.Prm.BusinessObject
 		    // Like the key, a null value is stored as Guid.Empty, never DBNull, so IsDBNullValue
 		    // stays false for this column once set this way.
 		    if(propName == "LastModifiedByUid" ){ LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); return ; }
-		    // ToUniversalTime is applied here and again in the LastModifiedDate setter. A value of
-		    // Unspecified or Utc kind survives the second call, but a Local value converted here
-		    // becomes Utc kind and is not shifted twice.
-		    if(propName == "LastModifiedDate" ){ if(value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return ; }
+		    if(propName == "LastModifiedDate" ){ if(value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); return ; }
 		    // Convert.ChangeType to Int16 throws OverflowException for numbers outside
 		    // -32768..32767.
 		    if(propName == "UserDefined" ){ if(value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); } else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); return ; }

@@ -265,9 +265,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate{ return Row["LastModifiedDate"] = DBNull.Value; }); break; }
-					// The value is turned into UTC here and the setter calls ToUniversalTime
-					// again; the second call has no effect on a value whose Kind is already Utc.
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 				    base.SetProperty(propName, value);

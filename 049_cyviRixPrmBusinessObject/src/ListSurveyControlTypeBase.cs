@@ -306,7 +306,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					if (value == null) this.Context.EntityObjectLock
                         .PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
-					else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -714,7 +714,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
                     else
                         LastModifiedDate =
-                            ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                            (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 // Unknown names are handed to the base class unchanged.
                 default:

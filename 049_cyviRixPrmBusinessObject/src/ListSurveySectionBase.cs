@@ -304,10 +304,7 @@ namespace cyviRix.Prm.BusinessObject
 				case @"LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				case @"LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { Row[@"LastModifiedDate"] = System.DBNull.Value; }); break; }
-					// The value is converted to UTC here and then again by the property setter.
-					// ToUniversalTime leaves a Utc-kind value unchanged, so a Local or Unspecified
-					// input is shifted only once.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				// Any name not handled above is passed to the base class.
 				default: base.SetProperty(propName, value); break;
 			}

@@ -299,9 +299,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate":
 					if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); return;}
-					// The value is converted to UTC here before it is passed to the
-					// LastModifiedDate setter.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 			}
 			// Names not matched here go to the base class, so related or inherited properties are

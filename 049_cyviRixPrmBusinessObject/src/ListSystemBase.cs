@@ -249,9 +249,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); } else UserDefined = (short)System.Convert.ChangeType(value, typeof(short)); break;
 				case "Notes": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["Notes"] = DBNull.Value; }); } else Notes = (string)System.Convert.ChangeType(value, typeof(string)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
-				// This converts to UTC, and then the setter calls ToUniversalTime again on the
-				// value.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = ((DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = (DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

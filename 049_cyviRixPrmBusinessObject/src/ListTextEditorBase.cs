@@ -136,7 +136,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if ( value == null )
 						EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = global::System.DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(global::System.DateTime));
 					break;
 				case "PropertyPath" : if(value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["PropertyPath"] = global::System.DBNull.Value); else PropertyPath = (global::System.String)Convert.ChangeType(value, typeof(global::System.String)); break;
 				// The value is converted through Int16 to match the short underlying type of the

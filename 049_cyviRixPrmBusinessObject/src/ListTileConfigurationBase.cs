@@ -432,9 +432,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and the setter converts again;
-						// ToUniversalTime on a UTC-kind value leaves it unchanged.
-						LastModifiedDate = (((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime());
+						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime)));
 					}
 					break;
 

@@ -445,9 +445,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 
-					// The value is converted to UTC here and again inside the LastModifiedDate
-					// setter. A second ToUniversalTime on a Utc-kind value leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

@@ -237,7 +237,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DisplayOrder": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["DisplayOrder"] = System.DBNull.Value; }); else this.DisplayOrder = (short) Convert.ChangeType(value, typeof(short)); break;
 				// As with TranscriptionStatusUid, null is stored as Guid.Empty, never DBNull.
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
-				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 				case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = System.DBNull.Value; }); else this.UserDefined = (short) Convert.ChangeType(value, typeof(short)); break;
 
 				default: base.SetProperty(propName, value); break;

@@ -343,10 +343,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // Converted to UTC here, and again by the setter. A value that is already
-                        // UTC is left unchanged by the second conversion, so the time is not
-                        // shifted twice.
-                        LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 case "Document":

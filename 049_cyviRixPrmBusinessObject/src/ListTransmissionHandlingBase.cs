@@ -148,9 +148,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Null writes DBNull directly under the write lock and skips the typed setter.
 				case "OutboundReprocessorAQN": if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate { return Row["OutboundReprocessorAQN"] = DBNull.Value; }); } else { OutboundReprocessorAQN = (string)Convert.ChangeType(value, typeof(string)); } break;
 				case "UserDefined": if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate { return Row["UserDefined"] = DBNull.Value; }); } else { UserDefined = (bool)Convert.ChangeType(value, typeof(bool)); } break;
-				// The value is converted to UTC here and again by the setter; converting a UTC
-				// value again leaves it unchanged.
-				case "LastModifiedDate": if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -725,7 +725,7 @@ namespace cyviRix.Prm.BusinessObject
             case "LastModifiedDate":
                 if (value == null)
                     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-                else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                 break;
             default:
                 // Names not handled here are passed on to the base entity.

@@ -175,7 +175,7 @@ namespace cyviRix.Prm.BusinessObject {
                 break;
             case "LastModifiedDate":
                 if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); }
-                else { LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime(); }
+                else { LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(DateTime)); }
                 break;
             default:
                 base.SetProperty(propName, value);

@@ -279,10 +279,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// The value gets ToUniversalTime here, and the property setter converts it
-					// again. A Local or Unspecified value is treated as local time only on the
-					// first call, and the second call leaves the UTC result as it is.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -268,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 				    break;
 				case "LastModifiedDate":
 					if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(tbl, () => Row["LastModifiedDate"] = System.DBNull.Value);
-					else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default: 
 					base.SetProperty(propName, value);

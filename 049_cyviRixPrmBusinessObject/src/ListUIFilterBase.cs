@@ -785,11 +785,7 @@ case "LastModifiedDate" :
 					}
 					else
 					{
-						// ToUniversalTime runs here and again inside the LastModifiedDate setter.
-						// A Local value is converted once and then left alone because its Kind is
-						// already Utc, but an Unspecified value is shifted by the local offset
-						// both times.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 
 					break;

@@ -303,9 +303,7 @@ namespace cyviRix.Prm.BusinessObject
                     LastModifiedByUid = value != null ? (Guid)Convert.ChangeType(value, typeof(Guid)) : System.Guid.Empty;
                     break;
                 case "LastModifiedDate" : 
-                    // The value is converted to UTC here and again in the setter; ToUniversalTime
-                    // on a value already in UTC leaves it unchanged.
-                    if(value != null) LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    if(value != null) LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     else Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value );
                     break;
                 default:

@@ -345,9 +345,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); } else { UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); } return;
 				case "RDLDesigner": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["RDLDesigner"] = DBNull.Value; }); } else { RDLDesigner = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); } return;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); return;
-				// The value is converted to UTC here and again by the LastModifiedDate setter; the
-				// second conversion leaves a Utc-kind value unchanged.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } return;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } return;
 			}
 			base.SetProperty(propName, value);
 		}

@@ -484,9 +484,7 @@ namespace cyviRix.Prm.BusinessObject
 							});
                             break;
                         }
-                        // The value is converted to UTC here and again in the setter; the setter's
-                        // conversion leaves a value already in UTC unchanged.
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                         break;
                 default:
 					base.SetProperty(propName,value);

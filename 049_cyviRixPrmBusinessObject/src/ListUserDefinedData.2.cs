@@ -511,11 +511,7 @@ namespace cyviRix.Prm.BusinessObject
 							});
 							return;
 						}
-						// The value is converted to UTC here and again by the LastModifiedDate
-						// setter; a Local-kind value is converted only once, but an Unspecified
-						// one is treated as local both times, so this line and the setter must be
-						// changed together.
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(DateTime));
 						break;
 			
 				default:

@@ -897,7 +897,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     return;
                 case "LastModifiedByUid":

@@ -274,9 +274,7 @@ public class ListUserGroupTypeBase : EntityObject<ListUserGroupType>
 							EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate { return Row[ "LastModifiedDate" ] = DBNull.Value; });
 							break;
 						}
-					// The value is converted to UTC here and again inside the setter; the setter
-					// therefore receives an already-UTC value.
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 				

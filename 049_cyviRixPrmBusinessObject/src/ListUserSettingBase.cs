@@ -1764,9 +1764,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "KdbConfigurationUid":{ this.KdbConfigurationUid = (System.Guid)Convert.ChangeType((object)value == null? System.Guid.Empty:value, typeof(System.Guid)); break; }
 				case "ReceiveCDASectionUid":{ this.ReceiveCDASectionUid = (System.Guid)Convert.ChangeType((object)value == null? System.Guid.Empty:value, typeof(System.Guid)); break; }
 				case "LastModifiedByUid":{ this.LastModifiedByUid = (System.Guid)Convert.ChangeType((object)value == null? System.Guid.Empty:value, typeof(System.Guid)); break; }
-				// The value is converted to UTC here and then passed into the LastModifiedDate
-				// setter, which also calls ToUniversalTime.
-				case "LastModifiedDate":{ if(value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["LastModifiedDate"] = DBNull.Value);} else{ this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();} break; }
+				case "LastModifiedDate":{ if(value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["LastModifiedDate"] = DBNull.Value);} else{ this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));} break; }
 				case "HomepageConfigurationUid":{ this.HomepageConfigurationUid = (System.Guid)Convert.ChangeType((object)value == null? System.Guid.Empty:value, typeof(System.Guid)); break; }
 				case "FHIRClientAddIns":{ this.FHIRClientAddIns = (UidList)value; break; }
 				case "HomepageDisplayAgeYearsMonths":{ if(value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["HomepageDisplayAgeYearsMonths"] = DBNull.Value);} else{ this.HomepageDisplayAgeYearsMonths = (bool)Convert.ChangeType(value, typeof(bool));} break; }

@@ -441,7 +441,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 
 				case "LastModifiedByUid":

@@ -562,7 +562,7 @@ public virtual ListVaccineAdminHeaderInfo VaccineAdminHeaderInfoPreferred
 					if(value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					// Names not handled here, including VaccineAdminHeaderInfo, are passed to the

@@ -1003,7 +1003,7 @@ namespace cyviRix.Prm.BusinessObject
 				// being passed to the LastModifiedDate setter.
 				case "LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); }
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				// Unknown names, including names the base class handles, are forwarded unchanged
 				// to the base class.

@@ -313,10 +313,7 @@ public class ListVaccineFundingSourceBase : EntityObject<ListVaccineFundingSourc
 						return Row["LastModifiedDate"] = DBNull.Value;
 					});
 				} else {
-					// The value is converted to UTC before the property setter, which calls
-					// ToUniversalTime again; that second call leaves a DateTime of kind Utc
-					// unchanged.
-					LastModifiedDate = ((DateTime) Convert.ChangeType( value, typeof(DateTime) )).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType( value, typeof(DateTime) );
 				}
 				break;
 			default:

@@ -186,9 +186,7 @@ true; }}
 				break;
 			case "LastModifiedDate":
 				if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; }
-				// This converts to UTC, and the property setter converts to UTC again; an
-				// already-UTC value is left unchanged by the second call.
-				LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				break;
 			default:
 				base.SetProperty(propName, value);

@@ -508,10 +508,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here, and the LastModifiedDate setter
-                        // converts again; a DateTime whose Kind is already Utc stays unchanged on
-                        // the second call.
-                        this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 default:

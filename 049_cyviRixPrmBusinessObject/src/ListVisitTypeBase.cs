@@ -246,7 +246,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => base.Row["LastModifiedDate"] = DBNull.Value);
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				}
 

@@ -548,8 +548,7 @@ using System.Runtime.CompilerServices;
 
 				case "LastModifiedDate":
 				if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return base.Row["LastModifiedDate"] = System.DBNull.Value; }); return; }
-				// The value is converted to UTC here before the property setter runs.
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 
 

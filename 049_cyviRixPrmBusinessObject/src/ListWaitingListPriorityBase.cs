@@ -329,7 +329,7 @@ namespace cyviRix.Prm.BusinessObject
 					});
 				}
 				else
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			}
 			else
 			if (propName == "LastModifiedByUid")

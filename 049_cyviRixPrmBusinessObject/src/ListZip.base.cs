@@ -437,10 +437,7 @@ namespace cyviRix.Prm.BusinessObject {
                             () => Row["LastModifiedDate"] = DBNull.Value
                         );
                     } else {
-                        // The value is turned into universal time here and then passed to the
-                        // property setter, which also calls ToUniversalTime. The row always ends
-                        // up holding the setter's result, so change these two places together.
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 default:

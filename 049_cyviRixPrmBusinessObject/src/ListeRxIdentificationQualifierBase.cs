@@ -359,9 +359,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Convert.ChangeType to Int16 throws OverflowException for values outside
 				// -32768..32767.
 				case "UserDefined":	if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); } else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
-				// The value is converted to UTC here, and the LastModifiedDate setter converts it
-				// again before storing.
-				case "LastModifiedDate":	if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate":	if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				// A null becomes Guid.Empty, as for the key column.
 				case "LastModifiedByUid":	LastModifiedByUid = (Guid)Convert.ChangeType((value==null? Guid.Empty : value), typeof(System.Guid)); break;
 				default:	base.SetProperty(propName, value); break;

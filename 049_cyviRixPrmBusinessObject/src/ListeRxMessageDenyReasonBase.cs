@@ -356,7 +356,7 @@ namespace cyviRix.Prm.BusinessObject
 				break;
 			case "LastModifiedDate":
 				if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; } );
-				else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			case "LastModifiedByUid":
 				// Null is stored as Guid.Empty, not DBNull, even though the column allows nulls.

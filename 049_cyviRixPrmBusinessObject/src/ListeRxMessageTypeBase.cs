@@ -374,10 +374,7 @@ namespace cyviRix.Prm.BusinessObject
 		        	case "TransactionType" : if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["TransactionType"] = DBNull.Value;});break;}TransactionType = (global::System.String)Convert.ChangeType(value, typeof(global::System.String)); break;
 		        	case "ProcessInboundAQN" : if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["ProcessInboundAQN"] = DBNull.Value;});break;}ProcessInboundAQN = (global::System.String)Convert.ChangeType(value, typeof(global::System.String)); break;
 		        	case "OutboundGeneratorAQN" : if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["OutboundGeneratorAQN"] = DBNull.Value;});break;}OutboundGeneratorAQN = (global::System.String)Convert.ChangeType(value, typeof(global::System.String)); break;
-		        	// This converts to UTC before the property setter does so again. For a Local
-		        	// or Unspecified input the first conversion already yields a Utc kind, so the
-		        	// second ToUniversalTime leaves it alone and there is no double shift.
-		        	case "LastModifiedDate" : if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LastModifiedDate"] = DBNull.Value;});break;}LastModifiedDate = ((global::System.DateTime)Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime(); break;
+		        	case "LastModifiedDate" : if (value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LastModifiedDate"] = DBNull.Value;});break;}LastModifiedDate = (global::System.DateTime)Convert.ChangeType(value, typeof(global::System.DateTime)); break;
 		        	// As with the key, a null value stores Guid.Empty rather than DBNull, so
 		        	// IsDBNullValue will report false afterwards.
 		        	case "LastModifiedByUid" : LastModifiedByUid = (global::System.Guid)Convert.ChangeType(((value != null)?value:global::System.Guid.Empty), typeof(global::System.Guid)); break;

@@ -221,9 +221,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if (value != null) {
-                      // This value is made UTC here and converted again by the setter; a value
-                      // that is already UTC is left unchanged by the second conversion.
-                      LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                      LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     } else {
                       Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     }

@@ -301,9 +301,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						return;
 					}
-					// Converts to UTC here, and the LockDate setter calls ToUniversalTime on the
-					// value again.
-					LockDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LockDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "LockType":
 					if (value == null)
@@ -329,7 +327,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						return;
 					}
-					LockDateStart = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LockDateStart = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "HostName":
 					if (value == null)

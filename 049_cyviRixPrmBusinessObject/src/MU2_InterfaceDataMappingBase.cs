@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 						// already has Kind Utc. A null clears the column rather than storing
 						// MinValue.
 						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-				          else LastModifiedDate =  ((DateTime) Convert.ChangeType(value, typeof (DateTime))).ToUniversalTime();
+				          else LastModifiedDate =  (DateTime) Convert.ChangeType(value, typeof (DateTime));
 
 					break;
 				case "LastModifiedByUid":

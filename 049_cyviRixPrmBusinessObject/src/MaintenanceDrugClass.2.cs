@@ -256,8 +256,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						return;
 					}
-					// Converted to UTC here and again by the property setter.
-					LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 			}
 			base.SetProperty(propName, value);

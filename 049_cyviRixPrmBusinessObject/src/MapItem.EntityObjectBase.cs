@@ -264,7 +264,7 @@ namespace cyviRix.Prm.BusinessObject
                     if(value == null) 
                         { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => { return Row[@"LastModifiedDate"] = System.DBNull.Value; }); } 
                     else 
-                        { LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } 
+                        { LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } 
                 break;
 
                 case "LastModifiedByUid":  LastModifiedByUid = (System.Guid)Convert.ChangeType((value==null? (object) System.Guid.Empty: (object) value), typeof(System.Guid)); break;

@@ -959,9 +959,7 @@ namespace cyviRix.Prm.BusinessObject {
                         Context.EntityObjectLock.PerformUsingWriteLock(base.EntityMap.TableName, () => base.Row["LastModifiedDate"] = System.DBNull.Value);
                         break;
                     }
-                    // The value is converted to UTC here before it is assigned to
-                    // LastModifiedDate.
-                    LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     break;
                 default:
                     base.SetProperty(propName, value);

@@ -1192,7 +1192,7 @@ namespace cyviRix.Prm.BusinessObject
 				else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));
 			else if (propName == "LastModifiedDate")
                 if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LastModifiedDate"] = System.DBNull.Value; }); }
-				else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 			else if (propName == "LastModifiedByUid")
 				LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));
 			else

@@ -799,7 +799,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { this.Row["LastModifiedDate"] = System.DBNull.Value; });
 					else
-						this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					// A null modifier id is likewise stored as Guid.Empty, never DBNull.

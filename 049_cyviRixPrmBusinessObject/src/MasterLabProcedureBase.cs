@@ -330,9 +330,7 @@ namespace cyviRix.Prm.BusinessObject
 			                () => Row["LastModifiedDate"] = DBNull.Value);
 			            break;
 			        }
-			        // The value is made UTC here and the property setter converts it again; an
-			        // Unspecified time is treated as local at the first step.
-			        LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+			        LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 			        break;
 			    }
 				case "Inactive":

@@ -333,7 +333,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate(){ return Row["LastModifiedDate"] = DBNull.Value; });
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				}
 				case "Inactive":

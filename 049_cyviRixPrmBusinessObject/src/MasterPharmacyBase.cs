@@ -1469,9 +1469,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-					// The value is turned into UTC here, and the LastModifiedDate setter converts
-					// to universal time as well.
-					LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+					LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
 					}
 					break;
 				// LastModifiedByUid follows the Guid rule: null is stored as Guid.Empty.

@@ -241,7 +241,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["ImportDate"] = System.DBNull.Value;
 						})
 						;}
-					else {ImportDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();}
+					else {ImportDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));}
 				break;
 				case "LastModifiedDate":
 					if (value == null) { 
@@ -250,7 +250,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["LastModifiedDate"] = System.DBNull.Value;
 						})
 						;}
-					else {LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();}
+					else {LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));}
 				break;
 				case "LastModifiedByUid":
 				LastModifiedByUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;

@@ -252,9 +252,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "MasterRelReimbursementRuleDiagnosisUid": { this.MasterRelReimbursementRuleDiagnosisUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break; }
 				case "MasterReimbursementRuleTriggerUid": { this.MasterReimbursementRuleTriggerUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break; }
 				case "MasterDiagnosisUid": { this.MasterDiagnosisUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break; }
-				// Null writes DBNull directly; other values go to UTC here and again in the
-				// property setter, which leaves a UTC value unchanged.
-				case "LastModifiedDate": { if (value == null) {EntityObjectLockExtension.PerformUsingWriteLock (Context.EntityObjectLock, emap.TableName, delegate {return Row["LastModifiedDate"] = DBNull.Value;}); break; } else { this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break; }}
+				// Null writes DBNull directly. The property setter converts the value to UTC and handles
+				// DateTime.MinValue (the unset marker) itself, so it is not converted here.
+				case "LastModifiedDate": { if (value == null) {EntityObjectLockExtension.PerformUsingWriteLock (Context.EntityObjectLock, emap.TableName, delegate {return Row["LastModifiedDate"] = DBNull.Value;}); break; } else { this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break; }}
 				case "LastModifiedByUid": { this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break; }
 				case "UserDefined": { if (value == null) {EntityObjectLockExtension.PerformUsingWriteLock (Context.EntityObjectLock, emap.TableName, delegate {return Row["UserDefined"] = DBNull.Value;}); break; } else { this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break; }}
 

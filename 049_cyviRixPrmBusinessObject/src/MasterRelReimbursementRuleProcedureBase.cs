@@ -191,7 +191,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType((value != null) ? value : Guid.Empty, typeof(Guid));

@@ -443,9 +443,7 @@ namespace cyviRix.Prm.BusinessObject
 			    break;
 			case "LastModifiedDate":
 				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; }
-			    // The value is converted to UTC here and again inside the setter; ToUniversalTime
-			    // on an already UTC value leaves it unchanged.
-			    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+			    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			    break;
 			default:
 		        base.SetProperty(propName, value);

@@ -628,9 +628,7 @@ namespace cyviRix.Prm.BusinessObject
 ));
                         break;
                     }
-                    // The value is converted to UTC here, and the LastModifiedDate setter converts
-                    // again. Values that are already UTC keep their time.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));

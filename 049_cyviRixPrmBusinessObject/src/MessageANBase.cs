@@ -206,9 +206,7 @@ namespace cyviRix.Prm.BusinessObject {
         case "Note": if(value != null) { Note = (System.String) Convert.ChangeType(value,typeof(System.String));}
           else { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Note"] = System.DBNull.Value; }); }
           break;
-        // The value is converted to UTC here, and the property setter calls ToUniversalTime again;
-        // a UTC-kind value is unchanged by the second call.
-        case "LastModifiedDate": if(value != null) { LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();}
+        case "LastModifiedDate": if(value != null) { LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));}
           else { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); }
           break;
         case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType(value!=null?value:System.Guid.Empty, typeof(System.Guid)); break;

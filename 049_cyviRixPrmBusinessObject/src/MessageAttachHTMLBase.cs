@@ -317,9 +317,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						break;
 					}
-					// The value is converted to UTC here and the setter converts again; for a
-					// value that is already UTC the second conversion leaves it unchanged.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				}
 

@@ -275,7 +275,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "MessageContextXML": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "MessageContextXML" ] = System.DBNull.Value);
 					else MessageContextXML = (string)Convert.ChangeType(value,typeof(string)); break;
 				case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "LastModifiedDate" ] = System.DBNull.Value);
-					else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime(); break;
+					else LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value,typeof(System.Guid)); break;
 				case "ProcessingError": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row[ "ProcessingError" ] = System.DBNull.Value);
 					else ProcessingError = (System.Boolean)Convert.ChangeType(value,typeof(System.Boolean)); break;

@@ -2446,7 +2446,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["DateCompleted"] = DBNull.Value;
 															});
 					else
-						DateCompleted = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						DateCompleted = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 
 				// LastReadByUid
@@ -2481,7 +2481,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["LastModifiedDate"] = DBNull.Value;
 															});
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 
 				// LastModifiedByUid
@@ -2503,7 +2503,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["FirstReadDate"] = DBNull.Value;
 															});
 					else
-						FirstReadDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						FirstReadDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 
 				// MessageXML

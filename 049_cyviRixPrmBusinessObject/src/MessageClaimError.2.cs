@@ -310,7 +310,7 @@ namespace cyviRix.Prm.BusinessObject
 							delegate { return base.Row["LastModifiedDate"] = System.DBNull.Value; });
 					}
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null) ? System.Guid.Empty : value,typeof(System.Guid));

@@ -227,10 +227,7 @@ namespace cyviRix.Prm.BusinessObject
         case "MessageUid": MessageUid = (Guid) Convert.ChangeType(value ?? (Guid)Guid.Empty, typeof(Guid)); break;
         case "ObservationOrderUid": ObservationOrderUid = (Guid) Convert.ChangeType(value ?? (Guid)Guid.Empty, typeof(Guid)); break;
         case "ReviewNotes": if(value != null) ReviewNotes = (String)Convert.ChangeType(value, typeof(String)); else this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["ReviewNotes"] = DBNull.Value); break;
-        // The incoming value is made UTC here and then passed to the LastModifiedDate setter,
-        // which calls ToUniversalTime again; for a value already of Kind Utc the second call has
-        // no effect.
-        case "LastModifiedDate": if(value != null) LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); else this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;
+        case "LastModifiedDate": if(value != null) LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); else this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;
         case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType(value ?? (Guid)Guid.Empty, typeof(Guid)); break;
         default: base.SetProperty(propName, value); break;
       }

@@ -403,10 +403,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and converted again in the property
-                        // setter. After the first call the Kind is Utc, so the second
-                        // ToUniversalTime does not change it.
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
 					break;
                 }

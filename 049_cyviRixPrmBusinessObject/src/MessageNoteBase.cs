@@ -413,9 +413,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// ToUniversalTime is applied here and again in the setter, which converts
-						// a Local-kind value twice; pass UTC-kind values to avoid a double shift.
-						CreatedDateTime = ((DateTime) Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+						CreatedDateTime = (DateTime) Convert.ChangeType(value,typeof(DateTime));
 					}
 					break;
 				case "LastModifiedDate":
@@ -425,7 +423,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value,typeof(DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

@@ -176,7 +176,7 @@ namespace cyviRix.Prm.BusinessObject {
                     if ( value == null )
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return (base.Row["LastModifiedDate"] = System.DBNull.Value);});
                     else
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     this.LastModifiedByUid = (value != null) ? (System.Guid)Convert.ChangeType(value, typeof(System.Guid)) : (System.Guid)Convert.ChangeType(System.Guid.Empty, typeof(System.Guid));

@@ -335,7 +335,7 @@ namespace cyviRix.Prm.BusinessObject
                         return;
                     }
                     else
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     return;
 
                 case "Note":

@@ -318,7 +318,7 @@ namespace cyviRix.Prm.BusinessObject
                         {
                             return this.Row["AssignmentDate"]=DBNull.Value;
                         });
-                    else this.AssignmentDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+                    else this.AssignmentDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); 
                     break;
 		        case "LastModifiedDate":
                     if( value == null)
@@ -326,7 +326,7 @@ namespace cyviRix.Prm.BusinessObject
                         {
                             return this.Row["LastModifiedDate"]=DBNull.Value;
                         });
-                    else this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+                    else this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); 
                     break;
 		        case "LastModifiedByUid": this.LastModifiedByUid = (Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
 		        default: base.SetProperty(propName, value); break;

@@ -393,10 +393,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						break;
 					}
-					// The value is turned into UTC here, and the setter turns it into UTC again. A
-					// local-kind value changes only once; an unspecified-kind value is treated as
-					// local both times.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid": 
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));

@@ -696,9 +696,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { Row["LastModifiedDate"] = System.DBNull.Value; return System.DBNull.Value; }); break; }
-                    // The value is made UTC before the typed setter is called, and that setter
-                    // also converts it to UTC.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
                 case "SupervisingProviderUid": SupervisingProviderUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;

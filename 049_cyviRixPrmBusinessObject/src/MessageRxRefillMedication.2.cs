@@ -452,9 +452,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					// The value is converted to UTC here and then passed to the LastModifiedDate
-					// setter, which also converts non-MinValue values to universal time.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType( value, typeof(System.DateTime));
 				}
 				break;
 			case "LastModifiedByUid":

@@ -407,9 +407,7 @@ namespace cyviRix.Prm.BusinessObject
           }
           else
           {
-            // Converted to UTC here, and the setter converts again. A value of Utc kind is left
-            // unchanged by the second conversion, while Unspecified kind is treated as local time.
-            LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+            LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
           }
           break;
         case "LastReadByPortalDate":
@@ -422,7 +420,7 @@ namespace cyviRix.Prm.BusinessObject
           }
           else
           {
-            LastReadByPortalDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+            LastReadByPortalDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
           }
           break;
         default:

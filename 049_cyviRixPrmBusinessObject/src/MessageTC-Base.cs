@@ -297,9 +297,7 @@ namespace cyviRix.Prm.BusinessObject
         case "LastModifiedDate":
           if (value != null)
           {
-            // The value is converted to UTC here and then again in the property setter. Because of
-            // this, a Kind=Unspecified value is treated as local time on the first conversion.
-            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           }
           else
           {

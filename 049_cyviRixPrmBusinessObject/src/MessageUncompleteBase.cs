@@ -204,9 +204,10 @@ namespace cyviRix.Prm.BusinessObject
             {
                 // A null value becomes Guid.Empty, not DBNull.
                 case "MessageUid": this.MessageUid = (System.Guid)System.Convert.ChangeType((value != null) ? value : System.Guid.Empty, typeof(System.Guid)); break;
-                // The incoming value is converted to UTC here and then again in the property
-                // setter. A null value writes DBNull directly under the write lock.
-                case "LastModifiedDate": if (value != null) this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); else Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object ret = System.DBNull.Value; Row["LastModifiedDate"] = System.DBNull.Value; return ret; }); break;
+                // A null value writes DBNull directly under the write lock. The property setter converts the
+                // value to UTC and handles DateTime.MinValue (the unset marker) itself, so it is not converted
+                // here.
+                case "LastModifiedDate": if (value != null) this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)); else Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object ret = System.DBNull.Value; Row["LastModifiedDate"] = System.DBNull.Value; return ret; }); break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)System.Convert.ChangeType((value != null) ? value : System.Guid.Empty, typeof(System.Guid)); break;
                 default:
                     base.SetProperty(propName, value);

@@ -290,7 +290,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "MessageUid": MessageUid = (Guid)Convert.ChangeType((value != null ? value : Guid.Empty), typeof(Guid)); return;
                 // A null value writes DBNull straight into the row under the write lock, bypassing
                 // the property setter, so the column becomes truly empty rather than MinValue.
-                case "LastModifiedDate": if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); return;
+                case "LastModifiedDate": if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); return;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value != null ? value : Guid.Empty), typeof(Guid)); return;
 			}
 			base.SetProperty(propName, value);

@@ -472,7 +472,7 @@ namespace cyviRix.Prm.BusinessObject {
       else if (propName == "ApprovedByUid") ApprovedByUid = ((value==null) ? (System.Guid)Guid.Empty:(Guid)Convert.ChangeType(value, typeof(Guid)));
       else if (propName == "ApproveDate") {
         if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ApproveDate"] = DBNull.Value);
-        else ApproveDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+        else ApproveDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
       }
       else if (propName == "DxChanged") {
         if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DxChanged"] = DBNull.Value);
@@ -492,7 +492,7 @@ namespace cyviRix.Prm.BusinessObject {
       }
       else if (propName == "LastModifiedDate") {
         if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-        else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+        else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
       }
       else if (propName == "LastModifiedByUid") LastModifiedByUid = ((value==null) ? (System.Guid)Guid.Empty:(Guid)Convert.ChangeType(value, typeof(Guid)));
       else base.SetProperty(propName, value);

@@ -263,7 +263,7 @@ namespace cyviRix.Prm.BusinessObject {
 			}
 			if (propName == "LastModifiedDate") {
 				if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { Row["LastModifiedDate"] = DBNull.Value; return DBNull.Value; });
-				else  		    LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+				else  		    LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
 				return ;
 			}
 			if (propName == "LastModifiedByUid") {

@@ -235,9 +235,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Body": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Body"] = DBNull.Value); } else { Body = (string) Convert.ChangeType(value, typeof (string)); } break;
                 case "eRxMedicationHistoryOutboundUid": eRxMedicationHistoryOutboundUid = (value == null) ? Guid.Empty : (Guid) Convert.ChangeType(value, typeof (Guid)); break;
                 case "eRxInboundUid": eRxInboundUid = (value == null) ? Guid.Empty : (Guid) Convert.ChangeType(value, typeof (Guid)); break;
-                // The value is converted to UTC here and again by the setter; ToUniversalTime on a
-                // value already of Utc kind leaves it unchanged.
-                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof (DateTime))).ToUniversalTime(); } break;
+                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof (DateTime)); } break;
                 case "LastModifiedByUid": LastModifiedByUid = (value == null) ? Guid.Empty : (Guid) Convert.ChangeType(value, typeof (Guid)); break;
                 default:
                     base.SetProperty(propName, value);

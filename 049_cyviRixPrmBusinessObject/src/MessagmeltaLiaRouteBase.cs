@@ -365,9 +365,7 @@ namespace cyviRix.Prm.BusinessObject
 						{ return Row["LastModifiedDate"] = DBNull.Value; } );
 						return;
 					}
- 					// The value is converted to UTC here, and the LastModifiedDate setter converts
- 					// it again before storing.
- 					this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime) )).ToUniversalTime();
+ 					this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime) );
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (Guid) Convert.ChangeType(value != null ? value : Guid.Empty, typeof(Guid) );

@@ -260,7 +260,7 @@ SetRowValue<System.DateTime>("LastModifiedDate", (dt == DateTime.MinValue ? dt :
 					if(value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; } );
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid" : 
 					LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break;
 				default:

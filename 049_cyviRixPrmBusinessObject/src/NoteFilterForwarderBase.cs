@@ -212,9 +212,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-					// The value is converted to UTC here and again in the setter; a second
-					// conversion of a UTC value leaves it unchanged.
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

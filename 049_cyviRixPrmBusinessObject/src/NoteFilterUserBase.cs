@@ -208,9 +208,7 @@ namespace cyviRix.Prm.BusinessObject {
                     // A null value clears the column to DBNull directly, because the property
                     // setter cannot store a null.
                     if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LastModifiedDate"] = DBNull.Value; }); break; }
-					// The setter also converts to UTC; calling ToUniversalTime on a value that is
-					// already UTC leaves it unchanged.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid));;

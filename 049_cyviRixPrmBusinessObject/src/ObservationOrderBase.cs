@@ -3074,9 +3074,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TimeQuantityStart"] = DBNull.Value);
                         break;
                     }
-                    // The value is converted to UTC here, and the typed setter converts to UTC
-                    // again. DateTime.MinValue input is not exempted at this step.
-                    TimeQuantityStart = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    TimeQuantityStart = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 
                 case "TimeQuantityEnd":
@@ -3085,7 +3083,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TimeQuantityEnd"] = DBNull.Value);
                         break;
                     }
-                    TimeQuantityEnd = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    TimeQuantityEnd = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 
                 case "RelevantClinicalXML":
@@ -3138,7 +3136,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value);
                         break;
                     }
-                    CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 
                 case "PatientMessageDate":
@@ -3178,7 +3176,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                         break;
                     }
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 
                 case "FirstReadDate":
@@ -3187,7 +3185,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FirstReadDate"] = DBNull.Value);
                         break;
                     }
-                    FirstReadDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    FirstReadDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 default:
                     // Names that are not handled here, including relation names, go to the base

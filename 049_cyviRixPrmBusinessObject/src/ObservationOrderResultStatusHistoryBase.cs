@@ -183,7 +183,7 @@ namespace cyviRix.Prm.BusinessObject
                 // that is already UTC unchanged.
                 case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {
                     return Row["LastModifiedDate"] = DBNull.Value;
-                }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
                 default: base.SetProperty(propName, value); break;
             }

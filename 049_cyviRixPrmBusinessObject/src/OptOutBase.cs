@@ -208,9 +208,7 @@ namespace cyviRix.Prm.BusinessObject
 							() => Row["LastModifiedDate"] = System.DBNull.Value);
 						return;
 					}
-					// Converted to UTC here and converted again in the LastModifiedDate setter; a
-					// second ToUniversalTime on a UTC value leaves it unchanged.
-					LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid) System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

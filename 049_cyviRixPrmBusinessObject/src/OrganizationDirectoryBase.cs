@@ -1378,7 +1378,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; } );
                     else
-                        LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof (DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof (DateTime));
                     break;
                 case "InStoreNCPDPID":
                     if (value == null)

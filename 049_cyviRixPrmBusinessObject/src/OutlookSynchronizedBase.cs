@@ -275,10 +275,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
                         return;
                     }
-                    // The value is converted to UTC here and again in the LastModifiedDate setter;
-                    // for a Local or Unspecified input the second call sees a Utc kind and leaves
-                    // it alone.
-                    LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime(); return;
+                    LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime))); return;
 
                 case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid)(Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid))); return;

@@ -304,9 +304,9 @@ namespace cyviRix.Prm.BusinessObject
 			else if ( propName == "VisitUid")   VisitUid = (System.Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));
 			else if ( propName == "ReportID")  {  if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object theValue; return theValue = Row["ReportID"] = DBNull.Value; } ); else ReportID = (System.String) Convert.ChangeType(value, typeof(System.String));
 	        }
-			else if ( propName == "CreatedDate") { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object theValue; return theValue = Row["CreatedDate"] = DBNull.Value; } ); else CreatedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+			else if ( propName == "CreatedDate") { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object theValue; return theValue = Row["CreatedDate"] = DBNull.Value; } ); else CreatedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); }
 			else if ( propName == "LastModifiedByUid")   LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));
-			else if ( propName == "LastModifiedDate") { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object theValue; return theValue = Row["LastModifiedDate"] = DBNull.Value; } ); else LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+			else if ( propName == "LastModifiedDate") { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object theValue; return theValue = Row["LastModifiedDate"] = DBNull.Value; } ); else LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); }
 			else if ( propName == "ServicedBy")  {  if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object theValue; return theValue = Row["ServicedBy"] = DBNull.Value; } ); else ServicedBy = (System.String) Convert.ChangeType(value, typeof(System.String));
 	        }
 			else if ( propName == "MessageUid")   MessageUid = (System.Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));

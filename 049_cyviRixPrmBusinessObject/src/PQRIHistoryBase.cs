@@ -442,10 +442,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
 						break;
 					}
-					// Converted to UTC here and then converted again in the LastModifiedDate
-					// setter. For a DateTime of Unspecified kind, the first call treats it as
-					// local and marks it UTC, so the second call leaves it unchanged.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -161,10 +161,7 @@ case "UserDefined":
 if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate {return Row["UserDefined"] = System.DBNull.Value;}); } else UserDefined = (short)System.Convert.ChangeType(value, typeof(System.Int16));
 break;
 case "LastModifiedDate":
-// The value is converted to UTC here, and the LastModifiedDate setter converts again. A DateTime
-// already marked Utc is left unchanged by that second ToUniversalTime. An Unspecified value is
-// treated as local on the first pass.
-if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate {return Row["LastModifiedDate"] = System.DBNull.Value;}); } else LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate {return Row["LastModifiedDate"] = System.DBNull.Value;}); } else LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 break;
 case "LastModifiedByUid":
 // This follows the same rule as InterfaceDataMappingUid: null becomes Guid.Empty, never DBNull.

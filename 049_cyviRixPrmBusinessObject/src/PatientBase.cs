@@ -1595,10 +1595,7 @@ public virtual cyviRix.Prm.BusinessObject.ViewPatienteRxDates ViewPatienteRxDate
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ActXStatusCheckedDate"] = DBNull.Value);
                     }
                     else {
-                        // The value is converted to UTC here and again in the setter. A value
-                        // already of Kind Utc is left unchanged by the second call, so it is not
-                        // shifted twice.
-                        ActXStatusCheckedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        ActXStatusCheckedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 case "LastModifiedDate":
@@ -1606,9 +1603,10 @@ public virtual cyviRix.Prm.BusinessObject.ViewPatienteRxDates ViewPatienteRxDate
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     }
                     else {
-                        // The same double conversion as ActXStatusCheckedDate. Null clears this
-                        // required column, which IsComplete does not check.
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        // Null clears this required column, which IsComplete does not check. The property setter
+                        // converts the value to UTC and handles DateTime.MinValue (the unset marker) itself, so it is
+                        // not converted here.
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;

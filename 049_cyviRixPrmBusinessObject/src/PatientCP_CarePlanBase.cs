@@ -786,7 +786,7 @@ namespace cyviRix.Prm.BusinessObject
                                 return Row["CreatedDateTime"] = (object)DBNull.Value;
                             });
                     else
-                        this.CreatedDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.CreatedDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "InactiveDate":
                     if (value == null)
@@ -809,7 +809,7 @@ namespace cyviRix.Prm.BusinessObject
                                 return Row["LastModifiedDate"] = (object)DBNull.Value;
                             });
                     else
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 default:
                     // Names not listed here fall through to the base class.

@@ -1597,13 +1597,13 @@ if(propName == "PatientCP_GoalHistoryUid")
 					if(value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, this.emap.TableName, ()=> {return base.Row["CreatedDateTime"] = DBNull.Value;});
 					else
-						this.CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "Sequence":
 					if(value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, this.emap.TableName, ()=> {return base.Row["Sequence"] = DBNull.Value;});
 					else
-						this.Sequence = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.Sequence = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid));
@@ -1612,7 +1612,7 @@ if(propName == "PatientCP_GoalHistoryUid")
 					if(value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, this.emap.TableName, ()=> {return base.Row["LastModifiedDate"] = DBNull.Value;});
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					// Unknown names go to the base entity.

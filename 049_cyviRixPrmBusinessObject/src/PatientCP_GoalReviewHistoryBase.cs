@@ -563,9 +563,7 @@ namespace cyviRix.Prm.BusinessObject
 					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value);
 					return;
 				}
-				// The value is converted to UTC here and is passed again through the
-				// CreatedDateTime setter.
-				CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			}
 			else if(propName == "Sequence")
 			{
@@ -575,7 +573,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				}
 				// This follows the same conversion path as CreatedDateTime.
-				Sequence = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				Sequence = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			}
 			else if(propName == "LastModifiedByUid")
 			{
@@ -588,7 +586,7 @@ namespace cyviRix.Prm.BusinessObject
 					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					return;
 				}
-				LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 			}
 			else
 				base.SetProperty(propName, value);

@@ -1115,10 +1115,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and then passed through the setter's
-						// own ToUniversalTime. A second call on a value that is already UTC leaves
-						// it unchanged, so a local 10:00 at UTC+2 is stored as 08:00.
-						this.CreatedDateTime = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.CreatedDateTime = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "Sequence":
@@ -1130,7 +1127,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 						// Sequence is converted in the same way as CreatedDateTime. Null clears
 						// the column, which SequenceNull then reports as null.
-						this.Sequence = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.Sequence = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid":
@@ -1143,7 +1140,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

@@ -1065,10 +1065,7 @@ namespace cyviRix.Prm.BusinessObject
  					return;
 				}
 				
-                // The value is converted to UTC here and the CreatedDateTime setter calls
-                // ToUniversalTime again; a Utc-kind DateTime stays unchanged on the second call,
-                // but an Unspecified-kind input is shifted twice.
-                this.CreatedDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                this.CreatedDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                 break;
             }
       
@@ -1080,9 +1077,7 @@ namespace cyviRix.Prm.BusinessObject
  					return;
 				}
 				
-                // Same double ToUniversalTime as for CreatedDateTime: the result is right only
-                // when the converted value already has a Kind other than Unspecified.
-                this.Sequence = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                this.Sequence = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                 break;
             }
             
@@ -1100,9 +1095,7 @@ namespace cyviRix.Prm.BusinessObject
  					return;
 				}
 				
-                // Same double ToUniversalTime as for CreatedDateTime, with the same dependence on
-                // DateTimeKind.
-                this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                 break;
             }
       

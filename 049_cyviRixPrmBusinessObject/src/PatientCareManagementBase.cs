@@ -150,10 +150,7 @@ namespace cyviRix.Prm.BusinessObject
 		case "ProviderUid": ProviderUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 		case "CareTypeUid": CareTypeUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 		case "Notes": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["Notes"] = DBNull.Value); else Notes = (string)Convert.ChangeType(value, typeof(string)); break;
-		// The value is converted to UTC here and again in the LastModifiedDate setter. A Local or
-		// Unspecified input ends up as UTC after the first call, and the second call leaves a
-		// Utc-kind value unchanged, so the offset is applied only once.
-		case "LastModifiedDate": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+		case "LastModifiedDate": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 		case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 		// A non-null value is converted with Convert.ChangeType. A string such as "true" is
 		// therefore accepted, while an unconvertible value throws.

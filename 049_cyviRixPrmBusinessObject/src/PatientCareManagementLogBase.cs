@@ -1091,10 +1091,7 @@ namespace cyviRix.Prm.BusinessObject
                         });
                         return;
                     }
-                    // The value is converted to UTC here and then handed to the LastModifiedDate
-                    // setter, which applies its own MinValue check and UTC conversion before
-                    // storing; the row always ends up holding the setter's result.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     return;
 
                 case "LastModifiedByUid":
@@ -1122,10 +1119,7 @@ namespace cyviRix.Prm.BusinessObject
                         });
                         return;
                     }
-                    // The value is converted to UTC here and then passed through the DateStarted
-                    // setter, which applies its own MinValue check and UTC conversion before
-                    // writing the row.
-                    DateStarted = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    DateStarted = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     return;
 
                 case "IsDelete":

@@ -947,7 +947,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object i = Row["LastModifiedDate"] = DBNull.Value; return i; });
-                    else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "BillingDefaults":
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object i = Row["BillingDefaults"] = DBNull.Value; return i; });

@@ -303,9 +303,7 @@ namespace cyviRix.Prm.BusinessObject {
 							return Row["LastModifiedDate"] = DBNull.Value;
 						});
 					} else {
-						// The value is converted to UTC here and then again by the property
-						// setter.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				default:

@@ -441,7 +441,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					// Convert.ChangeType accepts any convertible value, such as a string, and
 					// fails if it cannot be converted.
-					this.StartDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.StartDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 					case "EndDate":
 					if (value == null)
@@ -449,7 +449,7 @@ namespace cyviRix.Prm.BusinessObject
 						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["EndDate"] = DBNull.Value);
 						break;
 					}
-					this.EndDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.EndDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 					case "Category":
 					if (value == null)
@@ -507,7 +507,7 @@ namespace cyviRix.Prm.BusinessObject
 						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						break;
 					}
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 					case "LastModifiedByUid":
 					this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value != null) ? value : System.Guid.Empty, typeof(System.Guid));

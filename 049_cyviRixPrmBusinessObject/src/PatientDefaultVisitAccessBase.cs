@@ -323,9 +323,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converting to UTC here is harmless for the setter, which converts again;
-						// an input with Utc kind is unchanged.
-						LastModifiedDate = ( (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate =  (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;				
 				case "LastModifiedByUid":

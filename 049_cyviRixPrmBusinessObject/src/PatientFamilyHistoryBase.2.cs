@@ -847,7 +847,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "RecordDateTime":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return row["RecordDateTime"] = DBNull.Value; }); }
-					else RecordDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else RecordDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "ActiveDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return row["ActiveDate"] = DBNull.Value; }); }
@@ -866,7 +866,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return row["LastModifiedDate"] = DBNull.Value; }); }
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "NotesHTML":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return row["NotesHTML"] = DBNull.Value; }); }

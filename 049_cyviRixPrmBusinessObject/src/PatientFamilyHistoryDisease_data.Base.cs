@@ -550,7 +550,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
             case "RecordDateTime": {
 						if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => { return Row["RecordDateTime"] = System.DBNull.Value; });
-						else RecordDateTime = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+						else RecordDateTime = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); }
 						break;
             case "ActiveDate": {
 						if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => { return Row["ActiveDate"] = System.DBNull.Value; });
@@ -567,7 +567,7 @@ namespace cyviRix.Prm.BusinessObject
             case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break;
             case "LastModifiedDate": {
 						if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => { return Row["LastModifiedDate"] = System.DBNull.Value; });
-						else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+						else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); }
 						break;
             case "NotesHTML": {
 						if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => { return Row["NotesHTML"] = System.DBNull.Value; });

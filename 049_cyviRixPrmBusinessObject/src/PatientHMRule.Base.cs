@@ -559,9 +559,9 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return (object)(this.Row["Notes"] = System.DBNull.Value); }); } else this.Notes = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "Inactive": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return (object)(this.Row["Inactive"] = System.DBNull.Value); }); } else this.Inactive = (bool)Convert.ChangeType(value, typeof(bool)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
-				// Null clears the timestamp to DBNull. Anything else is converted to DateTime and
-				// then to UTC before it reaches the setter.
-				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return (object)(this.Row["LastModifiedDate"] = System.DBNull.Value); }); } else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				// Null clears the timestamp to DBNull. The property setter converts the value to UTC and
+				// handles DateTime.MinValue (the unset marker) itself, so it is not converted here.
+				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return (object)(this.Row["LastModifiedDate"] = System.DBNull.Value); }); } else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				// Unknown names are passed to the base class.
 				default: base.SetProperty(propName, value); break;
 			}

@@ -486,7 +486,7 @@ namespace cyviRix.Prm.BusinessObject
         	        		emap.TableName,
         	        		() => Row["RecordDateTime"] = DBNull.Value);
                     else
-		                RecordDateTime = ((DateTime)Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime();
+		                RecordDateTime = (DateTime)Convert.ChangeType(value, typeof (System.DateTime));
                     break;
               	case "PerformTypeID":
                     if (value == null)
@@ -525,7 +525,7 @@ namespace cyviRix.Prm.BusinessObject
         	        		emap.TableName,
         	        		() => Row["LastModifiedDate"] = DBNull.Value);
                     else
-		                LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime();
+		                LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof (System.DateTime));
                     break;
                 // Names not listed here, including the relation names, are handled by the base
                 // class.

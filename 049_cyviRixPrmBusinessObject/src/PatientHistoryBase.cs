@@ -733,9 +733,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 					return;
 				case "OriginCreateTime":
 					if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["OriginCreateTime"] = DBNull.Value); return; }
-					// Converted to UTC before the property setter, which converts again;
-					// ToUniversalTime on a value already marked UTC leaves it as it is.
-					OriginCreateTime = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime();
+					OriginCreateTime = (System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) );
 					return;
 				case "IsPatientInput":
 					if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["IsPatientInput"] = DBNull.Value); return; }
@@ -756,7 +754,7 @@ private readonly PatientHistoryDetailRelation _PatientHistoryDetailPatientHistor
 					return;
 				case "LastModifiedDate":
 					if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["LastModifiedDate"] = DBNull.Value); return; }
-					LastModifiedDate = ((System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) )).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) Convert.ChangeType( value, typeof(System.DateTime) );
 					return;
 				
 				default:

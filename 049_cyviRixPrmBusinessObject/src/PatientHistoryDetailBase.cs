@@ -444,7 +444,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 				case "RecordDateTime":
 						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["RecordDateTime"] = System.DBNull.Value);
-						else RecordDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						else RecordDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 						break;
 				case "Denies":
 						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["Denies"] = System.DBNull.Value);
@@ -458,7 +458,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 				case "LastModifiedDate":
 						if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,() => Row["LastModifiedDate"] = System.DBNull.Value);
-						else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 						break;
 				default: base.SetProperty(propName, value);
 					break;

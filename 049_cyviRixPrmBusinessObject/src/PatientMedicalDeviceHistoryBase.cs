@@ -1103,9 +1103,7 @@ namespace cyviRix.Prm.BusinessObject
         });
 						break;
 					}
-					// The value is converted to UTC here, before it is passed to the
-					// CreatedDateTime setter.
-					CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "Sequence":
 					if( value == null ) 
@@ -1116,7 +1114,7 @@ namespace cyviRix.Prm.BusinessObject
         });
 						break;
 					}
-					Sequence = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					Sequence = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType((value ?? System.Guid.Empty), typeof(System.Guid));
@@ -1130,7 +1128,7 @@ namespace cyviRix.Prm.BusinessObject
         });
 						break;
 					}
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					// Unknown names are passed to the base class. The method returns here instead

@@ -371,7 +371,7 @@ namespace cyviRix.Prm.BusinessObject
 							 () => Row["CreatedDateTime"] = DBNull.Value
 						 );
 					 else
-						 CreatedDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+						 CreatedDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 
 				case "LastModifiedByUid":
 					 LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
@@ -383,7 +383,7 @@ namespace cyviRix.Prm.BusinessObject
 							 () => Row["LastModifiedDate"] = DBNull.Value
 						 );
 					 else
-						 LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+						 LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 
 				default:
 					 base.SetProperty(propName, value); break;

@@ -1754,7 +1754,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(
                         EntityMap.TableName, () => { return Row["DatInitUltraSound"] = DBNull.Value; });
                     else
-                        this.DatInitUltraSound = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.DatInitUltraSound = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "DatInitUltraSoundCurWk":
                     if (value == null)
@@ -2070,7 +2070,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(
                         EntityMap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
                     else
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     // Null becomes Guid.Empty, as with the other Guid columns, so this column is

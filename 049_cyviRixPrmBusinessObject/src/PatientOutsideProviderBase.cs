@@ -407,7 +407,7 @@ namespace cyviRix.Prm.BusinessObject
 							});
 					}
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();;
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));;
 					break;
                 case "LastModifiedByUid" :
 					this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); ;

@@ -1002,7 +1002,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 					
-				TransactionTimeStamp = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				TransactionTimeStamp = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				break;
 				case "TransactionType":
 					if (value == null) 
@@ -1125,7 +1125,7 @@ namespace cyviRix.Prm.BusinessObject
 					
 				// CreatedDateTime is a required column for IsComplete. Passing null here clears it
 				// and makes the object incomplete.
-				CreatedDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				CreatedDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				break;
 				case "LastModifiedByUid":
 				// Null stores Guid.Empty, so the LastModifiedBy relation would then look up
@@ -1141,7 +1141,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 					
-				LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				break;
 				default:
 				base.SetProperty(propName, value);

@@ -672,7 +672,7 @@ namespace cyviRix.Prm.BusinessObject
                         });
                     }
                     else
-                        Sequence = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+                        Sequence = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); 
@@ -686,7 +686,7 @@ namespace cyviRix.Prm.BusinessObject
                         });
                     }
                     else
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
                     break;
                 default:
                     base.SetProperty(propName, value);

@@ -200,9 +200,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "PharmacyUid":     this.PharmacyUid = (System.Guid)System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				case "PatientUid":     this.PatientUid = (System.Guid)System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				case "DisplayOrder":     if(value != null) { this.DisplayOrder = (System.Int32)System.Convert.ChangeType(value, typeof(System.Int32)); } else {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {  return this.Row["DisplayOrder"] = System.DBNull.Value; }); } break;
-				// The value is made UTC here, and the LastModifiedDate setter calls
-				// ToUniversalTime again, which leaves a value already marked UTC unchanged.
-				case "LastModifiedDate":     if(value != null) { this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } else {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {  return this.Row["LastModifiedDate"] = System.DBNull.Value; }); } break;
+				case "LastModifiedDate":     if(value != null) { this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)); } else {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {  return this.Row["LastModifiedDate"] = System.DBNull.Value; }); } break;
 				case "LastModifiedByUid":     this.LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				default:    base.SetProperty(propName, value); break;
 			}

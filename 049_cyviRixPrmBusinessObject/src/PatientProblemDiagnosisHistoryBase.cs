@@ -1514,9 +1514,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to a DateTime before the Sequence setter stores
-                        // it in UTC.
-                        Sequence = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        Sequence = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 case "LastDiagnosisDate":
@@ -1615,9 +1613,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to a DateTime before the LastModifiedDate setter
-                        // stores it in UTC.
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 case "HccModelCat":

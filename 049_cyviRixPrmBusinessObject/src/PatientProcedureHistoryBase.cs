@@ -649,14 +649,10 @@ namespace cyviRix.Prm.BusinessObject
 				case "Notes": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); } else Notes = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "ActiveDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ActiveDate"] = DBNull.Value); } else ActiveDate = new NeoDate(value); break;
 				case "InactiveDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["InactiveDate"] = DBNull.Value); } else InactiveDate = new NeoDate(value); break;
-				// The value is converted to UTC here and again in the Sequence setter; for a value
-				// that is already Utc the second conversion leaves it unchanged.
-				case "Sequence": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Sequence"] = DBNull.Value); } else Sequence = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "Sequence": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Sequence"] = DBNull.Value); } else Sequence = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "IsPatientInput": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["IsPatientInput"] = DBNull.Value); } else IsPatientInput = (bool)Convert.ChangeType(value, typeof(bool)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
-				// As with Sequence, the value reaches the setter already in UTC, and the setter
-				// converts it again before storing.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "HealthCareServiceLocationUid": HealthCareServiceLocationUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				case "NegatedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["NegatedDate"] = DBNull.Value); } else NegatedDate = new NeoDate(value); break;
 				default: base.SetProperty(propName, value); break;

@@ -397,7 +397,7 @@ namespace cyviRix.Prm.BusinessObject
 				// The value is converted to UTC before the property setter runs; the setter then
 				// keeps MinValue unchanged and converts anything else to UTC.
 				if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return Row[ "CreateDateTime" ] = DBNull.Value; } ); else
-				CreateDateTime = ( ( DateTime )Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime();
+				CreateDateTime =  ( DateTime )Convert.ChangeType( value, typeof( DateTime ) ) ;
 			}
 			else if( propName == "Inactive" )
 			{
@@ -408,7 +408,7 @@ namespace cyviRix.Prm.BusinessObject
 			else if( propName == "LastModifiedDate" )
 			{
 				if( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return Row[ "LastModifiedDate" ] = DBNull.Value; } ); else
-				LastModifiedDate = ( ( DateTime )Convert.ChangeType( value, typeof( DateTime ) ) ).ToUniversalTime();
+				LastModifiedDate =  ( DateTime )Convert.ChangeType( value, typeof( DateTime ) ) ;
 			}
 			else if( propName == "LastModifiedByUid" )
 				LastModifiedByUid = (Guid)Convert.ChangeType( value ?? Guid.Empty, typeof( Guid ) );

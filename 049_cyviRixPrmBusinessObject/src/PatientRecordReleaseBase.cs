@@ -434,11 +434,8 @@ Row["Inactive"] != System.DBNull.Value;}
 					break;
 			
 				case "SentDate":
-					// The value is made UTC here and again inside the SentDate setter. An
-					// Unspecified value becomes Local after the first ToUniversalTime, so the
-					// second call shifts it a second time.
 					if( value != null ) 
-						this.SentDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.SentDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					else 
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["SentDate"] = System.DBNull.Value);
 					break;
@@ -453,7 +450,7 @@ Row["Inactive"] != System.DBNull.Value;}
 			
 				case "LastModifiedDate":
 					if( value != null ) 
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					else 
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 					break;

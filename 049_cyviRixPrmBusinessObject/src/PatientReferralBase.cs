@@ -684,7 +684,7 @@ namespace cyviRix.Prm.BusinessObject {
 						if(value == null)
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row[ "AppointmentDate" ] = DBNull.Value);
 						else
-							AppointmentDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							AppointmentDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 						break;
 					}
 					case "Notes":
@@ -731,7 +731,7 @@ namespace cyviRix.Prm.BusinessObject {
 						if(value == null)
 							this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row[ "LastModifiedDate" ] = DBNull.Value);
 						else
-							LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 						break;
 					}
 					case "CreatedDate":

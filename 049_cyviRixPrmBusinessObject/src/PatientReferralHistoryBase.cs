@@ -335,9 +335,7 @@ namespace cyviRix.Prm.BusinessObject {
                        Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = DBNull.Value);
 				       break;
                     }
-                    // The value is converted to UTC here and again in the setter; a time already
-                    // in UTC comes through the second conversion unchanged.
-                    LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime( );
+                    LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 }
                default: {

@@ -333,7 +333,7 @@ if (Row["EventDate"] == DBNull.Value) Row["EventDate"] = DateTime.Now;
 					if(value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object obj = Row["LastModifiedDate"] = DBNull.Value; return obj; });
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					break;
 					case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
 				default: base.SetProperty(propName, value); break;

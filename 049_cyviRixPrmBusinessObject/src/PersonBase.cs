@@ -2356,9 +2356,7 @@ namespace cyviRix.Prm.BusinessObject
                 // Convert.ChangeType to short throws OverflowException for values outside -32768
                 // to 32767.
                 case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["UserDefined"] = System.DBNull.Value;}); } else { UserDefined = (short)Convert.ChangeType(value, typeof(short)); } break;
-                // The value is converted to UTC here, and the setter converts it again. The first
-                // call returns a DateTime with Kind Utc, so the second call leaves it unchanged.
-                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = System.DBNull.Value;}); } else { LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = System.DBNull.Value;}); } else { LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
                 case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
                 case "MaidenName": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["MaidenName"] = System.DBNull.Value;}); } else { MaidenName = (string)Convert.ChangeType(value, typeof(string)); } break;
                 case "NotificationMethodUid": NotificationMethodUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;

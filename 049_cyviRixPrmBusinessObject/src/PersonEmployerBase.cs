@@ -774,7 +774,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["LastModifiedDate"] = DBNull.Value);}
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					if (value == null) value = Guid.Empty;

@@ -1984,7 +1984,7 @@ namespace cyviRix.Prm.BusinessObject
 			
 			case "EligibilityVerificationDateTime":
 				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName,() => { var r = Row ; return r["EligibilityVerificationDateTime"] = DBNull.Value; } ); break; }
-				this.EligibilityVerificationDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				this.EligibilityVerificationDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			
 			case "EligibilityNotes":
@@ -2016,7 +2016,7 @@ namespace cyviRix.Prm.BusinessObject
 			
 			case "LastModifiedDate":
 				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName,() => { var r = Row ; return r["LastModifiedDate"] = DBNull.Value; } ); break; }
-				this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			
 			case "LastModifiedByUid":

@@ -760,7 +760,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectLoginDateTime"] = DBNull.Value;});
 					}
-					else IncorrectLoginDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else IncorrectLoginDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "IncorrectLoginCount":
 					if (value == null)
@@ -828,7 +828,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["IncorrectPasswordResetDateTime"] = DBNull.Value;});
 					}
-					else IncorrectPasswordResetDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else IncorrectPasswordResetDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "IncorrectPasswordResetCount":
 					if (value == null)
@@ -842,7 +842,7 @@ namespace cyviRix.Prm.BusinessObject
 					{
 	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["CreatedDateTime"] = DBNull.Value;});
 					}
-					else CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 					// As with PersonUid, null becomes Guid.Empty.
@@ -853,14 +853,14 @@ namespace cyviRix.Prm.BusinessObject
 					{
 	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["LastModifiedDate"] = DBNull.Value;});
 					}
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastLoginDate":
 					if (value == null)
 					{
 	                EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,this.emap.TableName, () => {					return Row["LastLoginDate"] = DBNull.Value;});
 					}
-					else LastLoginDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastLoginDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 	
 			}

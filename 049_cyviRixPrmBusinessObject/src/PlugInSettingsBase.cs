@@ -194,9 +194,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Name": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["Name"] = DBNull.Value); else Name = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "Value": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["Value"] = DBNull.Value); else Value = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
-				// The value is turned to UTC here and the LastModifiedDate setter calls
-				// ToUniversalTime again.
-				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>  Row["UserDefined"] = DBNull.Value); else UserDefined = (short)Convert.ChangeType(value, typeof(short)); break;
 				default: base.SetProperty(propName, value); break;
 			}

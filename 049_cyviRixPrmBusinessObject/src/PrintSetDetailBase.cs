@@ -672,10 +672,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is moved to UTC here and the property setter moves it to UTC
-                        // again; a value already marked Utc is unchanged, but one with Unspecified
-                        // Kind becomes Utc after the first step.
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 case "CustomNotePrintUid":

@@ -574,7 +574,7 @@ public IEntityObjectList<ProcedureNoteQuestion> FindWithLimit(int limit, string 
 					}
                     // The value goes through the LastModifiedDate setter, so a null clears the
                     // column directly and any other value is converted to DateTime first.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     // A null user id is stored as Guid.Empty rather than DBNull.

@@ -257,10 +257,7 @@ public class ProductConcurrentLicenseUseBase : EntityObject<ProductConcurrentLic
                 }
                 else
                 {
-                    // The value is converted to UTC here and then again in the LastUsedDate
-                    // setter; converting a UTC-kind DateTime to UTC leaves it unchanged, so the
-                    // row ends up holding the UTC time once.
-                    this.LastUsedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastUsedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 }
                 break;
             case "ApplicationInstanceUid": this.ApplicationInstanceUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;

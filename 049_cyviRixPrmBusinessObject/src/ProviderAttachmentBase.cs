@@ -224,9 +224,7 @@ namespace cyviRix.Prm.BusinessObject
 				// typed setter.
 				case "Hide": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { Row["Hide"] = System.DBNull.Value; return null; });} else Hide = (bool)Convert.ChangeType(value, typeof(bool)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (global::System.Guid)Convert.ChangeType(value ?? global::System.Guid.Empty, typeof(global::System.Guid)); break;
-				// After this first conversion the value has Kind Utc, so the property setter's own
-				// ToUniversalTime leaves it unchanged.
-				case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { Row["LastModifiedDate"] = System.DBNull.Value; return null; });} else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { Row["LastModifiedDate"] = System.DBNull.Value; return null; });} else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				default: 
 					base.SetProperty(propName, value);
 					break;

@@ -436,7 +436,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 					}
 					else
-						MedicationReportLastRun = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						MedicationReportLastRun = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 
@@ -873,7 +873,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 					}
 					else
-						DralanoDataExchangeRegistrationLastUpdate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						DralanoDataExchangeRegistrationLastUpdate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 
@@ -978,7 +978,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 					}
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 

@@ -443,10 +443,7 @@ public virtual System.DateTime LastModifiedDate
 				    }
 				    else
 				    {
-						// This converts to UTC and the setter converts again. For a value already
-						// marked Utc the second call changes nothing, so the stored value is the
-						// same.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				    }
 				    break;
 			   default:

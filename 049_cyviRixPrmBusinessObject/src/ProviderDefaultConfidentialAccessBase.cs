@@ -320,7 +320,7 @@ namespace cyviRix.Prm.BusinessObject
                             return Row["LastModifiedDate"] = DBNull.Value;
                         });
                     }
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty (propName, value);

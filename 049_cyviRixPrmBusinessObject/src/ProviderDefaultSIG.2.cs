@@ -481,10 +481,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
 						return;
 					}
-					// The value is converted to UTC here and again in the LastModifiedDate setter.
-					// A value whose Kind is Utc comes through unchanged, but a Local or
-					// Unspecified value goes through ToUniversalTime twice.
-					LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				default:
 					base.SetProperty(propName, value);

@@ -207,9 +207,10 @@ return false;
 			case "ProviderUid": this.ProviderUid = (System.Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); return;
 			case "UserUid": this.UserUid = (System.Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); return;
 			case "UserGroupUid": this.UserGroupUid = (System.Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); return;
-			// Null clears the date column to DBNull under the write lock; any other value is
-			// converted to UTC here and then passed through the LastModifiedDate setter.
-			case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, new Func<object>(delegate {return Row["LastModifiedDate"] = DBNull.Value;})) ; else LastModifiedDate = ((System.DateTime) Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime(); return;
+			// Null clears the date column to DBNull under the write lock. The property setter converts the
+			// value to UTC and handles DateTime.MinValue (the unset marker) itself, so it is not converted
+			// here.
+			case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, new Func<object>(delegate {return Row["LastModifiedDate"] = DBNull.Value;})) ; else LastModifiedDate = (System.DateTime) Convert.ChangeType(value,typeof(System.DateTime)); return;
 			case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); return;
 			default: base.SetProperty(propName, value); return;
 			}

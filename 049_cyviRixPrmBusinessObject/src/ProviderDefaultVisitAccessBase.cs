@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject
 						// A null date writes DBNull directly; other values go through the
 						// LastModifiedDate setter and its UTC handling.
 						if (value != null)
-							this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 						else
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
 						break;

@@ -398,9 +398,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					// Converted to UTC here, then to UTC again in the setter. For a time already
-					// in UTC the second conversion leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType( value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType( value, typeof(DateTime));
 				}
 				break;
 			default:

@@ -296,9 +296,7 @@ namespace cyviRix.Prm.BusinessObject
             case "DisplayOrder": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["DisplayOrder"] = DBNull.Value; }); } else { DisplayOrder = (int)Convert.ChangeType(value, typeof(int)); } break;
             case "OptionValue": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["OptionValue"] = DBNull.Value; }); } else { OptionValue = (string)Convert.ChangeType(value, typeof(string)); } break;
             case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
-            // The value is first turned to UTC here, and the LastModifiedDate setter then calls
-            // ToUniversalTime again.
-            case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+            case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
             default:
                 base.SetProperty(propName, value);
                 break;

@@ -352,7 +352,7 @@ namespace cyviRix.Prm.BusinessObject
                     return;
                 case "LastModifiedDate":
                     if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; });
-                    else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     return;
                 default:
                     base.SetProperty(propName, value);

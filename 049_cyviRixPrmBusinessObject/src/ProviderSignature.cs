@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);					
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;				
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? (object) Guid.Empty : value, typeof(System.Guid));

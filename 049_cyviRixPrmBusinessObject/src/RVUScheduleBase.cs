@@ -300,9 +300,7 @@ namespace cyviRix.Prm.BusinessObject
                     return;
                 case "LastModifiedDate": 
                     if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock,emap.TableName,()=> { return this.Row["LastModifiedDate"]=DBNull.Value;} ); return; }
-                    // Converted to UTC here, and the property setter converts again. For a value
-                    // whose Kind is already Utc, the second conversion leaves it unchanged.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     return;
                 case "LastModifiedByUid": 
                     LastModifiedByUid = (System.Guid)Convert.ChangeType(value==null?System.Guid.Empty:value, typeof(System.Guid));

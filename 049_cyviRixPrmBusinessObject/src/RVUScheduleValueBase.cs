@@ -528,7 +528,7 @@ namespace cyviRix.Prm.BusinessObject
 				{
 					if (value == null) { EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, this.emap.TableName,
 			        () => Row["LastModifiedDate"] = DBNull.Value); return;}
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				}
 				case "LastModifiedByUid":

@@ -235,7 +235,7 @@ namespace cyviRix.Prm.BusinessObject
                             }
                         );
                     }
-                    else LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break; //NOAUDIT
+                    else LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime)); break; //NOAUDIT
                 case "UserDefined": if (value == null) //NOAUDIT
                     {
                         Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,

@@ -415,11 +415,11 @@ public class RecurringAppointmentBase : EntityObject<RecurringAppointment>
 			case "TimeTypeUid": TimeTypeUid = (Guid) Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); return;
 			case "StartAt": 
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["StartAt"] = DBNull.Value);
-				else StartAt = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				else StartAt = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				return;
 			case "EndBy": 
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["EndBy"] = DBNull.Value);
-				else EndBy = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				else EndBy = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				return;
 			case "EndAfter": 
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["EndAfter"] = DBNull.Value);
@@ -427,7 +427,7 @@ public class RecurringAppointmentBase : EntityObject<RecurringAppointment>
 				return;
 			case "LastModifiedDate": 
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-				else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				return;
 			case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); return;
 			

@@ -321,7 +321,7 @@ namespace cyviRix.Prm.BusinessObject
 								});
 								return;
 							}
-							LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+							LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 							return;
 					default:
 					{

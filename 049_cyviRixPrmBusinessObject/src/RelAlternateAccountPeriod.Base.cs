@@ -302,7 +302,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "Note": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Note"] = DBNull.Value); else this.Note = (string)Convert.ChangeType(value, typeof(string)); break;
                 // A null date clears the column to DBNull. Any other value is converted to
                 // DateTime before it reaches the typed setter.
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
 
                 // Unknown names go to the base class.

@@ -404,7 +404,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value != null)
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))) .ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					else
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {
 							Row["LastModifiedDate"] = DBNull.Value;

@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject {
 					}
 					// The converted value goes through the CreatedDate setter, which applies its
 					// own UTC conversion and MinValue check before writing the row.
-					CreatedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					CreatedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedDate":
 					if (value == null) {
@@ -303,7 +303,7 @@ namespace cyviRix.Prm.BusinessObject {
 					}
 					// The converted value goes through the LastModifiedDate setter, which applies
 					// its own UTC conversion and MinValue check before writing the row.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));
@@ -1016,7 +1016,7 @@ namespace cyviRix.Prm.BusinessObject {
 					}
 					// The converted value goes through the LastModifiedDate setter, which applies
 					// its own UTC conversion and MinValue check before writing the row.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));

@@ -291,7 +291,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = System.DBNull.Value);
                     else
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 // As with the other Guid columns, null becomes Guid.Empty, not DBNull, even though
                 // this column allows nulls.

@@ -295,19 +295,19 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () =>  Row["UserEntryDate"] = DBNull.Value);
 					else
-						UserEntryDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						UserEntryDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "UserExitDate":
 					if (value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["UserExitDate"] = DBNull.Value);
 					else
-						UserExitDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						UserExitDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedDate":
 					if (value == null)
 						EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));

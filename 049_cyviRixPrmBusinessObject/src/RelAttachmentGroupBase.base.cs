@@ -1114,10 +1114,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and again in the setter. The second
-                        // call leaves a Utc-kind value unchanged, so the offset is applied once.
-                        // For example, a local 09:00 at -05:00 is stored as 14:00.
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 }

@@ -277,9 +277,7 @@ this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {
 						break;
 					}
 					
-					// After this conversion the value has Kind Utc, so the setter's own
-					// ToUniversalTime leaves it unchanged.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null? Guid.Empty : value), typeof(System.Guid));

@@ -482,7 +482,7 @@ namespace cyviRix.Prm.BusinessObject
 							return (System.Object)(row["LastModifiedDate"] = DBNull.Value);
 						});
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

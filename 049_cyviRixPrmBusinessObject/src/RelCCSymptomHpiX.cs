@@ -490,9 +490,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null) {
 						base.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => (object)(base.Row["LastModifiedDate"] = DBNull.Value));
 					} else {
-						// Converted to UTC before it reaches the setter. The setter converts
-						// again, which has no further effect on a value that is already UTC.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					return;
 			}

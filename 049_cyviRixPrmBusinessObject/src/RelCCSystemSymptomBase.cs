@@ -909,7 +909,7 @@ namespace cyviRix.Prm.BusinessObject
         case "LastModifiedDate" :
         if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => row["LastModifiedDate"] = DBNull.Value);
         else 
-        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
         break;
         
       default:

@@ -268,9 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				}
 
-				// The value is converted to UTC here, and the LastModifiedDate setter converts it
-				// again; a local value is therefore treated as local once and then as UTC.
-				LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+				LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 				return; 
 			}
 			 

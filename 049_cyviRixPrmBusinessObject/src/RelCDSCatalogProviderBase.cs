@@ -166,9 +166,7 @@ namespace cyviRix.Prm.BusinessObject {
 				// column to DBNull, written under the write lock.
 				case "Inactive": if(value != null) { this.Inactive = (bool)(Convert.ChangeType(value, typeof(bool))); } else { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Inactive"] = DBNull.Value; }); } break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)(Convert.ChangeType((value != null) ? value : System.Guid.Empty, typeof(System.Guid))); break;
-				// The value is converted to UTC here and again by the LastModifiedDate setter; for
-				// a value already in UTC the second conversion changes nothing.
-				case "LastModifiedDate": if(value != null) { this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime(); } else { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } break;
+				case "LastModifiedDate": if(value != null) { this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime))); } else { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

@@ -391,10 +391,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is turned to UTC here, and the LastModifiedDate setter calls
-						// ToUniversalTime again. For a Local or Unspecified input, the second call
-						// shifts the time a second time.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 

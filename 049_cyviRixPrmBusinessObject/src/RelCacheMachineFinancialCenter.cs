@@ -258,9 +258,7 @@ namespace cyviRix.Prm.BusinessObject
                         this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value);
                         break;
                     }
-                    // The value is converted to UTC here and again by the setter; on an
-                    // already-UTC DateTime the second conversion leaves it unchanged.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           break;
 
             default:

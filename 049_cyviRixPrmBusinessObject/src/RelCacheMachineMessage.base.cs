@@ -203,9 +203,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "Action": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["Action"] = DBNull.Value; }); else Action = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
 				case "CurrentAction": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["CurrentAction"] = DBNull.Value; }); else CurrentAction = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
-				// The value is converted to UTC here and again in the LastModifiedDate setter; a
-				// UTC value passes the second conversion unchanged.
-				case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

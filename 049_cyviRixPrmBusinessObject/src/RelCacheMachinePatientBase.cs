@@ -444,7 +444,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "PurgeDate" : if( value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
 				{
 					return Row["PurgeDate"] = DBNull.Value;
-				});} else { PurgeDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				});} else { PurgeDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
 				case "LastPurgeSyncReceivedAnchor" : if( value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
 				{
 					return Row["LastPurgeSyncReceivedAnchor"] = DBNull.Value;
@@ -453,7 +453,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" : if( value == null) {this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () =>
 				{
 					return Row["LastModifiedDate"] = DBNull.Value;
-				});} else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				});} else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

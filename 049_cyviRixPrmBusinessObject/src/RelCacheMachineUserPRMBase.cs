@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
 					emap.TableName,
 					() => {return Row[propName] = System.DBNull.Value; }
 					);
-                    else LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                     // The value is turned into UTC here and then again in the setter; converting a
                     // value that is already UTC does not shift it.
                     break;                

@@ -456,9 +456,7 @@ namespace cyviRix.Prm.BusinessObject
                       }
                       else
                       {
-                        // The value is converted to UTC here and again by the setter; for a Local
-                        // value the second conversion does nothing.
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                       }
                       break;
                     }

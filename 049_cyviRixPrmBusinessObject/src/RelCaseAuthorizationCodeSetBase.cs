@@ -597,10 +597,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here, and the LastModifiedDate setter
-						// converts to UTC again. For a DateTime of kind Utc the second conversion
-						// leaves it unchanged.
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

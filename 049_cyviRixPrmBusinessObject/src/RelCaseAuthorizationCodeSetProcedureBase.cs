@@ -299,7 +299,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid));

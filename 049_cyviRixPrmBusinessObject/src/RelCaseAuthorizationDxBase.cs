@@ -338,9 +338,7 @@ namespace cyviRix.Prm.BusinessObject
                             return Row["LastModifiedDate"] = System.DBNull.Value;
                         });
                     } else {
-                        // The value is converted to UTC here and again by the property setter.
-                        // Repeating ToUniversalTime on a value of kind Utc leaves it unchanged.
-                        LastModifiedDate =((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate =(System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
                     }
                     break;
                 }

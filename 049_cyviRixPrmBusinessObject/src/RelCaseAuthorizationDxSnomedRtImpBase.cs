@@ -311,7 +311,7 @@ namespace cyviRix.Prm.BusinessObject
                                 });
                         break;
                     }
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "LastModifiedByUid":
                     this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

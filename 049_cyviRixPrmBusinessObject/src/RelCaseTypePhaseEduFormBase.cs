@@ -250,9 +250,7 @@ namespace cyviRix.Prm.BusinessObject
 					// must convert to Int16.
 					case "UserDefined": if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{ return Row["UserDefined"] = DBNull.Value; }); break; } this.UserDefined = (System.Int16) Convert.ChangeType(value, typeof(System.Int16)); break; 
 					case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid) Convert.ChangeType(value != null ? value : Guid.Empty, typeof(System.Guid)); break; 
-					// Converted to UTC here, and the LastModifiedDate setter converts again, which
-					// for a Utc-kind value leaves it unchanged.
-					case "LastModifiedDate": if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{ return Row["LastModifiedDate"] = DBNull.Value; }); break; } this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break; 
+					case "LastModifiedDate": if(value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{ return Row["LastModifiedDate"] = DBNull.Value; }); break; } this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime)); break; 
 				default: base.SetProperty (propName, value); break;
 			}
 		}

@@ -272,7 +272,7 @@ namespace cyviRix.Prm.BusinessObject
       case "LastModifiedByUid" : this.LastModifiedByUid = value == null ? System.Guid.Empty : (System.Guid)Convert.ChangeType(value, typeof(System.Guid)); break;
       case "LastModifiedDate" : 
         if(value != null)
-          LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+          LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
         else
           Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
         {          

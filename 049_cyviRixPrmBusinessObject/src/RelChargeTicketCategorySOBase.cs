@@ -572,10 +572,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                            return;
                     }
-                    // The LastModifiedDate setter already converts to UTC; converting here first
-                    // leaves a Local value unchanged there, but an Unspecified value is treated as
-                    // local twice.
-                    this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     return;
                 }
                 default:

@@ -444,9 +444,7 @@ namespace cyviRix.Prm.BusinessObject
 					LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); return;
 				case "LastModifiedDate":
 					if(value == null) { EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; }
-					// The value is converted to UTC here before being handed to the
-					// LastModifiedDate setter.
-					LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return;
+					LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); return;
 				default:
 					base.SetProperty(propName, value); return;
 			}

@@ -404,7 +404,7 @@ namespace cyviRix.Prm.BusinessObject {
                       break;
                  case "LastModifiedDate":
                       if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); }
-                      else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); }
+                      else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); }
                       break;
                  case "LexicalCode":
                       if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LexicalCode"] = DBNull.Value); }

@@ -714,7 +714,7 @@ namespace cyviRix.Prm.BusinessObject
 						Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; });
 						return;
 					}
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 			}
 

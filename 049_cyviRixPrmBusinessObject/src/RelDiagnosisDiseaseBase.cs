@@ -399,7 +399,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(((RelDiagnosisDiseaseMap)EntityMap).TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "UserDefined":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(((RelDiagnosisDiseaseMap)EntityMap).TableName, delegate() { return Row["UserDefined"] = DBNull.Value; });

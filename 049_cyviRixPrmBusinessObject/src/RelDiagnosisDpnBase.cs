@@ -316,10 +316,7 @@ namespace cyviRix.Prm.BusinessObject
                                         () => Row["LastModifiedDate"] = DBNull.Value);
 								else
 								{
-									// Converts to UTC here, and the LastModifiedDate setter
-									// converts again. ToUniversalTime leaves a value already of
-									// Utc kind unchanged.
-									LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+									LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 								}
 								return;
 					}

@@ -311,10 +311,7 @@ public class RelDiagnosisPanelDiagnosisBase : EntityObject<RelDiagnosisPanelDiag
 			case "Inactive": if (value == null) {  Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Inactive"] = System.DBNull.Value; }); break; } Inactive = (Boolean)Convert.ChangeType(value, typeof(Boolean)); break;
 			case "UserDefined": if (value == null) {  Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = System.DBNull.Value; }); break; } UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
 			case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
-			// ToUniversalTime is applied here and again inside the LastModifiedDate setter. A
-			// second call on a Utc value changes nothing, so the result is converted once. An
-			// Unspecified value is first treated as local time.
-			case "LastModifiedDate": if (value == null) {  Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); break; } LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+			case "LastModifiedDate": if (value == null) {  Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); break; } LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				
 			// Unknown names, including DiagnosisPanel, are passed to the base class. The relation
 			// cannot be set by name here.

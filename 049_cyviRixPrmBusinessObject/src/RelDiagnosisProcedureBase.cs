@@ -323,7 +323,7 @@ namespace cyviRix.Prm.BusinessObject {
 						{
 							return this.Row["LastModifiedDate"] = System.DBNull.Value;
 						}
-					); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

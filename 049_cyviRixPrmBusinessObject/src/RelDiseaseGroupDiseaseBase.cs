@@ -268,7 +268,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

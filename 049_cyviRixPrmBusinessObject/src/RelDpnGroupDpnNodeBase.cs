@@ -870,9 +870,7 @@ namespace cyviRix.Prm.BusinessObject {
 						});
 						break;
 					}
-					// The value is converted to UTC here and then passed through the
-					// LastModifiedDate setter, which also applies ToUniversalTime.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "IsMultiSelect":
 					if(value == null) {

@@ -261,7 +261,7 @@ namespace cyviRix.Prm.BusinessObject {
 					Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {
 						return Row["LastModifiedDate"] = DBNull.Value; });
 				else 
-					LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime) )).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime) );
 			else
 				base.SetProperty(propName, value);
 		}

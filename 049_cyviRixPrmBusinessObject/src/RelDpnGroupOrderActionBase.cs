@@ -978,10 +978,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and again in the property setter. A
-						// value that is already Utc is not changed by the second call, but a Local
-						// value changed by the first call is still converted only once.
-						LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "HeaderFormattingTemplateUid":

@@ -360,7 +360,7 @@ namespace cyviRix.Prm.BusinessObject
 					// For the nullable columns, null clears the column to DBNull under the write
 					// lock instead of storing a default value.
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);	}
-					else	{ LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }				
+					else	{ LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); }				
 				break;				
 				case "UserDefined":
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value);	}

@@ -521,7 +521,7 @@ namespace cyviRix.Prm.BusinessObject {
                 // This case calls ToUniversalTime before the LastModifiedDate setter, which
                 // converts again; the getter then converts the stored value back to local time.
                 case "LastModifiedDate": if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); 
-                    else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+                    else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
                     break;
                 // Unknown names are passed to the base class rather than rejected here.
                 default: base.SetProperty(propName, value); break;

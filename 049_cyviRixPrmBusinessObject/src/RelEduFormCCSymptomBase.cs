@@ -193,10 +193,10 @@ namespace cyviRix.Prm.BusinessObject
 				// property cannot hold null.
 				case "UserDefined": if (value != null) this.UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); else  this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["UserDefined"] = DBNull.Value); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ?  System.Guid.Empty : value, typeof(System.Guid)); break;
-				// The value is converted to UTC here and the LastModifiedDate setter converts
-				// again; a null clears the column to DBNull under the write lock instead of
-				// storing MinValue.
-				case "LastModifiedDate": if (value != null) this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); else this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;
+				// A null clears the column to DBNull under the write lock instead of storing MinValue. The
+				// property setter converts the value to UTC and handles DateTime.MinValue (the unset marker)
+				// itself, so it is not converted here.
+				case "LastModifiedDate": if (value != null) this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); else this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break;
 
 				default: base.SetProperty(propName, value); break;
 			}

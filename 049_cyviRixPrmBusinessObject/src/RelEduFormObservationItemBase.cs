@@ -511,7 +511,7 @@ namespace cyviRix.Prm.BusinessObject
 						if( value == null )
 							Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => { return this.Row[ "LastModifiedDate" ] = System.DBNull.Value; } );
 						else
-						LastModifiedDate = ( (System.DateTime)System.Convert.ChangeType( value, typeof( System.DateTime ) ) ).ToUniversalTime();
+						LastModifiedDate =  (System.DateTime)System.Convert.ChangeType( value, typeof( System.DateTime ) ) ;
 					} break;
 				default:
 					base.SetProperty( propName, value );

@@ -309,10 +309,7 @@ namespace cyviRix.Prm.BusinessObject
 					this.LastModifiedByUid = (Guid) Convert.ChangeType(value != null ? value : Guid.Empty, typeof (Guid));
 					break;
 				case "LastModifiedDate":
-					// The value is converted to UTC here and then again in the LastModifiedDate
-					// setter. A value whose Kind is already Utc is not shifted a second time, so
-					// the row holds the same instant either way.
-					if (value ==  null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);} else this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof (DateTime))).ToUniversalTime();
+					if (value ==  null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);} else this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof (DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

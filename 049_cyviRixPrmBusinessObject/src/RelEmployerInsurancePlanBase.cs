@@ -263,9 +263,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "EffectiveDate": if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["EffectiveDate"] = DBNull.Value ); } else EffectiveDate = new NeoDate(value); break;
 				case "ExpirationDate": if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["ExpirationDate"] = DBNull.Value ); } else ExpirationDate = new NeoDate(value); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
-				// The value is converted to UTC here, and the LastModifiedDate setter calls
-				// ToUniversalTime again before storing it.
-				case "LastModifiedDate": if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); } else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if( value == null ) { Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value ); } else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				default: base.SetProperty( propName, value ); break;
 			}
 		}

@@ -259,10 +259,7 @@ namespace cyviRix.Prm.BusinessObject {
 					AdditionalData = (System.String)System.Convert.ChangeType(value, typeof(System.String));
 					return;
 				case "LastModifiedDate":					if (value == null) { Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => { return (Row["LastModifiedDate"] = DBNull.Value); }); return; }
-					// The value is converted to UTC here and then converted again by the
-					// LastModifiedDate setter. The second call has no effect unless the value's
-					// Kind is Unspecified.
-					LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "LastModifiedByUid":					LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
 					return;

@@ -375,9 +375,7 @@ namespace cyviRix.Prm.BusinessObject
 						return Row["LastModifiedDate"] = System.DBNull.Value;
 					} );
 				} else {
-					// The value is made UTC here and again by the setter; on an already-UTC value
-					// the second conversion changes nothing.
-					LastModifiedDate = ( (System.DateTime) Convert.ChangeType( value, typeof( System.DateTime ) ) ).ToUniversalTime();
+					LastModifiedDate =  (System.DateTime) Convert.ChangeType( value, typeof( System.DateTime ) ) ;
 				}
 				break;
 			default:

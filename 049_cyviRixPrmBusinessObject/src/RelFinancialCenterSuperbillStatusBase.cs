@@ -369,9 +369,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is already UTC here, and the setter converts it again; a
-						// Utc-kind value stays the same, but an Unspecified value is shifted.
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

@@ -277,9 +277,7 @@ namespace cyviRix.Prm.BusinessObject
             case "Code10" : if(value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["Code10"] = System.DBNull.Value;}); else Code10 = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
             case "CodeDescription" : if(value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["CodeDescription"] = System.DBNull.Value;}); else CodeDescription = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
             case "LastModifiedByUid" : LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
-            // The value is converted to UTC here and the LastModifiedDate setter converts again;
-            // for a value already in UTC the second step leaves it as it is.
-            case "LastModifiedDate" : if(value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = System.DBNull.Value;}); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+            case "LastModifiedDate" : if(value == null ) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = System.DBNull.Value;}); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
             default :
               base.SetProperty(propName, value);
               break;

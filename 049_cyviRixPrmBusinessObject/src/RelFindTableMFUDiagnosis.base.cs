@@ -345,10 +345,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and then again inside the setter. A
-                        // value whose Kind is Local or Unspecified changes in the first step and
-                        // is left as UTC in the second.
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     return;
             }

@@ -750,10 +750,7 @@ case "MRUOrder": if ( value == null ) Context.EntityObjectLock.PerformUsingWrite
 // one set to false.
 case "Exclude": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>  Row["Exclude"] = DBNull.Value); else Exclude = (bool) Convert.ChangeType(value, typeof(bool) ); break;
 case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType( value == null ? Guid.Empty : value , typeof( System.Guid ) ); break;
-// The value is converted to UTC here and then again inside the LastModifiedDate setter. A DateTime
-// of kind Utc is unchanged by the second call, so the stored value is the same as a single
-// conversion.
-case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>  Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime) )).ToUniversalTime(); break;
+case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () =>  Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime) ); break;
         default: base.SetProperty( propName, value ); break;
       }
     }

@@ -495,9 +495,7 @@ namespace cyviRix.Prm.BusinessObject
 					} 
 					else
 					{
-						// Converted to UTC here and again in the property setter; a DateTime
-						// already in UTC is unchanged by the second call.
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case  "Abbreviation":

@@ -378,9 +378,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                         break;
                     }
-                    // The setter converts to UTC again. A value whose Kind is already Utc is not
-                    // shifted a second time.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "UserDefined":
                     // Null clears UserDefined to DBNull, after which IsComplete reports false.

@@ -279,7 +279,7 @@ namespace cyviRix.Prm.BusinessObject
 					// The value is converted to UTC here and again in the LastModifiedDate setter;
 					// that second conversion leaves a UTC value unchanged.
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { object newVal = this.Row["LastModifiedDate"] = DBNull.Value; return newVal; }); }
-					else { this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+					else { this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); }
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -264,9 +264,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				case "LastModifiedDate" :
 				{
-					// The value is converted to UTC here and then again by the LastModifiedDate
-					// setter; ToUniversalTime on a value already marked UTC leaves it unchanged.
-					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object temp = Row["LastModifiedDate"] = DBNull.Value; return temp; }); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); }
+					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { object temp = Row["LastModifiedDate"] = DBNull.Value; return temp; }); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); }
 					break;
 				}
 				case "LastModifiedByUid" :

@@ -457,9 +457,7 @@ public virtual SubFindTable PatientGroupPreferred
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return this.Row["LastModifiedDate"] = DBNull.Value; });
                         return;
                     }
-		 			// ToUniversalTime here and again in the setter: a local value is shifted
-		 			// twice, while a Utc-kind value is unchanged by the second call.
-		 			LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+		 			LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); 

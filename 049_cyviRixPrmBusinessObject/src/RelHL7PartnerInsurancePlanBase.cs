@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject {
             });
             return;
           }
-          LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           return;
         case "LastModifiedByUid":
           LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

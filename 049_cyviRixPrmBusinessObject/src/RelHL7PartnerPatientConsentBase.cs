@@ -436,9 +436,7 @@ using System.Diagnostics.CodeAnalysis;
 				case "LastModifiedDate":
 				{
                     if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; }); break; }
-                    // The value is turned into UTC here and again by the setter's ToUniversalTime;
-                    // a value whose Kind is UTC is not shifted a second time.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				}
 	

@@ -361,9 +361,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// The value is converted to UTC here and the setter converts it again; for a
-					// Utc-kind value the second conversion does nothing.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				}
 				break;
 				default:

@@ -233,8 +233,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converted to UTC here, then the setter calls ToUniversalTime again.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();					
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));					
 					}
 					break;
 				default:

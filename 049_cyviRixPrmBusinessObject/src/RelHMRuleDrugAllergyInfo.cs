@@ -712,9 +712,7 @@ namespace cyviRix.Prm.BusinessObject
 					LastModifiedByUid = (Guid)Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(Guid));
 					return;
 				case "LastModifiedDate":
-					// Converted to UTC here and again in the LastModifiedDate setter; a Utc value
-					// is unchanged by the second call.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 			}
 			base.SetProperty(propName, value);

@@ -648,7 +648,7 @@ namespace cyviRix.Prm.BusinessObject
 					// Null clears the date; otherwise the value is converted to UTC here and again
 					// in the setter, and a Utc value is unchanged by the second call.
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = System.DBNull.Value; });
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 			}
 			base.SetProperty(propName, value);

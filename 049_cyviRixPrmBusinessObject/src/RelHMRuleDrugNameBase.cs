@@ -327,7 +327,7 @@ namespace cyviRix.Prm.BusinessObject
 						if(value == null)
 							Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => {return Row["LastModifiedDate"] = System.DBNull.Value;});
 						else
-							LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+							LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty (propName, value);

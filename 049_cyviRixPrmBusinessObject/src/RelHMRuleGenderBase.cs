@@ -367,7 +367,7 @@ namespace cyviRix.Prm.BusinessObject
 					// Null clears the column directly; any other value is passed to
 					// LastModifiedDate, which stores it as UTC.
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

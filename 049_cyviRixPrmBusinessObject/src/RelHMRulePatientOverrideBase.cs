@@ -640,9 +640,7 @@ namespace cyviRix.Prm.BusinessObject
 		
 				case "LastModifiedDate":
 					if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return this.Row["LastModifiedDate"] = DBNull.Value; }); break; }
-					// The value is made UTC here, then the LastModifiedDate setter calls
-					// ToUniversalTime again on the result.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 		
 				case "LastModifiedByUid":

@@ -368,7 +368,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if ( value == null ) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; }
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     // As with the keys, null is stored as Guid.Empty rather than DBNull.

@@ -296,9 +296,7 @@ namespace cyviRix.Prm.BusinessObject
 			                delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
                         return;
                     }
-				  	// The value is turned to UTC here and again in the setter; a value already
-				  	// marked UTC is unchanged by the second call.
-				  	LastModifiedDate=((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+				  	LastModifiedDate=(DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 				  	LastModifiedByUid=(value!=null) ? (System.Guid) Convert.ChangeType(value, typeof(System.Guid)) : (System.Guid) Convert.ChangeType(System.Guid.Empty, typeof(System.Guid));

@@ -239,9 +239,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-					// Converting to UTC here has no further effect, because the setter converts
-					// again and ToUniversalTime on a UTC value leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

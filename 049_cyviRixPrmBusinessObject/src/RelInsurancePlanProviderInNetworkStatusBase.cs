@@ -152,9 +152,7 @@ public class RelInsurancePlanProviderInNetworkStatusBase : EntityObject<RelInsur
             	case "EffectiveDate" : if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["EffectiveDate"] = System.DBNull.Value); } else EffectiveDate = new Neo.Core.NeoDate(value); break;
             	case "ExpirationDate" : if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ExpirationDate"] = System.DBNull.Value); } else ExpirationDate = new Neo.Core.NeoDate(value); break;
             	case "LastModifiedByUid" : LastModifiedByUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
-            	// The value is converted to UTC here and the LastModifiedDate setter converts
-            	// again; for a UTC value the second conversion leaves it unchanged.
-            	case "LastModifiedDate" : if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); } else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+            	case "LastModifiedDate" : if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); } else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				default: base.SetProperty(propName, value); break;
             }
 		}

@@ -321,10 +321,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-					    // ToUniversalTime runs here and again in the setter. For a Utc-kind value
-					    // the second call changes nothing; an Unspecified value is treated as
-					    // local on the first call only, because the result is Utc kind.
-					    this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					    this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                     }
     				break;
 				case "LastModifiedByUid":

@@ -270,10 +270,7 @@ namespace cyviRix.Prm.BusinessObject
         // A null UserDefined writes DBNull straight to the row under the write lock, because the
         // short setter cannot carry null.
         case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["UserDefined"] = DBNull.Value; }); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
-        // The incoming value is converted to UTC here and the LastModifiedDate setter converts it
-        // again; a value of kind Utc is unchanged by the second call, while a Local or Unspecified
-        // value is shifted once here and then treated as UTC.
-        case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+        case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
         case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
         default: base.SetProperty(propName, value); break;
       }

@@ -379,9 +379,7 @@ namespace cyviRix.Prm.BusinessObject
 						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 						return;
 					}
-					// The value is made UTC here and the setter converts again; ToUniversalTime on
-					// a UTC-kind value leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType((value != null) ? value : Guid.Empty, typeof(Guid));

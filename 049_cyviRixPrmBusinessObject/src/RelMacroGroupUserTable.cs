@@ -431,10 +431,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is already made UTC here, and the setter then calls
-						// ToUniversalTime on it again. The setter alone would give the same result
-						// for a local input.
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

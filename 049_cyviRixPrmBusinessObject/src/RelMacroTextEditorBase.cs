@@ -313,7 +313,7 @@ namespace cyviRix.Prm.BusinessObject
 			Context.EntityObjectLock.PerformUsingWriteLock(base.EntityMap.TableName, delegate() { return base.Row["LastModifiedDate"] = System.DBNull.Value; });
 				}
 				else
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				break;
 			case "UserDefined":
 				if (value == null)

@@ -246,9 +246,7 @@ namespace cyviRix.Prm.BusinessObject
    		       case "Inactive": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["Inactive"] = DBNull.Value; }); } else this.Inactive = (bool)Convert.ChangeType(value, typeof(bool)); break;
    		       case "IsDelete": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["IsDelete"] = DBNull.Value; }); } else this.IsDelete = (bool)Convert.ChangeType(value, typeof(bool)); break;
    		       case "LastModifiedByUid": this.LastModifiedByUid = (value==null) ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
-   		       // Converted to UTC here and again in the LastModifiedDate setter, which leaves an
-   		       // already-UTC value unchanged.
-   		       case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+   		       case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
  			// Names not matched here are passed on to the base entity.
  			default: base.SetProperty(propName, value); break;
  		}

@@ -377,7 +377,7 @@ namespace cyviRix.Prm.BusinessObject
          case "LastModifiedDate":
           if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
           else
-            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
             break;
          default:
             // Unknown names go to the base class. The return only leaves the method, the same way

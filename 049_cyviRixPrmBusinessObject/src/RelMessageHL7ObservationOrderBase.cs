@@ -307,8 +307,7 @@ public  partial class RelMessageHL7ObservationOrderBase :  EntityObject<RelMessa
 						Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"]=DBNull.Value; } );
 						return;
 						}
-						// Convert the value to UTC
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime(); 
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value,  typeof(System.DateTime)); 
 				break;
 				
 				default : base.SetProperty (propName, value);

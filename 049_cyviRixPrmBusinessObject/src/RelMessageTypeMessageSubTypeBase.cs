@@ -254,7 +254,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (value==null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid" :
 					this.LastModifiedByUid = (value==null ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)));

@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null) 
 						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock,emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof (System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof (System.DateTime));
 					break;
 			default:
 				base.SetProperty(propName, value);

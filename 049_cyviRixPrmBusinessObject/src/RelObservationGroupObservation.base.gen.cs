@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if(value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {return Row["LastModifiedDate"] = DBNull.Value; }); }
-					else{ LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+					else{ LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); }
 					break;
 				case "UserDefined":
 					if(value == null){ this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {return Row["UserDefined"] = DBNull.Value; }); }

@@ -248,7 +248,7 @@ using System.Diagnostics.CodeAnalysis;
                         Context.EntityObjectLock.PerformUsingWriteLock
                         (emap.TableName, () => { object ret = Row["LastModifiedDate"] = System.DBNull.Value; return ret; });
                     else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 
                 default: base.SetProperty( propName, value); break;

@@ -910,10 +910,10 @@ namespace cyviRix.Prm.BusinessObject
 						// offset applied here, and the second call leaves it unchanged only
 						// because it is now of kind Utc.
 						if (value == null)Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{ return Row["DateTimeMin"]=DBNull.Value;});
-						else DateTimeMin=((System.DateTime)Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime();break;
+						else DateTimeMin=(System.DateTime)Convert.ChangeType(value, typeof (System.DateTime));break;
 					case "DateTimeMax":
 						if (value == null)Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{ return Row["DateTimeMax"]=DBNull.Value;});
-						else DateTimeMax=((System.DateTime)Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime();break;
+						else DateTimeMax=(System.DateTime)Convert.ChangeType(value, typeof (System.DateTime));break;
 					case "StringMin":
 						if (value == null)Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{ return Row["StringMin"]=DBNull.Value;});
 						else StringMin= (System.String)Convert.ChangeType(value, typeof (System.String));break;
@@ -923,7 +923,7 @@ namespace cyviRix.Prm.BusinessObject
 					case "LastModifiedDate":
 						// The same double UTC conversion as DateTimeMin applies here.
 						if (value == null)Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{ return Row["LastModifiedDate"]=DBNull.Value;});
-						else LastModifiedDate=((System.DateTime)Convert.ChangeType(value, typeof (System.DateTime))).ToUniversalTime();break;
+						else LastModifiedDate=(System.DateTime)Convert.ChangeType(value, typeof (System.DateTime));break;
 					case "LastModifiedByUid":
 						LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof (System.Guid)); break;
 					default:

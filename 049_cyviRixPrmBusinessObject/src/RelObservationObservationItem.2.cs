@@ -410,7 +410,7 @@ namespace cyviRix.Prm.BusinessObject
                      Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => 
                      Row["LastModifiedDate"] = DBNull.Value) ;
                  else
-                     this.LastModifiedDate = ((DateTime) Convert.ChangeType( value, typeof ( System.DateTime ) )).ToUniversalTime();
+                     this.LastModifiedDate = (DateTime) Convert.ChangeType( value, typeof ( System.DateTime ) );
                break;
                default :
                base.SetProperty( propName, value );

@@ -244,9 +244,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[@"LastModifiedDate"] = DBNull.Value);
 						break;
 					}
-					// Converted to UTC here and again in the setter; the second conversion leaves
-					// an already-UTC value unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

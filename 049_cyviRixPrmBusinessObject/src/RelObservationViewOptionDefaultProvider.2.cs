@@ -356,7 +356,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
                     Row["LastModifiedDate"] = DBNull.Value
                     );
-                    else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     return;
             }
 

@@ -348,9 +348,7 @@ namespace cyviRix.Prm.BusinessObject {
 					}
 					);
 				} else {
-					// The value is made UTC here and the LastModifiedDate setter converts again;
-					// for a UTC value the second conversion leaves it unchanged.
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				}
 					break;
 				default:

@@ -341,9 +341,7 @@ using Neo.Framework;
 			case "DisplayOrder" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName,() => Row["DisplayOrder"] = DBNull.Value); else this.DisplayOrder = (System.Int32)Convert.ChangeType(value, typeof(System.Int32));break;
 			case "Inactive" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName,() => Row["Inactive"] = DBNull.Value); else this.Inactive = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean));break;
 			case "LastModifiedByUid" : this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
-			// Converted to UTC here and again in the setter. The second conversion leaves a Utc
-			// value unchanged, so the stored value ends up in UTC.
-			case "LastModifiedDate" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName,() => Row["LastModifiedDate"] = DBNull.Value); else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();break;
+			case "LastModifiedDate" : if(value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName,() => Row["LastModifiedDate"] = DBNull.Value); else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));break;
 				default : base.SetProperty(propName, value); break;
 			}
 		}

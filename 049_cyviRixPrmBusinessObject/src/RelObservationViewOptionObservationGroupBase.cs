@@ -356,9 +356,7 @@ public class RelObservationViewOptionObservationGroupBase :Neo.Framework.EntityO
 				    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 				    break;
 				}
-				// The value is made UTC here and then passed through the setter's UTC conversion
-				// again.
-				LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			default:
 				base.SetProperty(propName, value);

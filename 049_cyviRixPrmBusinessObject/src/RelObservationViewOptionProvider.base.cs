@@ -349,7 +349,7 @@ namespace cyviRix.Prm.BusinessObject
 				    if (value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = System.DBNull.Value);
                     else
-				        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				    break;
 				default:
 					base.SetProperty(propName, value);

@@ -467,9 +467,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // Converted to UTC here, and the LastModifiedDate setter converts again. A
-                        // Utc-kind value is unchanged by the second call.
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 default:

@@ -408,9 +408,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						return;
 					}
-					// The value is converted to UTC here and again in the LastModifiedDate setter;
-					// a UTC-kind DateTime is unchanged by the second call.
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName,value);

@@ -500,7 +500,7 @@ namespace cyviRix.Prm.BusinessObject {
                     if (value == null) {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value);
                     } else {
-                        LastModifiedDate =((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate =(DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }							
 					break;
 				default:

@@ -376,9 +376,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
                     }
-                    // The value is made UTC here, and the LastModifiedDate setter converts it to
-                    // UTC again.
-                    LastModifiedDate = ((global::System.DateTime) global::System.Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+                    LastModifiedDate = (global::System.DateTime) global::System.Convert.ChangeType(value, typeof(global::System.DateTime));
                     break;
 
                 // Relation names and unknown names go to the base class.

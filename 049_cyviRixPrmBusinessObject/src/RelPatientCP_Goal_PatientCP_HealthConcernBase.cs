@@ -315,7 +315,7 @@ namespace cyviRix.Prm.BusinessObject
 							return val;
 						});
 					else
-						this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
  					break;
 				default:
 					base.SetProperty(propName, value);

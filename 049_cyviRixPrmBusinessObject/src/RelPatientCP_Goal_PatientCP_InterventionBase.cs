@@ -211,7 +211,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate" :
 					
 					if (value != null)
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					else
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					break;

@@ -222,7 +222,7 @@ namespace cyviRix.Prm.BusinessObject
                     if(value == null)
                         Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => (Row["LastModifiedDate"] = DBNull.Value));
                     else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 default:
                     base.SetProperty(propName, value);

@@ -261,9 +261,7 @@ namespace cyviRix.Prm.BusinessObject
 						// accessor's MinValue handling.
 						Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => { return Row["LastModifiedDate"]=System.DBNull.Value;}); 
 					} else { 
-						// The value is converted to UTC here and again by the setter; an already
-						// UTC value is left unchanged the second time.
-						this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

@@ -174,10 +174,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "PatientCP_HealthConcernHistoryUid": PatientCP_HealthConcernHistoryUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); return;
 				case "PatientHistoryDetailUid": PatientHistoryDetailUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); return;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); return;
-				// The value is converted to UTC here and then again in the LastModifiedDate
-				// setter; a second ToUniversalTime call does not change a value whose Kind is
-				// already Utc.
-				case "LastModifiedDate": if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; } LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); return;
+				case "LastModifiedDate": if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; } LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)); return;
 			}
 			base.SetProperty(propName, value);
 		}

@@ -210,7 +210,7 @@ namespace cyviRix.Prm.BusinessObject {
 				if (value == null) {
 					this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = System.DBNull.Value; });
 					break;
-				}					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				}					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 			default:
 				base.SetProperty(propName, value);
 				break;

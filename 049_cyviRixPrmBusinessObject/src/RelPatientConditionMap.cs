@@ -625,10 +625,10 @@ namespace cyviRix.Prm.BusinessObject
 				case "RelPatientConditionUid": RelPatientConditionUid = (System.Guid) Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
 				case "PatientUid": PatientUid = (System.Guid) Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
 				case "PatientConditionUid": PatientConditionUid = (System.Guid) Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
-				// A null value clears the column to DBNull instead of storing MinValue. A non-null
-				// value is converted to UTC here and then passed to the LastModifiedDate setter,
-				// which converts it again.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+				// A null value clears the column to DBNull instead of storing MinValue. The property setter
+				// converts the value to UTC and handles DateTime.MinValue (the unset marker) itself, so it is
+				// not converted here.
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
 				// A null value clears DisplayOrder to DBNull. Because DisplayOrder is checked in
 				// IsComplete, clearing it makes the object incomplete.

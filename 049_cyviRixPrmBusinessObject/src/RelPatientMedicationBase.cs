@@ -505,10 +505,7 @@ namespace cyviRix.Prm.BusinessObject
 
 				case "LastModifiedDate" :
 					if ( value == null ) { context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return row["LastModifiedDate"] = DBNull.Value; }); return; };
-					// The value is converted to UTC here, and the LastModifiedDate setter converts
-					// it again. A DateTime whose Kind is already Utc is not shifted by
-					// ToUniversalTime, so this does not count the offset twice.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 
 

@@ -464,9 +464,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // Converted to UTC here and again in the LastModifiedDate setter; a value
-                        // of Kind Utc is unchanged by the second call.
-                        this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 case "LastModifiedByUid":

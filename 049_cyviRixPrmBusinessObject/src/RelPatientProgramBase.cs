@@ -467,9 +467,7 @@ if (aRow["LastModifiedDate"] == DBNull.Value)
         }
         else
         {
-          // This converts to UTC first, and the setter converts again; a UTC value is left
-          // unchanged by the second conversion.
-          LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof (DateTime))).ToUniversalTime();
+          LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof (DateTime));
         }
         break;
         }

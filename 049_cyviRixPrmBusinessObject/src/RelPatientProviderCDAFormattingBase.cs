@@ -324,7 +324,7 @@ namespace cyviRix.Prm.BusinessObject
                         {
 						return this.Row["LastModifiedDate"] = System.DBNull.Value;})); 
 					else
-						LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid) Convert.ChangeType(value==null?System.Guid.Empty:value, typeof(System.Guid));

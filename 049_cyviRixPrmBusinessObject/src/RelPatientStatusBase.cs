@@ -227,9 +227,7 @@ namespace cyviRix.Prm.BusinessObject
                                 });
                         return;
                     }
-                    // Converting to UTC here is safe to repeat, because the setter's
-                    // ToUniversalTime leaves a value already marked UTC unchanged.
-                    this.LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(DateTime)));
                     return;
             }
             base.SetProperty(propName, value);

@@ -300,9 +300,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// The value is converted to UTC here and passed through ToUniversalTime again
-					// in the setter; a value that is already UTC is unchanged by the second call.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType( value, typeof(DateTime) )).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType( value, typeof(DateTime) );
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -316,9 +316,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // Convert to UTC.
-                        LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime)))
-                            .ToUniversalTime();
+                        LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                     }
 
                     break;

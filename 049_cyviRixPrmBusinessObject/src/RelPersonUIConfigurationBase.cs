@@ -157,7 +157,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     {
                         if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return this.Row["LastModifiedDate"] = DBNull.Value; });
-                        else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                         break;
                     }
 

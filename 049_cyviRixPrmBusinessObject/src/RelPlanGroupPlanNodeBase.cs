@@ -1128,7 +1128,7 @@ namespace cyviRix.Prm.BusinessObject
                                                                                     }
                                                                                     else
                                                                                     {
-                                                                                        this.LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                                                                                        this.LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                                                                                     }
                                                                                 }
                                                                                 else

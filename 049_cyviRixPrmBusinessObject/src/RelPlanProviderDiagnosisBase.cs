@@ -233,9 +233,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "DiagnosisCode10": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["DiagnosisCode10"] = DBNull.Value;}); else this.DiagnosisCode10 = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "DefaultValuesXML": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["DefaultValuesXML"] = DBNull.Value;}); else this.DefaultValuesXML = (string)Convert.ChangeType(value, typeof(string)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
-				// The value is converted to UTC here and again by the LastModifiedDate setter; for
-				// a UTC input the second call leaves it unchanged.
-				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value;}); else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value;}); else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

@@ -365,7 +365,7 @@ namespace cyviRix.Prm.BusinessObject
 												}
 											);
 											else 
-											LastModifiedDate = ((System.DateTime) Convert.ChangeType(value  , typeof(System.DateTime))).ToUniversalTime();
+											LastModifiedDate = (System.DateTime) Convert.ChangeType(value  , typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid"   :   LastModifiedByUid = (System.Guid) Convert.ChangeType(value != null ? value  :  System.Guid.Empty ,typeof(System.Guid));
 					break;

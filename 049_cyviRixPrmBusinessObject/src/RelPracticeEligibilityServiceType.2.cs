@@ -309,10 +309,7 @@ namespace cyviRix.Prm.BusinessObject
            });
            break;
           }
-          // The value is converted to UTC here and again by the property setter. ToUniversalTime
-          // on a value whose Kind is already Utc returns it unchanged, so the second call has no
-          // effect.
-          LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+          LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           break;
         case "LastModifiedByUid":
           LastModifiedByUid = (Guid) Convert.ChangeType((value == null ) ? Guid.Empty : value, typeof(Guid));

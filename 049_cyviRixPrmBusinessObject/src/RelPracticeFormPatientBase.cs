@@ -445,18 +445,17 @@ namespace cyviRix.Prm.BusinessObject
 				case "RelPracticeFormPatientUid": this.RelPracticeFormPatientUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				case "PracticeFormUid": this.PracticeFormUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				case "PersonUid": this.PersonUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
-				// Null writes DBNull directly under the write lock; other values go through the
-				// property setter, which converts to UTC again, and that second call has no
-				// further effect once the value is UTC.
-				case "EffectiveDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["EffectiveDate"] = 	DBNull.Value); } else { this.EffectiveDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+				// Null writes DBNull directly under the write lock. The property setter converts the value to
+				// UTC and handles DateTime.MinValue (the unset marker) itself, so it is not converted here.
+				case "EffectiveDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["EffectiveDate"] = 	DBNull.Value); } else { this.EffectiveDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
 				// A non-null value is wrapped in a NeoDate, so it must be a type NeoDate accepts.
 				case "ExpirationDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ExpirationDate"] = 	DBNull.Value); } else { this.ExpirationDate = new Neo.Core.NeoDate(value); } break;
-				case "LastViewedByPortalDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastViewedByPortalDate"] = 	DBNull.Value); } else { this.LastViewedByPortalDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
-				case "LastDownloadedByPortalDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastDownloadedByPortalDate"] = 	DBNull.Value); } else { this.LastDownloadedByPortalDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
-				case "LastUploadedByPortalDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastUploadedByPortalDate"] = 	DBNull.Value); } else { this.LastUploadedByPortalDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+				case "LastViewedByPortalDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastViewedByPortalDate"] = 	DBNull.Value); } else { this.LastViewedByPortalDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
+				case "LastDownloadedByPortalDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastDownloadedByPortalDate"] = 	DBNull.Value); } else { this.LastDownloadedByPortalDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
+				case "LastUploadedByPortalDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastUploadedByPortalDate"] = 	DBNull.Value); } else { this.LastUploadedByPortalDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
 				case "UploadedAttachmentGroupUid": this.UploadedAttachmentGroupUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
-				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = 	DBNull.Value); } else { this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = 	DBNull.Value); } else { this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
 				case "MessageAAUid": this.MessageAAUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				default: base.SetProperty( propName, value ); break;
 			}

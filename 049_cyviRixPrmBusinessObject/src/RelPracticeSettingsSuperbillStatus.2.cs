@@ -207,7 +207,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "RelPracticeSettingsSuperbillStatusUid": RelPracticeSettingsSuperbillStatusUid = (System.Guid)Convert.ChangeType(value!=null?value:System.Guid.Empty, typeof(System.Guid)); break;
                 case "PracticeSettingsUid": PracticeSettingsUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid)); break;
 				case "SuperbillStatusUid": SuperbillStatusUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid)); break;
-				case "LastModifiedDate": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty , typeof(System.Guid)); break;
 				default: base.SetProperty(propName, value); break;
 			}

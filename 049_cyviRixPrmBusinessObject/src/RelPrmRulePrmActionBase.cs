@@ -299,9 +299,7 @@ namespace cyviRix.Prm.BusinessObject {
           if (value == null) {
             this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
           } else {
-            // The value is converted to UTC here, and the LastModifiedDate setter converts it to
-            // UTC again.
-            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
           }
 	      break;
 	      

@@ -387,11 +387,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here, and the LastModifiedDate setter
-                        // converts it again. A Local value is converted only once, because
-                        // ToUniversalTime leaves a Utc value unchanged; an Unspecified value
-                        // becomes Utc after the first call and is not shifted again.
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 default:

@@ -233,10 +233,8 @@ namespace cyviRix.Prm.BusinessObject
 					this.LastModifiedByUid = (Guid)Convert.ChangeType((value != null) ? value : Guid.Empty, typeof(Guid));
 					break;
 				case "LastModifiedDate":
-					// The value is converted to UTC here and again in the setter; ToUniversalTime
-					// on a value already marked UTC leaves it unchanged.
 					if (value != null)
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					else
                     EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					break;

@@ -370,7 +370,7 @@ namespace cyviRix.Prm.BusinessObject
               this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate
               { return Row["LastModifiedDate"] = DBNull.Value; });
             else
-              LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+              LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
             break;
           case "OrderDefaults":
             if (value == null)

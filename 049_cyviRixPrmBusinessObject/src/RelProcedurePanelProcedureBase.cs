@@ -298,10 +298,7 @@ namespace cyviRix.Prm.BusinessObject
                         ClearRowValue("LastModifiedDate");
                         return;
                     }
-                    // The value is already converted to UTC here and the LastModifiedDate setter
-                    // converts it again. ToUniversalTime leaves a Utc-kind value unchanged, so the
-                    // stored instant stays the same.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     return;
                 default:
                     base.SetProperty(propName, value);

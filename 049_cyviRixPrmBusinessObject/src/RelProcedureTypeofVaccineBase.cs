@@ -424,9 +424,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 else
                 {
-                    // The value goes to UTC here and then through the LastModifiedDate setter,
-                    // which calls ToUniversalTime on it again.
-                    LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                 }
                 return;
             }

@@ -661,10 +661,7 @@ public class RelProviderDiagnosisRangePlanBase : EntityObject<RelProviderDiagnos
                     });
 					return;
 				}
-				// The value is converted to UTC here and the LastModifiedDate setter converts it
-				// again; ToUniversalTime on a value whose Kind is already Utc leaves it unchanged,
-				// but a value with Kind Unspecified is treated as local in both calls.
-				this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			default:
 				// Names not handled here are passed to the base class, which decides what an

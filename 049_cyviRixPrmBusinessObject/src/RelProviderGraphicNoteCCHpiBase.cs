@@ -211,9 +211,7 @@ SetRowValue<DateTime>("LastModifiedDate", v != DateTime.MinValue ? v.ToUniversal
                 }
                 else
                 {
-                    // Value is converted to UTC here and again in the setter; ToUniversalTime on a
-                    // value already marked UTC leaves it unchanged.
-                    this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                 } break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (Guid) Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
 				default: base.SetProperty(propName, value); break;

@@ -181,9 +181,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "GraphicNoteUid": GraphicNoteUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break; 
 				// Null clears the column to DBNull instead of storing 0.
 				case "DisplayOrder": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["DisplayOrder"] = DBNull.Value); break; } DisplayOrder = (Int32) Convert.ChangeType(value, typeof(Int32)); break; 
-				// The value is turned to UTC here and again in the setter; for a UTC value the
-				// second call changes nothing.
-				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; } LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break; 
+				case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); break; } LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break; 
 				case "LastModifiedByUid": LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break; 
 				default: base.SetProperty(propName, value); break;
 			}

@@ -188,7 +188,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value;});
 						break;
 					}
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 
 				default: base.SetProperty(propName, value); return;

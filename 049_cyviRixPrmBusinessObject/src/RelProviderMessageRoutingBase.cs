@@ -375,10 +375,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converted to UTC here and then again by the LastModifiedDate setter. A
-						// Utc-kind value is unchanged by the second call, but a value whose Kind
-						// is Unspecified is treated as local time both times.
-						System.DateTime valueToBeSet = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						System.DateTime valueToBeSet = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 						this.LastModifiedDate = valueToBeSet;
 					}
 					break;

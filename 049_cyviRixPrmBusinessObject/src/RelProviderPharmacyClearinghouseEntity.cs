@@ -213,7 +213,7 @@ using Neo.Core.Qualifiers;
 				// Null clears the column directly under the write lock. This is the only property
 				// here that SetProperty can set back to DBNull.
 				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = System.DBNull.Value; }); 
-				else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				// Names not mapped above, including the relation names, go to the base
 				// implementation.
 				default: base.SetProperty(propName, value); break;

@@ -373,10 +373,7 @@ Row["DisplayOrder"] != DBNull.Value);
                         });
                         break;
                     }
-                    // The value is converted to UTC here, and the LastModifiedDate setter converts
-                    // it again; for a value whose Kind is already Utc the second conversion leaves
-                    // it unchanged.
-                    this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 }
                 case "DisplayOrder":

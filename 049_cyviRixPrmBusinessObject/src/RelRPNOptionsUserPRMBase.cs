@@ -272,9 +272,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "RPNOptionsUid": RPNOptionsUid = (System.Guid)Convert.ChangeType( value ?? System.Guid.Empty, typeof(System.Guid) ); break;
 				case "UserPrmUid": UserPrmUid = (System.Guid)Convert.ChangeType( value ?? System.Guid.Empty, typeof(System.Guid) ); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType( value ?? System.Guid.Empty, typeof(System.Guid) ); break;
-				// The value is converted to UTC here and the setter then converts it again with
-				// ToUniversalTime.
-				case "LastModifiedDate": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType( value, typeof(DateTime) )).ToUniversalTime(); break;
+				case "LastModifiedDate": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType( value, typeof(DateTime) ); break;
 				default: base.SetProperty( propName, value );  break;
 			}
 		}

@@ -393,9 +393,7 @@ namespace cyviRix.Prm.BusinessObject
                     LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));
                     break;
                 case "LastModifiedDate":
-                    // The value is converted to UTC here and again by the LastModifiedDate setter;
-                    // a second ToUniversalTime call leaves a UTC value unchanged.
-                    if (value == null) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => (Row["LastModifiedDate"] = DBNull.Value) ); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    if (value == null) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => (Row["LastModifiedDate"] = DBNull.Value) ); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "UserDefined":
                     if (value == null) Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, () => (Row["UserDefined"] = DBNull.Value) ); else UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16));

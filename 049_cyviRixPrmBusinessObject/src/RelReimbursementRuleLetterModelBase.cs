@@ -229,10 +229,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "ReimbursementRuleTriggerUid": this.ReimbursementRuleTriggerUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				case "LetterModelUid": this.LetterModelUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
-				// The value is converted to UTC here, and the LastModifiedDate setter converts it
-				// again; that second call changes nothing only if the value is already marked as
-				// UTC.
-				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "UserDefined": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else this.UserDefined = (Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
 				case "Inactive": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["Inactive"] = DBNull.Value); else this.Inactive = (Boolean)Convert.ChangeType(value, typeof(System.Boolean)); break;
 				default: base.SetProperty(propName, value); break;

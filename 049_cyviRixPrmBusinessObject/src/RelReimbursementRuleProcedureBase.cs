@@ -181,9 +181,10 @@ namespace cyviRix.Prm.BusinessObject
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid));
 					return; 
 				case "LastModifiedDate": 
-					// Null clears the column to DBNull under the write lock; any other value is
-					// converted to UTC before it reaches the property setter.
-					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; } ); return;} LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+					// Null clears the column to DBNull under the write lock. The property setter converts the
+					// value to UTC and handles DateTime.MinValue (the unset marker) itself, so it is not converted
+					// here.
+					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; } ); return;} LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 					return; 
 				case "UserDefined": 
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; } ); return;} UserDefined = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); 

@@ -632,7 +632,7 @@ namespace cyviRix.Prm.BusinessObject
                 if (value == null)
                     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                 else
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(global::System.DateTime));
                 break;
             default:
                 base.SetProperty (propName, value);

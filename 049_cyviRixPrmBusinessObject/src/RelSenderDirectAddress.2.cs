@@ -181,7 +181,7 @@ namespace cyviRix.Prm.BusinessObject
 			// The value is turned to UTC here and the setter calls ToUniversalTime again; for a
 			// Utc-kind value the second call changes nothing.
 			case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, (System.Func<object>)(() => { return Row["LastModifiedDate"] = DBNull.Value; })); }
-								  else { LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } 
+								  else { LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); } 
 								  break;
 			default:  base.SetProperty(propName, value); break;
 			}

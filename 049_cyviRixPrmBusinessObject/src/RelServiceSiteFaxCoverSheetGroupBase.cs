@@ -358,7 +358,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
 

@@ -283,9 +283,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = global::System.DBNull.Value); return; }
-					// The value is converted to UTC here before being handed to the
-					// LastModifiedDate setter.
-					this.LastModifiedDate = ((global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

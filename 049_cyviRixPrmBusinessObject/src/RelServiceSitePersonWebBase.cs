@@ -328,9 +328,7 @@ namespace cyviRix.Prm.BusinessObject
 			else if (propName == "LastModifiedDate")
 			{
 				if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; }
-				// The value is made UTC here, and the LastModifiedDate setter calls
-				// ToUniversalTime again, which has no effect on a value already marked UTC.
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 			}
 			else if (propName == "LastModifiedByUid")
 				LastModifiedByUid = (System.Guid)Convert.ChangeType(value != null ? value : System.Guid.Empty, typeof(System.Guid));

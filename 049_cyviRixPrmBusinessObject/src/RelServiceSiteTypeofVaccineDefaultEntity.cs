@@ -466,9 +466,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return this.Row["LastModifiedDate"] = DBNull.Value; });
 						return;
 					}
-					// The value is converted to UTC here, and the property setter then applies
-					// ToUniversalTime to it again.
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime() ;
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)) ;
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = value != null ? (Guid) Convert.ChangeType(value, typeof(Guid)) : Guid.Empty;

@@ -347,9 +347,7 @@ namespace cyviRix.Prm.BusinessObject {
                     });
                     return;
                 }
-                // ToUniversalTime is applied here and again in the property setter. The second
-                // call does not shift a value whose Kind is already Utc.
-                this.LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                this.LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                 return;
             }
             if ((propName == "LastModifiedByUid")) {

@@ -470,11 +470,7 @@ namespace cyviRix.Prm.BusinessObject
                     EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
                     return;
                 }
-                // The value is converted to UTC here and again in the LastModifiedDate setter. A
-                // Utc-kind value is left unchanged the second time, but an Unspecified value is
-                // shifted once here, and the result is then shifted again only if its Kind is not
-                // Utc.
-                LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                 return;
             }
             base.SetProperty(propName, value);

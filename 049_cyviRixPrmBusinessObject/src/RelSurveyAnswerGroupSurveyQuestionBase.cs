@@ -210,9 +210,7 @@ namespace cyviRix.Prm.BusinessObject
 					Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, ()=> (Row[ "LastModifiedDate" ] = DBNull.Value));
 					return;
 				}
-				// ToUniversalTime here and again in the setter; a Utc kind is left unchanged by
-				// the second call, but a Local kind is shifted once only.
-				LastModifiedDate = ((System.DateTime)Convert.ChangeType( value, typeof(System.DateTime))).ToUniversalTime();return;
+				LastModifiedDate = (System.DateTime)Convert.ChangeType( value, typeof(System.DateTime));return;
 			default:
 				base.SetProperty(propName, value);
 				break;

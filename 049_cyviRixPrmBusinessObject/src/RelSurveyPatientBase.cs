@@ -467,7 +467,7 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null) 
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["EffectiveDate"] = DBNull.Value);
                     else
-                        EffectiveDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        EffectiveDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
 				case "ExpirationDate" : 
                     if (value == null) 
@@ -510,13 +510,13 @@ namespace cyviRix.Prm.BusinessObject
                     if (value == null) 
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
 				case "LastModifiedByPatientDate" : 
                     if (value == null) 
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedByPatientDate"] = DBNull.Value);
                     else
-                        LastModifiedByPatientDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedByPatientDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
 			    default:
                     // Unknown property names are delegated to the base class.

@@ -396,10 +396,7 @@ namespace cyviRix.Prm.BusinessObject
 					} 
 					else 
 					{
-						// ToUniversalTime is applied here and again by the LastModifiedDate
-						// setter. A value with Kind Local becomes Utc on the first call, and the
-						// second call leaves a Utc value as it is.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

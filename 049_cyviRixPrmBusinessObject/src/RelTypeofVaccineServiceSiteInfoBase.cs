@@ -227,7 +227,7 @@ namespace cyviRix.Prm.BusinessObject
 
 				case "LastModifiedDate":
 					if(value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return this.Row["LastModifiedDate"] = DBNull.Value; }); 
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); 
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); 
 					break;
 
 				default:

@@ -251,9 +251,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "DisplayOrder": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["DisplayOrder"] = DBNull.Value; }); else DisplayOrder = (Int32)Convert.ChangeType(value, typeof(Int32)); break;
                 case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); else UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
-                // The value is converted to UTC here and again inside the LastModifiedDate setter;
-                // a UTC-kind value is not shifted by the second conversion.
-                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+                case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
                 default: base.SetProperty(propName, value); break;
             }
         }

@@ -140,9 +140,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DisplayOrder": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["DisplayOrder"] = DBNull.Value; }); else DisplayOrder = (int)Convert.ChangeType(value, typeof(int)); } break;
 				case "UserDefined": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); else UserDefined = (short)Convert.ChangeType(value, typeof(short)); } break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(System.Guid)); break;
-				// ToUniversalTime runs here and again in the setter; for a value already marked
-				// UTC the second call makes no change.
-				case "LastModifiedDate": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+				case "LastModifiedDate": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

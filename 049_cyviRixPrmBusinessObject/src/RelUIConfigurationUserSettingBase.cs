@@ -167,9 +167,7 @@ namespace cyviRix.Prm.BusinessObject
 				// the int setter.
 				case "DisplayOrder": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DisplayOrder"] = DBNull.Value); else DisplayOrder = (int)Convert.ChangeType(value, typeof(int)); break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value != null ? value : Guid.Empty, typeof(Guid)); break;
-				// The value is made UTC here and the setter converts again; ToUniversalTime on a
-				// Utc-kind DateTime leaves it unchanged.
-				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

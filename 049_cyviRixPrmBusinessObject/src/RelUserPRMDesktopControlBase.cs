@@ -761,9 +761,7 @@ namespace cyviRix.Prm.BusinessObject
           }
           else
           {
-            // The value goes to UTC here, then the LastModifiedDate setter calls ToUniversalTime
-            // on it again before storing.
-            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof( DateTime ) )).ToUniversalTime();
+            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof( DateTime ) );
           }
           break;
         

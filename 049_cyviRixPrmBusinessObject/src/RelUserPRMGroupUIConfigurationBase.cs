@@ -313,7 +313,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(this.EntityMap.TableName, delegate() { return this.Row["LastModifiedDate"] = DBNull.Value; });
 					else
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 			default:
 					// Other names, including the relation names, are handed to the base class.

@@ -187,7 +187,7 @@ namespace cyviRix.Prm.BusinessObject
         case "PatientCenterUid" : PatientCenterUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
         // A null date writes DBNull directly under the write lock; any other value is converted to
         // UTC before it is stored.
-        case "LastModifiedDate" : if(value==null){EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate() { object obj = Row["LastModifiedDate"] = DBNull.Value; return obj;});return;}else{LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();}break;
+        case "LastModifiedDate" : if(value==null){EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, delegate() { object obj = Row["LastModifiedDate"] = DBNull.Value; return obj;});return;}else{LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));}break;
         case "LastModifiedByUid" : LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
         default: base.SetProperty(propName, value); break;
       }

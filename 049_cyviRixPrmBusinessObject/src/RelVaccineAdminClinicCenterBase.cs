@@ -303,7 +303,7 @@ namespace cyviRix.Prm.BusinessObject
             return base.Row["LastModifiedDate"] = DBNull.Value;
           });
         else 
-          this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+          this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
         break; 
 		    default:
 		        base.SetProperty(propName, value);

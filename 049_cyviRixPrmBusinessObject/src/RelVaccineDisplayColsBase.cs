@@ -283,10 +283,7 @@ namespace cyviRix.Prm.BusinessObject {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					}
 					else {
-						// The value is made UTC here, and the LastModifiedDate setter calls
-						// ToUniversalTime again; for a Utc-kind date the second call leaves it
-						// unchanged.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					return;
 				default:

@@ -177,7 +177,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if (value == null) { Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); }
-                    else { LastModifiedDate = ((System.DateTime)(((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))))).ToUniversalTime(); }
+                    else { LastModifiedDate = (System.DateTime)(((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime))))); }
                     break;
 
                 default:

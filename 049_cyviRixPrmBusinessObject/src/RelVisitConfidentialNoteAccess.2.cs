@@ -320,7 +320,7 @@ namespace cyviRix.Prm.BusinessObject
 							EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, ()=>base.Row["LastModifiedDate"] = DBNull.Value);
 						}
 						else
-							this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+							this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value,typeof(System.DateTime));
 						break;
 					}
 				default:

@@ -1484,7 +1484,7 @@ if (cstm != null) {
                         });
                     }
                     else {
-                        this.eRxEligibilityDownLoadDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.eRxEligibilityDownLoadDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 }
@@ -1616,7 +1616,7 @@ if (cstm != null) {
                         });
                     }
                     else {
-                        this.FulfillmentDateTime = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.FulfillmentDateTime = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 }
@@ -1775,7 +1775,7 @@ if (cstm != null) {
                         });
                     }
                     else {
-                        this.LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 }
@@ -1799,7 +1799,7 @@ if (cstm != null) {
                         });
                     }
                     else {
-                        this.RxWorkflowQueuedDateTime = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.RxWorkflowQueuedDateTime = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 }

@@ -252,9 +252,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // Converted to UTC here, and the setter calls ToUniversalTime again; on a
-                        // value already of UTC kind the second call does not shift it.
-                        this.LastModifiedDate = ((global::System.DateTime)Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (global::System.DateTime)Convert.ChangeType(value, typeof(global::System.DateTime));
                     }
 
                     return;

@@ -271,9 +271,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // Converted to UTC before the setter, which converts again; a value
-                        // already of UTC kind is not shifted twice.
-                        this.LastModifiedDate = ((global::System.DateTime)Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (global::System.DateTime)Convert.ChangeType(value, typeof(global::System.DateTime));
                     }
 
                     return;

@@ -349,10 +349,7 @@ namespace cyviRix.Prm.BusinessObject
 							});
 						return;
 					}
-					// The value is converted to UTC here, and the LastModifiedDate setter converts
-					// it again. ToUniversalTime leaves a Utc-kind value unchanged, but an
-					// Unspecified-kind value is shifted on each call.
-					LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+					LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
 					return;
 			}
 			base.SetProperty(propName, value);

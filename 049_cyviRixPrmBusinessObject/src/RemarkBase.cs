@@ -938,7 +938,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastView"] = DBNull.Value);
 					else
-						LastView = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastView = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastViewUserUid":
 					LastViewUserUid = (Guid)Convert.ChangeType((value ?? Guid.Empty), typeof(Guid));
@@ -947,7 +947,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DismissDateTime"] = DBNull.Value);
 					else
-						DismissDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						DismissDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "DismissByUid":
 					DismissByUid = (Guid)Convert.ChangeType((value ?? Guid.Empty), typeof(Guid));
@@ -1007,7 +1007,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value);
 					else
-						CreatedDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						CreatedDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "CreatedByUid":
 					CreatedByUid = (Guid)Convert.ChangeType((value ?? Guid.Empty), typeof(Guid));
@@ -1016,7 +1016,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType((value ?? Guid.Empty), typeof(Guid));

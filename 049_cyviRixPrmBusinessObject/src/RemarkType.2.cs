@@ -277,10 +277,7 @@ namespace cyviRix.Prm.BusinessObject {
                         } );
                     }
                     else {
-                        // The value is converted to UTC here and converted again in the setter.
-                        // For a Utc-kind value the second call has no effect, so the result is the
-                        // same.
-                        this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 case "LastModifiedByUid":

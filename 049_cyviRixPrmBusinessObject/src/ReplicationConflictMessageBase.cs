@@ -335,7 +335,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "LastModifiedDate" :		
 				if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return this.Row["LastModifiedDate"] = DBNull.Value; } );
 				else
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
 				break;
 			case "LastModifiedByUid" :
 				this.LastModifiedByUid = value==null?Guid.Empty:(System.Guid)Convert.ChangeType(value,typeof(System.Guid));

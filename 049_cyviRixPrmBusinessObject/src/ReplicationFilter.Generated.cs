@@ -513,7 +513,7 @@ namespace cyviRix.Prm.BusinessObject
 									Row["LastModifiedDate"] = DBNull.Value;
 							});
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				// Names not handled here are passed on to the base class.
 				default : base.SetProperty( propName, value ); break;

@@ -431,9 +431,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is turned into UTC here, and the property setter converts it
-						// again.
-						OldLastSyncDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+						OldLastSyncDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
 						break;
 					}
 				case "NewLastSyncDate":
@@ -444,7 +442,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						NewLastSyncDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+						NewLastSyncDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
 						break;
 					}
 				case "OldLastSyncReceivedAnchor":
@@ -480,7 +478,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value,typeof(System.DateTime));
 						break;
 					}
 				case "LastModifiedByUid":

@@ -468,7 +468,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "DateTimeValue":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[ "DateTimeValue" ] = DBNull.Value);
-					else DateTimeValue = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else DateTimeValue = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "DecimalValue":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[ "DecimalValue" ] = DBNull.Value);
@@ -500,7 +500,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[ "LastModifiedDate" ] = DBNull.Value);
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));

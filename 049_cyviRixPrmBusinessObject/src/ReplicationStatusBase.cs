@@ -1481,13 +1481,11 @@ namespace cyviRix.Prm.BusinessObject
 					// Null writes DBNull directly, skipping the typed setter and its MinValue
 					// handling.
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["InitialReplicationCompletedDate"] = DBNull.Value); return; }
-					// The value is converted to UTC here, and the typed setter then applies its
-					// own UTC and MinValue rule before storing.
-					this.InitialReplicationCompletedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.InitialReplicationCompletedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LogonAt":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LogonAt"] = DBNull.Value); return; }
-					this.LogonAt = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LogonAt = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "ConnectionStatus":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["ConnectionStatus"] = DBNull.Value); return; }
@@ -1497,7 +1495,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "UploadStartAt":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["UploadStartAt"] = DBNull.Value); return; }
-					this.UploadStartAt = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.UploadStartAt = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "PatientsToUpload":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["PatientsToUpload"] = DBNull.Value); return; }
@@ -1547,11 +1545,11 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastUploadCompletedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastUploadCompletedDate"] = DBNull.Value); return; }
-					this.LastUploadCompletedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastUploadCompletedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "DownloadStartAt":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["DownloadStartAt"] = DBNull.Value); return; }
-					this.DownloadStartAt = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.DownloadStartAt = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "PatientsToDownload":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["PatientsToDownload"] = DBNull.Value); return; }
@@ -1599,7 +1597,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastDownloadCompletedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastDownloadCompletedDate"] = DBNull.Value); return; }
-					this.LastDownloadCompletedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastDownloadCompletedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "MasterServerURI":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["MasterServerURI"] = DBNull.Value); return; }
@@ -1615,7 +1613,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "FirstInstallDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["FirstInstallDate"] = DBNull.Value); return; }
-					this.FirstInstallDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.FirstInstallDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 					// Null is stored as Guid.Empty, matching ReplicationStatusUid. This column is
@@ -1626,7 +1624,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = DBNull.Value); return; }
 					// This goes through the LastModifiedDate setter, so the same flag it passes to
 					// SetRowValue applies.
-					this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 
 				// Unknown names are left to the base class, which decides whether to accept or

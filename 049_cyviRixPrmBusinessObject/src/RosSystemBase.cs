@@ -350,7 +350,7 @@ namespace cyviRix.Prm.BusinessObject
 					Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName,
 					() => {object val = Row["LastModifiedDate"] = DBNull.Value; return val; });
 					}
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -316,10 +316,7 @@ namespace cyviRix.Prm.BusinessObject
 				case nameof(AccountSid): if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["AccountSid"] = System.DBNull.Value); else AccountSid = (string)Convert.ChangeType(value, typeof(string)); break;
 				case nameof(FromNumber): if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FromNumber"] = System.DBNull.Value); else FromNumber = (string)Convert.ChangeType(value, typeof(string)); break;
 				case nameof(ApiVersion): if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ApiVersion"] = System.DBNull.Value); else ApiVersion = (string)Convert.ChangeType(value, typeof(string)); break;
-				// The value is converted to UTC here, and again in the LastModifiedDate setter.
-				// The second call leaves a UTC value unchanged, but a value of unspecified kind is
-				// first treated as local.
-				case nameof(LastModifiedDate): if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case nameof(LastModifiedDate): if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case nameof(LastModifiedByUid): LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -562,9 +562,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						return;
 					}
-					// The value is converted to UTC here and then again in the setter. That second
-					// call has no effect on a Utc-kind value but does shift an Unspecified one.
-					date_created = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					date_created = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "date_sent":
 					if (value == null)
@@ -574,7 +572,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						return;
 					}
-					date_sent = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					date_sent = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedDate":
 					if (value == null)
@@ -584,7 +582,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						return;
 					}
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

@@ -933,10 +933,9 @@ public virtual System.DateTime LastModifiedDate
 				// As with the survey identifier, null is stored as Guid.Empty, and only Guid
 				// values convert without throwing.
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(Guid)); break;
-				// Null writes DBNull directly. Any other value is converted to DateTime, turned to
-				// UTC here, and then given to the property setter, which applies its own UTC
-				// conversion and MinValue rule.
-				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				// Null writes DBNull directly. The property setter converts the value to UTC and handles
+				// DateTime.MinValue (the unset marker) itself, so it is not converted here.
+				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 		
 				// Names not mapped here are passed to the base class, which decides whether an
 				// unknown name is ignored or rejected.

@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
                 // The value is converted to UTC here and again in the LastModifiedDate setter.
                 // ToUniversalTime on a value that is already Utc-kind leaves it unchanged.
                 case @"LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row[@"LastModifiedDate"] = DBNull.Value; }); 
-				else this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				else this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
                 // Unknown names are passed to the base class.
                 default: base.SetProperty(propName, value); break;
             }

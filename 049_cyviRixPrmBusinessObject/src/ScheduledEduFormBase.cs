@@ -196,7 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, delegate() { return Row["DisbursementDate"] = DBNull.Value; });
 					}
 					else {
-						DisbursementDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						DisbursementDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "UserDefined":
@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock( emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; });
 					}
 					else {
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default :

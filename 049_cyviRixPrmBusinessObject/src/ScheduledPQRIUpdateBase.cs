@@ -340,9 +340,10 @@ namespace cyviRix.Prm.BusinessObject
 				case "PQRIGroupUid" : PQRIGroupUid = (System.Guid) Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid)); break;
 				case "VisitUid" : VisitUid = (System.Guid) Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid)); break;
 				case "LastModifiedByUid" : LastModifiedByUid = (System.Guid) Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid)); break;
-				// Null clears the column to DBNull under the write lock. Other values go to UTC
-				// here and then through the setter's own ToUniversalTime.
-				case "LastModifiedDate" : if ( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				// Null clears the column to DBNull under the write lock. The property setter converts the
+				// value to UTC and handles DateTime.MinValue (the unset marker) itself, so it is not converted
+				// here.
+				case "LastModifiedDate" : if ( value == null ) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(System.DateTime)); break;
 				default : base.SetProperty( propName, value ); break;
 			}
 		}

@@ -323,7 +323,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Permission": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => (Row["Permission"] = DBNull.Value)); else Permission = (Int32)Convert.ChangeType(value, typeof(Int32)); break; }
 				case "UserDefined": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => (Row["UserDefined"] = DBNull.Value)); else UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break; }
 				case "LastModifiedByUid": { LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break; }
-				case "LastModifiedDate": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => (Row["LastModifiedDate"] = DBNull.Value)); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break; }
+				case "LastModifiedDate": { if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => (Row["LastModifiedDate"] = DBNull.Value)); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break; }
                 // Unknown names are passed to the base class rather than rejected here.
                 default: { base.SetProperty(propName, value); break; }
             }

@@ -205,9 +205,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if (value == null) {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					} else {
-						// Already converted to UTC here, and the setter converts again; a Utc-kind
-						// value is left unchanged by the second call.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				default: base.SetProperty(propName, value); break;

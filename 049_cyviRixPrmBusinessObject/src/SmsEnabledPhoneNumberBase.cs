@@ -182,9 +182,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedByUid" : LastModifiedByUid = (System.Guid) Convert.ChangeType( value != null ? value: System.Guid.Empty, typeof(System.Guid) ); break;
 				case "LastModifiedDate" :
-					// The value is made UTC here and the LastModifiedDate setter calls
-					// ToUniversalTime again before storing.
-					if (value != null) LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					if (value != null) LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					else this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					break;
 				default : base.SetProperty( propName, value); break;

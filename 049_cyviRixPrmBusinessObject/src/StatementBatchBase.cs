@@ -286,7 +286,7 @@ namespace cyviRix.Prm.BusinessObject
 							return Row["LastModifiedDate"] = DBNull.Value;
 						});
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid" :
 					LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

@@ -468,9 +468,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "DunningLevel" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DunningLevel"] = System.DBNull.Value); else DunningLevel = (System.Int16)Convert.ChangeType(value, typeof(System.Int16)); break;
 				case "AccessCode" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["AccessCode"] = System.DBNull.Value); else AccessCode = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "StatementXml" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["StatementXml"] = System.DBNull.Value); else StatementXml = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
-				// ToUniversalTime runs here and again inside the property setter; a value with
-				// Kind Utc is left unchanged by the second call.
-				case "LastModifiedDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid" : LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				case "FinancialCenterUid" : FinancialCenterUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
 				case "AttachmentUid" : AttachmentUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
@@ -479,8 +477,8 @@ namespace cyviRix.Prm.BusinessObject
 				// the enum are accepted unchanged.
 				case "CompletionStatus" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CompletionStatus"] = System.DBNull.Value); else CompletionStatus = (CompletionStatuss)Convert.ChangeType(value, typeof(System.Int16)); break;
 				case "OnDemand" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["OnDemand"] = System.DBNull.Value); else OnDemand = (OnDemands)Convert.ChangeType(value, typeof(System.Int16)); break;
-				case "FirstViewed" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FirstViewed"] = System.DBNull.Value); else FirstViewed = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
-				case "LastViewed" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastViewed"] = System.DBNull.Value); else LastViewed = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "FirstViewed" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["FirstViewed"] = System.DBNull.Value); else FirstViewed = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
+				case "LastViewed" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastViewed"] = System.DBNull.Value); else LastViewed = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "StatementXmlDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["StatementXmlDate"] = System.DBNull.Value); else StatementXmlDate = new NeoDate(value); break;
 				default : base.SetProperty(propName, value); break;
 			}

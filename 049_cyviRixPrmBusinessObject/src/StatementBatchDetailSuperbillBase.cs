@@ -287,9 +287,7 @@ namespace cyviRix.Prm.BusinessObject
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					}
 					else {
-						// The value is converted to UTC here, and the setter converts it again.
-						// Converting a UTC kind a second time leaves it unchanged.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				default:

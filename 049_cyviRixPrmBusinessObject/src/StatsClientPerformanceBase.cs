@@ -282,9 +282,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-                        // ToUniversalTime here is followed by another in the LastModifiedDate
-                        // setter; a Utc-kind value is unchanged by the second call.
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				 break;
             default:
                         // Names this class does not handle go to the base class.

@@ -134,9 +134,7 @@ namespace cyviRix.Prm.BusinessObject
             case "Notes": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Notes"] = DBNull.Value); return; } Notes = (String)Convert.ChangeType(value, typeof(String)); break;
             case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); return; } UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); break;
             case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? (Object)Guid.Empty : value, typeof(Guid)); break;
-            // The value goes to UTC here and again in the setter. ToUniversalTime on a Utc-kind
-            // DateTime leaves it unchanged, so the second call has no effect.
-            case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; } LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+            case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); return; } LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
             default: base.SetProperty(propName, value); break;
             }
         }

@@ -364,9 +364,7 @@ namespace cyviRix.Prm.BusinessObject
           return;
         case "LastModifiedDate":
           if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { Row["LastModifiedDate"] = System.DBNull.Value; return null; }); return; }
-          // ToUniversalTime runs here and again in the setter. The second call leaves a value
-          // whose Kind is already Utc unchanged, so the time is shifted only once.
-          this.LastModifiedDate = ((DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+          this.LastModifiedDate = (DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
           return;
         case "DisplayOrder":
           if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { Row["DisplayOrder"] = System.DBNull.Value; return null; }); return; }

@@ -520,9 +520,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "ServiceSiteUid": ServiceSiteUid = value == null ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
                 case "ClaimingProviderUid": ClaimingProviderUid = value == null ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
                 case "RenderingProviderUid": RenderingProviderUid = value == null ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
-                // A non-null value is converted to UTC before it is assigned, and the
-                // LastModifiedDate setter then applies ToUniversalTime again.
-                case "LastModifiedDate": { if(value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return base.Row["LastModifiedDate"] = DBNull.Value;});}else{  LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();} break; }
+                case "LastModifiedDate": { if(value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return base.Row["LastModifiedDate"] = DBNull.Value;});}else{  LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));} break; }
                 case "LastModifiedByUid": LastModifiedByUid = value == null ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
                 default: base.SetProperty(propName, value); break;
             }

@@ -2693,7 +2693,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["OnsetFirstDate"] = DBNull.Value);
                     }
                     else
-                        this.OnsetFirstDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.OnsetFirstDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "NoWorkFromDate":
                     if (value == null)
@@ -2848,7 +2848,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DateLeftAutomatedCollections"] = DBNull.Value);
                     }
                     else
-                        this.DateLeftAutomatedCollections = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.DateLeftAutomatedCollections = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "EnteringCollectionsPatientBalance":
                     if (value == null)
@@ -3036,7 +3036,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     }
                     else
-                        this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     this.LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));
@@ -3070,7 +3070,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["DFTQueuedDateTime"] = DBNull.Value);
                     }
                     else
-                        this.DFTQueuedDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.DFTQueuedDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "FinancialNoteUid":
                     this.FinancialNoteUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

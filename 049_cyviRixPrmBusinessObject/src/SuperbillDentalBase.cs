@@ -436,10 +436,7 @@ namespace cyviRix.Prm.BusinessObject
                         });
                         break;						
                     }
-					// After this conversion Kind is Utc, so the conversion in the property setter
-					// leaves the value unchanged. For example, 10:00 local at UTC+2 is stored as
-					// 08:00, not 06:00.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 					
 				case "LastModifiedByUid" :

@@ -3039,10 +3039,7 @@ namespace cyviRix.Prm.BusinessObject {
 						    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => { return Row["DFTGeneratedDateTime"] = System.DBNull.Value; });
 							return;
 						}
-                        // The value is converted to UTC here, and the setter calls ToUniversalTime
-                        // again. The second call does not shift a value that is already UTC, so
-                        // the stored time is converted only once.
-                        this.DFTGeneratedDateTime = ((DateTime)System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.DFTGeneratedDateTime = (DateTime)System.Convert.ChangeType(value, typeof(DateTime));
 						return;
 					}
 				case "LastModifiedDate": {
@@ -3050,9 +3047,7 @@ namespace cyviRix.Prm.BusinessObject {
 						    this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() => { return Row["LastModifiedDate"] = System.DBNull.Value; });
 							return;
 						}
-                        // Same double UTC conversion as DFTGeneratedDateTime. The value is stored
-                        // once in UTC.
-                        this.LastModifiedDate = ((DateTime)System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)System.Convert.ChangeType(value, typeof(DateTime));
 						return;
 					}
 				case "LastModifiedByUid": {

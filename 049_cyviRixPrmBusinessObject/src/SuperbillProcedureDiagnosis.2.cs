@@ -368,10 +368,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and then again in the
-						// LastModifiedDate setter. ToUniversalTime leaves a value whose Kind is
-						// Utc unchanged, so the second call has no effect.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 					break;
 				default:

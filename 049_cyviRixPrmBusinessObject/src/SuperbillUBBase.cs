@@ -4003,9 +4003,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate":
 					if (value == null) { Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => { Row["LastModifiedDate"] = System.DBNull.Value; }); return; }
-					// The converted value is made UTC here before the property setter is called. A
-					// MinValue input is not converted again by that setter.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? (object)System.Guid.Empty : value, typeof(System.Guid));

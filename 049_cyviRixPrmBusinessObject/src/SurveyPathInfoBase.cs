@@ -253,7 +253,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "UserDefined": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["UserDefined"] = DBNull.Value; }); } else { this.UserDefined = (short)Convert.ChangeType(value, typeof(short)); } break;
                 case "Notes": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["Notes"] = DBNull.Value; }); } else { this.Notes = (string)Convert.ChangeType(value, typeof(string)); } break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value == null ? Guid.Empty : value), typeof(System.Guid)); break;
-                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); } else { this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); } break;
+                case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value; }); } else { this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); } break;
                 case "TemplateZipFoldersPath": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate() { return Row["TemplateZipFoldersPath"] = DBNull.Value; }); } else { this.TemplateZipFoldersPath = (string)Convert.ChangeType(value, typeof(string)); } break;
                 default: base.SetProperty(propName, value); break;
             }

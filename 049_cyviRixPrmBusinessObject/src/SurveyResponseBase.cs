@@ -1592,7 +1592,7 @@ namespace cyviRix.Prm.BusinessObject
 						break; 
 				    case "RecordDateTime":
 				        if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RecordDateTime"] = DBNull.Value); }
-				        else { this.RecordDateTime = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+				        else { this.RecordDateTime = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)); }
 						break; 
 				    case "TargetType":
 				        // Clearing TargetType to DBNull also makes IsComplete false.
@@ -1635,7 +1635,7 @@ namespace cyviRix.Prm.BusinessObject
 				        break; 
 				    case "LastModifiedDate":
 				        if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); }
-				        else { this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); }
+				        else { this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)); }
 						break; 
 					default:
 						// Unknown names are passed to the base class unchanged.

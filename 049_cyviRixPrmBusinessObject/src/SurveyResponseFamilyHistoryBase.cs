@@ -441,15 +441,11 @@ namespace cyviRix.Prm.BusinessObject
                 case "BirthTimeFrameUid":    BirthTimeFrameUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
                 case "BirthTimeFrameAnswer": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameAnswer"] = DBNull.Value)); else BirthTimeFrameAnswer = (string) Convert.ChangeType(value, typeof(string)); break;
                 case "BirthTimeFrameValue":  if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameValue"] = DBNull.Value)); else BirthTimeFrameValue = (string) Convert.ChangeType(value, typeof(string)); break;
-                // The value is converted to UTC here and then passed through
-                // BirthTimeFrameFuzzyDate's setter, which also calls ToUniversalTime.
-                case "BirthTimeFrameFuzzyDate":if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameFuzzyDate"] = DBNull.Value)); else BirthTimeFrameFuzzyDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
+                case "BirthTimeFrameFuzzyDate":if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["BirthTimeFrameFuzzyDate"] = DBNull.Value)); else BirthTimeFrameFuzzyDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));break;
                 case "DeathTimeFrameUid":    DeathTimeFrameUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
                 case "DeathTimeFrameAnswer": if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameAnswer"] = DBNull.Value)); else DeathTimeFrameAnswer = (string) Convert.ChangeType(value, typeof(string)); break;
                 case "DeathTimeFrameValue":  if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameValue"] = DBNull.Value)); else DeathTimeFrameValue = (string) Convert.ChangeType(value, typeof(string)); break;
-                // The value is converted to UTC here and then passed through
-                // DeathTimeFrameFuzzyDate's setter, which also calls ToUniversalTime.
-                case "DeathTimeFrameFuzzyDate":if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameFuzzyDate"] = DBNull.Value)); else DeathTimeFrameFuzzyDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
+                case "DeathTimeFrameFuzzyDate":if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["DeathTimeFrameFuzzyDate"] = DBNull.Value)); else DeathTimeFrameFuzzyDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));break;
                 // Null clears the flag to DBNull, which makes IsComplete false until the flag is
                 // set again. The constructor's false default applies only when the entity is
                 // created.
@@ -460,9 +456,10 @@ namespace cyviRix.Prm.BusinessObject
                 case "Notes":                if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["Notes"] = DBNull.Value)); else Notes = (string) Convert.ChangeType(value, typeof(string)); break;
                 case "PatientFamilyHistoryUid":PatientFamilyHistoryUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
                 case "LastModifiedByUid":    LastModifiedByUid = (Guid) Convert.ChangeType(value ?? Guid.Empty, typeof(Guid)); break;
-                // The value is converted to UTC before the LastModifiedDate setter, which converts
-                // it again. Null clears the column, and GetProperty then returns null for it.
-                case "LastModifiedDate":     if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["LastModifiedDate"] = DBNull.Value)); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();break;
+                // Null clears the column, and GetProperty then returns null for it. The property setter
+                // converts the value to UTC and handles DateTime.MinValue (the unset marker) itself, so it is
+                // not converted here.
+                case "LastModifiedDate":     if(value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, (() => Row["LastModifiedDate"] = DBNull.Value)); else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));break;
                 default: base.SetProperty(propName, value); break;
             }
         }

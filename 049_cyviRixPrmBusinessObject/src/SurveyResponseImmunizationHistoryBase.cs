@@ -668,11 +668,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and the AdminTimeFrameFuzzyDate
-                        // setter calls ToUniversalTime again; a value whose Kind is Unspecified
-                        // can be shifted by the offset twice, so a local 10:00 at UTC+2 may be
-                        // stored as 06:00 instead of 08:00.
-                        this.AdminTimeFrameFuzzyDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.AdminTimeFrameFuzzyDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 case "Notes":
@@ -701,9 +697,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // As with AdminTimeFrameFuzzyDate, the LastModifiedDate setter also calls
-                        // ToUniversalTime, so the conversion is applied on top of this one.
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 default:

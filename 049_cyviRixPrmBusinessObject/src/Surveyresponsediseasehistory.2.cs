@@ -369,7 +369,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["OnSetTimeFrameFuzzyDate"] = System.DBNull.Value; });
 					else
-						this.OnSetTimeFrameFuzzyDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.OnSetTimeFrameFuzzyDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "IsCauseOfDeath":
 					if(value == null)
@@ -394,7 +394,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; });
 					else
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				// Names that are not columns of this entity are left to the base class.
 				default:

@@ -188,12 +188,10 @@ namespace cyviRix.Prm.BusinessObject {
 				case "PatientUid": PatientUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
 				case "DeniedProviderUid": DeniedProviderUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
 				case "CreatedByUid": CreatedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
-				// Null clears the column under a write lock. Otherwise the value is converted to
-				// UTC here, and the CreateDate setter converts it again. Once a DateTime is
-				// already UTC, ToUniversalTime leaves it unchanged, so the second conversion is
-				// harmless.
-				case "CreateDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["CreateDate"] = DBNull.Value;}));} else {CreateDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();} break;
-				case "DeniedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["DeniedDate"] = DBNull.Value;}));} else {DeniedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();} break;
+				// Null clears the column under a write lock. The property setter converts the value to UTC and
+				// handles DateTime.MinValue (the unset marker) itself, so it is not converted here.
+				case "CreateDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["CreateDate"] = DBNull.Value;}));} else {CreateDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));} break;
+				case "DeniedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["DeniedDate"] = DBNull.Value;}));} else {DeniedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));} break;
 				case "Code": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["Code"] = DBNull.Value;}));} else {Code = (string)Convert.ChangeType(value, typeof(string));} break;
 				case "Code10": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["Code10"] = DBNull.Value;}));} else {Code10 = (string)Convert.ChangeType(value, typeof(string));} break;
 				case "Name": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["Name"] = DBNull.Value;}));} else {Name = (string)Convert.ChangeType(value, typeof(string));} break;
@@ -208,7 +206,7 @@ namespace cyviRix.Prm.BusinessObject {
 				case "HccModelCat": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["HccModelCat"] = DBNull.Value;}));} else {HccModelCat = (int)Convert.ChangeType(value, typeof(int));} break;
 				case "LexicalCode": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["LexicalCode"] = DBNull.Value;}));} else {LexicalCode = (long)Convert.ChangeType(value, typeof(long));} break;
 				case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
-				case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["LastModifiedDate"] = DBNull.Value;}));} else {LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();} break;
+				case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["LastModifiedDate"] = DBNull.Value;}));} else {LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));} break;
 				case "LexicalDescription": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["LexicalDescription"] = DBNull.Value;}));} else {LexicalDescription = (string)Convert.ChangeType(value, typeof(string));} break;
 				case "ParentLexicalCode": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(EntityMap.TableName, (Func<object>)(delegate {return Row["ParentLexicalCode"] = DBNull.Value;}));} else {ParentLexicalCode = (long)Convert.ChangeType(value, typeof(long));} break;
 				default: base.SetProperty(propName, value); break;

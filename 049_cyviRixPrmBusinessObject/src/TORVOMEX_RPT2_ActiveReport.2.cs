@@ -196,10 +196,7 @@ namespace cyviRix.Prm.BusinessObject
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
 					}
 					else {
-						// The value is converted to UTC here and again inside the LastModifiedDate
-						// setter; a Local-kind value is changed only once, since ToUniversalTime
-						// leaves a Utc-kind value as is.
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					}
 	
 					break;

@@ -361,7 +361,7 @@ namespace cyviRix.Prm.BusinessObject
 								return result;
 							});
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					// A null value is stored as Guid.Empty, not as DBNull, even though the column

@@ -217,7 +217,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate": if(value == null)
 									 EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 								  else
-									LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+									LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 				default: base.SetProperty(propName, value); break;
 			}
 		}

@@ -547,7 +547,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "TransmissionReceivedDate":
                     {
                         if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["TransmissionReceivedDate"] = DBNull.Value; });
-                        else TransmissionReceivedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        else TransmissionReceivedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                         break;
                     }
                 case "IsError":
@@ -565,7 +565,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     {
                         if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
-                        else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                         break;
                     }
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(Guid)); break;

@@ -927,14 +927,7 @@ public override void SetProperty(string propName, object value){
 				// typeof(DateTime)) throws InvalidCastException because DateTime is a value type,
 				// so null has to clear the column here instead.
 				if (value == null){Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, ()=>Row["LastModifiedDate"] = System.DBNull.Value); break;}
-				// ToUniversalTime looks at the Kind of the converted value. Utc is kept as is,
-				// while Local and Unspecified are both treated as machine-local time and shifted.
-				// On a machine at UTC-5, 10:00 with Kind Local or Unspecified is stored as 15:00
-				// Utc, but 10:00 with Kind Utc stays 10:00. A universal time that has lost its
-				// Kind, for example after a trip through text with no offset, is therefore shifted
-				// a second time. A string is parsed with the current culture before the shift, and
-				// text that does not parse throws FormatException.
-				LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(System.DateTime));
 				break;
 			// Attending_ID_FL76 is a separate column from AttendingNPI_ID_FL76. The names differ
 			// only by "NPI", and setting one never changes the other.

@@ -1627,7 +1627,7 @@ namespace cyviRix.Prm.BusinessObject
 						// machine at UTC+2 is stored as 08:00. A value already of Kind Utc is kept
 						// as is. A string is parsed with the current culture and, without an
 						// offset, is read as local time before the shift.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				// Same Guid rule as UB04ClaimProcsUid. The casing here is "UId", which differs

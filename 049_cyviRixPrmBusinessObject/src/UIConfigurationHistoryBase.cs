@@ -780,7 +780,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 					}
 					else
-						CreatedDateTime = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+						CreatedDateTime = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
 					break;
 
 				case "Sequence": 
@@ -792,7 +792,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 					}
 					else
-						Sequence = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+						Sequence = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
 					break;
 
 				case "LastModifiedByUid": 
@@ -809,7 +809,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 					}
 					else
-						LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
 					break;
 
 				default:

@@ -252,9 +252,7 @@ namespace cyviRix.Prm.BusinessObject
 						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 						break;
 					}
-					// This converts to UTC here and the property setter calls ToUniversalTime
-					// again; a value that is already UTC is not shifted a second time.
-					this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				}
 				default:

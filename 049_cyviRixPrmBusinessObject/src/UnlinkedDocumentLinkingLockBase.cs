@@ -213,7 +213,7 @@ namespace cyviRix.Prm.BusinessObject {
 					break;
 				case "LockDateStart":
 					if(value != null)
-						LockDateStart = ((DateTime) System.Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LockDateStart = (DateTime) System.Convert.ChangeType(value, typeof(DateTime));
 					else
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row[propName] = DBNull.Value; });
 					break;

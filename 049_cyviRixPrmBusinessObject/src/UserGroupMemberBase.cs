@@ -330,9 +330,7 @@ namespace cyviRix.Prm.BusinessObject
                 // A null value clears the column to DBNull under the write lock instead of
                 // converting.
                 case "UserDefined": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["UserDefined"] = DBNull.Value); else this.UserDefined = (global::System.Int16)global::System.Convert.ChangeType(value, typeof(global::System.Int16)); return;
-                // The value is converted to UTC here and the LastModifiedDate setter converts
-                // again; ToUniversalTime on a value already marked Utc leaves it unchanged.
-                case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else this.LastModifiedDate = ((global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime))).ToUniversalTime(); return;
+                case "LastModifiedDate": if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else this.LastModifiedDate = (global::System.DateTime)global::System.Convert.ChangeType(value, typeof(global::System.DateTime)); return;
                 case "LastModifiedByUid": this.LastModifiedByUid = (global::System.Guid)global::System.Convert.ChangeType(value == null ? global::System.Guid.Empty : value, typeof(global::System.Guid));           return;
                 default: base.SetProperty(propName, value); return;
             }

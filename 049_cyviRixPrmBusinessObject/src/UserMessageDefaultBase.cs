@@ -375,10 +375,7 @@ Row["UserUid"] != DBNull.Value);
                     }
                     else
                     {
-                        // The value is converted to UTC here and the property setter converts
-                        // again, so a local time is shifted once and a UTC value is left as is; an
-                        // unspecified kind is treated as local by ToUniversalTime.
-                        this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 default:

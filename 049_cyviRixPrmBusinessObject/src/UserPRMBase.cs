@@ -724,9 +724,7 @@ namespace cyviRix.Prm.BusinessObject
 				// Convert.ChangeType to short throws OverflowException for values outside the
 				// range −32768 to 32767.
 				case "UserDefined": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["UserDefined"] = DBNull.Value; }); else UserDefined = (short)Convert.ChangeType(value, typeof(short)); break;
-				// The value is converted to UTC here, and the LastModifiedDate setter converts it
-				// again before storing.
-				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LastModifiedDate"] = DBNull.Value; }); else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "LastModifiedByUid": LastModifiedByUid = value == null ? default(Guid) : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
 				case "LicensedHealthcareProfessional": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LicensedHealthcareProfessional"] = DBNull.Value; }); else LicensedHealthcareProfessional = (bool)Convert.ChangeType(value, typeof(bool)); break;
 				case "LicensedCPOCCMProfessional": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return base.Row["LicensedCPOCCMProfessional"] = DBNull.Value; }); else LicensedCPOCCMProfessional = (bool)Convert.ChangeType(value, typeof(bool)); break;

@@ -305,7 +305,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[propName] = DBNull.Value);
 					else
-						SessionStartDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						SessionStartDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "SessionInfo": 
 					if(value == null)
@@ -317,7 +317,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null)
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row[propName] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid": 
 					LastModifiedByUid = (Guid)Convert.ChangeType((value ?? Guid.Empty), typeof(Guid));

@@ -348,7 +348,7 @@ namespace cyviRix.Prm.BusinessObject
 					if(value == null ) 
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 					else
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -413,7 +413,7 @@ return TypeofVaccine;
                         { if (value == null)
                             { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); }
                             else
-                            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                             break; }
                     default:
                         // Unknown names go to the base class.

@@ -637,7 +637,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastUpdatedDate":
                     if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastUpdatedDate"] = DBNull.Value);
                     else
-                        LastUpdatedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastUpdatedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "GTIN":
                     if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["GTIN"] = DBNull.Value);
@@ -666,7 +666,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
                     if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
                     else
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 default:
                     // Unknown names are handed to the base class instead of being ignored.

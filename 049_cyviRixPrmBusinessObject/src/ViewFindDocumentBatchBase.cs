@@ -641,11 +641,11 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "CreatedDateTime":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value);
-					else CreatedDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else CreatedDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-					else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "Archive":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Archive"] = DBNull.Value);
@@ -673,7 +673,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "Aggregate_StartDateTime":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Aggregate_StartDateTime"] = DBNull.Value);
-					else Aggregate_StartDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else Aggregate_StartDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "Aggregate_Duration":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Aggregate_Duration"] = DBNull.Value);
@@ -693,7 +693,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "Individual_StartDateTime":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Individual_StartDateTime"] = DBNull.Value);
-					else Individual_StartDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else Individual_StartDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "Individual_Duration":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["Individual_Duration"] = DBNull.Value);

@@ -466,10 +466,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and again in the LastModifiedDate
-                        // setter. For input of Local kind the second ToUniversalTime changes
-                        // nothing, because the result already has Utc kind.
-                        LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     }
                     break;
                 case "LastModifiedByUid":

@@ -1261,9 +1261,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 else
                 {
-                    // Converted to UTC here and then passed to the RetryTime setter, which applies
-                    // ToUniversalTime again before storing.
-                    this.RetryTime = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    this.RetryTime = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                 }
             }
             else if ((propName == "RetryMinutes"))
@@ -1362,9 +1360,7 @@ namespace cyviRix.Prm.BusinessObject
                 }
                 else
                 {
-                    // Converted to UTC here and then passed to the LastModifiedDate setter, which
-                    // applies ToUniversalTime again before storing.
-                    this.LastModifiedDate = ((System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    this.LastModifiedDate = (System.DateTime)(Convert.ChangeType(value, typeof(System.DateTime)));
                 }
             }
             else if ((propName == "InOut"))

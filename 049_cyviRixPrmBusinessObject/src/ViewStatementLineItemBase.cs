@@ -741,11 +741,7 @@ namespace cyviRix.Prm.BusinessObject
 				        );
 				        break;
 				    }
-					// This converts the value to universal time before assigning it, and the
-					// ItemDate setter then calls ToUniversalTime again. A value whose Kind is
-					// Unspecified is therefore treated as local time during the first conversion.
-					// Changing either step alters what gets stored.
-					ItemDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break; 
+					ItemDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break; 
 				case "CreditGroupUid": CreditGroupUid = (Guid)(Convert.ChangeType(value ?? Guid.Empty, typeof(Guid))); break; 
 				case "IsPayment":
 				    if (value == null)

@@ -312,7 +312,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value != null)
-						LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					else
 						this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate()
 						{

@@ -329,10 +329,7 @@ namespace cyviRix.Prm.BusinessObject
         case "DisplayOrder" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["DisplayOrder"] = System.DBNull.Value; }); else this.DisplayOrder = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
         case "GroupingUid" : this.GroupingUid = (System.Guid)Convert.ChangeType(value == null ? (object)System.Guid.Empty : value, typeof(System.Guid)); break;
         case "LastModifiedByUid" : this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? (object)System.Guid.Empty : value, typeof(System.Guid)); break;
-        // This calls ToUniversalTime here, and the LastModifiedDate setter calls it again on the
-        // converted value. For a local value, the first call gives UTC and the second leaves a UTC
-        // value unchanged.
-        case "LastModifiedDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+        case "LastModifiedDate" : if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = System.DBNull.Value; }); else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
         default: base.SetProperty(propName,value); break;
       }
     }

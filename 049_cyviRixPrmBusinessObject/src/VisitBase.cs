@@ -3201,8 +3201,7 @@ namespace cyviRix.Prm.BusinessObject
 					});
 					break;
 				}
-				// The value is converted to UTC here before it is passed to the property setter.
-				CompletedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				CompletedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			case "ABN":
 				if (value == null)
@@ -3251,7 +3250,7 @@ namespace cyviRix.Prm.BusinessObject
 					});
 					break;
 				}
-				DFTQueuedDateTime = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				DFTQueuedDateTime = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			case "ObservationTemplates":
 				// A direct cast: a value that is not a UidList throws InvalidCastException, and
@@ -3298,7 +3297,7 @@ namespace cyviRix.Prm.BusinessObject
 					});
 					break;
 				}
-				LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 			case "SavedByBillingProvider":
 				if (value == null)

@@ -479,7 +479,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); 
-                    else LastModifiedDate = ((DateTime)Convert.ChangeType(value,typeof(DateTime))).ToUniversalTime(); 
+                    else LastModifiedDate = (DateTime)Convert.ChangeType(value,typeof(DateTime)); 
                     break;
                 default:
                     base.SetProperty(propName, value);

@@ -312,10 +312,7 @@ public class VisitCheckListDataBase : EntityObject<VisitCheckListData>
 				}
 				else
 				{
-					// Converts to UTC before calling the setter, and the setter calls
-					// ToUniversalTime again; on a Local or Unspecified value a second call
-					// matters, while a Utc-kind value is left as it is.
-					LastModifiedDate =((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate =(DateTime)Convert.ChangeType(value, typeof(DateTime));
 				}
 				break;
 		    default:

@@ -482,7 +482,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "ForwardDate" :
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["ForwardDate"] = DBNull.Value); }
-					else { ForwardDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); };
+					else { ForwardDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); };
 					break;
 				case "IsCompleted" :
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["IsCompleted"] = DBNull.Value); }
@@ -501,7 +501,7 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate" :
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); }
-					else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); };
+					else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); };
 					break;
 				default:
 					base.SetProperty(propName, value);

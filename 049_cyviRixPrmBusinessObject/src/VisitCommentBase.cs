@@ -1434,11 +1434,7 @@ namespace cyviRix.Prm.BusinessObject
                         Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, delegate() { return Row["LastModifiedDate"] = DBNull.Value;});
                     }
                     else {
-                        // The value is turned to UTC here before the property setter runs, and
-                        // that setter applies its own UTC conversion. A value whose Kind is Utc
-                        // stays the same after the second call, while a Local or Unspecified value
-                        // is shifted at this point.
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 }

@@ -258,13 +258,7 @@ namespace cyviRix.Prm.BusinessObject
 							}
 							else
 							{
-								// The value is converted to UTC here and then again in the
-								// LastModifiedDate setter. For a value of kind Utc the second call
-								// changes nothing. For a value of kind Unspecified, each
-								// ToUniversalTime treats it as local, so the stored time moves by
-								// the zone offset twice. For example, at UTC+2 an input of 10:00
-								// is stored as 06:00.
-								this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+								this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 							} 
 							break;
 				default : base.SetProperty(propName, value); break;

@@ -264,7 +264,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null)
 						Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(this.Context.EntityObjectLock, emap.TableName, () => this.Row["LastModifiedDate"] = DBNull.Value);
 					else
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					this.LastModifiedByUid = (System.Guid)Convert.ChangeType((value != null ? value : System.Guid.Empty), typeof(System.Guid));

@@ -3015,7 +3015,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "LastModifiedDate":
 					if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = DBNull.Value);
 					else
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 
 				//Neo.Framework.FieldType: string

@@ -481,9 +481,7 @@ namespace cyviRix.Prm.BusinessObject
 						});
 						break;
 					}
-					// Converted to UTC here and again in the property setter; the second
-					// conversion leaves a UTC-kind value unchanged.
-					LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				}
 				default:

@@ -1014,9 +1014,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converted to UTC here and again by the PrintedDate setter. For a value
-						// that is already UTC the second conversion leaves it unchanged.
-						this.PrintedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.PrintedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "PrintedUserUid" :
@@ -1096,9 +1094,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Same double conversion as PrintedDate. A value of Utc kind comes through
-						// unchanged.
-						this.LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 

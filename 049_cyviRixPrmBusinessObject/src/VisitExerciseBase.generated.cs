@@ -422,9 +422,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					 // The value is converted to UTC here and then passed to the setter, which
-					 // converts it to UTC again.
-					 LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					 LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 				}
 				break;
 			default:

@@ -375,7 +375,7 @@ namespace cyviRix.Prm.BusinessObject
 					// unchanged. A Local or Unspecified value is converted only once, in this
 					// call.
 					if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; });
-					else LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					else LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty (propName, value);

@@ -1074,7 +1074,7 @@ namespace cyviRix.Prm.BusinessObject
                                        break;
 			case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
 			case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(this.emap.TableName, () => { return this.Row["LastModifiedDate"] = DBNull.Value; }); break; }
-                                 this.LastModifiedDate = ((DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                                 this.LastModifiedDate = (DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
                                        break;
 			default:
 				base.SetProperty(propName, value);

@@ -350,9 +350,7 @@ namespace cyviRix.Prm.BusinessObject {
 					}
 					else
 					{
-						// Converted to UTC here and again in the setter. For a value already in
-						// UTC, the second ToUniversalTime leaves it unchanged.
-						LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;
 				case "LastModifiedByUid":

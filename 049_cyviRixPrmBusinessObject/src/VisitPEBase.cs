@@ -1446,9 +1446,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => base.Row["LastModifiedDate"] = System.DBNull.Value);
                         break;
                     }
-                    // This value is passed through ToUniversalTime here, and the LastModifiedDate
-                    // setter applies ToUniversalTime again before storing.
-                    LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 default:
 					base.SetProperty(propName, value);

@@ -484,9 +484,7 @@ namespace cyviRix.Prm.BusinessObject
 					case "SymptomText": if(value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{return Row["SymptomText"] = DBNull.Value;});} else SymptomText = (System.String) Convert.ChangeType(value ,typeof(System.String)); break;
 					case "Inactive": if(value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{return Row["Inactive"] = DBNull.Value;});} else Inactive = (System.Boolean) Convert.ChangeType(value ,typeof(System.Boolean)); break;
                     case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType(value == null? System.Guid.Empty:value ,typeof(System.Guid)); break;
-					// The value is converted to UTC here and the LastModifiedDate setter converts
-					// it again; for a value of Kind Utc the second conversion leaves it unchanged.
-					case "LastModifiedDate": if(value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{return Row["LastModifiedDate"] = DBNull.Value;});} else LastModifiedDate = ((System.DateTime) Convert.ChangeType(value ,typeof(System.DateTime))).ToUniversalTime(); break;
+					case "LastModifiedDate": if(value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>{return Row["LastModifiedDate"] = DBNull.Value;});} else LastModifiedDate = (System.DateTime) Convert.ChangeType(value ,typeof(System.DateTime)); break;
                     case "PlanBririrenConditionUid": PlanBririrenConditionUid = (System.Guid) Convert.ChangeType(value == null? System.Guid.Empty:value ,typeof(System.Guid)); break;
                     case "PlanSymptomConditionUid": PlanSymptomConditionUid = (System.Guid) Convert.ChangeType(value == null? System.Guid.Empty:value ,typeof(System.Guid)); break;
                     // Names not handled here are passed to the base class.

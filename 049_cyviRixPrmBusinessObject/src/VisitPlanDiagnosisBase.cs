@@ -353,9 +353,7 @@ namespace cyviRix.Prm.BusinessObject
 				}
 				else
 				{
-					// The value is converted to UTC here and the setter converts again; this is
-					// harmless for UTC input but shifts a local-kind value only once.
-					this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 								default: base.SetProperty(propName, value); break;

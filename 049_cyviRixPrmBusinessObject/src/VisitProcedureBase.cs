@@ -1279,9 +1279,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "OrderAQNData": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { DataRow aRow = Row; return aRow["OrderAQNData"]=DBNull.Value;}); return; } OrderAQNData = (System.String)Convert.ChangeType(value, typeof(System.String)); break; 
 				case "SortToBottom": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { DataRow aRow = Row; return aRow["SortToBottom"]=DBNull.Value;}); return; } SortToBottom = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); break; 
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break; 
-				// The value is converted to UTC here before it is passed to the LastModifiedDate
-				// setter.
-				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { DataRow aRow = Row; return aRow["LastModifiedDate"]=DBNull.Value;}); return; } LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break; 
+				case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { DataRow aRow = Row; return aRow["LastModifiedDate"]=DBNull.Value;}); return; } LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break; 
 				case "HealthCareServiceLocationUid": HealthCareServiceLocationUid = (System.Guid)Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break; 
 			default:
 				// Names not handled here are passed to the base class.

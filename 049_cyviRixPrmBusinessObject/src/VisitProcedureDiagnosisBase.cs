@@ -316,10 +316,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// ToUniversalTime is applied here and again in the LastModifiedDate
-						// setter. For a Local-kind value the second call does nothing, but an
-						// Unspecified-kind value is shifted twice.
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					}
 					break;				
 				default:

@@ -653,10 +653,7 @@ namespace cyviRix.Prm.BusinessObject {
                         this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { base.Row["LastModifiedDate"] = System.DBNull.Value; return; });
                         break;
                     }
-                    // The value is converted to UTC here, and the LastModifiedDate setter calls
-                    // ToUniversalTime again. Values that are already UTC are unchanged by the
-                    // second call.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "RelAttachmentGroupUid":
                     this.RelAttachmentGroupUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

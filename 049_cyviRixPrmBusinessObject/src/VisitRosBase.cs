@@ -614,7 +614,7 @@ public override void SetProperty(string propName, object value)
                 });
             }
             else
-                this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+                this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
             break;
 
         default:

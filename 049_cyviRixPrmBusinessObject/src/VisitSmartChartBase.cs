@@ -303,9 +303,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        // The value is converted to UTC here and again in the setter; for a value
-                        // that is already UTC, the second conversion changes nothing.
-                        LastModifiedDate = ((DateTime)(Convert.ChangeType(value, typeof(DateTime)))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)(Convert.ChangeType(value, typeof(DateTime)));
                     }
                     break;
 

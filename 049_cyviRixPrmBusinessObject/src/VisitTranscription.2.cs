@@ -333,9 +333,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate":
 					if ( value == null ) { EntityObjectLockExtension.PerformUsingWriteLock( Context.EntityObjectLock, emap.TableName, ( Func< object > )delegate { return Row[ "LastModifiedDate" ] = DBNull.Value; } ); return; }
-					// The value is made UTC here and the LastModifiedDate setter converts again;
-					// ToUniversalTime on a UTC kind leaves it unchanged.
-					LastModifiedDate = ((DateTime)Convert.ChangeType( value, typeof( DateTime ) )).ToUniversalTime( );
+					LastModifiedDate = (DateTime)Convert.ChangeType( value, typeof( DateTime ) );
 					return;
 			}
 			base.SetProperty( propName, value );

@@ -590,17 +590,17 @@ namespace cyviRix.Prm.BusinessObject
                 case "DateRecorded":
 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["DateRecorded"] = System.DBNull.Value; });
-                    else this.DateRecorded = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.DateRecorded = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "DateSent":
 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["DateSent"] = System.DBNull.Value; });
-                    else this.DateSent = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.DateSent = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "DateReceived":
 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["DateReceived"] = System.DBNull.Value; });
-                    else this.DateReceived = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.DateReceived = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 case "TranscribedFilename":
 
@@ -614,7 +614,7 @@ namespace cyviRix.Prm.BusinessObject
                 case "LastModifiedDate":
 
                     if (value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return this.Row["LastModifiedDate"] = System.DBNull.Value; });
-                    else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                    else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
                     break;
                 default:
                     base.SetProperty(propName, value);

@@ -202,9 +202,7 @@ namespace cyviRix.Prm.BusinessObject {
 				break;
 			case "LastModifiedByUid" : LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 			case "LastModifiedDate" : 
-				// The value is converted to UTC here and again in the setter; ToUniversalTime on a
-				// value already marked UTC leaves it unchanged.
-				if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => {Row["LastModifiedDate"] = DBNull.Value; return null; } ); } else { LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => {Row["LastModifiedDate"] = DBNull.Value; return null; } ); } else { LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 				}
 				break;
 			case "Inactive" : 

@@ -577,7 +577,7 @@ namespace cyviRix.Prm.BusinessObject
             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
             { return Row["LastModifiedDate"] = DBNull.Value; });
           else
-            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); 
           break;
         // Names not handled here, including the relation properties, are passed to the base class.
         default: base.SetProperty(propName, value); break;

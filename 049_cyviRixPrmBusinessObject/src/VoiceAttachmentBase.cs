@@ -427,14 +427,12 @@ namespace cyviRix.Prm.BusinessObject
 				case "TranscriptionistUid": TranscriptionistUid = (System.Guid)Convert.ChangeType ( (value == null) ? Guid.Empty : value, typeof ( System.Guid ) ); break;
 				case "ReadyToTranscribe": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["ReadyToTranscribe"] = DBNull.Value;}  ); else ReadyToTranscribe = (bool)Convert.ChangeType ( value, typeof ( bool ) ); break;
 				case "InNoteDictation": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["InNoteDictation"] = DBNull.Value;}  ); else InNoteDictation = (bool)Convert.ChangeType ( value, typeof ( bool ) ); break;
-				// The value is converted to UTC here, and the DateRecorded setter calls
-				// ToUniversalTime on it again.
-				case "DateRecorded": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["DateRecorded"] = DBNull.Value;}  ); else DateRecorded = ((System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) )).ToUniversalTime(); break;
-				case "DateSent": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["DateSent"] = DBNull.Value;}  ); else DateSent = ((System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) )).ToUniversalTime(); break;
-				case "DateReceived": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["DateReceived"] = DBNull.Value;}  ); else DateReceived = ((System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) )).ToUniversalTime(); break;
-				case "DateMerged": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["DateMerged"] = DBNull.Value;}  ); else DateMerged = ((System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) )).ToUniversalTime(); break;
+				case "DateRecorded": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["DateRecorded"] = DBNull.Value;}  ); else DateRecorded = (System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) ); break;
+				case "DateSent": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["DateSent"] = DBNull.Value;}  ); else DateSent = (System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) ); break;
+				case "DateReceived": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["DateReceived"] = DBNull.Value;}  ); else DateReceived = (System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) ); break;
+				case "DateMerged": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["DateMerged"] = DBNull.Value;}  ); else DateMerged = (System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) ); break;
 				case "LastModifiedByUid": LastModifiedByUid = (System.Guid)Convert.ChangeType ( (value == null) ? Guid.Empty : value, typeof ( System.Guid ) ); break;
-				case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["LastModifiedDate"] = DBNull.Value;}  ); else LastModifiedDate = ((System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) )).ToUniversalTime(); break;
+				case "LastModifiedDate": if ( value == null ) Context.EntityObjectLock.PerformUsingWriteLock (  emap.TableName,() =>  {return Row["LastModifiedDate"] = DBNull.Value;}  ); else LastModifiedDate = (System.DateTime)Convert.ChangeType ( value, typeof ( System.DateTime ) ); break;
 				default: base.SetProperty ( propName, value ); break;            
 			}
         }

@@ -239,7 +239,7 @@ namespace cyviRix.Prm.BusinessObject
                     }
                     else
                     {
-                        LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
                     break;
                 case "LastModifiedByUid":

@@ -528,11 +528,11 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "StartDateTime":
                     if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["StartDateTime"] = DBNull.Value);
-                    else StartDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else StartDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "EndDateTime":
                     if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["EndDateTime"] = DBNull.Value);
-                    else EndDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else EndDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "PatientUid":
                     PatientUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
@@ -560,7 +560,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "CreatedDateTime":
                     if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["CreatedDateTime"] = DBNull.Value);
-                    else CreatedDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else CreatedDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "Notes":
                     if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["Notes"] = DBNull.Value);
@@ -571,7 +571,7 @@ namespace cyviRix.Prm.BusinessObject
                     break;
                 case "LastModifiedDate":
                     if (value == null) EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
-                    else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid":
                     LastModifiedByUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));

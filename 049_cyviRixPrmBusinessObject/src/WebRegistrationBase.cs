@@ -301,14 +301,14 @@ namespace cyviRix.Prm.BusinessObject
                     return Row["BirthDate"] = DBNull.Value;
         			});
     			else
-                    BirthDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    BirthDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
             else if (propName == "CreatedDateTime")
                 if (value == null)
         			Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {
                     return Row["CreatedDateTime"] = DBNull.Value;
         			});
     			else
-                    CreatedDateTime = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    CreatedDateTime = (DateTime) Convert.ChangeType(value, typeof(DateTime));
             else if (propName == "IsExpired")
                 if (value == null)
         			Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() {
@@ -331,7 +331,7 @@ namespace cyviRix.Prm.BusinessObject
                     return Row["LastModifiedDate"] = DBNull.Value;
         			});
     			else
-                    LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
             else
                 base.SetProperty(propName, value);
         }

@@ -430,7 +430,7 @@ namespace cyviRix.Prm.BusinessObject
 					});
 				}
 				else
-				LastModifiedDate = ((DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+				LastModifiedDate = (DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));
 				break;
 				
 				case "CreditUid":

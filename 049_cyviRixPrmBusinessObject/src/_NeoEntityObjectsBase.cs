@@ -378,7 +378,7 @@ namespace cyviRix.Prm.BusinessObject {
 					});
 				}
 				else {
-					this.LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				}
 				break;
 			case "Color":

@@ -351,10 +351,7 @@ namespace cyviRix.Prm.BusinessObject
 					    Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
 					    break;
 					}
-					// The value is converted to UTC here and again in the setter. The conversion
-					// for a Utc-kind DateTime keeps its instant, but an Unspecified kind is
-					// treated as local at each step.
-					LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default:
 					base.SetProperty(propName, value);

@@ -290,9 +290,7 @@ namespace cyviRix.Prm.BusinessObject
                 case @"Notes": if (value == null) Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row[@"Notes"] = System.DBNull.Value; }); else Notes = (string)System.Convert.ChangeType(value, typeof(string)); break;
                 case @"Inactive": if (value == null) Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row[@"Inactive"] = System.DBNull.Value; }); else Inactive = (bool)System.Convert.ChangeType(value, typeof(bool)); break;
                 case @"LastModifiedByUid": LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid)); break;
-                // The value is converted to UTC here and the setter converts again; for a Utc-kind
-                // DateTime the second conversion leaves it unchanged.
-                case @"LastModifiedDate": if (value == null) Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row[@"LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+                case @"LastModifiedDate": if (value == null) Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row[@"LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime)); break;
                 case @"UserDefined": if (value == null) Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock<object>(Context.EntityObjectLock, emap.TableName, () => { return Row[@"UserDefined"] = System.DBNull.Value; }); else UserDefined = (short)System.Convert.ChangeType(value, typeof(short)); break;
                 // Unknown names are passed on to the base class rather than ignored.
                 default: base.SetProperty(propName, value); break;

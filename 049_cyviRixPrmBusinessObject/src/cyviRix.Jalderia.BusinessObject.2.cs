@@ -681,9 +681,7 @@ if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableNa
 					return;
 				case "LastModifiedDate":
 if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate { return Row["LastModifiedDate"] = DBNull.Value; }); return;}
-					// Converted to UTC here, and the property setter converts again; for a value
-					// already marked UTC the second conversion leaves it unchanged.
-					LastModifiedDate = ((System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime) System.Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 			}
 			// Unknown names are passed to the base implementation.

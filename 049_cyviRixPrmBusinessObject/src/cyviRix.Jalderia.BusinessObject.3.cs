@@ -645,11 +645,7 @@ namespace cyviRix.Prm.BusinessObject {
                         Neo.Framework.EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName, () => Row["LastModifiedDate"]=System.DBNull.Value);
                         return;
                     }
-                    // The value is converted to UTC here and the property setter calls
-                    // ToUniversalTime again. A value whose Kind is Utc is left unchanged by the
-                    // second call, but a value with Kind Unspecified is treated as local on the
-                    // first call only.
-                    LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                    LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     return;
                 default:
                     base.SetProperty(propName, value);

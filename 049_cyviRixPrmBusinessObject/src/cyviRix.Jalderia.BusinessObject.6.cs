@@ -314,10 +314,7 @@ namespace cyviRix.Prm.BusinessObject {
                         });
                     }
                     else {
-                        // The value is converted to UTC here and the LastModifiedDate setter
-                        // converts it again. A DateTime whose Kind is already Utc is unchanged by
-                        // the second call, so the result matches a single conversion.
-                        this.LastModifiedDate = ((System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)))).ToUniversalTime();
+                        this.LastModifiedDate = (System.DateTime)(System.Convert.ChangeType(value, typeof(System.DateTime)));
                     }
                     break;
                 default:

@@ -494,10 +494,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-	 					// The value is converted to UTC here and then again inside the
-	 					// LastModifiedDate setter; a Utc-kind DateTime is unchanged by the second
-	 					// call.
-	 					this.LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();	
+	 					this.LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value, typeof(System.DateTime));	
 	 				}
 
 					return;

@@ -381,9 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 			case "UIControlUid": UIControlUid = (System.Guid) Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid)); break;
 			case "UIControlData": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["UIControlData"] = System.DBNull.Value; }); else UIControlData = (string) Convert.ChangeType(value, typeof(string)); break;
 			case "LastModifiedByUid": LastModifiedByUid = (System.Guid) Convert.ChangeType((value == null) ? System.Guid.Empty : value, typeof(System.Guid)); break;
-			// The value is already converted to UTC here. Its Kind is then Utc, so the setter's
-			// own ToUniversalTime call leaves it unchanged.
-			case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+			case "LastModifiedDate": if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate() { return Row["LastModifiedDate"] = System.DBNull.Value; }); else LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime)); break;
 			default: base.SetProperty(propName, value); break;
 			}
 		}

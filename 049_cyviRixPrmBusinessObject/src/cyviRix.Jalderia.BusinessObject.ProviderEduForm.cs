@@ -366,12 +366,7 @@ namespace cyviRix.Prm.BusinessObject {
                         
                         return;
                     }
-                    // The setter converts to UTC again, so ToUniversalTime runs twice here. For a
-                    // value of Utc or Local kind the second call leaves it unchanged. For an
-                    // Unspecified value the first call treats it as local and marks it Utc, so the
-                    // setter keeps it as is. A MinValue input becomes a shifted instant near
-                    // MinValue rather than the "no date" marker the setter would otherwise store.
-                    this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+                    this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
                 }
                 case "LastModifiedByUid" : this.LastModifiedByUid = (System.Guid) Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid)); break;
                 default: base.SetProperty(propName, value); break;

@@ -275,10 +275,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "SnomedCTConceptId": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["SnomedCTConceptId"] = DBNull.Value;}); break;} this.SnomedCTConceptId = (long)Convert.ChangeType(value, typeof(long)); break;
 				case "SourceVisitDiagnosisUid": this.SourceVisitDiagnosisUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
 				case "SourceFinancialNoteDiagnosisUid": this.SourceFinancialNoteDiagnosisUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
-				// This path calls ToUniversalTime before the property setter, which calls it
-				// again; a Local or Utc value converts only once, but an Unspecified value is
-				// shifted twice.
-				case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value;}); break;} this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) {Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value;}); break;} this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid)); break;
 				default: base.SetProperty(propName, value); break;
 			}

@@ -215,7 +215,7 @@ namespace cyviRix.Prm.BusinessObject {
 					break;
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate () { return Row["LastModifiedDate"] = DBNull.Value; });
-					else LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					else LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					// Null becomes Guid.Empty rather than DBNull, even though the schema allows
@@ -822,7 +822,7 @@ namespace cyviRix.Prm.BusinessObject {
 					break;
 				case "LastModifiedDate":
 					if (value == null) Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, delegate () { return Row["LastModifiedDate"] = DBNull.Value; });
-					else LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					else LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastModifiedByUid":
 					// Null is stored as Guid.Empty rather than DBNull.

@@ -505,11 +505,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here and then again inside the
-						// CreateDateTime setter. A value with Kind Utc is unchanged by the second
-						// call, but an Unspecified value is treated as local time by each call, so
-						// it can be shifted twice.
-						this.CreateDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.CreateDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					} 
 					return;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value==null?Guid.Empty:value, typeof(System.Guid)); return;
@@ -522,10 +518,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// Converting to UTC before calling the LastModifiedDate setter converts
-						// twice, as with CreateDateTime. A value with Kind Unspecified is shifted
-						// by the local offset at each step.
-						this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					} 
 					return;
 				case "Archived":

@@ -346,9 +346,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if(value == null) { 
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() =>{ return this.Row["DateAdded"] = DBNull.Value;});
 		} else {
-					// The value is made UTC here and the setter calls ToUniversalTime again; on a
-					// Utc-kind value the second call leaves it as it is.
-					this.DateAdded = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.DateAdded = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
 					break;
 
@@ -356,7 +354,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if(value == null) { 
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() =>{ return this.Row["DateUpdated"] = DBNull.Value;});
 		} else {
-					this.DateUpdated = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.DateUpdated = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
 					break;
 
@@ -364,7 +362,7 @@ namespace cyviRix.Prm.BusinessObject {
 					if(value == null) { 
 						this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,() =>{ return this.Row["LastModifiedDate"] = DBNull.Value;});
 		} else {
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     }
 					break;
 

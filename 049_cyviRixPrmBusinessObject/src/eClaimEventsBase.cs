@@ -231,9 +231,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["createDate"] = DBNull.Value; });
 						return;
 					}
-					// ToUniversalTime runs here and again in the setter; a value with Kind Utc is
-					// left unchanged by the second call.
-					this.createDate = ((DateTime)Convert.ChangeType( value,typeof(System.DateTime) )).ToUniversalTime();
+					this.createDate = (DateTime)Convert.ChangeType( value,typeof(System.DateTime) );
 					break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType( value == null ? System.Guid.Empty : value,typeof(System.Guid) ); break;
 				case "LastModifiedDate":
@@ -242,7 +240,7 @@ namespace cyviRix.Prm.BusinessObject
                         Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
 						return;
 					}
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType( value,typeof(System.DateTime) )).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType( value,typeof(System.DateTime) );
 					break;
 				default: base.SetProperty( propName, value); break;
 			}

@@ -567,7 +567,7 @@ namespace cyviRix.Prm.BusinessObject
           if (value == null)
             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["CreateDate"] = DBNull.Value);
           else
-            CreateDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            CreateDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           break;
         case "TransmissionStatusUid":
           TransmissionStatusUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
@@ -576,7 +576,7 @@ namespace cyviRix.Prm.BusinessObject
           if (value == null)
             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TransmissionDate"] = DBNull.Value);
           else
-            TransmissionDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            TransmissionDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           break;
         case "TransmittedByUid":
           TransmittedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
@@ -606,7 +606,7 @@ namespace cyviRix.Prm.BusinessObject
           if (value == null)
             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value);
           else
-            LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+            LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
           break;
         default:
           base.SetProperty(propName, value);

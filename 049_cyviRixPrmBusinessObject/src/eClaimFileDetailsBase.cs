@@ -381,7 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 				if (value == null)
                     this.Context.EntityObjectLock.PerformUsingWriteLock<object>(emap.TableName, delegate { object o = Row["LastModifiedDate"] = DBNull.Value; return o; });
 				else
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 				break;
                 #endregion
                 default:

@@ -703,10 +703,8 @@ namespace cyviRix.Prm.BusinessObject
 				case "ProviderUid" : ProviderUid = (value != null) ? (System.Guid)Convert.ChangeType(value, typeof(System.Guid)) : Guid.Empty; break;
 				case "AccountUid" : AccountUid = (value != null) ? (System.Guid)Convert.ChangeType(value, typeof(System.Guid)) : Guid.Empty; break;
 				case "SubmissionNumber" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["SubmissionNumber"] = DBNull.Value); else SubmissionNumber = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
-				// The value is converted to UTC here and again in the SubmitDate setter. After the
-				// first conversion its Kind is Utc, so the second one changes nothing.
-				case "SubmitDate" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["SubmitDate"] = DBNull.Value); else SubmitDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
-				case "TransmitDate" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TransmitDate"] = DBNull.Value); else TransmitDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "SubmitDate" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["SubmitDate"] = DBNull.Value); else SubmitDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
+				case "TransmitDate" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TransmitDate"] = DBNull.Value); else TransmitDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "TransmitStatus" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TransmitStatus"] = DBNull.Value); else TransmitStatus = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "TransmitStatusID" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["TransmitStatusID"] = DBNull.Value); else TransmitStatusID = (System.Int32)Convert.ChangeType(value, typeof(System.Int32)); break;
 				case "RequestXML" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RequestXML"] = DBNull.Value); else RequestXML = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
@@ -718,7 +716,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "TransmissionDataUid" : TransmissionDataUid = (value != null) ? (System.Guid)Convert.ChangeType(value, typeof(System.Guid)) : Guid.Empty; break;
 				// A null value clears LastModifiedDate to DBNull, even though the constructor
 				// fills it on new rows.
-				case "LastModifiedDate" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate" : if(value == null) this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = DBNull.Value); else LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid" : LastModifiedByUid = (value != null) ? (System.Guid)Convert.ChangeType(value, typeof(System.Guid)) : Guid.Empty; break;
 				// Unknown names are passed to the base class unchanged.
 				default : base.SetProperty(propName, value); break;

@@ -744,10 +744,7 @@ if (value == null) {
     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["SubmitDate"] = DBNull.Value; });
  }
  else {
-   // The value is converted to UTC here and the setter converts it again. The first conversion
-   // marks the result as Kind Utc, so the second leaves it unchanged. An Unspecified value is
-   // therefore shifted exactly once, as local time.
-   SubmitDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+   SubmitDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
  }
 	                break;
                 case "TransmitDate":
@@ -755,8 +752,9 @@ if (value == null) {
     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["TransmitDate"] = DBNull.Value; });
  }
  else {
-   // Same double UTC conversion as SubmitDate. A null value clears the column instead.
-   TransmitDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+   // A null value clears the column instead. The property setter converts the value to UTC and
+   // handles DateTime.MinValue (the unset marker) itself, so it is not converted here.
+   TransmitDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
  }
 	                break;
                 case "TransmitStatus":
@@ -834,8 +832,7 @@ if (value == null) {
     Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; });
  }
  else {
-   // The value is converted to UTC before the setter, which leaves an already-UTC value unchanged.
-   LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+   LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
  }
 	                break;
                 case "LastModifiedByUid":

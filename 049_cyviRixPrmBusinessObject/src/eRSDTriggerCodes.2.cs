@@ -367,7 +367,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "DateAdded":
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["DateAdded"] = DBNull.Value; }); return; }
-					DateAdded = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					DateAdded = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "EffectiveDate":
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["EffectiveDate"] = DBNull.Value; }); return; }
@@ -389,7 +389,7 @@ namespace cyviRix.Prm.BusinessObject
 					return;
 				case "LastModifiedDate":
 					if(value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value; }); return; }
-					LastModifiedDate = ((DateTime) Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+					LastModifiedDate = (DateTime) Convert.ChangeType(value, typeof(DateTime));
 					return;
 				case "LastModifiedUid":
 					// As with eRSDUid, null becomes Guid.Empty instead of DBNull.

@@ -879,18 +879,14 @@ namespace cyviRix.Prm.BusinessObject
 						// overload; the result is discarded.
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,(Func<object>) delegate{ return Row["importDate"] = DBNull.Value; });
 					} else {
-						// The value is converted to UTC here before the importDate setter runs its
-						// own conversion to UTC.
-						importDate = ((System.DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+						importDate = (System.DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					}
 					break;
 				case "messageProcessDate":
 					if (value == null) {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,(Func<object>) delegate{ return Row["messageProcessDate"] = DBNull.Value; });
 					} else {
-						// Converted to UTC before being passed to the messageProcessDate setter,
-						// which converts again.
-						messageProcessDate = ((System.DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+						messageProcessDate = (System.DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					}
 					break;
 				case "status":
@@ -965,9 +961,7 @@ namespace cyviRix.Prm.BusinessObject
 					if (value == null) {
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,(Func<object>) delegate{ return Row["LastModifiedDate"] = DBNull.Value; });
 					} else {
-						// Converted to UTC before being handed to the setter, which keeps MinValue
-						// unchanged.
-						LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); 
+						LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(DateTime)); 
 					}
 					break;
 

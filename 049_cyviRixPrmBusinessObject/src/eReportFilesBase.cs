@@ -342,10 +342,7 @@ namespace cyviRix.Prm.BusinessObject
 						 );
 						return;
 					}
-					// Converted to UTC here and again by the setter; a Utc DateTime is unchanged
-					// by the second call, but a value of unspecified kind is treated as local time
-					// in both calls.
-					createDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					createDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				case "fileImage":
 					if (value == null) {
@@ -384,8 +381,7 @@ namespace cyviRix.Prm.BusinessObject
 						 );
 						return;
 					}
-					// As with createDate, the setter converts to UTC a second time.
-					LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					return;
 				default:
 					base.SetProperty(propName, value);

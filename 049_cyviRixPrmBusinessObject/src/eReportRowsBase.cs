@@ -1543,11 +1543,7 @@ namespace cyviRix.Prm.BusinessObject {
 					});
 					return;
 				}
-				// The value is converted to UTC here and then again by the claimProcessDate
-				// setter. A DateTime whose Kind is already Utc is left unchanged by
-				// ToUniversalTime. A value with Unspecified Kind is treated as local by both
-				// calls, so it is shifted by the local offset.
-				this.claimProcessDate = ((global::System.DateTime)(global::System.Convert.ChangeType(value, typeof(global::System.DateTime)))).ToUniversalTime();
+				this.claimProcessDate = (global::System.DateTime)(global::System.Convert.ChangeType(value, typeof(global::System.DateTime)));
 				return;
 			}
 			if ((propName == "claimID")) {
@@ -1985,9 +1981,7 @@ namespace cyviRix.Prm.BusinessObject {
 					});
 					return;
 				}
-				// The value is converted to UTC here and then again by the LastModifiedDate
-				// setter, which works the same way as the one for claimProcessDate.
-				this.LastModifiedDate = ((global::System.DateTime)(global::System.Convert.ChangeType(value, typeof(global::System.DateTime)))).ToUniversalTime();
+				this.LastModifiedDate = (global::System.DateTime)(global::System.Convert.ChangeType(value, typeof(global::System.DateTime)));
 				return;
 			}
 			if ((propName == "LastModifiedByUid")) {

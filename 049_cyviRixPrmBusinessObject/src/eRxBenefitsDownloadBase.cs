@@ -1068,7 +1068,7 @@ namespace cyviRix.Prm.BusinessObject
 						if (value == null)
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["RXBenefitsRequestDate"] = System.DBNull.Value);
 						else
-							RXBenefitsRequestDate = ((System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime();
+							RXBenefitsRequestDate = (System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime));
 						break;
 					case "RXBenefitsDownloadStatusUid":
 						RXBenefitsDownloadStatusUid = (System.Guid)System.Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));
@@ -1098,7 +1098,7 @@ namespace cyviRix.Prm.BusinessObject
 						if (value == null)
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["eMedHXClaimDataRequestDate"] = System.DBNull.Value);
 						else
-							eMedHXClaimDataRequestDate = ((System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime();
+							eMedHXClaimDataRequestDate = (System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime));
 						break;
 					case "eMedHXClaimDataRequestDateFrom":
 						if (value == null)
@@ -1140,7 +1140,7 @@ namespace cyviRix.Prm.BusinessObject
 						if (value == null)
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["eMedHXFillDataRequestDate"] = System.DBNull.Value);
 						else
-							eMedHXFillDataRequestDate = ((System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime();
+							eMedHXFillDataRequestDate = (System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime));
 						break;
 					case "eMedHXFillDataRequestDateFrom":
 						if (value == null)
@@ -1173,19 +1173,19 @@ namespace cyviRix.Prm.BusinessObject
 						if (value == null)
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastSucceedRXBenefitsDownloadedDate"] = System.DBNull.Value);
 						else
-							LastSucceedRXBenefitsDownloadedDate = ((System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime();
+							LastSucceedRXBenefitsDownloadedDate = (System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime));
 						break;
 					case "LastSucceedeMedHXDownloadedDate":
 						if (value == null)
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastSucceedeMedHXDownloadedDate"] = System.DBNull.Value);
 						else
-							LastSucceedeMedHXDownloadedDate = ((System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime();
+							LastSucceedeMedHXDownloadedDate = (System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime));
 						break;
 					case "LastModifiedDate":
 						if (value == null)
 							Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => Row["LastModifiedDate"] = System.DBNull.Value);
 						else
-							LastModifiedDate = ((System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime();
+							LastModifiedDate = (System.DateTime)System.Convert.ChangeType(value,  typeof(System.DateTime));
 						break;
 					case "LastModifiedByUid":
 						LastModifiedByUid = (System.Guid)System.Convert.ChangeType(value == null ? System.Guid.Empty : value, typeof(System.Guid));

@@ -1020,7 +1020,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
 							() => row["OrderDateTime"] = DBNull.Value);
 					else
-						OrderDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						OrderDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "SubmitByUid":
 					SubmitByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));
@@ -1082,7 +1082,7 @@ new ObjectRelationBase<VieweRxEligibilityOutbound>(this, "VieweRxEligibilityOutb
 						Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,
 							() => row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid":
 					LastModifiedByUid = (Guid)Convert.ChangeType(value ?? Guid.Empty, typeof(Guid));

@@ -468,16 +468,11 @@ namespace cyviRix.Prm.BusinessObject
             case "MessageID": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { var dbVal = base.Row["MessageID"] = DBNull.Value; return dbVal; }); } else { this.MessageID = (string)Convert.ChangeType(value, typeof(string)); } break;
             case "PharmacyClearinghouseUid": this.PharmacyClearinghouseUid = (value == null) ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
             case "MasterPharmacyUid": this.MasterPharmacyUid = (value == null) ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
-            // The value is turned into UTC here and the DateTimeReceived setter calls
-            // ToUniversalTime again. On a value that is already Utc kind that second call changes
-            // nothing, but an Unspecified value gets shifted by the local offset.
-            case "DateTimeReceived": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { var dbVal = base.Row["DateTimeReceived"] = DBNull.Value; return dbVal; }); } else { this.DateTimeReceived = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+            case "DateTimeReceived": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { var dbVal = base.Row["DateTimeReceived"] = DBNull.Value; return dbVal; }); } else { this.DateTimeReceived = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
             case "MessageXML": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { var dbVal = base.Row["MessageXML"] = DBNull.Value; return dbVal; }); } else { this.MessageXML = (string)Convert.ChangeType(value, typeof(string)); } break;
             case "MessageReceived": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { var dbVal = base.Row["MessageReceived"] = DBNull.Value; return dbVal; }); } else { this.MessageReceived = (string)Convert.ChangeType(value, typeof(string)); } break;
             case "eRxMessageTypeUid": this.eRxMessageTypeUid = (value == null) ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
-            // Same double conversion as DateTimeReceived: the value is made UTC here and the
-            // LastModifiedDate setter converts it again.
-            case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { var dbVal = base.Row["LastModifiedDate"] = DBNull.Value; return dbVal; }); } else { this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+            case "LastModifiedDate": if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { var dbVal = base.Row["LastModifiedDate"] = DBNull.Value; return dbVal; }); } else { this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
             case "LastModifiedByUid": this.LastModifiedByUid = (value == null) ? Guid.Empty : (Guid)Convert.ChangeType(value, typeof(Guid)); break;
             // A null clears Processed to DBNull. IsComplete then reports false until a value is
             // set again.

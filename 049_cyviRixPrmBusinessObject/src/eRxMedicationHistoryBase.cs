@@ -404,7 +404,7 @@ namespace cyviRix.Prm.BusinessObject
 						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 							() => Row["LastModifiedDate"] = DBNull.Value);
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				case "LastModifiedByUid" :
 					LastModifiedByUid = (Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(Guid));
@@ -414,7 +414,7 @@ namespace cyviRix.Prm.BusinessObject
 						EntityObjectLockExtension.PerformUsingWriteLock(Context.EntityObjectLock, emap.TableName,
 							() => Row["LastDownloadedDate"] = DBNull.Value);
 					else
-						LastDownloadedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastDownloadedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 				default :
 					// Names not handled here, including Patient, go to the base class.

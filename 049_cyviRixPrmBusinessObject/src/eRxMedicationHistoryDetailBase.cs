@@ -536,14 +536,11 @@ namespace cyviRix.Prm.BusinessObject
 					break;
 				case "LastModifiedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); break; }
-					// The value is turned into universal time here and the setter converts it
-					// again. A value already in UTC stays the same; a local value is converted
-					// once.
-					this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "LastDownloadedDate":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastDownloadedDate"] = DBNull.Value; }); break; }
-					this.LastDownloadedDate = ((DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+					this.LastDownloadedDate = (DateTime)Convert.ChangeType(value, typeof(System.DateTime));
 					break;
 				case "StructuredSIGDirection":
 					if (value == null) { Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["StructuredSIGDirection"] = DBNull.Value; }); break; }

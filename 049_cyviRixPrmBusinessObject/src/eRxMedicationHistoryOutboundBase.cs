@@ -1052,9 +1052,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "Processed": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Processed"] = DBNull.Value; }); } else this.Processed = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); break;
 				case "Successful": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["Successful"] = DBNull.Value; }); } else this.Successful = (System.Boolean)Convert.ChangeType(value, typeof(System.Boolean)); break;
 				case "OrderNumber": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["OrderNumber"] = DBNull.Value; }); } else this.OrderNumber = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
-				// The value is converted to UTC here and then passed through the OrderDateTime
-				// setter, which also applies its own UTC conversion unless the value is MinValue.
-				case "OrderDateTime": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["OrderDateTime"] = DBNull.Value; }); } else this.OrderDateTime = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "OrderDateTime": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["OrderDateTime"] = DBNull.Value; }); } else this.OrderDateTime = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "eMedHxSource": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["eMedHxSource"] = DBNull.Value; }); } else this.eMedHxSource = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "eMedHxRequestType": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["eMedHxRequestType"] = DBNull.Value; }); } else this.eMedHxRequestType = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "SubmitByUid": this.SubmitByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
@@ -1066,9 +1064,7 @@ namespace cyviRix.Prm.BusinessObject
 				case "ResponseNCPDP": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["ResponseNCPDP"] = DBNull.Value; }); } else this.ResponseNCPDP = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "ProcessStatus": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["ProcessStatus"] = DBNull.Value; }); } else this.ProcessStatus = (System.String)Convert.ChangeType(value, typeof(System.String)); break;
 				case "TransmissionConfigurationUid": this.TransmissionConfigurationUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
-				// The value is converted to UTC here and then passed through the LastModifiedDate
-				// setter, which also converts non-MinValue values to UTC.
-				case "LastModifiedDate": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime(); break;
+				case "LastModifiedDate": if (value == null) {  this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value, typeof(System.DateTime)); break;
 				case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value == null ? Guid.Empty : value, typeof(System.Guid)); break;
 				// Names not handled here are passed on to the base entity.
 				default: base.SetProperty(propName, value);break;

@@ -1258,7 +1258,7 @@ namespace cyviRix.Prm.BusinessObject
 		                    return this.Row["OrderDateTime"] = DBNull.Value;
 		                });
 					else
-                    	OrderDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    	OrderDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 	break;
                 case "DigitalSignatureDigestValue":
 					if (value == null)
@@ -1294,7 +1294,7 @@ namespace cyviRix.Prm.BusinessObject
 		                    return this.Row["LastModifiedDate"] = DBNull.Value;
 		                });
 					else
-                    	LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                    	LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                 	break;
                 case "LastModifiedByUid":
 					LastModifiedByUid = (System.Guid) Convert.ChangeType((value == null ? System.Guid.Empty : value), typeof(System.Guid));

@@ -323,7 +323,7 @@ namespace cyviRix.Prm.BusinessObject
 						break;
 					}
 					else
-						LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+						LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 					break;
 					
 				case "LastModifiedByUid":

@@ -356,9 +356,7 @@ namespace cyviRix.Prm.BusinessObject {
                             Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"] = DBNull.Value;});
                             return;
                         }
-                        // ToUniversalTime here and again in the setter is harmless once the value
-                        // is UTC. A Utc-kind value is returned unchanged.
-                        LastModifiedDate = ((System.DateTime) Convert.ChangeType(value, typeof(System.DateTime))).ToUniversalTime();
+                        LastModifiedDate = (System.DateTime) Convert.ChangeType(value, typeof(System.DateTime));
                         return;
                     }
                 case "LastModifiedByUid": {

@@ -148,11 +148,9 @@ case @"fileTransferSessionUid":fileTransferSessionUid = (System.Guid) Convert.Ch
 case @"downloadedFileUid":downloadedFileUid = (System.Guid) Convert.ChangeType( value== null?System.Guid.Empty:value,typeof( System.Guid)); break;
 case @"label":if(value == null){ Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>{return base.Row["label"] = System.DBNull.Value;}); } else { label = (System.String) Convert.ChangeType( value,typeof( System.String)); } break;
 case @"description":if(value == null){ Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>{return base.Row["description"] = System.DBNull.Value;}); } else { description = (System.String) Convert.ChangeType( value,typeof( System.String)); } break;
-// ToUniversalTime is applied here and again in the createDate setter. Local-kind values are
-// converted only once, but Unspecified-kind values are shifted twice.
-case @"createDate":if(value == null){ Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>{return base.Row["createDate"] = System.DBNull.Value;}); } else { createDate = ((System.DateTime) Convert.ChangeType( value,typeof( System.DateTime))).ToUniversalTime(); } break;
+case @"createDate":if(value == null){ Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>{return base.Row["createDate"] = System.DBNull.Value;}); } else { createDate = (System.DateTime) Convert.ChangeType( value,typeof( System.DateTime)); } break;
 case @"LastModifiedByUid":LastModifiedByUid = (System.Guid) Convert.ChangeType( value== null?System.Guid.Empty:value,typeof( System.Guid)); break;
-case @"LastModifiedDate":if(value == null){ Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>{return base.Row["LastModifiedDate"] = System.DBNull.Value;}); } else { LastModifiedDate = ((System.DateTime) Convert.ChangeType( value,typeof( System.DateTime))).ToUniversalTime(); } break;
+case @"LastModifiedDate":if(value == null){ Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName,()=>{return base.Row["LastModifiedDate"] = System.DBNull.Value;}); } else { LastModifiedDate = (System.DateTime) Convert.ChangeType( value,typeof( System.DateTime)); } break;
 
 				default: base.SetProperty(propName, value); break;
 			}

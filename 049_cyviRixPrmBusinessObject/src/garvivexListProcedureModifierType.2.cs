@@ -200,9 +200,7 @@ namespace cyviRix.Prm.BusinessObject
                 // -32768..32767.
                 case "UserDefined": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["UserDefined"] = DBNull.Value; }); } else { UserDefined = (Int16)Convert.ChangeType(value, typeof(Int16)); } break;
                 case "LastModifiedByUid": LastModifiedByUid = (Guid)Convert.ChangeType((value == null) ? Guid.Empty : value, typeof(Guid)); break;
-                // The value is converted to UTC here and then passed through the LastModifiedDate
-                // setter.
-                case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime(); } break;
+                case "LastModifiedDate": if (value == null) { this.Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => { return Row["LastModifiedDate"] = DBNull.Value; }); } else { LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime)); } break;
                 // Names not handled here are passed to the base class.
                 default: base.SetProperty(propName, value); break;
             }

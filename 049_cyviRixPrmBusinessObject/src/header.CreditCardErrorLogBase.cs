@@ -448,13 +448,13 @@ public CreditCardErrorLogBase(DataRow aRow, ObjectContext aContext) : base(aRow,
                     if (value == null)
                        Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["SubmitDateTime"]= System.DBNull.Value;});
                     else
-                        this.SubmitDateTime = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.SubmitDateTime = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedDate": 
                     if (value == null)
                        Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () => {return Row["LastModifiedDate"]= System.DBNull.Value;});
                     else
-                        this.LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+                        this.LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
                     break;
                 case "LastModifiedByUid": this.LastModifiedByUid = (System.Guid)Convert.ChangeType(value ?? System.Guid.Empty, typeof(System.Guid));
                     break;

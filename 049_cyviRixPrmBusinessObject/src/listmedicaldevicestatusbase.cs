@@ -377,11 +377,7 @@ namespace cyviRix.Prm.BusinessObject
 					}
 					else
 					{
-						// The value is converted to UTC here, and the LastModifiedDate setter
-						// calls ToUniversalTime again. With a Local-kind input the second call
-						// leaves it unchanged, but an Unspecified-kind value is treated as local
-						// both times.
-						this.LastModifiedDate = ((System.DateTime)Convert.ChangeType(value,  typeof(System.DateTime))).ToUniversalTime();
+						this.LastModifiedDate = (System.DateTime)Convert.ChangeType(value,  typeof(System.DateTime));
 					}
 					break;
 				}

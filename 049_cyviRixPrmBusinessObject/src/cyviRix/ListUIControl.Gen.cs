@@ -686,11 +686,7 @@ namespace cyviRix
 						}
 						else
 						{
-							// The value is converted to UTC here, and the LastModifiedDate setter
-							// converts it again. A Local or Unspecified value is shifted once here
-							// and then comes in as Utc, so the second conversion leaves it
-							// unchanged. Any change to this step has to keep the two consistent.
-							LastModifiedDate = ((DateTime)Convert.ChangeType(value, typeof(DateTime))).ToUniversalTime();
+							LastModifiedDate = (DateTime)Convert.ChangeType(value, typeof(DateTime));
 						}
                     break;
 
