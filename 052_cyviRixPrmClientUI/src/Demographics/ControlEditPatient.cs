@@ -395,14 +395,13 @@ namespace cyviRix.Prm.Client.UI.Demographics
 
 			// DateTime.MinValue means the death date was cleared, so the Deceased status relation
 			// is removed if present. Any other date adds one when none exists yet.
+			RelPatientStatus rptObj = relPtStatusFact.FindFirst("PatientUid={0} and PatientStatusUid={1}", this.patient.PersonUid, deceasedStatusUid.ToString());
 			if (dtDeathDate == DateTime.MinValue)
 			{
-				RelPatientStatus rptObj = relPtStatusFact.FindFirst("PatientUid={0} and PatientStatusUid={1}", this.patient.PersonUid, deceasedStatusUid.ToString());
-
 				if (rptObj != null)
 					rptObj.Delete();
 			}
-			else if (relPtStatusFact.FindFirst("PatientUid={0} and PatientStatusUid={1}", this.patient.PersonUid, deceasedStatusUid.ToString()) == null)
+			else if (rptObj == null)
 			{
 				RelPatientStatus relPtStatus = relPtStatusFact.CreateObject();
 				relPtStatus.PatientUid = this.patient.PersonUid;
