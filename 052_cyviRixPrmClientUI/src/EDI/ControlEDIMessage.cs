@@ -387,6 +387,10 @@ namespace cyviRix.Prm.Client.UI.EDI
                     {
                         errorMsg = iox.Message;
                     }
+                    catch (UnauthorizedAccessException uax)
+                    {
+                        errorMsg = uax.Message;
+                    }
                 }
             }
 
