@@ -163,8 +163,8 @@ namespace cyviRix.Prm.Client.UI.EDI
         }
 
         /// <summary>
-        /// Writes the element names patient, provider and serviceSite. SetOverrides looks for
-        /// servicesite in lower case.
+        /// Writes the element names patient, provider and serviceSite. SetOverrides reads either
+        /// serviceSite or servicesite.
         /// </summary>
         private string GetOverrides()
         {
@@ -199,9 +199,10 @@ namespace cyviRix.Prm.Client.UI.EDI
                                 {
                                     findTextProvider.SetSelectedItem( new Guid(xoride.Element("provider").Value ));
                                 }
-                if (xoride.Element("servicesite") != null)
+                var xsite = xoride.Element("servicesite") ?? xoride.Element("serviceSite");
+                if (xsite != null)
                 {
-                    findTextServiceSite.SetSelectedItem( new Guid(xoride.Element("servicesite").Value) );
+                    findTextServiceSite.SetSelectedItem( new Guid(xsite.Value) );
                 }
             }
         }
