@@ -109,7 +109,7 @@ namespace cyviRix.Prm.Client.UI.EDI
                         }
                         // XML names are case-sensitive, so "Content" and "contents" are separate
                         // checks and never match the same element.
-                        if (rxmldoc.Descendants("Content").Count() > 0)
+                        else if (rxmldoc.Descendants("Content").Count() > 0)
                         {//Api Message
                             rmsgouter = rxmldoc.Descendants("Content").First().Value;
                             rmsgouter = GeneralUtil.TryBase64Decode(rmsgouter);
