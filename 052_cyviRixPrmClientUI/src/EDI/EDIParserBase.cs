@@ -125,9 +125,9 @@ namespace cyviRix.Prm.Client.UI.EDI
         /// </summary>
         public virtual void AddParsedData(List<ParsedData> list, ParsedData data)
         {
-            // Shorter descriptors skip the check and keep whatever CanUpdate value they already
+            // Shorter descriptors or IDs skip the check and keep whatever CanUpdate value they already
             // carry. UpdateableConfiguration must be set before a longer one arrives.
-            if (data.FieldDescriptor.Length >= 3)
+            if (data.FieldDescriptor.Length >= 3 && data.ID.Length >= 3)
             {
                 var descriptor = data.ID.Substring(0, 3);
                 // Matching on ">...<" tests whole element text only, so the descriptor inside
