@@ -20,7 +20,7 @@ namespace cyviRix.Prm.Client.UI.EDI
 
         public static bool NodeHasChildren(XElement xe)
         {
-            return xe.Elements() != null;
+            return xe.HasElements;
         }
 
         public static class Pairing
