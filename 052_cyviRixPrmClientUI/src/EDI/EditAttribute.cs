@@ -21,7 +21,7 @@ namespace cyviRix.Prm.Client.UI.EDI
         {
             Element = "";
             Attribute = "";
-            DataType = Type.GetType("string");
+            DataType = typeof(string);
             ValidationMask = "";
             ValidList = null;
         }
