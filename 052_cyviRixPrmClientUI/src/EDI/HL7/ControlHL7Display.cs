@@ -364,7 +364,7 @@ namespace cyviRix.Prm.Client.UI.EDI.HL7
                   // number of pairs. For example, a 3x2 array gives 6 / 2 = 3.
                   for (int j = 0; j < (loc.Length / 2); j++)
                   {
-                     if (destConfigNeedle[0].ToUpper() == loc[j, 0] && destConfigNeedle[1].ToUpper() == loc[j, 1])
+                     if (destConfigNeedle.Length > 1 && destConfigNeedle[0].ToUpper() == loc[j, 0] && destConfigNeedle[1].ToUpper() == loc[j, 1])
                      {
                         // Highlight
                         if (BoxIsChecked == true)
