@@ -25,7 +25,7 @@ namespace cyviRix.Prm.Client.UI.EDI.eRx
         public ControleRxDisplay(IEDIParser parser) : base(parser)
         {
             InitializeComponent();
-            this.overrideNames = new string[] { "patientuid", "provideuid", "pharmacyuid", "servicesiteuid" };
+            this.overrideNames = new string[] { "patientuid", "provideruid", "pharmacyuid", "servicesiteuid" };
         }
         #endregion
 
@@ -237,7 +237,7 @@ namespace cyviRix.Prm.Client.UI.EDI.eRx
                     // at 100 gives 104.
                     valueStartIndex = offset + attribute.Length + 2;
                 }
-                else
+                else if (offset >= 0)
                 {
                     // The added 2 skips the angle brackets, e.g. "Patient" found at 50 gives 59.
                     valueStartIndex = offset + node.Length + 2;
