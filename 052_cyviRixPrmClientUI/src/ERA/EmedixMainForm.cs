@@ -184,7 +184,14 @@ namespace cyviRix.Prm.Client.UI.ERA
 
         private void upload_Click(object sender, EventArgs e)
         {
-            ProcessUploadButton(fileName.Text, LoadTestFile);
+            try
+            {
+                ProcessUploadButton(fileName.Text, LoadTestFile);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Upload");
+            }
         }
         /// <summary>
         /// Taking the loader as a parameter lets a caller supply bytes without reading the disk.
