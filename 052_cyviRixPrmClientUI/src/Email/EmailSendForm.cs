@@ -120,9 +120,15 @@ namespace cyviRix.Prm.Client.UI.Email
       {
         new EmailAddress(_txtTo.Text, _cbxToIncludeName.Checked ? _txtTo.Text : null)
       };
-      // Enum.Parse throws on text that is not an exact enum name, including an empty or edited
-      // combo box entry.
-      email.NotificationSendGroup = (NotificationSendGroup) Enum.Parse(typeof(NotificationSendGroup), _cbxGroup.Text);
+      // Text that is not an exact enum name, including an empty or edited combo box entry, sends
+      // nothing.
+      NotificationSendGroup sendGroup;
+      if (!Enum.TryParse(_cbxGroup.Text, out sendGroup))
+      {
+        MessageBox.Show(this, "Choose a notification send group.");
+        return;
+      }
+      email.NotificationSendGroup = sendGroup;
       AddAttachements(email);
       email.DebugInfo = "From Prm Client Email Form";
 
