@@ -82,7 +82,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                 // method reports failure even when sends were attempted, so callers treat a
                 // partial send as not done.
                 vpList = visitNote.Visit.VisitProcedureVisit.Find("OrderInfo_HasUnsentOrders", true);
-                if (vpList.Count > 0)
+                if (vpList != null && vpList.Count > 0)
                     return false;
             }
             return bRet;
