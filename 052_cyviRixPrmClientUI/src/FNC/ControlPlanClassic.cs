@@ -86,6 +86,8 @@ namespace cyviRix.Prm.Client.UI.FNC
                 patientRecall.Delete();
             }
             visitFollowup = null;
+            patientRecallCreated = false;
+            linkEditPatientRecall.Enabled = false;
         }
 
         private void btnClear_Click(object sender, EventArgs e)
@@ -257,6 +259,12 @@ namespace cyviRix.Prm.Client.UI.FNC
 
             // Handlers are attached only after base.LoadData and InitPatientRecall. Radio changes
             // made during loading therefore do not reach SetPatientRecall or UpdateRecallDueDate.
+            checkBoxCreatePatientRecall.CheckedChanged -= checkBoxCreatePatientRecall_CheckedChanged;
+            linkEditPatientRecall.Click -= linkCreatePatientRecall_Click;
+            rdoDays.CheckedChanged -= rdoDays_CheckedChanged;
+            rdoWeeks.CheckedChanged -= rdoWeeks_CheckedChanged;
+            rdoMonths.CheckedChanged -= rdoMonths_CheckedChanged;
+            rdoYears.CheckedChanged -= rdoYears_CheckedChanged;
             checkBoxCreatePatientRecall.CheckedChanged += checkBoxCreatePatientRecall_CheckedChanged;
             linkEditPatientRecall.Click += linkCreatePatientRecall_Click;
             rdoDays.CheckedChanged += rdoDays_CheckedChanged;
@@ -442,6 +450,7 @@ namespace cyviRix.Prm.Client.UI.FNC
             }
             // Runs outside the initialization check because it reads only the controls.
             SetPatientRecall();
+            UpdateRecallDueDate();
         }
 
         private void panelReturnVisit_ModifiedChanged(object sender, EventArgs e)
