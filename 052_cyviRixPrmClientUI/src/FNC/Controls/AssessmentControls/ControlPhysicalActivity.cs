@@ -149,7 +149,7 @@ namespace cyviRix.Prm.Client.UI.FNC.Controls.AssessmentControls
 		{
 			// Validation runs before any object is created, so a rejected save leaves the context
 			// unchanged.
-			if(this.CheckRequired() == false)
+			if(bBypassRequiredCheck == false && this.CheckRequired() == false)
 			{
 				return false;
 			}
