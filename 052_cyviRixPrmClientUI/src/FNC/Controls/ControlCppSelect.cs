@@ -322,6 +322,15 @@ namespace cyviRix.Prm.Client.UI.FNC.Controls
             if (disposing)
             {
                 if (components != null) components.Dispose();
+                if (visit != null)
+                {
+                    visit.VisitCCVisit.RowAddedUpdatedDeleted -= new EventHandler<EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitHpiVisit.RowAddedUpdatedDeleted -= new EventHandler<EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitRosVisit.RowAddedUpdatedDeleted -= new EventHandler<EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitPEVisit.RowAddedUpdatedDeleted -= new EventHandler<EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitDiagnosisVisit.RowAddedUpdatedDeleted -= new EventHandler<EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitProcedureVisit.RowAddedUpdatedDeleted -= new EventHandler<EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                }
                 // The visit's context is disposed only when this control created it as a child. A
                 // shared note context is left to its owner.
                 if (useChildContext && visit != null) visit.Context.Dispose();
