@@ -174,6 +174,16 @@ namespace cyviRix.Prm.Client.UI.FNC.Controls
             {
                 if (components != null)
                     components.Dispose();
+                Visit visit = visitNote != null ? visitNote.Visit : null;
+                if (visit != null)
+                {
+                    visit.VisitCCVisit.RowAddedUpdatedDeleted -= new EventHandler<Neo.Framework.EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitHpiVisit.RowAddedUpdatedDeleted -= new EventHandler<Neo.Framework.EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitRosVisit.RowAddedUpdatedDeleted -= new EventHandler<Neo.Framework.EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitPEVisit.RowAddedUpdatedDeleted -= new EventHandler<Neo.Framework.EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitDiagnosisVisit.RowAddedUpdatedDeleted -= new EventHandler<Neo.Framework.EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                    visit.VisitProcedureVisit.RowAddedUpdatedDeleted -= new EventHandler<Neo.Framework.EntityObjectEventArgs>(Visit_RowAddedUpdatedDeleted);
+                }
             }
             // Cleared whether or not disposing, so the context cache is not held after disposal.
             readOnlyContext = null;
