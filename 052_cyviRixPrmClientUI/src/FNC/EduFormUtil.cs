@@ -629,7 +629,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         //if a socialhistory question is removed the patient no longer qualifies and the document for smoker should be removed from the note.
         protected void HandleMultiSourceRemoval(ViewFNCEduFormAssociation refa)
         {
-            bool del = false;
+            bool del = !refa.Smoker;
             if (refa.Smoker)
             {
                 bool answer = false;
