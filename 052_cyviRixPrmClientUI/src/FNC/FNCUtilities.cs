@@ -463,7 +463,7 @@ namespace cyviRix.Prm.Client.UI.FNC
 
                 if (relServiceSiteFaxCoverSheetGroup != null && relServiceSiteFaxCoverSheetGroup.FaxCoverSheetGroupUid != Guid.Empty)
                 {
-                    FaxCoverSheetItem item = faxCoverSheetItemFactory.FindFirst("DefaultCoverSheet={0}", true);
+                    FaxCoverSheetItem item = faxCoverSheetItemFactory.FindFirst("FaxCoverSheetGroupUid={0} and DefaultCoverSheet={1}", relServiceSiteFaxCoverSheetGroup.FaxCoverSheetGroupUid, true);
                     if (item != null && item.FaxCoverSheetUid != Guid.Empty)
                     {
                         return item.FaxCoverSheetUid;
