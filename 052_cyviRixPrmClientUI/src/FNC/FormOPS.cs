@@ -723,7 +723,10 @@ namespace cyviRix.Prm.Client.UI.FNC
         public override void LoadConfiguration(string name)
         {
             base.LoadConfiguration(name);
-            controlSelectGraphicNote.LoadConfiguration(name);
+            if (controlSelectGraphicNote != null)
+            {
+                controlSelectGraphicNote.LoadConfiguration(name);
+            }
         }
 
         /// <summary>
@@ -732,7 +735,10 @@ namespace cyviRix.Prm.Client.UI.FNC
         public override void SaveConfiguration(string name)
         {
             base.SaveConfiguration(name);
-            controlSelectGraphicNote.SaveConfiguration(name);
+            if (controlSelectGraphicNote != null)
+            {
+                controlSelectGraphicNote.SaveConfiguration(name);
+            }
         }
 
         #endregion
