@@ -359,6 +359,8 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
 		public override bool SaveData(bool bBypassRequiredCheck)
 		{
 			bool success;
+			_newFeeScheduleFeeList = null;
+			_newRVUScheduleValueList = null;
 
 			if (_radioButtonIndividualCodes.Checked)
 			{
@@ -389,7 +391,8 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
 				numRecords = _newRVUScheduleValueList.Count;
 			}
 
-			MessageBox.Show(this, numRecords.ToString() + " code(s) added to your Schedule!");
+			if (success)
+				MessageBox.Show(this, numRecords.ToString() + " code(s) added to your Schedule!");
 			return success;
 		}
 		#endregion
