@@ -120,6 +120,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
             PrmForm form = ParentDOForm;
             using (ObjectContext temporaryOC = PrmApplication.ApplicationContext.CreateDefaultObjectContext()) {
                 form.ToolStripContainer.ContentPanel.Enabled = false;
+                try {
                 form.SetStatusText("Loading in all Procedure Codes");
 
                 ListProcedureFactory listProcedureFactory = new ListProcedureFactory(temporaryOC);
@@ -198,7 +199,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
                         {
                             listOfProcedure = listProcedureFactory.Find("Code={0} AND ExternalID={1}", strCode, externalID);
                         }
-                        if (listOfProcedure == null) {
+                        if (listOfProcedure == null || listOfProcedure.Count == 0) {
                             notFoundLines.AppendFormat("Line {0} doesn't have procedure code match: {1}<br>{2}", lineNumber.ToString(), line, Environment.NewLine);
                             lineNumber++;
                             continue;
@@ -215,7 +216,7 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
                                 // Values are looked up and created through the schedule's context.
                                 // Only procedure lookups use temporaryOC, so the imported values
                                 // are saved with the form and survive the disposal of temporaryOC.
-                                RVUScheduleValue value = factory.FindFirst("ProcedureUid={0}", listProcedure.ProcedureUid);
+                                RVUScheduleValue value = factory.FindFirst("ProcedureUid={0} AND RVUScheduleUid={1}", listProcedure.ProcedureUid, _RVUSchedule.RVUScheduleUid);
                                 if (value == null) {
                                     value = factory.CreateObject();
                                     value.ProcedureUid = listProcedure.ProcedureUid;
@@ -251,6 +252,9 @@ namespace cyviRix.Prm.Client.UI.FeeSchedule
                     // Marks the control dirty so the form's save picks up values the import
                     // created or changed.
                     Modified = true;
+                }
+                } finally {
+                    form.ToolStripContainer.ContentPanel.Enabled = true;
                 }
             }
         }
