@@ -1186,6 +1186,10 @@ namespace cyviRix.Prm.Client.UI
                     break;
             }
             #endregion
+            if (!_undefinedHeader && desc[0, 0] != "Segment ID")
+            {
+                desc = AddSegmentIdRow(desc);
+            }
             // Fields must be set before the loop. Row i of desc labels Fields[i], and Fields[0] is
             // the segment name, which becomes the prefix of every ID.
             SplitSegment(Seg);
@@ -1269,6 +1273,21 @@ namespace cyviRix.Prm.Client.UI
                     }
                 }
             }
+        }
+
+        // puts a leading segment-ID row before a table that starts at field 1
+        private static string[,] AddSegmentIdRow(string[,] table)
+        {
+            int rows = table.Length / ARRAY_IS_2D;
+            string[,] result = new string[rows + 1, 2];
+            result[0, 0] = "Segment ID";
+            result[0, 1] = "NA";
+            for (int r = 0; r < rows; r++)
+            {
+                result[r + 1, 0] = table[r, 0];
+                result[r + 1, 1] = table[r, 1];
+            }
+            return result;
         }
 
         // split the segment into individual fields using the delimeters
@@ -1386,13 +1405,13 @@ namespace cyviRix.Prm.Client.UI
                     int tempSubstringLocation = 0;
                     tempFieldLocation = Value.IndexOf(Components[i]) + fieldLocation;
                     IsResolved = false;
-                    // IsResolved ends up holding the result for the last index in
-                    // SubComponentLocations that was compared.
+                    // IsResolved is true when i is one of the indexes in SubComponentLocations.
                     foreach (int SubComponentindex in SubComponentLocations)
                     {
                         if (SubComponentindex == i)
                         {
                             IsResolved = true;
+                            break;
                         }
                         else
                         {
@@ -1413,10 +1432,9 @@ namespace cyviRix.Prm.Client.UI
                             for (int j = 0; j < SubComponents.Length; j++)
                             {
                                 tempSubstringLocation = Components[i].IndexOf(SubComponents[j]) + tempFieldLocation;
-                                // Each subcomponent entry records the whole component as its
-                                // value. Only the ID suffix and the offset differ from one
-                                // subcomponent to the next.
-                                ParsedValues.Add(new ParsedData(FieldID + "." + Convert.ToString(i + 1) + "." + Convert.ToString(j + 1), FieldDesc, Components[i], string.Empty,tempSubstringLocation));
+                                // Each subcomponent entry records its own subcomponent as its
+                                // value, with its own ID suffix and offset.
+                                ParsedValues.Add(new ParsedData(FieldID + "." + Convert.ToString(i + 1) + "." + Convert.ToString(j + 1), FieldDesc, SubComponents[j], string.Empty,tempSubstringLocation));
                             }
                         }
                     }
@@ -1477,7 +1495,7 @@ namespace cyviRix.Prm.Client.UI
                     }
 
                     // manage cr and new lines
-                    if (((lastPos + 1) < CompleteHL7Message.Length) && value.OriginalFieldValue.ToUpper().ToString() != MSHPattern && value.OriginalFieldValue.ToString() != MSHPattern1)
+                    if ((lastPos < CompleteHL7Message.Length) && value.OriginalFieldValue.ToUpper().ToString() != MSHPattern && value.OriginalFieldValue.ToString() != MSHPattern1)
                     {
                         // The first line-break character is copied here, such as the "\r" of
                         // "\r\n".
@@ -1488,10 +1506,10 @@ namespace cyviRix.Prm.Client.UI
                             FieldValueFound = true;
                         }
 
-                        // This second check picks up the "\n" of a "\r\n" pair. The guard above
-                        // only promised one character past lastPos, and that character is the one
-                        // read here after the first increment.
-                        if (CompleteHL7Message[lastPos].CompareTo(cr) == 0 || CompleteHL7Message[lastPos].CompareTo(nl) == 0)
+                        // This second check picks up the "\n" of a "\r\n" pair. The first
+                        // increment may reach the end of the message, so the length is checked
+                        // again here.
+                        if (lastPos < CompleteHL7Message.Length && (CompleteHL7Message[lastPos].CompareTo(cr) == 0 || CompleteHL7Message[lastPos].CompareTo(nl) == 0))
                         {
                             finalHL7Message.Append(CompleteHL7Message, lastPos, 1);
                             lastPos = lastPos + 1;
