@@ -563,8 +563,19 @@ namespace cyviRix.Prm.Client.UI.JobEngine
         return false;
       }
 
+      string repeatInterval;
+      try
+      {
+        repeatInterval = CreateRepeatInterval();
+      }
+      catch (FormatException)
+      {
+        MessageBox.Show(this, "The entered is not a valid time.", "Invalid time");
+        return false;
+      }
+
       jobSchedule.JobRepeatFrom = jobStartDate;
-      jobSchedule.JobRepeatInterval = CreateRepeatInterval();
+      jobSchedule.JobRepeatInterval = repeatInterval;
       // Set on every successful save, whether or not the schedule changed.
       jobSchedule.JobRestart = true;
       jobSchedule.JobScheduleTimeBaseUid = findJobRepeatOnceEvery.SelectedGuid;
