@@ -668,7 +668,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             var uid = Guid.Empty;
             // When the parent already holds this root item, the user must pick a replacement item
             // in the duplicate dialog; an empty choice keeps the original.
-            if (parentItem.HasDuplicate(((IKdbRel)itemToCopy.Tag).RootItemUid))
+            if (parentCopyItem.HasDuplicate(((IKdbRel)itemToCopy.Tag).RootItemUid))
             {
                 using (var fe = new FormEdit("Duplicate Item", typeof(ControlKdbDuplicate)))
                 {
@@ -683,7 +683,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
                 }
             }
 
-            if (uid != Guid.Empty && parentItem.HasDuplicate(uid))
+            if (uid != Guid.Empty && parentCopyItem.HasDuplicate(uid))
             {
                 MessageBox.Show(this, "You cannot put a duplicate item in the list", "Duplicate Item");
                 return false;
