@@ -424,7 +424,15 @@ namespace cyviRix.Prm.Client.UI.Kdb
 
                 // If parent system, use its child
                 if (ctv.Tag is RelPETemplateParentSystem)
-                    ctv = (PrmCellTreeValue)sheet.Cells[e.Row + 1, 0].Value;
+                {
+                    ctv = e.Row + 1 < sheet.RowCount ? (PrmCellTreeValue)sheet.Cells[e.Row + 1, 0].Value : null;
+                    if (ctv == null || !(ctv.Tag is RelPETemplateSystem))
+                    {
+                        listSymptom.Items.Clear();
+                        listDescription.Items.Clear();
+                        return;
+                    }
+                }
 
                 RelPETemplateSystem system = (RelPETemplateSystem)ctv.Tag;
                 LoadSymptom(system.RelPETemplateSystemUid);
