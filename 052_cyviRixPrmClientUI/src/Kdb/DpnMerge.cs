@@ -63,10 +63,11 @@ namespace cyviRix.Prm.Client.UI.Kdb
       // Only direct children of OrderAction are read. Elements without text, or whose value is
       // empty after unescaping, are skipped, so the field keeps its default (Guid.Empty, null or
       // DateTime.MinValue). Because two defaults compare equal, a setting absent on both sides
-      // still matches.
+      // still matches. Phone has no text of its own, as its data is in child elements, so it is
+      // let through.
       foreach (XmlNode node in doc.SelectNodes("//OrderAction/*"))
       {
-        if (node.SelectSingleNode("./text()") == null)
+        if (node.SelectSingleNode("./text()") == null && node.Name != "Phone")
         {
           continue;
         }
@@ -122,7 +123,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             break;
 
           case "Phone":
-            foreach (XmlNode tel in doc.SelectNodes("//OrderAction/Phone"))
+            foreach (XmlNode tel in node.SelectNodes("./*"))
             {
               string phoneValue = XmlLib.Unescape(XmlLib.ValueOf(tel));
               if (string.IsNullOrEmpty(phoneValue))
