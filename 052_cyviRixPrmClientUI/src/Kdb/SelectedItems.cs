@@ -201,9 +201,11 @@ namespace cyviRix.Prm.Client.UI.Kdb
             SelectedNodeBranch skdnb = null;
             foreach (ListDpnNode dpnNode in stack)
             {
-                // Each ancestor is looked up in the group's own branch list, not inside the
-                // previous branch, so skdnb ends up as the last ancestor reached in that loop.
-                skdnb = selectedBranchItems.GetSelectedItem<SelectedNodeBranch>(dpnNode.DpnNodeUid, state, dpnNode.Name, dpnNode.DisplayOrder);
+                // The outermost ancestor is looked up in the group's own branch list, and each
+                // deeper one inside the previous branch, so skdnb ends up as the nearest parent.
+                skdnb = skdnb == null
+                    ? selectedBranchItems.GetSelectedItem<SelectedNodeBranch>(dpnNode.DpnNodeUid, state, dpnNode.Name, dpnNode.DisplayOrder)
+                    : skdnb.GetSelectedItem<SelectedNodeBranch>(dpnNode.DpnNodeUid, state, dpnNode.Name, dpnNode.DisplayOrder) as SelectedNodeBranch;
                 if (skdnb == null)
                     return null;
             }
@@ -216,7 +218,8 @@ namespace cyviRix.Prm.Client.UI.Kdb
             {
                 // When removing, GetSelectedItem does not create a missing leaf, so skdnl may be
                 // null at this point.
-                skdnl.Remove();
+                if (skdnl != null)
+                    skdnl.Remove();
                 return null;
             }
             return skdnl;
