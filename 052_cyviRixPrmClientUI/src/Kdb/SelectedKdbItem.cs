@@ -199,8 +199,8 @@ namespace cyviRix.Prm.Client.UI.Kdb
         protected States state;
 
         /// <summary>
-        /// This field is separate from selectedKdbItem.DisplayOrder, and the constructor never sets
-        /// it, so it reads 0 until DisplayOrder is assigned.
+        /// This field is separate from selectedKdbItem.DisplayOrder, and the constructor sets it
+        /// from its displayOrder argument.
         /// </summary>
         protected int displayOrder;
 
@@ -211,6 +211,7 @@ namespace cyviRix.Prm.Client.UI.Kdb
             selectedKdbItem = new SelectedKdbItem<KdbObject>(root, parent, uid, name, displayOrder);
 
             this.state = state;
+            this.displayOrder = displayOrder;
         }
 
         #region Uid
