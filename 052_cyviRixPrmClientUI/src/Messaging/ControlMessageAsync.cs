@@ -101,6 +101,8 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
             _controlMessageHeader.Dock = DockStyle.Fill;
 
+            splitter.Panel1.Controls.Clear();
+
             splitter.Panel1.Controls.Add(_controlMessageHeader);
 
             string _aqn;
