@@ -1273,6 +1273,8 @@ namespace cyviRix.Prm.Client.UI.Messaging
                 // Limits the subtype picker's choices to the selected message types.
                 _findTextMessageSubType.ControlContext.Add("MessageTypeList", _findTextMessageType.SelectedItems.GetGuidList());
                 FilterSelectedMessageSubType();
+                _messageTypeSelectedItems = new SelectedItemsCollection();
+                _findTextMessageType.SelectedItems.Clone(_messageTypeSelectedItems);
             }
 
             // With no message type selected, subtypes cannot be chosen.
