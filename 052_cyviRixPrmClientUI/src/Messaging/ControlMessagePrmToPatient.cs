@@ -167,7 +167,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
 				// Only the direct children of this control are locked. Notes and find controls
 				// become read-only, while the others are disabled.
-				if (_message.CompletedBy == null)
+				if (_message.CompletedBy != null)
 				{
 					foreach (Control ctrl in this.Controls)
 					{
@@ -870,7 +870,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 					foreach (var usersAndGroup in routingUsersAndGroups.UsersAndGroups)
 					{
 						item = new SelectedItem();
-						item.Tag = (usersAndGroup.IsUser) ? "UserGroupUid" : "UserUid";
+						item.Tag = (usersAndGroup.IsUser) ? "UserUid" : "UserGroupUid";
 						item.Name = usersAndGroup.Name;
 						item.GuidKey = usersAndGroup.UserId;
 						selectedItems.Add(item);
