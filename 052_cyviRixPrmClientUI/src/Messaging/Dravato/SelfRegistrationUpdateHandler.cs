@@ -160,7 +160,10 @@ namespace cyviRix.Prm.Client.UI.Messaging.Dravato
 
             // May replace the person and rewrite and save the message XML during the preview,
             // before any accept.
-            this.selfRegistrationDto = RerunPatientMatch(objectContext, this.selfRegistrationDto);
+            if (this.selfRegistrationDto != null)
+            {
+                this.selfRegistrationDto = RerunPatientMatch(objectContext, this.selfRegistrationDto);
+            }
         }
 
         private NewSelfRegistrationDto RerunPatientMatch( ObjectContext objectContext, NewSelfRegistrationDto dto)
