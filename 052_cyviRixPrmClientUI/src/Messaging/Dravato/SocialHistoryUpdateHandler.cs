@@ -53,6 +53,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.Dravato
 				return;
 			}
 
+			Initialize();
 			this.objectContext = objectContext;
 			this.message = message;
 			this.person = new PersonFactory(objectContext).FindFirst("(PersonUid = {0})", message.PersonUid);
