@@ -143,13 +143,14 @@ namespace cyviRix.Prm.Client.UI.Messaging
             // provider throws NullReferenceException below.
             _messageClaimError = message.MessageClaimErrorMessage;
             // When the message names no person, the superbill's patient is shown instead, but
-            // every link stays disabled.
+            // the patient link stays disabled.
             _linkLabelPatient.Text = _messageClaimError.Message.Person != null ? _messageClaimError.Message.Person.FullNameFormal : _messageClaimError.Superbill.Patient.Person.FullNameFormal;
             _linkLabelSuperbill.Text = _messageClaimError.Superbill.ExternalID;
             _linkLabelProvider.Text = _messageClaimError.Superbill.ClaimingProvider.Person.InternalName;
-            // All three links follow one rule, so the patient link can rely on Message.PersonUid
-            // naming a person.
-            _linkLabelSuperbill.Enabled = _linkLabelProvider.Enabled = _linkLabelPatient.Enabled = _messageClaimError.Message.Person != null ;
+            // The patient link is enabled only when the message names a person, so it can rely on
+            // Message.PersonUid naming a person.
+            _linkLabelSuperbill.Enabled = _linkLabelProvider.Enabled = true;
+            _linkLabelPatient.Enabled = _messageClaimError.Message.Person != null ;
         }
         #endregion
 
