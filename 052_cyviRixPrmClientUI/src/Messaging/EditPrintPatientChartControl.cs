@@ -417,7 +417,9 @@ namespace cyviRix.Prm.Client.UI.Messaging
             if (recordDisclosureAudit.DisclosureRecipientUid != Guid.Empty)
                 controlDisclosureReason1.SelectedRecipientUid = recordDisclosureAudit.DisclosureRecipientUid;
 
-            if (!string.IsNullOrEmpty(recordDisclosureAudit.DisclosureDescription))
+            // The control's DisclosureDescription is the recipient text, which the audit keeps as
+            // DisclosedToDescription.
+            if (!string.IsNullOrEmpty(recordDisclosureAudit.DisclosedToDescription))
                 controlDisclosureReason1.DisclosureDescription =
                     recordDisclosureAudit.DisclosedToDescription.Trim();
 
