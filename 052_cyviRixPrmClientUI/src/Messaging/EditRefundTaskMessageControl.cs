@@ -523,11 +523,11 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			int approvedByIndex = this.spdMain.GetColumnIndexByName("RefundApprovedByPersonName");
 			foreach (ViewPayerCredit viewPayerCredit in viewPayerCreditList)
 			{
-				// Only credits whose loaded view status is pending are changed. Selected rows in
+				// Only credits whose current entity status is pending are changed. Selected rows in
 				// any other state are skipped without a message.
-				if (viewPayerCredit.PayerCreditRefundStatusUid == SystemGuid.ListPayerCreditRefundStatus_Pending)
+				AR_PayerCredit payerCredit = factory.FindObject(viewPayerCredit.PayerCreditUid);
+				if (payerCredit.PayerCreditRefundStatusUid == SystemGuid.ListPayerCreditRefundStatus_Pending)
 				{
-					AR_PayerCredit payerCredit = factory.FindObject(viewPayerCredit.PayerCreditUid);
 					payerCredit.PayerCreditRefundStatusUid = SystemGuid.ListPayerCreditRefundStatus_Approved;
 					payerCredit.RefundApprovedByUid = PrmApplication.RuntimeContext.CurrentUserGuid;
 					payerCredit.RefundApprovedDate = NeoDate.Today;
@@ -634,9 +634,9 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			int approvedByIndex = this.spdMain.GetColumnIndexByName("RefundApprovedByPersonName");
 			foreach (ViewPayerCredit viewPayerCredit in viewPayerCreditList)
 			{
-				if (viewPayerCredit.PayerCreditRefundStatusUid == SystemGuid.ListPayerCreditRefundStatus_Pending)
+				AR_PayerCredit payerCredit = factory.FindObject(viewPayerCredit.PayerCreditUid);
+				if (payerCredit.PayerCreditRefundStatusUid == SystemGuid.ListPayerCreditRefundStatus_Pending)
 				{
-					AR_PayerCredit payerCredit = factory.FindObject(viewPayerCredit.PayerCreditUid);
 					payerCredit.PayerCreditRefundStatusUid = SystemGuid.ListPayerCreditRefundStatus_Rejected;
 					// A rejection still records the current user in RefundApprovedByUid but clears
 					// the approval date. The grid blanks both the date and the name columns to
