@@ -1140,6 +1140,8 @@ namespace cyviRix.Prm.Client.UI.Messaging {
                             sb.Append("Start Date: " + (DemographicsRec.IsNullDate(demographicsEmployerRec.StartDate) ? "" : demographicsEmployerRec.StartDate.ToString("d")) + "<br />");
                         if (personEmployer.EndDate != demographicsEmployerRec.EndDate)
                             sb.Append("End Date: " + (DemographicsRec.IsNullDate(demographicsEmployerRec.EndDate) ? "" : demographicsEmployerRec.EndDate.ToString("d")) + "<br />");
+                        if ((personEmployer.Occupation != null ? personEmployer.Occupation.Name : null) != demographicsEmployerRec.Occupation)
+                            sb.Append("Occupation: " + HttpUtility.HtmlEncode(demographicsEmployerRec.Occupation) + "<br />");
                         if (personEmployer.EmploymentStatusUid != demographicsEmployerRec.EmploymentStatusUid)
                             sb.Append("EmploymentStatus: " + HttpUtility.HtmlEncode(demographicsEmployerRec.EmploymentStatus) + "<br />");
                         sb.Append("</td>");
