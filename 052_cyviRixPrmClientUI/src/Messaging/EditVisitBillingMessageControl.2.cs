@@ -273,7 +273,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                     dxCodeKey = dxToLinkSP[x];
                     foreach (VisitDiagnosis dx in visit.VisitDiagnosisVisit)
                     {
-                        if (dxCodeKey == GenerateDxCodeKey(dx))
+                        if (dxCodeKey == GenerateDxCodeKey(dx) && !dx.IsDelete)
                         {
                             // The link is looked up in the procedure's own collection; a link
                             // found but deleted or detached is treated as missing and a fresh one
