@@ -120,7 +120,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
                             spData.ProcedureUid = (Guid)this.prmTreeSpreadSP.ActiveSheet.Cells[row,0].Tag;
                             int i1 = displayText.IndexOf('(');
                             int i2 = displayText.IndexOf(')');
-                            spData.SPCode = displayText.Substring(i1+1,i2-i1-1);
+                            spData.SPCode = i1 >= 0 ? displayText.Substring(i1+1,i2-i1-1) : String.Empty;
                             if (i1 >= 0)
                             {
                                 spData.Name = displayText.Substring(i2 + 2);
@@ -187,7 +187,11 @@ namespace cyviRix.Prm.Client.UI.Messaging
                             {
                                 if (!String.IsNullOrEmpty(dxPointers[i3]))
                                 {
-                                    int j = int.Parse(dxPointers[i3]) - 1;
+                                    int j;
+                                    if (!int.TryParse(dxPointers[i3], out j) || --j < 0 || j >= ((System.Collections.ICollection)this.DxCodes).Count)
+                                    {
+                                        continue;
+                                    }
 
                                     // A pointer is kept only if the diagnosis it names is included
                                     // on the same form. It is stored as that diagnosis's code key,
