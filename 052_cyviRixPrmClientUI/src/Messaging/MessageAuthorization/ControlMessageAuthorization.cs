@@ -604,6 +604,11 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                 else
                 {
                     // An emptied lookup reloads the previous visit, putting it back in the box.
+                    if ( visit == null )
+                    {
+                        reloadData = false;
+                        return;
+                    }
                     _findVisit.LoadData( visit.VisitUid );
                 }
 
@@ -655,7 +660,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                     caseAuthorizationUid = caseAuthorization.CaseAuthorizationUid;
                 }
 
-                if ( !relCaseAuthorizationCodeSetList.IsReadOnly )
+                if ( relCaseAuthorizationCodeSetList != null && !relCaseAuthorizationCodeSetList.IsReadOnly )
                 {
                     relCaseAuthorizationCodeSetList.Clear( true );
                 }
