@@ -24,7 +24,8 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
             base.InitDOControl(dataObjectParm);
 
             // Every message starts with this note; a strike-out later replaces it.
-            _message.MessageAuthorizationMessage.Note = "Authorization Request";
+            if (string.IsNullOrEmpty(_message.MessageAuthorizationMessage.Note))
+                _message.MessageAuthorizationMessage.Note = "Authorization Request";
 
             this.StrikeoutActivated += new EventHandler(ControlMessageAuthorizationNew_StrikeoutActivated);
 
