@@ -127,6 +127,10 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageAuthorization
                         {
                             _textMRN.Text = p.MedicalRecordNumber.ToString();
                         }
+                        else
+                        {
+                            _textMRN.Text = "";
+                        }
                     }
                 }
             }
