@@ -271,8 +271,14 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
                                 }
 
                             }
-                            catch
-                            { }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show(
+                                    "Error enabling EPCS on Provider Directory: " + ex.Message,
+                                    "ProviderDirectory",
+                                    MessageBoxButtons.OK,
+                                    MessageBoxIcon.Exclamation);
+                            }
 
                             locationContext.SaveChanges();
                         }
