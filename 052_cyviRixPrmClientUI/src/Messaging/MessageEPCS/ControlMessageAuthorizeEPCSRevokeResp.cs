@@ -232,14 +232,19 @@ public class ControlMessageAuthorizeEPCSRevokeResp : PrmDOUserControl
 						if (item.IsEPCSEnabled && !item.Inactive)
 						{
 							item.IsEPCSEnabled = false;
-							TransmitProviderDirectoryUpdates(item.ProviderDirectoryUid);
+							objectContext.SaveChanges();
+							if (!TransmitProviderDirectoryUpdates(item.ProviderDirectoryUid))
+							{
+								item.IsEPCSEnabled = true;
+							}
 						}
 					}
 				}
 				objectContext.SaveChanges();
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("Error Revoking EPCS Rights: " + ex.Message, "ProviderDirectory", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 	}
