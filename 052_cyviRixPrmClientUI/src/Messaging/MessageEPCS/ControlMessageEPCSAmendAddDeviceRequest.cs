@@ -405,8 +405,12 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS {
                 // vouching stage it is null, so the password box is always enabled there.
                 prmTextBoxPassword.Enabled = (_epcsNetAmendProvider != null) ? _epcsNetAmendProvider.DeviceHasPassword(PinTypeEnum.Dongle) : true;
                 prmTextBoxPassword.ReadOnly = false;
+                prmTextBoxPinCode.Enabled = true;
+                prmTextBoxPinCode.ReadOnly = false;
                 _selectedPinType = PinTypeEnum.Dongle;
             } else if (prmRadioButtonHID.Checked) {
+                prmTextBoxPinCode.Enabled = true;
+                prmTextBoxPinCode.ReadOnly = false;
                 _selectedPinType = PinTypeEnum.FobSmartCard;
             }
             _msgEpcsUtils.EnableFormMessageAcceptButton(this, this.ParentForm);
