@@ -666,8 +666,8 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageEPCS
             prmTextBoxPassword.ReadOnly = true;
 
             prmTextBoxPinCode.Text = string.Empty;
-            prmTextBoxPinCode.Enabled = false;
-            prmTextBoxPinCode.ReadOnly = true;
+            prmTextBoxPinCode.Enabled = true;
+            prmTextBoxPinCode.ReadOnly = false;
 
             _selectedPinType = AppService.Core.Models.EPCS.PinTypeEnum.None;
 
