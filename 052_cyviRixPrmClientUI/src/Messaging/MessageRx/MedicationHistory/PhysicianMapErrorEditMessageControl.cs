@@ -497,9 +497,12 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.MedicationHistory
             if (!validColumns)
             {
                 MessageBox.Show(this, retMessage, _warningHeader, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                // A rejected patient is replaced by the one on the linked outbound request, and
-                // cancelling keeps focus in the field.
-                _findTextPatient.LoadData(_messageRx.eRxMedicationHistoryOutbound.PatientUid);
+                // A rejected patient is replaced by the one on the linked outbound request, or
+                // cleared when none is linked, and cancelling keeps focus in the field.
+                if (!_messageRx.IsDBNullValue("eRxMedicationHistoryOutboundUid"))
+                    _findTextPatient.LoadData(_messageRx.eRxMedicationHistoryOutbound.PatientUid);
+                else
+                    _findTextPatient.LoadData(Guid.Empty);
                 e.Cancel = true;
             }
         }
