@@ -294,12 +294,12 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx.MedicationHistory
 			_findTextPatient.ReadOnly = ! _findTextPatient.SelectedGuid.Equals(Guid.Empty);
 
 			_findTextProvider.InitDOControl(new PrmDataObject(outbound.Provider));
-			bool readOnly = _findTextProvider.SelectedGuid.Equals(Guid.Empty);
+			bool readOnly = ! _findTextProvider.SelectedGuid.Equals(Guid.Empty);
 
 			// An unmatched provider stays editable only when an inbound record exists and the
 			// provider identifier read from its XML is non-empty; with no inbound record it stays
 			// editable as well.
-			if(readOnly && ! _messageRx.IsDBNullValue("eRxInboundUid"))
+			if(! readOnly && ! _messageRx.IsDBNullValue("eRxInboundUid"))
 			{
 				readOnly = String.IsNullOrEmpty(_messageRx.eRxInbound.ProviderSPIFromXML(outbound.ProviderUid));
 			}
