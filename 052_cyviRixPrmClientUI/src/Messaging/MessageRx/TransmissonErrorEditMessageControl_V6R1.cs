@@ -364,7 +364,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
             // Both header phrases must appear together before the pharmacy-side duplicate is
             // assumed; canRetryeRx applies the same test, so a change to one test must be matched
             // in the other.
-            if (this._message.Header.Contains("UIB Trace Number is Invalid") && this._message.Header.Contains("Code:900 - Transaction rejected"))
+            if (!string.IsNullOrEmpty(this._message.Header) && this._message.Header.Contains("UIB Trace Number is Invalid") && this._message.Header.Contains("Code:900 - Transaction rejected"))
             {
                 rxDuplicates.Add("Duplicate response was received by pharmacy");
                 // Aggregate throws on an empty sequence, so the label is only rebuilt right after
@@ -1046,6 +1046,8 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                                             retryRvm.Status = RelVisitMedicationBase.Statuss.Prescribed_Queued;
                                             retryRvm.StatusMessage = string.Empty;
                                             retryRvm.eRxStatusUid = SystemGuid.eRxEPCSGold0SignatureRequiredUid;
+                                            if (retryRvm.eRxRequest.TransmissionInfo == null)
+                                                retryRvm.eRxRequest.TransmissionInfo = new TransmissionInfo();
                                             retryRvm.eRxRequest.TransmissionInfo.ProcessStatus = string.Empty;
                                             retryRvm.eRxRequest.TransmissionInfo.Successful = false;
                                             retryRvm.eRxRequest.TransmissionInfo.Processed = false;
@@ -1136,6 +1138,8 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRx
                                         retryRvm.Status = RelVisitMedicationBase.Statuss.Prescribed_Queued;
                                         retryRvm.StatusMessage = string.Empty;
                                         retryRvm.eRxStatusUid = SystemGuid.eRxEPCSGold0SignatureRequiredUid;
+                                        if (retryRvm.eRxRequest.TransmissionInfo == null)
+                                            retryRvm.eRxRequest.TransmissionInfo = new TransmissionInfo();
                                         retryRvm.eRxRequest.TransmissionInfo.ProcessStatus = string.Empty;
                                         retryRvm.eRxRequest.TransmissionInfo.Successful = false;
                                         retryRvm.eRxRequest.TransmissionInfo.Processed = false;
