@@ -72,7 +72,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill
 
             bool isMessageSendable = _messageERxRefillRequest?.Message != null && !_messageERxRefillRequest.Message.IsMessageCompleted;
 
-            _txtRequestComments.LoadHtml(_messageERxRefillRequest.eRxMedicationUtility.RefillHTML(isMessageSendable, _warningText, null, _infoText, _messageERxRefillRequest.Message.PersonUid, _messageERxRefillRequest.RelVisitMedicationUid), true);
+            _txtRequestComments.LoadHtml(_messageERxRefillRequest.eRxMedicationUtility.RefillHTML(isMessageSendable, _warningText, null, _infoText, _messageERxRefillRequest.Message?.PersonUid ?? Guid.Empty, _messageERxRefillRequest.RelVisitMedicationUid), true);
         }
 
         public override RelVisitMedication RelVisitMedication
