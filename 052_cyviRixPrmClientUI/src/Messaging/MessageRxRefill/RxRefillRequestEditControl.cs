@@ -70,6 +70,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
     private Guid _patientId = Guid.Empty;
     private Guid _patientRxNotificationPatientUid = Guid.Empty;
     private string _patientRxNotificationPhoneNumber;
+    private readonly object _patientRxNotificationLock = new object();
     private class MessagePhoneNumber {
       public string PhoneNumber { get; set; } = string.Empty;
       public string PhoneType { get; set; } = string.Empty;
@@ -471,32 +472,36 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
     /// patient with a non-empty number skips the lookup.
     /// </summary>
     private Task<string> PatientRxNotification_GetDefaultSMSPhoneNumber(Guid patientUid) {
+      // The provider is taken from the first request item, so the message must have at
+      // least one item.
+      Guid? providerUid = message?.Cast<Message_Rx_Refill_Request>()?.MessageDataXML?.RxRefillItems?.FirstOrDefault()?.ProviderUid;
       return Task.Run(() => {
         try {
-          if (patientUid == Guid.Empty) {
-            _patientRxNotificationPhoneNumber = null;
-            _patientRxNotificationPatientUid = Guid.Empty;
-            return null;
-          }
-
-          if (_patientRxNotificationPatientUid == patientUid && !string.IsNullOrEmpty(_patientRxNotificationPhoneNumber)) {
-            return _patientRxNotificationPhoneNumber;
-          }
-          else {
-            Patient patient = new PatientFactory(message.Context).FindObject(patientUid);
-            if (patient == null) {
+          lock (_patientRxNotificationLock) {
+            if (patientUid == Guid.Empty) {
+              _patientRxNotificationPhoneNumber = null;
+              _patientRxNotificationPatientUid = Guid.Empty;
               return null;
             }
 
-            using (PrmApplication.ApplicationContext.CreateDefaultObjectContext()) {
-              var service = new PatientRxNotificationService();
-              Message_Rx_Refill_Request message_Rx_Refill_Request = message.Cast<Message_Rx_Refill_Request>();
-              // The provider is taken from the first request item, so the message must have at
-              // least one item.
-              _patientRxNotificationPhoneNumber = service.GetDefaultSMSPhoneNumber(PrmApplication.RuntimeContext.Server, patient, message_Rx_Refill_Request.MessageDataXML.RxRefillItems[0].ProviderUid);
-              _patientRxNotificationPatientUid = patientUid;
+            if (_patientRxNotificationPatientUid == patientUid && !string.IsNullOrEmpty(_patientRxNotificationPhoneNumber)) {
               return _patientRxNotificationPhoneNumber;
             }
+          }
+
+          using (ObjectContext oc = PrmApplication.ApplicationContext.CreateDefaultObjectContext()) {
+            Patient patient = new PatientFactory(oc).FindObject(patientUid);
+            if (patient == null || providerUid == null) {
+              return null;
+            }
+
+            var service = new PatientRxNotificationService();
+            string phoneNumber = service.GetDefaultSMSPhoneNumber(PrmApplication.RuntimeContext.Server, patient, providerUid.Value);
+            lock (_patientRxNotificationLock) {
+              _patientRxNotificationPhoneNumber = phoneNumber;
+              _patientRxNotificationPatientUid = patientUid;
+            }
+            return phoneNumber;
           }
         }
         catch (Exception) {
@@ -547,7 +552,9 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
       messageRxRefillRequest.MessageDataXML.PhoneTypeUid = messagePhoneNumber.PhoneTypeUid;
       // A number is stored only if it was looked up for the person now on the message. This keeps
       // a previous patient's number from being saved.
-      messageRxRefillRequest.MessageDataXML.PatientRxNotificationPhoneNumber = (!String.IsNullOrEmpty(_patientRxNotificationPhoneNumber) && _patientRxNotificationPatientUid == message.PersonUid) ? _patientRxNotificationPhoneNumber : null;
+      lock (_patientRxNotificationLock) {
+        messageRxRefillRequest.MessageDataXML.PatientRxNotificationPhoneNumber = (!String.IsNullOrEmpty(_patientRxNotificationPhoneNumber) && _patientRxNotificationPatientUid == message.PersonUid) ? _patientRxNotificationPhoneNumber : null;
+      }
 
       // Items are matched by position. RxRefillItems must have at least as many entries as
       // ChangeRxItems, and extra stored items are left as they were.
@@ -716,10 +723,14 @@ namespace cyviRix.Prm.Client.UI.Messaging.MessageRxRefill {
 
           // The number is dropped if it was looked up for a different patient than the one now on
           // the message.
-          if (_patientRxNotificationPatientUid != message.PersonUid) {
-            _patientRxNotificationPhoneNumber = null;
+          string notificationPhoneNumber;
+          lock (_patientRxNotificationLock) {
+            if (_patientRxNotificationPatientUid != message.PersonUid) {
+              _patientRxNotificationPhoneNumber = null;
+            }
+            notificationPhoneNumber = _patientRxNotificationPhoneNumber;
           }
-          using (cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ControlePrescribeWarning controlePrescribeWarning = new cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ControlePrescribeWarning(newRxRefillVisit.Provider.PrintPrescriptionsOnCheckout, false, true, _patientRxNotificationPhoneNumber)) {
+          using (cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ControlePrescribeWarning controlePrescribeWarning = new cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ControlePrescribeWarning(newRxRefillVisit.Provider.PrintPrescriptionsOnCheckout, false, true, notificationPhoneNumber)) {
             using (FormEdit formEdit = new FormEdit("Prescription Alert", new PrmDataObject(newRxRefillVisit), controlePrescribeWarning)) {
               DialogResult dialogResult = formEdit.ShowDialog(this);
 
