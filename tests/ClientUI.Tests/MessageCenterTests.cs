@@ -2,8 +2,11 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
+using cyviRix.Prm.Client.UI.Messaging;
+using cyviRix.Prm.WebBrowser;
 using Neo.Core;
 using Xunit;
+using Message = cyviRix.Prm.BusinessObject.Message;
 
 namespace ClientUI.Tests
 {
@@ -47,6 +50,55 @@ namespace ClientUI.Tests
                 Assert.Contains("eRx Refill Request", row);
                 Assert.Contains("Welby, Marcus", row);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "ExceptionUI");
+                center.Item1.Invoke(new Action(center.Item1.Close));
+            }
+        }
+
+        // The patient's demographics survey (EditSurveyMessageDemographicsControl) opens from its Created link with an
+        // empty Hispanic answer, and its table of requested changes lists the primary address with its second street
+        // line but not the patient's secondary address, as the survey sent none (accepting a listed one deletes it).
+        [Fact]
+        public void TheDemographicsSurveyOpensAndListsOnlyTheAddressItSent()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid providerUid, patientUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    Person doctor = new PersonFactory(ctx).CreateObject();
+                    doctor.LastName = "Welby";
+                    providerUid = new ProviderFactory(ctx).CreateObject(doctor.PersonUid).PersonUid;
+                    new UserPRMFactory(ctx).CreateObject(doctor.PersonUid);
+                    session.SeedDesktop(ctx, providerUid, "messagecenter");
+                    patientUid = session.SeedPatient(ctx, "Doe", "Jane");
+                    Person jane = new PersonFactory(ctx).FindObject(patientUid);
+                    jane.Address2.Address1 = "9 Oak Ave";
+                    jane.Address2.City = "Shelbyville";
+                    ListMessageType survey = new ListMessageTypeFactory(ctx).CreateObject(Guid.NewGuid());
+                    survey.Name = "Demographics Survey";
+                    survey.AssemblyQualifiedName = typeof(EditSurveyMessageDemographicsControl).AssemblyQualifiedName;
+                    Message message = new MessageFactory(ctx).CreateObject();
+                    message.MessageTypeUid = survey.MessageTypeUid;
+                    message.PersonUid = patientUid;
+                    new MessageSurveyFactory(ctx).CreateObject(message.MessageUid).MessageXml = "<Demographics><Person><Hispanic />"
+                        + "<Address1><Address1>12 Elm St</Address1><Address2>Apt 4</Address2><City>Springfield</City></Address1></Person></Demographics>";
+                    MessageUser user = new MessageUserFactory(ctx).CreateObject();
+                    user.MessageUid = message.MessageUid;
+                    user.UserUid = providerUid;
+                    ctx.SaveChanges();
+                }
+                session.Start(providerUid, true);
+                session.OpenDesktop();
+                var center = session.SearchMessageCenter(patientUid);
+
+                FormMessage editor = session.OpenFromMessageCenter(center, 0);
+                Func<string> page = () => (string)editor.Invoke(new Func<string>(() => ClientSession.Find<PrmWebBrowser>(
+                    ClientSession.Find<EditSurveyMessageDemographicsControl>(editor, c => true), c => true).HtmlContent));
+                session.WaitFor(() => page().Contains("Primary Address"), page);
+                Assert.Contains("Apt 4", page());
+                Assert.DoesNotContain("Secondary Address", page());
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>().ToArray(), f => f.GetType().Name == "ExceptionUI");
+                editor.Invoke(new Action(editor.Close));
                 center.Item1.Invoke(new Action(center.Item1.Close));
             }
         }

@@ -220,7 +220,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
             // '//' matches at any depth, and SelectSingleNode takes the first match in document
             // order. Each flag is therefore true if the named element appears anywhere below a
-            // Person inside Demographics.
+            // Person inside Demographics; the address flags skip street lines inside an address block.
             xmlHasPrefix                     = (demographicsXml.SelectSingleNode("//Demographics//Person//Prefix")                     != null);
             xmlHasFirstName                  = (demographicsXml.SelectSingleNode("//Demographics//Person//FirstName")                  != null);
             xmlHasMiddleName                 = (demographicsXml.SelectSingleNode("//Demographics//Person//MiddleName")                 != null);
@@ -238,8 +238,8 @@ namespace cyviRix.Prm.Client.UI.Messaging
             xmlHasLanguageUid                = (demographicsXml.SelectSingleNode("//Demographics//Person//LanguageUid")                != null);
             xmlHasDominantHandUid            = (demographicsXml.SelectSingleNode("//Demographics//Person//DominantHandUid")            != null);
             xmlHasSocialSecurityNumber       = (demographicsXml.SelectSingleNode("//Demographics//Person//SocialSecurityNumber")       != null);
-            xmlHasAddress1                   = (demographicsXml.SelectSingleNode("//Demographics//Person//Address1")                   != null);
-            xmlHasAddress2                   = (demographicsXml.SelectSingleNode("//Demographics//Person//Address2")                   != null);
+            xmlHasAddress1                   = (demographicsXml.SelectSingleNode("//Demographics//Person//Address1[not(parent::Address1 or parent::Address2)]") != null);
+            xmlHasAddress2                   = (demographicsXml.SelectSingleNode("//Demographics//Person//Address2[not(parent::Address1 or parent::Address2)]") != null);
             xmlHasPhone1                     = (demographicsXml.SelectSingleNode("//Demographics//Person//Phone1")                     != null);
             xmlHasPhone2                     = (demographicsXml.SelectSingleNode("//Demographics//Person//Phone2")                     != null);
             xmlHasPhone3                     = (demographicsXml.SelectSingleNode("//Demographics//Person//Phone3")                     != null);
@@ -558,9 +558,12 @@ namespace cyviRix.Prm.Client.UI.Messaging
             if(node == null)
                 return(false);
 
-            // There is no empty-text guard here. An empty or non-boolean Hispanic element makes
+            if(node.InnerText == "")
+                return(false);
+
+            // A non-boolean Hispanic element makes
             // Convert.ToBoolean throw FormatException. "true" and "false" match
-            // case-insensitively, and only a missing element yields false.
+            // case-insensitively, and a missing or empty element yields false.
             return(Convert.ToBoolean(node.InnerText));
         }
 
