@@ -21,7 +21,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
 
         /// <summary>
         /// Hooks the main form's closing so unsent prescriptions can be handled before exit;
-        /// Dispose does not unhook it.
+        /// Dispose unhooks it.
         /// </summary>
         public HomeDashboardBridgeEventListener()
         {
@@ -84,6 +84,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
         /// </summary>
         public override void Dispose()
         {
+            PrmApplication.ApplicationContext.MainForm.FormClosing -= Application_Closing;
             _unsentPrescriptionsManager.Dispose();
             base.Dispose();
         }
