@@ -33,7 +33,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
             _bridgeOpenEventService = PrmApplication.ApplicationContext.DependencyService.GetInstance<IBridgeOpenEventService>();
             _unsentPrescriptionsManager = new UnsentPrescriptionsManager();
             // Subscribes to the main form's closing so the manager can act before the application
-            // exits. Dispose does not remove this subscription, so the main form keeps this
+            // exits. Dispose removes this subscription, so the main form no longer keeps this
             // instance referenced.
             PrmApplication.ApplicationContext.MainForm.FormClosing += Application_Closing;
         }
@@ -90,6 +90,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
         /// </summary>
         public override void Dispose()
         {
+            PrmApplication.ApplicationContext.MainForm.FormClosing -= Application_Closing;
             _unsentPrescriptionsManager.Dispose();
             base.Dispose();
         }
