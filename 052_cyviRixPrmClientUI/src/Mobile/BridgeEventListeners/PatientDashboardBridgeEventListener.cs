@@ -132,15 +132,6 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
             }
         }
 
-        /// <summary>
-        /// Changes made in the external attachment viewer are saved through the object context
-        /// created for that attachment.
-        /// </summary>
-        private void ShellOnAttachmentChanged(object sender, EventArgs e)
-        {
-            _context.SaveChanges();
-        }
-
         private void OpenAttachment(BridgeEvent obj)
         {
             // Without "attachmentId", the request is ignored.
@@ -151,14 +142,15 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
 
             // Each open gets a new object context and shell, replacing the previous _context and
             // _shell.
-            _context = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
+            var context = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
+            _context = context;
             var attachment =
-                    new AttachmentFactory(_context).FindObject(new object[] { attachmentId });
+                    new AttachmentFactory(context).FindObject(new object[] { attachmentId });
 
             // WatchForChanges makes the shell raise AttachmentChanged, which saves the changes
-            // back.
+            // back through the object context created for that attachment.
             _shell = new ShellAttachment(false) { Attachment = attachment, WatchForChanges = true };
-            _shell.AttachmentChanged += ShellOnAttachmentChanged;
+            _shell.AttachmentChanged += (sender, e) => context.SaveChanges();
             _shell.OpenAttachment();
         }
 
