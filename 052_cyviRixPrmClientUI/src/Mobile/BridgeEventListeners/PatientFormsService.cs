@@ -188,6 +188,11 @@ namespace cyviRix.Prm.Client.UI.Mobile.BridgeEventListeners
         private Guid RemovePatientForm(PrmForm formBeingClosed)
         {
             var patientId = Guid.Empty;
+            if (_patientOpenForms == null)
+            {
+                return patientId;
+            }
+
             foreach (var openPatientForms in _patientOpenForms)
             {
                 if (openPatientForms.Value != null)
