@@ -163,17 +163,18 @@ namespace cyviRix.Prm.Client.UI.Mobile
 
                 // When the target routing differs from the current one, the current one is
                 // unloaded first. Off the UI thread, the unload is queued with BeginInvoke, so it
-                // can run after the new routing has already been assigned below, and the lambda
-                // reads _iMobileRouting at the moment it runs.
+                // can run after the new routing has already been assigned below, so the lambda
+                // unloads the routing captured before that assignment.
                 if (_iMobileRouting != null && !object.ReferenceEquals(_iMobileRouting, mobileRouting))
                 {
                     if (this.HostForm.InvokeRequired)
                     {
+                        var previousRouting = _iMobileRouting;
                         this.HostForm.BeginInvoke((Action)(() =>
                         {
                             this.HandleActionException(() =>
                             {
-                                _iMobileRouting.Unload();
+                                previousRouting.Unload();
                             });
                         }), null);
                     }
@@ -237,7 +238,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
                 // state without reloading.
                 if (_initialLoad)
                 {
-                    if (trace.IsTraceInformationEnabled) trace.TraceInformation("InitUI opening URL {0}", _url);
+                    if (trace.IsTraceInformationEnabled) trace.TraceInformation("InitUI opening URL {0}", MobileSetup.PrmWebIndexUrl);
 
                     switch (_embeddedBrowserEngine)
                     {
