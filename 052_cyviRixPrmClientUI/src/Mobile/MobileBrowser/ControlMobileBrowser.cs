@@ -126,14 +126,17 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
                 // bridgeContext is readonly, so the page-event listeners can only be attached here
                 // in the constructor, after the engine-specific context exists. Each event name
                 // must match what the page fires.
-                bridgeContext.AddEventListener<NavigateCommandWrapper>("navigate", SetupMobileRoute);
-                bridgeContext.AddEventListener<ChangeNotificationWrapper>("change", this.MobileChange);
-                bridgeContext.AddEventListener<BusinessObjectUpdateNotificationDto>("notify-business-object-update", this.NotifyBusinessObjectUpdate);
-                bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithStringDto>("notify-business-object-update-with-string", this.NotifyBusinessObjectUpdateWithString);
-                bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithGuidDto>("notify-business-object-update-with-guid", this.NotifyBusinessObjectUpdateWithGuid);
-                bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithGuidStringDto>("notify-business-object-update-with-guid-string", this.NotifyBusinessObjectUpdateWithGuidString);
-                bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithBooleanDto>("notify-business-object-update-with-boolean", this.NotifyBusinessObjectUpdateWithBoolean);
-                bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithDateTimeDto>("notify-business-object-update-with-datetime", this.NotifyBusinessObjectUpdateWithDateTime);
+                if (bridgeContext != null)
+                {
+                    bridgeContext.AddEventListener<NavigateCommandWrapper>("navigate", SetupMobileRoute);
+                    bridgeContext.AddEventListener<ChangeNotificationWrapper>("change", this.MobileChange);
+                    bridgeContext.AddEventListener<BusinessObjectUpdateNotificationDto>("notify-business-object-update", this.NotifyBusinessObjectUpdate);
+                    bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithStringDto>("notify-business-object-update-with-string", this.NotifyBusinessObjectUpdateWithString);
+                    bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithGuidDto>("notify-business-object-update-with-guid", this.NotifyBusinessObjectUpdateWithGuid);
+                    bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithGuidStringDto>("notify-business-object-update-with-guid-string", this.NotifyBusinessObjectUpdateWithGuidString);
+                    bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithBooleanDto>("notify-business-object-update-with-boolean", this.NotifyBusinessObjectUpdateWithBoolean);
+                    bridgeContext.AddEventListener<BusinessObjectUpdateNotificationWithDateTimeDto>("notify-business-object-update-with-datetime", this.NotifyBusinessObjectUpdateWithDateTime);
+                }
             }
         }
 
