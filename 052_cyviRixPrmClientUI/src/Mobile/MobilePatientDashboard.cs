@@ -44,6 +44,7 @@ namespace cyviRix.Prm.Client.UI.Mobile
     private global::System.Guid _visitUid;
     private cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.GraphicNote.ShellAttachment _shell;
     private Neo.Core.ObjectContext _context;
+    private readonly System.Collections.Generic.List<global::System.IDisposable> _openedAttachments = new System.Collections.Generic.List<global::System.IDisposable>();
     private cyviRix.Prm.Client.Interfaces.IControlMobileBrowser _mobileBrowser;
     private bool disableClose;
     private bool _showUnifiedSummary;
@@ -320,13 +321,6 @@ namespace cyviRix.Prm.Client.UI.Mobile
         }
     }
 
-    private void ShellOnAttachmentChanged(object sender, EventArgs e)
-    {
-        // The attachment shell watches the opened file, and each change is saved through the
-        // context created in OpenAttachment.
-        _context.SaveChanges();
-    }
-
     private void OpenAttachment(BridgeEvent obj)
     {
 
@@ -337,18 +331,24 @@ namespace cyviRix.Prm.Client.UI.Mobile
 
         string attachmentId = attachmentIdToken.Value<string>();
         
-        // The context stays open for as long as the shell watches the attachment, and Dispose
-        // releases it. Opening a second attachment replaces both fields, so only the latest shell
-        // and context are disposed there.
-        _context = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
+        // Each shell saves through its own context, which stays open for as long as the shell
+        // watches the attachment, so an earlier attachment still open keeps saving its edits.
+        // Dispose releases every shell and context opened here.
+        if (_shell != null)
+            _openedAttachments.Add(_shell);
+        if (_context != null)
+            _openedAttachments.Add(_context);
 
-        Attachment attachment = new AttachmentFactory(_context).FindObject(attachmentId);
+        var context = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
+        _context = context;
+
+        Attachment attachment = new AttachmentFactory(context).FindObject(attachmentId);
         _shell = new ShellAttachment(false)
         {
             Attachment = attachment,
             WatchForChanges = true
         };
-        _shell.AttachmentChanged += ShellOnAttachmentChanged;
+        _shell.AttachmentChanged += (sender, e) => context.SaveChanges();
         _shell.OpenAttachment(false);
 
 
@@ -693,6 +693,10 @@ namespace cyviRix.Prm.Client.UI.Mobile
 
         if (_context != null && !_context.IsDisposed)
             _context.Dispose();
+
+        // Shells and contexts of attachments opened earlier, each shell before its context.
+        _openedAttachments.ForEach(opened => opened.Dispose());
+        _openedAttachments.Clear();
 
         base.Dispose();
     }
