@@ -138,6 +138,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.Appriss
                             }
                             else
                             {
+                                report = null;
                                 corepointResponse = apprissHealthService.GetApprissReport(oc, apprissData.locationId, apprissData.patientId, apprissData.providerId, stateList);
                                 this.ProcessRXResponse(corepointResponse, state);
                                 // A PDMP record is written only when the response parsed into a
