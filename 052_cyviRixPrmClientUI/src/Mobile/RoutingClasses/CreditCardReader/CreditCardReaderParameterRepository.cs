@@ -222,7 +222,8 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses.CreditCardReader
 
             // The defaults come from the types named 'Credit Card' and 'Debit Card' found in
             // GetPaymentTypes.
-            return isDebit ? DefaultDebit.Uid : DefaultCredit.Uid;
+            PaymentType fallback = isDebit ? DefaultDebit : DefaultCredit;
+            return fallback != null ? fallback.Uid : Guid.Empty;
         }
 
         /// <summary>
