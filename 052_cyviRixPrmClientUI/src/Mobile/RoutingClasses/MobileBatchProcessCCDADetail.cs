@@ -16,9 +16,10 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
     public class MobileBatchProcessCCDADetail : MobileBatchProcessBase
     {
         /// <summary>
-        /// Shared by both send and export, so a send and an export interleaving would mix their
-        /// chunks; only print has its own tracker.
+        /// Send, export and print each have their own tracker, so interleaved streams keep their
+        /// chunks apart.
         /// </summary>
+        private readonly SequencedObjectTracker<Guid> sequencedSendObjectTracker;
         private readonly SequencedObjectTracker<Guid> sequencedExportObjectTracker;
         private readonly SequencedObjectTracker<Guid> sequencedPrintObjectTracker;
         private ISendDocumentsSendable sendable;
@@ -26,6 +27,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
         public MobileBatchProcessCCDADetail()
             : base(false)
         {
+            sequencedSendObjectTracker = new SequencedObjectTracker<Guid>();
             sequencedExportObjectTracker = new SequencedObjectTracker<Guid>();
             sequencedPrintObjectTracker = new SequencedObjectTracker<Guid>();
         }
@@ -101,9 +103,9 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
         {
             if (tso.Sequence == 0)
             {
-                sequencedExportObjectTracker.Clear();
+                sequencedSendObjectTracker.Clear();
             }
-            sequencedExportObjectTracker.AddTrackedObject(Convert.ToString(tso.Sequence), tso);
+            sequencedSendObjectTracker.AddTrackedObject(Convert.ToString(tso.Sequence), tso);
 
             // Asks the web view for the next chunk instead of acting, so nothing is sent until the
             // final chunk (MoreToCome false) arrives.
@@ -114,14 +116,14 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
             }
 
             // last in sequence
-            var reassembled = sequencedExportObjectTracker.Reassemble();
+            var reassembled = sequencedSendObjectTracker.Reassemble();
             // Uses the sendable chosen in GetSendDocumentsOptions; that request must have
             // completed without cancelling first, or sendable is null.
             AsyncActionWithProgress mailCCDADetailTask = PatientDocumentSendActionFactory.CreateForSend(reassembled.Items, sendable);
             mailCCDADetailTask.Perform();
             // Cleared after starting the task so the next batch begins empty even if it does not
             // start at sequence 0.
-            sequencedExportObjectTracker.Clear();
+            sequencedSendObjectTracker.Clear();
         }
 
         private void PrintDocumentsSequence(SequencedObjectTracker<Guid>.TrackedSequencedObject tso)
