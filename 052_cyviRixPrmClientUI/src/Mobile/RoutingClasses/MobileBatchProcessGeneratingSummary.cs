@@ -1,6 +1,7 @@
 using cyviRix.Prm.Client.Data;
 using cyviRix.FrameworkBO.BatchProcessHandlers.BatchProcessService;
 using cyviRix.Prm.Client.Interfaces;
+using cyviRix.Prm.Client.UI.BaseControls;
 
 namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 {
@@ -33,23 +34,26 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
         /// <summary>
         /// Stores the batch before raising the title change so the title includes the batch name.
         /// </summary>
-        protected override void InitData(MobileBatchProcessUtil.BatchProcessDto data)
+        protected override async void InitData(MobileBatchProcessUtil.BatchProcessDto data)
         {
             batchProcessData = data;
             OnTitleChanged();
-            // Runs on a background continuation; t.Result rethrows if the status call failed, and
-            // generation starts only when the status is None, so an already running job is not
-            // started twice.
-            batchProcessClientEndpoint.GetRunningStatusAsync(data.Id).ContinueWith(t =>
+            // Both calls are awaited and this method is async void, so any failure is caught and
+            // shown here. Generation starts only when the status is None, so an already running
+            // job is not started twice.
+            try
             {
-                if (t.Result == RunningStatuses.None)
+                RunningStatuses runningStatus = await batchProcessClientEndpoint.GetRunningStatusAsync(data.Id);
+                if (runningStatus == RunningStatuses.None)
                 {
                     IPrmBatchProcessClientEndpoint batchProcessClientEndpoint = ApplicationContext.DependencyService.GetInstance<IPrmBatchProcessClientEndpoint>();
-                    // Fire and forget: the returned task is not awaited, so failures here are not
-                    // surfaced to this screen.
-                    batchProcessClientEndpoint.GenerateSummaryAsync(data.Id, RuntimeContext.CurrentUserGuid);
+                    await batchProcessClientEndpoint.GenerateSummaryAsync(data.Id, RuntimeContext.CurrentUserGuid);
                 }
-            });
+            }
+            catch (System.Exception ex)
+            {
+                ExceptionUI.DisplayException(ex);
+            }
         }
         protected override void AddBridgeEventListeners()
         {
