@@ -76,11 +76,15 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
                     timer.Tick += Timer_Tick;
                 }
 
-                // The continuation runs on the UI thread, so it may touch controls. t.Result
-                // rethrows a faulted call inside the continuation, where the catch below cannot
-                // reach it.
+                // The continuation runs on the UI thread, so it may touch controls. A faulted call
+                // is shown inside the continuation, where the catch below cannot reach it.
                 batchProcessClientEndpoint.GetRunningStatusAsync(batchProcessData.Id).ContinueWith(t =>
                 {
+                    if (t.IsFaulted)
+                    {
+                        ExceptionUI.DisplayException(t.Exception.GetBaseException());
+                        return;
+                    }
                     var status = t.Result;
                     UpdateToolbarAndStatusbar(status);
 
@@ -347,12 +351,18 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
 
                 try
                 {
+                    var uiScheduler = TaskScheduler.FromCurrentSynchronizationContext();
                     batchProcessClientEndpoint.CancelAsync(batchProcessData.Id).ContinueWith(t =>
                     {
                         batchProcessClientEndpoint.GetRunningStatusAsync(batchProcessData.Id).ContinueWith(t1 =>
                         {
+                            if (t1.IsFaulted)
+                            {
+                                ExceptionUI.DisplayException(t1.Exception.GetBaseException());
+                                return;
+                            }
                             UpdateToolbarAndStatusbar(t1.Result);
-                        }, TaskScheduler.FromCurrentSynchronizationContext());
+                        }, uiScheduler);
                     });
                 }
                 catch (Exception ex)
