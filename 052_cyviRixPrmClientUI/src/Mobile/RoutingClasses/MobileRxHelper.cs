@@ -91,8 +91,8 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
         }
 
         /// <summary>
-        /// Checks access once for the whole batch; the first id that no longer resolves stops the
-        /// loop, so later ids are not printed.
+        /// Checks access once for the whole batch; an id that no longer resolves is skipped, and
+        /// later ids are still printed.
         /// </summary>
         public static void PrintRx(IPrmForm hostForm, Guid[] relVisitMedicationIds, ObjectContext objectContext)
         {
@@ -106,7 +106,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
                 var relVisitMedication = RefreshObjectContext(objectContext, relVisitMedicationId);
                 if (relVisitMedication == null)
                 {
-                    return;
+                    continue;
                 }
                 // Pumping messages around each print keeps the form responsive between
                 // prescriptions.
