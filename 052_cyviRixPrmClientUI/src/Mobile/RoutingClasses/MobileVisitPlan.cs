@@ -192,6 +192,11 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
         {
             string previewText = string.Empty;
             VisitComment lastVisitComment = FNCDefinition.GetLastVisitComment(visit);
+            if (lastVisitComment == null)
+            {
+                return previewText;
+            }
+
             if (!string.IsNullOrEmpty(lastVisitComment.PatientInstructionHTML))
             {
                 // The HTML form of the patient instruction is preferred. The extra comment HTML is
@@ -378,6 +383,11 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
         {
             Visit visit = new VisitFactory(Context.ObjectContext).FindObject(Options.VisitId);
             VisitComment lastVisitComment = FNCDefinition.GetLastVisitComment(visit);
+            if (lastVisitComment == null)
+            {
+                return;
+            }
+
             Guid nodeType = request.NodeType;
 
             // Each node type clears exactly one comment field. An unrecognised type clears
@@ -402,6 +412,11 @@ namespace cyviRix.Prm.Client.UI.Mobile.RoutingClasses
         {
             Visit visit = new VisitFactory(Context.ObjectContext).FindObject(Options.VisitId);
             VisitComment lastVisitComment = FNCDefinition.GetLastVisitComment(visit);
+            if (lastVisitComment == null)
+            {
+                return;
+            }
+
             var exclude = request.Exclude;
             if (exclude)
             {
