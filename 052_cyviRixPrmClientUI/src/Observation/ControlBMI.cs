@@ -99,10 +99,6 @@ namespace cyviRix.Prm.Client.UI.Observation
                 return;
             }
 
-            // Skipped while values are being assigned, so loading or writing the stored row does
-            // not set off a recalculation.
-            if (assigningValues) { return; }
-
             if (_observationOrder != null)
             {
 				_centimeter = 0;
@@ -140,7 +136,9 @@ namespace cyviRix.Prm.Client.UI.Observation
 				labelBMIValue.Text = "";
 			}
 
-            if (Modified)
+            // Saving is skipped while values are being assigned, so loading or writing the stored
+            // row does not set off a save.
+            if (Modified && !assigningValues)
             {
 				SaveObservationValue();
 			}
