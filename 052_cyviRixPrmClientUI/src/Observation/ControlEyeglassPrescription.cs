@@ -223,32 +223,32 @@ namespace cyviRix.Prm.Client.UI.Observation
                 // the next value. For example, "-2.00 SPH -0.50 CYL 90 AXIS" gives SPH "-2.00" and
                 // leaves "-0.50 CYL 90 AXIS". A marker found at position 0 or not found at all
                 // leaves its box empty and the text unchanged.
-                int index = value.IndexOf(" SPH ");
+                int index = value.IndexOf(" SPH");
                 if (index > 0)
                 {
                     textBoxSPH.Text = value.Substring(0, index).Trim();
-                    value = value.Substring(index).Replace(" SPH ", "");
+                    value = value.Substring(index).Replace(" SPH", "");
                 }
 
-                index = value.IndexOf(" CYL ");
+                index = value.IndexOf(" CYL");
                 if (index > 0)
                 {
                     textBoxCYL.Text = value.Substring(0, index).Trim();
-                    value = value.Substring(index).Replace(" CYL ", "");
+                    value = value.Substring(index).Replace(" CYL", "");
                 }
 
-                index = value.IndexOf(" AXIS ");
+                index = value.IndexOf(" AXIS");
                 if (index > 0)
                 {
                     textBoxAXIS.Text = value.Substring(0, index).Trim();
-                    value = value.Substring(index).Replace(" AXIS ", "");
+                    value = value.Substring(index).Replace(" AXIS", "");
                 }
 
-                index = value.IndexOf(" PRISM ");
+                index = value.IndexOf(" PRISM");
                 if (index > 0)
                 {
                     textBoxPrism.Text = value.Substring(0, index).Trim();
-                    value = value.Substring(index).Replace(" PRISM ", "");
+                    value = value.Substring(index).Replace(" PRISM", "");
                 }
 
                 index = value.IndexOf(" ADD");
