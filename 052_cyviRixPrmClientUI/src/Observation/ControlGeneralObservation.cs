@@ -511,6 +511,7 @@ namespace cyviRix.Prm.Client.UI.Observation
       this.controlObservationTools.TabIndex = 5;
       this.controlObservationTools.VitalsView = false;
       this.controlObservationTools.MetricModeChanged += new System.EventHandler(this.controlObservationTools_MetricModeChanged);
+      this.controlObservationTools.ViewAsFlowChanged += new System.EventHandler(this.controlObservationTools_ViewAsFlowChanged);
       this.controlObservationTools.NewObservationOrder += new System.EventHandler(this.controlObservationTools_NewObservationOrder);
       this.controlObservationTools.DeleteObservationOrder += new System.EventHandler(this.controlObservationTools_DeleteObservationOrder);
       this.controlObservationTools.DefaultSettingChanged += new System.EventHandler(this.controlObservationTools_DefaultSettingChanged);
