@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -52,7 +53,7 @@ namespace cyviRix.Prm.Client.UI.Observation
 
             // TryParse leaves 0 for empty or unparsable text, so both count as no entry.
             _numericValue = 0;
-            double.TryParse(textBoxCM.Text, out _numericValue);
+            double.TryParse(textBoxCM.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out _numericValue);
 
             // A zero entry is shown as an empty box and stored as 0, which SaveData treats as a
             // deletion.
