@@ -1072,6 +1072,11 @@ namespace cyviRix.Prm.Client.UI.Observation
 				}
 			}
 
+			if (_observationOrder != null)
+			{
+				_observationOrder.RowDelete -= new EventHandler<EntityObjectEventArgs>(_observationOrder_RowDelete);
+				_observationOrder.RowUpdateComplete -= new EventHandler<EntityObjectEventArgs>(_observationOrder_RowUpdateComplete);
+			}
 			_observationOrder = null;
 			defaultSetting = null;
 			if (_restrictedVisitUids != null)
