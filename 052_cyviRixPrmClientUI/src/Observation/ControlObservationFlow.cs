@@ -240,6 +240,10 @@ namespace cyviRix.Prm.Client.UI.Observation
 						if (size.Width > maxWidth)
 							maxWidth = (int)size.Width;
 					}
+					else
+					{
+						spreadReview.ActiveSheet.ColumnHeader.Cells[0, i + 1].Tag = System.Guid.Empty;
+					}
 				}
 				// All date columns share the widest header width. SetAllColumnWidths may widen
 				// them later, based on their cell text.
