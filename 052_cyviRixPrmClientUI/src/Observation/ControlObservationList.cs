@@ -86,9 +86,9 @@ namespace cyviRix.Prm.Client.UI.Observation
 					patientUid = orders[0].PatientUid;
 				}
 
-				// Sorting runs before the null check below, so a null order list from the factory
-				// would throw here rather than leave an empty grid.
-				orders.Sort(new ObservationDateTimeComparer(true));
+				// Sorting is skipped when the factory returns no order list, leaving an empty grid.
+				if (orders != null)
+					orders.Sort(new ObservationDateTimeComparer(true));
 
 				if (orders != null && orders.Count > 0)
 				{
@@ -115,15 +115,14 @@ namespace cyviRix.Prm.Client.UI.Observation
 			}
 
 			// LoadCells runs outside the layout suspension and fills values only once dataLoaded
-			// is true, so on a first load it returns at once and the grid shows headers and rows
-			// without values.
+			// is true, so the flag is set before it is called.
+			dataLoaded = true;
+
 			LoadCells();
 
 			SelectObservation(_selectedObservationOrderUid);
 
 			SetAllColumnWidths();
-
-			dataLoaded = true;
 		}
 
 		protected override void LoadCells()
