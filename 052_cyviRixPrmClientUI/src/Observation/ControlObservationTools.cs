@@ -142,7 +142,17 @@ namespace cyviRix.Prm.Client.UI.Observation
             // The patient is read through the parent form's object context, but the audit is
             // written through its own context below. Saving it therefore never commits the form's
             // pending edits.
-            Patient patient = await LoadPatient(ParentDOForm.PatientUid, ParentDOForm.ObjectContext);
+            Patient patient = null;
+            try
+            {
+                patient = await LoadPatient(ParentDOForm.PatientUid, ParentDOForm.ObjectContext);
+            }
+            catch (Exception ex)
+            {
+                // A failed load is shown rather than thrown out of this async void method, and
+                // nothing is written.
+                ExceptionUI.DisplayException(ex);
+            }
 
             if (patient != null)
             {
@@ -153,7 +163,7 @@ namespace cyviRix.Prm.Client.UI.Observation
                     // Medical History".
                     string description = string.Format("Patient: {0}  Address: {1}  DOB: {2}  MRN: {3}   {4}",
                         patient.Person.FullName,
-                        patient.Person.Address1.FullAddress,
+                        patient.Person.Address1 != null ? patient.Person.Address1.FullAddress : string.Empty,
                         patient.Person.Birthdate,
                         patient.MedicalRecordNumber,
                         "Print Medical History");
