@@ -409,7 +409,10 @@ namespace cyviRix.Prm.Client.UI.Observation
                 if (_numericValue != value)
                 {
                     _numericValue = value;
+                    bool saveAssigning = this.assigningValues;
+                    this.assigningValues = true;
                     this.textBoxPercent.Text = "";
+                    this.assigningValues = saveAssigning;
                     this.Populate();
                     this.Calculate();
                 }
