@@ -102,8 +102,8 @@ namespace cyviRix.Prm.Client.UI.PatientDocuments
 
         private byte[] GetXslContent()
         {
-            // ASCII encoding turns any non-ASCII character into '?'.
-            byte[] bytes = Encoding.ASCII.GetBytes(ListRuleMeasure.Cat1_XSL);
+            // UTF-8 keeps non-ASCII characters, as for the exported document.
+            byte[] bytes = Encoding.UTF8.GetBytes(ListRuleMeasure.Cat1_XSL);
             return bytes;
         }
 
@@ -116,7 +116,7 @@ namespace cyviRix.Prm.Client.UI.PatientDocuments
             string xml = EncodingUtil.BytesToString(bytes);
             string href = XslFileName;
             string xmlWithStylesheetHRef = AddXmlStyleSheetToCda(xml, href);
-            return Encoding.ASCII.GetBytes(xmlWithStylesheetHRef);
+            return Encoding.UTF8.GetBytes(xmlWithStylesheetHRef);
         }
 
         /// <summary>
