@@ -33,16 +33,14 @@ namespace cyviRix.Prm.Client.UI.PatientDocuments
         }
 
         /// <summary>
-        /// The result of Print is dropped, so a missing document still reports success for this
+        /// The result of Print is returned, so a missing document reports failure for this
         /// item.
         /// </summary>
         protected override Framework.Interfaces.ActionResult PerformAction(ObjectContext objectContext, Guid batchProcessDetailUid)
         {
             PatientDocumentBatchContent pdc = new PatientDocumentBatchContentProxy().GetPatientDocumentForPrinting(batchProcessDetailUid);
 
-            Print(pdc);
-
-            return new ActionResult {IsSuccess = true};
+            return Print(pdc);
         }
 
         /// <summary>
