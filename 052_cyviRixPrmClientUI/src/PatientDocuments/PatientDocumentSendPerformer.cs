@@ -41,13 +41,13 @@ namespace cyviRix.Prm.Client.UI.PatientDocuments
 
             // The single-item path passes the attachment's patient uid; the all-uids path passes
             // Guid.Empty.
-            sendServiceFactory.GetService().SendDocuments(sendable, attachement.PatientUid, attachments);
+            bool sent = sendServiceFactory.GetService().SendDocuments(sendable, attachement.PatientUid, attachments);
 
             // The status is a cast from SendType through short, so the numeric values of both
             // enums must stay aligned.
             DocumentStatuss sendStatus = GetDocumentStatus(sendable);
 
-            if (UpdateDocumentStatus(objectContext, pdc.BatchProcessDetailUid, sendStatus))
+            if (sent && UpdateDocumentStatus(objectContext, pdc.BatchProcessDetailUid, sendStatus))
             {
                 objectContext.SaveChanges();
             }
@@ -56,7 +56,7 @@ namespace cyviRix.Prm.Client.UI.PatientDocuments
             // on the same sendable.
             sendable.ResetRecordDisclosureAuditData();
 
-            return new ActionResult {IsSuccess = true};
+            return new ActionResult {IsSuccess = sent};
         }
 
         protected override void PerformActionWithAllUids(ObjectContext objectContext, List<Guid> batchProcessDetailUids)
