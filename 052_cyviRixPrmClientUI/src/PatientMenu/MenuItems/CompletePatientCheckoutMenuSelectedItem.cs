@@ -38,26 +38,32 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
             }
 
             var appointmentUid = request.ActionMenuRequestData.AppointmentId.Value;
+            OpenCheckoutForm entry;
 
             lock (openCheckoutforms)
             {
                 var openForm = openCheckoutforms.Find(x => x.AppointmentUid == appointmentUid);
                 if (openForm != null)
                 {
-                    // The form lives on its own STA thread, so it must be activated through Invoke
+                    // The form lives on its own STA thread, so it must be activated through BeginInvoke
                     // instead of directly.
-                    openForm.CheckoutForm.Invoke(new MethodInvoker(openForm.CheckoutForm.Activate));
+                    var checkoutForm = openForm.CheckoutForm;
+                    if (checkoutForm != null && checkoutForm.IsHandleCreated)
+                    {
+                        checkoutForm.BeginInvoke(new MethodInvoker(checkoutForm.Activate));
+                    }
                     return;
                 }
+                entry = new OpenCheckoutForm() { AppointmentUid = appointmentUid };
+                openCheckoutforms.Add(entry);
             }
 
             Thread thread = new Thread(() =>
             {
                 using (FormCheckout form = new FormCheckout(appointmentUid))
                 {
-                    // Registration happens on the new thread, so two quick requests may each open
-                    // a form before either is listed.
-                    lock (openCheckoutforms) { openCheckoutforms.Add(new OpenCheckoutForm() { AppointmentUid = appointmentUid, CheckoutForm = form }); }
+                    // The entry is listed before this thread starts; the form is attached to it here.
+                    lock (openCheckoutforms) { entry.CheckoutForm = form; }
 
                     try
                     {
@@ -69,8 +75,7 @@ namespace cyviRix.Prm.Client.UI.PatientMenu.MenuItems
                     {
                         lock (openCheckoutforms)
                         {
-                            var openForm = openCheckoutforms.Find(x => x.AppointmentUid == appointmentUid);
-                            openCheckoutforms.Remove(openForm);
+                            openCheckoutforms.Remove(entry);
                         }
                     }
                 }
