@@ -530,7 +530,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                     // Reuses the claim detail for this superbill and insurance order when one
                     // exists. Otherwise one is created, so each order has at most one detail from
                     // this path.
-                    COBClaimDetail cobClaimDetail = cobCDFact.FindFirst("SuperbillUid = {0}  AND InsuranceOrder = {1}", tran.SuperbillUid, tran.creditToLiability);
+                    COBClaimDetail cobClaimDetail = cobCDFact.FindFirst("SuperbillUid = {0}  AND InsuranceOrder = {1}", tran.SuperbillUid, order);
                     if (cobClaimDetail == null)
                     {
                         cobClaimDetail = cobCDFact.CreateObject();
