@@ -230,17 +230,24 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 PrmColumnFindControl findControlReasonCode = COBClaimAdjustments2.Columns[columnReasonCode].CellType as PrmColumnFindControl;
                 findControlReasonCode.FindControl.FindTableName = "ViewERAReasonCode";
 
+                findControlGroupCode.FindControl.SelectionChanged -= new EventHandler(FindControl_SelectionChanged);
                 findControlGroupCode.FindControl.SelectionChanged += new EventHandler(FindControl_SelectionChanged);
+                findControlReasonCode.FindControl.SelectionChanged -= new EventHandler(FindControl_ReasonSelectionChanged);
                 findControlReasonCode.FindControl.SelectionChanged += new EventHandler(FindControl_ReasonSelectionChanged);
 
 
                 int columnAmount = COBClaimAdjustments2.GetColumnIndexByName(COBAmount);
+                COBClaimAdjustments2.Columns[columnAmount].CellType.EditingStopped -= new EventHandler(ControlCOBClaimDetail_AmountEditingStopped);
                 COBClaimAdjustments2.Columns[columnAmount].CellType.EditingStopped += new EventHandler(ControlCOBClaimDetail_AmountEditingStopped);
                 int columnQuantity = COBClaimAdjustments2.GetColumnIndexByName(COBQuantity);
+                COBClaimAdjustments2.Columns[columnQuantity].CellType.EditingStopped -= new EventHandler(ControlCOBClaimDetail_QuantityEditingStopped);
                 COBClaimAdjustments2.Columns[columnQuantity].CellType.EditingStopped += new EventHandler(ControlCOBClaimDetail_QuantityEditingStopped);
 
+                COBClaimAdjustments2.DataObjectUpdated -= new PrmSpreadSingleSheetDataTemplate<IEntityObject>.DataObjectEventHandler(COBClaimAdjustments2_DataObjectUpdated);
                 COBClaimAdjustments2.DataObjectUpdated += new PrmSpreadSingleSheetDataTemplate<IEntityObject>.DataObjectEventHandler(COBClaimAdjustments2_DataObjectUpdated);
+                COBClaimAdjustments2.AfterDataObjectRefresh -= new PrmSpreadSingleSheetDataTemplate<IEntityObject>.DataObjectEventHandler(ControlCOBClaimDetail_AfterDataObjectRefresh);
                 COBClaimAdjustments2.AfterDataObjectRefresh += new PrmSpreadSingleSheetDataTemplate<IEntityObject>.DataObjectEventHandler(ControlCOBClaimDetail_AfterDataObjectRefresh);
+                COBClaimAdjustments2.DataObjectClick -= new PrmSpreadSingleSheetDataTemplate<IEntityObject>.DataObjectClickEventHandler(COBClaimAdjustments2_DataObjectClick);
                 COBClaimAdjustments2.DataObjectClick += new PrmSpreadSingleSheetDataTemplate<IEntityObject>.DataObjectClickEventHandler(COBClaimAdjustments2_DataObjectClick);
 
                 COBClaimAdjustmentsFactory caFact = new COBClaimAdjustmentsFactory(DataObject.Context);
@@ -653,7 +660,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             using (new PrmSuspendLayout(COBClaimAdjustments2))
             {
                 RemoveClaimAdjustmentsRow(COBClaimAdjustments2.RowCount - 1);
-                for (int r = 0; r < COBClaimAdjustments2.RowCount; r++)
+                for (int r = COBClaimAdjustments2.RowCount - 1; r >= 0; r--)
                 {
                     COBClaimAdjustments ca = COBClaimAdjustments2.GetDataObjectForRow(r) as COBClaimAdjustments;
                     CleanupInComplete(ca);
