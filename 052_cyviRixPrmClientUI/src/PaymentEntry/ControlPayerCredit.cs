@@ -335,6 +335,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
         {
             // Unsubscribe from updates about the current user.
             PrmApplication.ApplicationContext.ApplicationNotificationFactory.UnSubscribeBusinessObjectUpdated(typeof(CurrentUser), this);
+            PrmApplication.ApplicationContext.ApplicationNotificationFactory.UnSubscribeBusinessObjectUpdated(typeof(AR_Transaction), this);
 
             if (disposing)
             {
