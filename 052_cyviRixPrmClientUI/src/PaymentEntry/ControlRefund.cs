@@ -239,9 +239,9 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             // header row, one shaded row per credit, and a closing blank row.
             foreach (Guid payerUid in this._payerUids)
             {
-                // The filter matches either uid column, since the payer key may come from either
-                // one.
-                IEntityObjectList<ViewPayerCredit> viewPayerCreditList = this._viewPayerCreditList.Find("InsurancePayerUid = {0} OR AccountResponsiblePartyUid = {0}", payerUid);
+                // The filter matches the insurance payer, or the responsible party on credits
+                // without an insurance payer, mirroring how the payer key was chosen.
+                IEntityObjectList<ViewPayerCredit> viewPayerCreditList = this._viewPayerCreditList.Find("InsurancePayerUid = {0} OR (InsurancePayerUid = {1} AND AccountResponsiblePartyUid = {0})", payerUid, Guid.Empty);
                 int parentRowNumber = this.spdMain.NewRowIndex();
                 string payerName = viewPayerCreditList[0].InsurancePayerUid != Guid.Empty ? viewPayerCreditList[0].InsurancePayerUid.ToString() : viewPayerCreditList[0].ToString();
                 this.spdMain.AddParentRow(new PrmCellTreeValue(0, payerName, "fred", false, viewPayerCreditList[0]));
@@ -493,7 +493,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 }
 
                 string value = note.GetText(true);
-                if (string.IsNullOrEmpty(value) && value.Trim().Length == 0)
+                if (string.IsNullOrEmpty(value) || value.Trim().Length == 0)
                 {
                     return;
                 }
@@ -639,7 +639,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                     object value = this.spdMain.ActiveSheet.Cells[i, ControlRefund.Refund_ColumnNumbers.Refund_Amount].Value;
                     decimal amount = 0.0m;
                     var ci = CultureInfo.CreateSpecificCulture("en-US");
-                    decimal.TryParse(value.ToString(), NumberStyles.Currency, null, out amount);
+                    decimal.TryParse(Convert.ToString(value), NumberStyles.Currency, null, out amount);
                     XmlUtil.SetAttributeValue(refundElement, "RefundAmount", amount);
                     XmlUtil.SetAttributeValue(refundElement, "RefundAmountCurrency", amount.ToString("C"));
                     // The payee ID comes from the external ID stored in the reference cell's tag,
@@ -905,9 +905,9 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                     }
 
 
-                    // When both are known, the responsible party's address is used rather than the
-                    // insurance carrier's.
-                    if (accountResponsiblePartyUid != Guid.Empty)
+                    // When both are known, the insurance carrier's address is used rather than the
+                    // responsible party's.
+                    if (accountResponsiblePartyUid != Guid.Empty && insurancePayerUid == Guid.Empty)
                     {
                         var responsiblePartyFactory = new AccountResponsiblePartyFactory(objectContext);
                         var accountResponsibleParty = responsiblePartyFactory.FindFirst("AccountResponsiblePartyUid = {0}", accountResponsiblePartyUid);
@@ -1169,7 +1169,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                 }
 
                 comment = note.GetText(true);
-                if (string.IsNullOrEmpty(comment) && comment.Trim().Length == 0)
+                if (string.IsNullOrEmpty(comment) || comment.Trim().Length == 0)
                 {
                     return;
                 }
