@@ -108,7 +108,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             {
                 int currentRowIndex = ActiveRowIndex, currentColIndex = ActiveColumnIndex;
 
-                OnFillDownChange("colName");
+                OnFillDownChange(key);
             }
         }
         #endregion
@@ -137,13 +137,14 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
         protected override void SetDataObjectValue(TransactionSBPEntry dataObject, String path, Object value)
         {
             int colIdx = -1;
+            // The flag is checked before the try block, so a nested call returns without running
+            // finally; it is then set, and the finally block always clears it,
+            // so value writes that the handlers or the fill-down refresh trigger during this
+            // call are dropped instead of recursing into SetDataObjectValue.
+            if (overrideSetDataObjectValue)
+                return;
             try
             {
-                // The flag is set before any early return, and the finally block always clears it,
-                // so value writes that the handlers or the fill-down refresh trigger during this
-                // call are dropped instead of recursing into SetDataObjectValue.
-                if (overrideSetDataObjectValue)
-                    return;
                 overrideSetDataObjectValue = true;
 
                 // A row with no SuperbillProcedureUid is skipped unless it is the fill-down entry,
@@ -338,13 +339,12 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
         {
             using (new PrmSuspendLayout(this))
             {
-                // Stops at the first row with no data object, so objects in rows after it are not
-                // disposed.
+                // Rows with no data object are skipped; objects in the other rows are disposed.
                 foreach (Row row in this.Rows)
                 {
                     TransactionSBPEntry o = GetDataObjectForRow(row.Index);
                     if (o == null)
-                        return;
+                        continue;
                     o.Dispose();
                 }
             }
