@@ -172,7 +172,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 
             if (vsil == null)
             {
-                if (!LoadViewSuperbillInsurance())
+                if (!LoadViewSuperbillInsurance() && vsil == null)
                     return;
             }
             
