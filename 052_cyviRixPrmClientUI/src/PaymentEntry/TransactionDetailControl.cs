@@ -1233,7 +1233,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
                     ledgerUid = tsbpde.Ledger.LedgerUid;
                 }
 
-                OnTransactionSBPDetailEntryChange(tsbpde.SuperbillProcedureUid, GroupCodeStr, ledgerUid);
+                OnTransactionSBPDetailEntryChange(tsbpde.SuperbillProcedureUid, ReasonCodeStr, ledgerUid);
 
                 string warning;
                 if (tsbpde.CheckData(out warning))
