@@ -53,10 +53,9 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             if (ret != 0)
                 return ret;
 
-            // Both rows must have a credit type, because Value throws InvalidOperationException
-            // when the nullable is empty.
-            System.Guid xtypeUid = x.CreditTypeUid.Value;
-            System.Guid ytypeUid = y.CreditTypeUid.Value;
+            // A row without a credit type sorts as if its credit type were an empty id.
+            System.Guid xtypeUid = x.CreditTypeUid.GetValueOrDefault();
+            System.Guid ytypeUid = y.CreditTypeUid.GetValueOrDefault();
             if (descending)
                 ret = ytypeUid.CompareTo(xtypeUid);
             else
