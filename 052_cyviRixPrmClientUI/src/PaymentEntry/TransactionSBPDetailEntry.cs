@@ -1909,6 +1909,23 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
         /// </summary>
         public override bool Equals(object obj)
         {
+            if (ReferenceEquals(this, obj))
+            {
+                return true;
+            }
+            if (obj is TransactionSBPDetailEntry)
+            {
+                TransactionSBPDetailEntry e2 = (TransactionSBPDetailEntry)obj;
+                if (ld != null || e2.ld != null)
+                {
+                    return ld != null && ld.Equals(e2.ld);
+                }
+                if (la != null || e2.la != null)
+                {
+                    return la != null && la.Equals(e2.la);
+                }
+                return false;
+            }
             if (obj is AR_LedgerDetail)
             {
                 AR_LedgerDetail ld2 = obj as AR_LedgerDetail;
