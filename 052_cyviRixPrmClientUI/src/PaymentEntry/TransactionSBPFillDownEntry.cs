@@ -54,7 +54,7 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
             // the given credit type. All other properties are ignored here.
             if (propName == "PaymentAmount" || propName == "PaymentTypeUid")
             {
-                SetDistributionAmount((decimal?)value, creditTypeUid, true);
+                SetDistributionAmount(propName == "PaymentAmount" ? (decimal?)value : (decimal?)getCalculatedLedgerValue("PaymentAmount"), creditTypeUid, true);
             }
         }
         /// <summary>
