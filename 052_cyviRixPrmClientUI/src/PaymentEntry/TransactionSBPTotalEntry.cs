@@ -257,10 +257,10 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 					return "";
 				}
 
-				// When only one of the two values is present, the lifted addition makes the total
-				// null, and it prints as empty. For example, 10 and null print the total as blank.
+				// When only one of the two values is present, the missing one counts as 0 in the
+				// total. For example, 10 and null print the total as 10.
 				return string.Format("{0:C} (Total Adjustment) = {1:C} (Contractual Adjustment) + {2:C} (Collectable Adjustment)",
-						contractualAdj + nonContractualAdj, contractualAdj, nonContractualAdj);
+						(contractualAdj ?? 0) + (nonContractualAdj ?? 0), contractualAdj, nonContractualAdj);
 			}
 		}
 
@@ -699,12 +699,12 @@ namespace cyviRix.Prm.Client.UI.PaymentEntry
 						{
 							if(credType.TransactionTypeUid == adjustmentType)
 							{
-								// A line is added once for every opposite-side partner in its
-								// ledger, so an entry with several partner lines adds the same
-								// line more than once.
+								// A line is added at most once, even when its ledger has
+								// several opposite-side partner lines.
 								c_adjList.Add(ld);
 							}
 						}
+						break;
 					}
 				}
 			}
