@@ -300,26 +300,32 @@ namespace Prm.Client.UI.InstantMessaging
 
         public static void MessageReceived(IPerson sendToUser, IPerson sendFromUser, string message)
         {
-            if (_instance == null)
+            InstantMessagingForm instance = _instance;
+            if (instance == null)
+            {
                 ShowChatForm(FormWindowState.Minimized);
+                instance = _instance;
+                if (instance == null)
+                    return;
+            }
 
             // The form runs on its own thread, so the rest of this handler must run there. After
             // BeginInvoke this call returns at once and the same method runs again on the UI
             // thread.
-            if (_instance.InvokeRequired)
+            if (instance.InvokeRequired)
             {
-                _instance.BeginInvoke(new ChatClient.MessageReceivedDelegate(MessageReceived), sendToUser, sendFromUser, message);
+                instance.BeginInvoke(new ChatClient.MessageReceivedDelegate(MessageReceived), sendToUser, sendFromUser, message);
                 return;
             }
 
             // We don't know if chat window was opened by current user, or not. If not we need to create it.
-            _instance.CreateConversationTab(sendFromUser);
+            instance.CreateConversationTab(sendFromUser);
 
-            if (!_instance.Focused)
-                BringIMToFront(_instance.WindowState);
+            if (!instance.Focused)
+                BringIMToFront(instance.WindowState);
 
             // Get the conversation tab, and update the right text box.
-            PrmTabPage tabControl = _instance.FindConversationTab(sendFromUser.userUid);
+            PrmTabPage tabControl = instance.FindConversationTab(sendFromUser.userUid);
             if (tabControl != null)
             {
                 // Index 0 is the conversation control that CreateConversationTab adds to every
@@ -329,7 +335,7 @@ namespace Prm.Client.UI.InstantMessaging
 
                 // Flashing the tab's handle draws attention to a conversation that is not the one
                 // on show.
-                if (tabControl != _instance._tabConversations.SelectedTab)
+                if (tabControl != instance._tabConversations.SelectedTab)
                     FlashWindowEx(tabControl.Handle);
             }
         }
