@@ -285,6 +285,20 @@ if(targetNode != null && targetNode.Tag == null )
           {
 // We know a folder was target
 TreeNode childNode = (TreeNode)e.Data.GetData("System.Windows.Forms.TreeNode");
+// A search result is a copy, so the contact's node in its own folder is the one moved.
+if (childNode.Parent != null && childNode.Parent.Tag == _findNode)
+          {
+foreach (TreeNode folder in _contacts.Nodes)
+          {
+foreach (TreeNode node in folder.Nodes)
+          {
+if (folder.Tag == null && node.Tag == childNode.Tag)
+          {
+childNode = node;
+}
+}
+}
+}
 childNode.Remove();
 targetNode.Nodes.Add(childNode);
 
