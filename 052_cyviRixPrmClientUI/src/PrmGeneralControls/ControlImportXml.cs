@@ -56,7 +56,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 						return;
 						}
 					// Get the list of files.
-					files = Directory.GetFiles(textDirectory.Text);
+					try
+						{
+						files = Directory.GetFiles(textDirectory.Text);
+						}
+					catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+						{
+						MessageBox.Show(this, "Unable to read the directory to import: " + ex.Message, "Import Error");
+						return;
+						}
 					}
 				// Reset the files progress bar.
 				progressFiles.Maximum = files.Length;
@@ -165,13 +173,24 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 			{
 			txtFile.Text = filename;
 			//read in file
-			using (var tr = new StreamReader(filename))
+			try
 				{
-				string xmlData = tr.ReadToEnd();
-				// The file's whole text, not its path, is sent to the server task, so the file
-				// must be readable from this machine.
-				taskUid = ServiceTaskManagerClient.StartPollingTask(PrmApplication.RuntimeContext, typeof(ImportTSql), new object[] { xmlData });
-				statusTimer.Start();
+				using (var tr = new StreamReader(filename))
+					{
+					string xmlData = tr.ReadToEnd();
+					// The file's whole text, not its path, is sent to the server task, so the file
+					// must be readable from this machine.
+					taskUid = ServiceTaskManagerClient.StartPollingTask(PrmApplication.RuntimeContext, typeof(ImportTSql), new object[] { xmlData });
+					statusTimer.Start();
+					}
+				}
+			catch (IOException ex)
+				{
+				MessageBox.Show(this, "Unable to read the file to import: " + ex.Message, "Import Error");
+				}
+			catch (UnauthorizedAccessException ex)
+				{
+				MessageBox.Show(this, "Unable to read the file to import: " + ex.Message, "Import Error");
 				}
 			}
 
