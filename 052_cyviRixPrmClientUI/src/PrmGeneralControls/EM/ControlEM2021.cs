@@ -55,7 +55,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
         {
             get
             {
-                return controlBasedOnTime.LevelOfService;
+                return AdjustLevelOfService(controlBasedOnTime.LevelOfService, true);
             }
             set
             {
