@@ -115,7 +115,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
                 _timeInMinutes = 0;
 
                 // Empty text, or text that is not a whole number such as one with '.', fails the
-                // parse, so the label, codes and event stay as they were.
+                // parse, so the label and codes are cleared and the event is raised.
                 if (Int32.TryParse(textBoxMinutes.Text, out _timeInMinutes))
                 {
                     // set minutes to one year mac value
@@ -154,6 +154,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.EM
                     }
 
                     // Raised on every successful parse, even when no code applies.
+                    OnSelectedCodeChanged();
+                }
+                else
+                {
+                    labelResult.Text = "None calculated";
+                    _selectedEMCodes = null;
                     OnSelectedCodeChanged();
                 }
             }
