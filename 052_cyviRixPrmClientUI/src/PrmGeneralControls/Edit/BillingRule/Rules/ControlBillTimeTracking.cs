@@ -357,6 +357,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules
                                     if (ok)
                                     {
                                         TimeSpan ts = ComputeTimeSpan(tmpStime, defaultEndTime.Value, dtBasis);
+                                        etime.Value = defaultEndTime.Value.ToShortTimeString();
                                         stotime.Value = ts.ToString();
 
                                         outxml = xdoc.OuterXml;
