@@ -253,7 +253,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules
         {
             // The last column holds the "X" delete button. RowCount > 1 keeps at least one row on
             // the sheet.
-            if (e.Column == (prmSpreadSingleSheet1.Columns.Count - 1) && prmSpreadSingleSheet1.RowCount > 1)
+            if (allowSpreadEditing && e.Column == (prmSpreadSingleSheet1.Columns.Count - 1) && prmSpreadSingleSheet1.RowCount > 1)
             {
                 prmSpreadSingleSheet1.Rows[e.Row].Remove();
                 // The total is refreshed after removal so the text box matches the remaining legs.
@@ -400,7 +400,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules
                 doc.LoadXml(configData);
                 XmlElement r = doc.DocumentElement;
 
-                int rowCnt = doc.GetElementsByTagName("Odometer").Count;
+                int rowCnt = 0;
+                foreach (XmlNode odoNode in doc.GetElementsByTagName("Odometer"))
+                {
+                    int order;
+                    XmlAttribute orderAtt = odoNode.Attributes["DisplayOrder"];
+                    if (orderAtt != null && int.TryParse(orderAtt.Value, out order) && order >= rowCnt)
+                    {
+                        rowCnt = order + 1;
+                    }
+                }
                 prmSpreadSingleSheet1.RowCount = rowCnt;
 
                 for (int idx = 0; idx <= rowCnt; idx++)
