@@ -322,7 +322,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules
 			{
 				this.prmSpreadSingleSheet1.RowCount++;
 				num = this.prmSpreadSingleSheet1.RowCount - 1;
-				return;
 			}
 			// A missing RuleUid reaches this method as an empty string from LoadSpread. Only a
 			// null value skips setting the Tag.
@@ -467,11 +466,20 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.BillingRule.Rules
 				// direct children of the root element.
 				int count = xmlDocument.GetElementsByTagName("FeeScheduleRule").Count;
 				XmlElement documentElement = xmlDocument.DocumentElement;
-				// DisplayOrder values 0 through count are probed, count + 1 lookups in all, so
-				// three rules are searched for as orders 0, 1, 2 and 3. A rule is loaded only if
-				// its DisplayOrder falls in that range, and it lands in the grid row whose index
-				// equals that DisplayOrder.
-				for (int i = 0; i <= count; i++)
+				// DisplayOrder values 0 through the highest saved order (at least count) are
+				// probed. A rule lands in the grid row whose index equals its DisplayOrder when
+				// that row exists, otherwise in a newly added row.
+				int maxOrder = count;
+				foreach (XmlNode ruleNode in documentElement.SelectNodes("FeeScheduleRule"))
+				{
+					XmlAttribute orderAttr = ruleNode.Attributes["DisplayOrder"];
+					int order;
+					if (orderAttr != null && int.TryParse(orderAttr.Value, out order) && order > maxOrder)
+					{
+						maxOrder = order;
+					}
+				}
+				for (int i = 0; i <= maxOrder; i++)
 				{
 					string xpath = "FeeScheduleRule[@DisplayOrder='" + i.ToString() + "']";
 					XmlNode xmlNode = documentElement.SelectSingleNode(xpath);
