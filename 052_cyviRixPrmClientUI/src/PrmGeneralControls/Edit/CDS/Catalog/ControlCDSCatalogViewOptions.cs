@@ -225,10 +225,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CDS.Catalog
 
             // A new catalog defaults to all care teams. This runs before loadingComplete is set,
             // so the CheckedChanged handler does not copy the choice into
-            // catalog.ApplyAllCareTeams.
+            // catalog.ApplyAllCareTeams; it is copied here instead.
             if (cdsCatUtil.IsNewCatalog(catalog))
             {
                 prmRadioButtonAllCareTeams.Checked = true;
+                catalog.ApplyAllCareTeams = true;
             }
         }
 
