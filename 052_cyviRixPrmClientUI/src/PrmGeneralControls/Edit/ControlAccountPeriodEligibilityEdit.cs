@@ -150,7 +150,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			control.InitDOControl(new PrmDataObject(itemEligibility.Tag as IEligibility));
 			control.LoadData();
 
-			// Only the plan itself is editable; past requests open read-only.
+			// Only the plan itself and a newly created request are editable; past requests open read-only.
 			if (itemEligibility.Caption == "Current")
 			{
 				control.ReadOnly = false;
@@ -291,7 +291,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 				EligibilityRequest eligibilityRequestEO = CreateEligibilityRequest(this.accountPeriod,
 					this.listAccountInsurance.ActiveItemUid);
 
-				PrmSelectListBoxItem itemEligibility = new PrmSelectListBoxItem();
+				PrmSelectListBoxItem itemEligibility = new PrmSelectListBoxItem(eligibilityRequestEO.EligibilityRequestUid,
+					"Current",
+					eligibilityRequestEO);
 				itemEligibility.Tag = eligibilityRequestEO;
 				this.SetEligibilityControl(itemEligibility);
 				this.Modified = true;
