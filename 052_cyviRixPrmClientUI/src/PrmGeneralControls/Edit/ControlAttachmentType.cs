@@ -73,7 +73,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
             if (result != null)
             {
                 // A linked description wins. Otherwise the stored concept ID is looked up, and if
-                // no match is found the field stays blank.
+                // no match is found the field shows the stored concept ID.
                 if (result.DescriptionUid != Guid.Empty)
                 {
                     findSnomedConceptId.LoadData(result.DescriptionUid);
@@ -85,6 +85,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit {
                     if (conceptId != null)
                     {
                         findSnomedConceptId.Text = MasterSnomedDescription.ConceptIdLongDescription(conceptId);
+                    }
+                    else
+                    {
+                        findSnomedConceptId.Text = result.SnomedConceptID;
                     }
                 }
             }
