@@ -80,6 +80,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// txtPassword
 			//
       this.txtPassword.ControlContextKey = "Password";
+      this.txtPassword.PasswordChar = '*';
       this.txtPassword.Label = this.lblPassword;
       this.txtPassword.Location = new System.Drawing.Point(97, 184);
       this.txtPassword.Name = "txtPassword";
