@@ -144,14 +144,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
         /// <summary>
         /// Copies the picker order onto the patient's current history rows. It looks them up by
-        /// forPatientUid, so it does nothing unless the patient and history list resolve for that
-        /// id.
+        /// forPatientUid, or by the record's patient when the control was opened without one, so
+        /// it does nothing unless the patient and history list resolve for that id.
         /// </summary>
         private void SetDiagnosisOrder(PatientCareManagement pcm) 
         {
+		    Guid patientUid = forPatientUid == Guid.Empty && pcm != null ? pcm.PatientUid : forPatientUid;
 		    PatientFactory patientFactory = new PatientFactory(DataObject.Context);
-		    Patient patient = patientFactory.FindObject(forPatientUid);
-		    IEntityObjectList pphdList = (IEntityObjectList)DataObject.Context.FetchEntityList("LoadPatientProblemDiagnosisHistory", "@PatientUid", forPatientUid);
+		    Patient patient = patientFactory.FindObject(patientUid);
+		    IEntityObjectList pphdList = (IEntityObjectList)DataObject.Context.FetchEntityList("LoadPatientProblemDiagnosisHistory", "@PatientUid", patientUid);
             if (pcm != null && patient != null && pphdList!=null)
             {
                 int iDisplay = 0;
@@ -181,8 +182,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         /// </summary>
         private PatientProblemDiagnosisHistory GetPatientProblemDiagnosisHistoryFromCCMDX(ObjectContext objectContext, string code09, string code10)
         {
+            Guid patientUid = forPatientUid;
+            PatientCareManagement ownerPcm = DataObject.GO as PatientCareManagement;
+            if (patientUid == Guid.Empty && ownerPcm != null)
+            {
+                patientUid = ownerPcm.PatientUid;
+            }
             FetchSpecification spec = new FetchSpecification(typeof(PatientProblemDiagnosisHistory));
-            spec.Qualifier = Neo.Core.Qualifier.Format("PatientUid={0} AND Code9={1} AND Code10={2} AND IsCurrentHistoryRow=true AND ProblemStatus.ActiveStatus=true AND IsDelete=false AND IsPatientProblem=false", forPatientUid, code09, code10);
+            spec.Qualifier = Neo.Core.Qualifier.Format("PatientUid={0} AND Code9={1} AND Code10={2} AND IsCurrentHistoryRow=true AND ProblemStatus.ActiveStatus=true AND IsDelete=false AND IsPatientProblem=false", patientUid, code09, code10);
             spec.SortOrderings = new PropertyComparer[] { new PropertyComparer("LastModifiedDate", SortDirection.Descending) };
             spec.FetchLimit = 1;
             PatientProblemDiagnosisHistory pphd = objectContext.GetObject<PatientProblemDiagnosisHistory>(spec);
