@@ -82,14 +82,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
 
         /// <summary>
-        /// This acts only when the button becomes checked. The other button's handler covers the
-        /// uncheck.
+        /// This acts only when the button becomes checked. It marks the control modified so the
+        /// manual choice can be confirmed.
         /// </summary>
         private void prmRadioButtonCreateProvider_CheckedChanged(object sender, EventArgs e)
         {
             if (prmRadioButtonCreateProvider.Checked)
             {
                 CreateMethod = CreationMethod.Standard_Method;                
+                Modified = true;
             }
         }
 
@@ -98,8 +99,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             if (prmRadioButtonImportProviderViaDirSvcs.Checked)
             {
                 CreateMethod = CreationMethod.DirectoryServices_Method;
+                Modified = false; //set the modified state back to false to not enable Save button yet...user still needs to complete searching directory first
             }
-            Modified = false; //set the modified state back to false to not enable Save button yet...user still needs to complete searching directory first
         }
         #endregion
     }
