@@ -322,6 +322,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.sSNCheckBox.TabIndex = 12;
             this.sSNCheckBox.Text = "Patient SSN";
             this.sSNCheckBox.UseVisualStyleBackColor = true;
+            this.sSNCheckBox.ModifiedChanged += new EventHandler(this.OnChildModifiedChanged);
             // ControlCustomNoteHeaderOptions
             this.AutoScroll = true;
             this.Controls.Add(this.sSNCheckBox);
