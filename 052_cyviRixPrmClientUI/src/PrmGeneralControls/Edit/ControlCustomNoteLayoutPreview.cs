@@ -120,6 +120,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         private void patientFindControl_SelectionChanged(object sender, EventArgs e)
         {
             displayButton.Enabled = (patientFindControl.SelectedGuid != Guid.Empty);
+            printButton.Enabled = false;
+            saveAsButton.Enabled = false;
             if (displayButton.Enabled == true)
             {
                 // Clears the previous patient's body and headers/footers so they are not left on
