@@ -25,6 +25,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         private void mapDiagnosisToForm()
         {
             IEditableDiagnosis diagnosis = (IEditableDiagnosis)this.DataObject.EO;
+            if (diagnosis == null)
+                return;
             _textBoxICD10Code.Text = diagnosis.Code10;
             _textBoxICD9Code.Text = diagnosis.Code9;
             _textBoxName.Text = diagnosis.CodeDescription;
@@ -38,8 +40,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             IEditableDiagnosis diagnosis = (IEditableDiagnosis)this.DataObject.EO;
 
-            // Only custom codes are written back. For standard codes the form edits are dropped.
-            if (diagnosis.IsCustomCode == false)
+            // Only custom codes are written back. For standard codes, or with no entity, the form
+            // edits are dropped.
+            if (diagnosis == null || diagnosis.IsCustomCode == false)
                 return;
 
             diagnosis.Code10 = _textBoxICD10Code.Text;
