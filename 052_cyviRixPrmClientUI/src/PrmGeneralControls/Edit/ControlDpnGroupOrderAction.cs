@@ -1274,10 +1274,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             {
                 var relDpnGroupOrderActionFactory = new RelDpnGroupOrderActionFactory(childContext);
                 var newRelDpnGroupOrderAction = relDpnGroupOrderActionFactory.CreateObject();
-                // The parent is linked to the new object's key before the dialog opens. The new
-                // object lives only in the child context, which is saved only when the dialog
-                // returns OK.
-                relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid = newRelDpnGroupOrderAction.RelDpnGroupOrderActionUid;
+                // The parent is linked to the new object's key only after the child context is
+                // saved. The new object lives only in the child context, which is saved only when
+                // the dialog returns OK.
                 newRelDpnGroupOrderAction.DpnGroupUid = relDpnGroupOrderAction.DpnGroupUid;
                 // The chosen uid is stored in MessageTypeUid whatever the table is, and
                 // OrderActionTable records which kind it is. The comparison in
@@ -1296,6 +1295,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     if (formTemplate.ShowDialog(this.ParentDOForm.ParentForm) == DialogResult.OK)
                     {
                         childContext.SaveChanges();
+                        relDpnGroupOrderAction.FailureRelDpnGroupOrderActionUid = newRelDpnGroupOrderAction.RelDpnGroupOrderActionUid;
                         this.Modified = true;
                     }
                 }
@@ -1308,7 +1308,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             {
                 // Returns before any dialog when there is nothing to edit.
                 if (relDpnGroupOrderAction == null) return;
-                var childDataObj = new cyviRix.Prm.Client.Data.PrmDataObject(relDpnGroupOrderAction);
+                var childRelDpnGroupOrderAction = new RelDpnGroupOrderActionFactory(childContext).FindObject(relDpnGroupOrderAction.RelDpnGroupOrderActionUid);
+                var childDataObj = new cyviRix.Prm.Client.Data.PrmDataObject(childRelDpnGroupOrderAction);
                 var ctrlTemplate = new ControlDpnGroupOrderAction();
                 ctrlTemplate.args = new List<object>() { "FailureOrderAction" };
                 using (var formTemplate = new cyviRix.Prm.Client.UI.BaseControls.FormEdit("Dynamic Procedure Note Action", childDataObj, ctrlTemplate))
