@@ -341,7 +341,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             else
             {
                 //remove preference for default procedure note template
-                if (this.resetPreselected == true || this.PreSelectedDpnGroupUid == this.selectedRelProcedureDpn.DpnGroupUid || this.PreSelectedUserDefinedTemplateUid == this.selectedRelProcedureDpn.UserDefinedTemplateUid)
+                if (this.resetPreselected == true || (this.PreSelectedDpnGroupUid == this.selectedRelProcedureDpn.DpnGroupUid && this.PreSelectedUserDefinedTemplateUid == this.selectedRelProcedureDpn.UserDefinedTemplateUid))
                 {
                     // Clearing writes Guid.Empty into both attributes rather than removing them.
                     // LoadData reads Guid.Empty as no preference.
