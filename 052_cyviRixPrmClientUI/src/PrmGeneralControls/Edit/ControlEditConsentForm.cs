@@ -296,7 +296,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     {
                         return;
                     }
-                    if (dialog.FileName.EndsWith(".pdf"))
+                    if (dialog.FileName.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
                     {
                         using (Stream stream = dialog.OpenFile())
                         {
