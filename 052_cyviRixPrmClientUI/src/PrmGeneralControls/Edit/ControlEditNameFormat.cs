@@ -52,9 +52,9 @@ using System.Threading.Tasks;
                     EnableTemplateEditing(listNameFormat.NameFormatTypeUid);
                 }
 
-                templateProperties = BusinessObject.NonEntityObjects.NameFormat.NameFormatRepository.XmlToNameFormatTemplateProperties(listNameFormat.TemplateProperties);
+                templateProperties = listNameFormat == null ? null : BusinessObject.NonEntityObjects.NameFormat.NameFormatRepository.XmlToNameFormatTemplateProperties(listNameFormat.TemplateProperties);
 
-                if (!IsUserChangeable())
+                if (listNameFormat != null && !IsUserChangeable())
                 {
                     prmTextBoxNameFormatTemplate.ReadOnly = true;
                     findTextControlNameFormatType.ReadOnly = true;
