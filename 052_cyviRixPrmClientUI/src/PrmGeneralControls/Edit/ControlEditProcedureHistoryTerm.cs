@@ -75,17 +75,54 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 					selItem.GuidKey, 
 					lphi.ProcedureHistoryTermUid);
 
-				// A relation is created and recorded only when this term has none for the
-				// procedure, so repeated saves add no duplicates.
+				// A relation is created, or an existing one moved from another term, and recorded
+				// only when this term has none for the procedure, so repeated saves add no duplicates.
 				if (rph == null)
 				{
-					rph = (new RelProcedureHistoryTermProcedureFactory(DataObject.Context)).CreateObject();
-					rph.ProcedureUid = selItem.GuidKey;
+					RelProcedureHistoryTermProcedureFactory rphf = new RelProcedureHistoryTermProcedureFactory(DataObject.Context);
+					rph = rphf.FindFirst("ProcedureUid = {0}", selItem.GuidKey);
+					if (rph == null)
+					{
+						rph = rphf.CreateObject();
+						rph.ProcedureUid = selItem.GuidKey;
+					}
+					else if (rph.ProcedureHistoryTermUid == lphi.ProcedureHistoryTermUid)
+					{
+						continue;
+					}
 					rph.ProcedureHistoryTermUid = lphi.ProcedureHistoryTermUid;
 					listAddedProcedureUids = listAddedProcedureUids +
 						rph.ProcedureUid.ToString() + ";";
 				}
 			}
+		}
+		//***********************************************
+		private bool ProcedureRelationsChanged(ListProcedureHistoryTerm lphi)
+		{
+			foreach(RelProcedureHistoryTermProcedure row in
+				lphi.RelProcedureHistoryTermProcedureProcedureHistoryTerm.Find(
+					"ProcedureHistoryTermUid = {0}", lphi.ProcedureHistoryTermUid))
+			{
+				bool found = false;
+				foreach (SelectedItem selItem in findProcedure.SelectedItems)
+				{
+					if(row.ProcedureUid == selItem.GuidKey)
+					{
+						found = true;
+						break;
+					}
+				}
+				if(!found)
+					return true;
+			}
+			foreach (SelectedItem selItem in findProcedure.SelectedItems)
+			{
+				if(lphi.RelProcedureHistoryTermProcedureProcedureHistoryTerm.FindFirst(
+					"ProcedureUid = {0} AND ProcedureHistoryTermUid = {1}",
+					selItem.GuidKey, lphi.ProcedureHistoryTermUid) == null)
+					return true;
+			}
+			return false;
 		}
 		//***********************************************
 		private void CheckProcedureRelatedToAnotherTerm()
@@ -140,9 +177,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 								MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2)
 								== DialogResult.Yes)
 							{
+								// Answering Yes keeps the procedure, so its relation is moved to this term on save.
 								toRemove.Add(selItem);
-								// Answering Yes moves the existing relation row to this term.
-								rph.ProcedureHistoryTermUid = lphi.ProcedureHistoryTermUid;
 							}
 						}
 						else
@@ -249,17 +285,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 				this.listAddedProcedureUids = "";
 				this.listRemovedProcedureUids = "";
 
-				this.DeleteNotSelectedRelation(ph);
-				this.AddSelectedRelation(ph);
-
 				// True only when the term already had a group and a different one is now chosen;
 				// e.g. stored A, chosen B gives true, while stored Guid.Empty with B chosen gives
 				// false.
 				bool oldGroup = ph.HistoryGroupUid != Guid.Empty && ph.HistoryGroupUid != this.historyGroupUid;
 
 				bool changed = oldGroup ||
-					!String.IsNullOrEmpty(listAddedProcedureUids) || 
-					!String.IsNullOrEmpty(listRemovedProcedureUids);
+					this.ProcedureRelationsChanged(ph);
 				
 				if(changed)
 				{
@@ -267,6 +299,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 					 if(!OkToChangeHistoryGroup())
 						 return false;
 				}
+
+				this.DeleteNotSelectedRelation(ph);
+				this.AddSelectedRelation(ph);
 
 				// Relation edits are committed before the patient record commands run.
 				DataObject.Context.SaveChanges();
