@@ -60,6 +60,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // Uid. Guid.Empty in Item2 marks a provider that has been added but has no routing
             // list chosen yet.
             _providerMessageRoutingDictionary = new Dictionary<Guid, Tuple<string, Guid>>();
+            _selectedProviderUid = Guid.Empty;
             loadProviders();
 
             // Several providers may share a routing list, so each Uid is collected once. The
@@ -230,7 +231,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
             // An empty routing list is refused for the default item and for providers alike. This
             // is what keeps a provider selected until it has a list.
-            if (findTextControlMessageRoutingList.SelectedGuid == Guid.Empty)
+            if (findTextControlMessageRoutingList.SelectedGuid == Guid.Empty
+                && (_selectedProviderUid == Guid.Empty || _providerMessageRoutingDictionary.ContainsKey(_selectedProviderUid)))
             {
                 MessageBox.Show("You must enter a value into the field for Routing List", "Provider Message Routing", MessageBoxButtons.OK);
                 return false;
