@@ -375,8 +375,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
 		private void DisplayContent(ListEduForm eduform, bool bDataLoad)
 		{
-			// Nothing is shown when there is no attachment or its content type is null.
-			if (eduform == null || eduform.Attachment == null || eduform.Attachment.IsDBNullValue("AttachmentContentType"))
+			// Nothing is shown when there is an attachment whose content type is null.
+			if (eduform == null || (eduform.Attachment != null && eduform.Attachment.IsDBNullValue("AttachmentContentType")))
 				return;
 
 			if (eduform == null)
@@ -475,8 +475,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 				if (!bDataLoad)
 				{
 					this.shell.Attachment = eduform.Attachment;
-					this.shell.ReadOnly = false;
-					this.shell.WatchForChanges = true;
+					this.shell.ReadOnly = eduform.UserDefined != 1;
+					this.shell.WatchForChanges = eduform.UserDefined == 1;
 					// Watching for changes on an editable shell lets edits made in the external
 					// viewer flow back into the attachment.
 					this.shell.Owner = this;
