@@ -656,7 +656,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 }
                 #endregion
             }
-            btnResubmit.Enabled = true;
 
             return;
         }
