@@ -102,7 +102,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             base.LoadData();
             FinancialCenter financialCenter = (FinancialCenter)DataObject.GO;
             // With no stored model, the lookup shows the default statement template.
-            if (financialCenter.IsDBNullValue("StatementModelUid ") || financialCenter.StatementModelUid == Guid.Empty)
+            if (financialCenter.IsDBNullValue("StatementModelUid") || financialCenter.StatementModelUid == Guid.Empty)
             {
                 // Set up the default statement model.
                 SelectedItem selItem = new SelectedItem();
