@@ -241,6 +241,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 // loading wraps them in Root.
                 hyperlinkParameters = root.InnerXml;
             }
+            else
+            {
+                hyperlinkParameters = "";
+            }
         }
         #endregion
 
