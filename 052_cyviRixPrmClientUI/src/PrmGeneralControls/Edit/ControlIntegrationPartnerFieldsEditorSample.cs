@@ -244,7 +244,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			// txtFolder
 			// 
-			this.txtFolder.ControlContextKey = "Username";
+			this.txtFolder.ControlContextKey = "Folder";
 			this.txtFolder.Label = this.prmLabel1;
 			this.txtFolder.Location = new System.Drawing.Point(92, 217);
 			this.txtFolder.Name = "txtFolder";
@@ -274,7 +274,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			// prmTextBox2
 			// 
-			this.prmTextBox2.ControlContextKey = "Password";
+			this.prmTextBox2.ControlContextKey = "LocalFolder";
 			this.prmTextBox2.Label = this.txtLocalFolder;
 			this.prmTextBox2.Location = new System.Drawing.Point(92, 243);
 			this.prmTextBox2.Name = "prmTextBox2";
