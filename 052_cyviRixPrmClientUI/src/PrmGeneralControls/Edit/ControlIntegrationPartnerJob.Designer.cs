@@ -67,7 +67,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			// prmTextBoxToken
 			// 
-			this.prmTextBoxToken.ControlContextKey = "Username";
+			this.prmTextBoxToken.ControlContextKey = "Token";
 			this.prmTextBoxToken.Label = this.prmLabelToken;
 			this.prmTextBoxToken.Location = new System.Drawing.Point(90, 63);
 			this.prmTextBoxToken.Name = "prmTextBoxToken";
@@ -159,7 +159,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			// 
 			// prmTextBoxServiceId
 			// 
-			this.prmTextBoxServiceId.ControlContextKey = "Password";
+			this.prmTextBoxServiceId.ControlContextKey = "ServiceId";
 			this.prmTextBoxServiceId.Label = this.prmLabelServiceId;
 			this.prmTextBoxServiceId.Location = new System.Drawing.Point(90, 90);
 			this.prmTextBoxServiceId.Name = "prmTextBoxServiceId";
