@@ -253,6 +253,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             HideProviderEditControls();
             providerEditControlLoaded = false;
+            providerEditControl = null;
             prmPanelPlugIn.RemoveControl();
 
             if (childObjectContext == null)
