@@ -131,8 +131,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         private void LoadDataOnUpdate()
         {
             // On Update
-            this.findTextControlIntegrationPartner.SelectedGuid = relIntegrationPartnerServiceSite.IntegrationPartnerUid;
-            this.findTextControlServiceSite.SelectedGuid = relIntegrationPartnerServiceSite.ServiceSiteUid;
+            if (relIntegrationPartnerServiceSite != null)
+            {
+                this.findTextControlIntegrationPartner.SelectedGuid = relIntegrationPartnerServiceSite.IntegrationPartnerUid;
+                this.findTextControlServiceSite.SelectedGuid = relIntegrationPartnerServiceSite.ServiceSiteUid;
+            }
 
             // On update, partner and site are fixed, so the selection handlers cannot alter the
             // link.
@@ -150,7 +153,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         /// </summary>
         private void LoadOrganizationEditControlIfNeeded()
         {
-            if (this.IsServiceSiteUidRequired())
+            if (this.relIntegrationPartnerServiceSite == null || this.IsServiceSiteUidRequired())
             {
                 return;
             }
@@ -272,6 +275,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.HideOrganizationEditControls();
             this.organizationEditControlLoaded = false;
             this.prmPanelPlugIn.RemoveControl();
+            this.organizationEditControl = null;
 
             // Without a child context, only the panel is cleared. This is the case before the
             // first load, or after an earlier removal.
