@@ -28,6 +28,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         #endregion
         #region Private Variable
         private Guid questionUid;
+        private string loadedSnomedConceptText;
         #endregion
         #region Protected Properties
         protected override string BaseHideName
@@ -65,6 +66,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                             if (snomedDescObj != null)
                             {
                                 findSnomedConceptId.Text = MasterSnomedDescription.ConceptIdLongDescription(snomedDescObj);
+                                loadedSnomedConceptText = findSnomedConceptId.Text;
                             }
                         }
                     }
@@ -81,9 +83,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 RelAnswerGroupAnswer answerObj = DataObject.EO as RelAnswerGroupAnswer;
                 if (answerObj != null)
                 {
-                    bool snomedExists = (findLOINC.SelectedGuid != Guid.Empty || findSnomedConceptId.SelectedGuid != Guid.Empty);
                     RelQuestionAnswerSnomedFactory factory = new RelQuestionAnswerSnomedFactory(DataObject.Context);
                     RelQuestionAnswerSnomed snomedObj = factory.FindFirst("QuestionUid = {0} AND AnswerUid = {1}", questionUid, answerObj.AnswerUid);
+                    bool keepConceptId = snomedObj != null && findSnomedConceptId.SelectedGuid == Guid.Empty && !string.IsNullOrEmpty(loadedSnomedConceptText) && findSnomedConceptId.Text == loadedSnomedConceptText && !snomedObj.IsDBNullValue("AnswerSnomedConceptID");
+                    bool snomedExists = (findLOINC.SelectedGuid != Guid.Empty || findSnomedConceptId.SelectedGuid != Guid.Empty || keepConceptId);
                     if (snomedObj != null && !snomedExists)
                     {
                         snomedObj.Delete();
@@ -101,7 +104,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                             snomedObj.AnswerSnomedConceptID = findSnomedConceptId.SelectedItems.Item(0).ExternalId.Trim();
                             snomedObj.AnswerSnomedDescriptionUid = findSnomedConceptId.SelectedItems.Item(0).GuidKey; //Some SNOMED descriptions are not unique ONLY when combined with concept ID e.g. "Chief complaint section (observable entity)"
                         }
-                        else
+                        else if (!keepConceptId)
                         {
                             snomedObj.AnswerSnomedDescriptionUid = Guid.Empty;
                             snomedObj.AnswerSnomedConceptID = null;
