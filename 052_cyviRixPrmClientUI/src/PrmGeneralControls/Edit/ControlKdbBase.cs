@@ -753,8 +753,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			this.spreadRelation.AddSelection (defaultRow, 1, 1, 1);
 			this.spreadRelation.ShowRow(defaultRow, VerticalPosition.Top);
 
-			// A simulated click fills the panel controls from the selected row.
-			this.spreadRelation_CellClick (this.spreadRelation, new CellClickEventArgs (null, defaultRow, 0, 0, 0, System.Windows.Forms.MouseButtons.Left, false, false));
+			// The panel controls are filled from the selected row.
+			this.UpdateControlsFromRow (defaultRow, (IEntityObject)this.spreadRelation.Rows[defaultRow].Tag);
 		}
 
 		// derived classes can override this
@@ -848,7 +848,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                             spreadRelation.ActiveRowIndex = ii;
                             spreadRelation.AddSelection(ii, 1, 1, 1);
                             spreadRelation.ShowRow(ii, VerticalPosition.Top);
-                            this.spreadRelation_CellClick(this.spreadRelation, new CellClickEventArgs (null, ii, 0, 0, 0, System.Windows.Forms.MouseButtons.Left, false, false));
+                            this.UpdateControlsFromRow(ii, eoTemp);
 						}
                         // The new row is rejected whether or not the user chooses to jump to the
                         // duplicate.
