@@ -486,9 +486,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         public override bool SaveData(bool bBypassRequiredCheck)
         {
             RelCCSystemSymptom relcc = (RelCCSystemSymptom)this.DataObject.GO;
-            // This runs on every save, before CCSystemUid is updated from the finder. Categories
+            // This runs only when importing is chosen, before CCSystemUid is updated from the finder. Categories
             // from the symptom chosen in findCCSymptom are copied under this record's uid.
-            ImportHpi(relcc);
+            if (this.radioImportHpi.Checked)
+            {
+                ImportHpi(relcc);
+                this.radioDoNotImportHpi.Checked = true;
+            }
             relcc.CCSystemUid = findCCSystem.SelectedGuid;
             if (relcc != null && findSnomedConceptId.Modified)
             {
