@@ -232,7 +232,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			}
 			// When the system or its parent system allows bilaterality, the symptom inherits it
 			// and the user cannot turn it off.
-			if (((RelPETemplateSystemBase)symptom.RelPETemplateSystem).AllowsBilaterality || ((RelPETemplateParentSystemBase)((RelPETemplateSystemBase)symptom.RelPETemplateSystem).RelPETemplateParentSystem).AllowsBilaterality)
+			if (symptom != null && symptom.RelPETemplateSystem != null && (((RelPETemplateSystemBase)symptom.RelPETemplateSystem).AllowsBilaterality || ((RelPETemplateParentSystemBase)((RelPETemplateSystemBase)symptom.RelPETemplateSystem).RelPETemplateParentSystem).AllowsBilaterality))
 			{
 				((Control)checkAllowsBilaterality).Enabled = false;
 				checkAllowsBilaterality.SetChecked(true, false);
