@@ -377,9 +377,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         {
                             Neo.Database.DbObjectContextCommand cmd = new DbObjectContextCommand("ClearPETemplateEMCodes");
                             cmd.AddParameter("@PETemplateUid", ((object[])this.DataObject.EO.PrimaryKeyValues)[0]);
-                            // Runs at once against the data context instead of being queued with
-                            // the save.
-                            DataObject.Context.ExecuteNonQuery(new IDataStoreCommand[] { cmd });
+                            // Queued on the parent form's context, so the clearing runs with the
+                            // save, not now.
+                            this.ParentDOForm.ObjectContext.DataStoreCommands.Add(cmd);
                         }
                     }
                 }
