@@ -75,8 +75,8 @@ public class ControlMedicationGenericList : ControlGenericList
             textBoxWriteInstructions.Visible = true;
             textBoxWriteInstructions.ColumnName = "PrescriptionText";
             textBoxWriteInstructions.ControlContextKey = "PrescriptionText";
-            labelProfessionalInstructions.Visible = false;
-            textBoxProfessionalInstructions.Visible = false;
+            labelProfessionalInstructions.Visible = true;
+            textBoxProfessionalInstructions.Visible = true;
             textBoxProfessionalInstructions.ColumnName = "ProfessionalInstructions";
             textBoxProfessionalInstructions.ControlContextKey = "ProfessionalInstructions";
         }
