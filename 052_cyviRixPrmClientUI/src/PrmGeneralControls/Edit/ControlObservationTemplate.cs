@@ -138,10 +138,23 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         observationItem.ObservationUid = this.observation.ObservationUid; // should set parent id first
                         observationItem.ObservationItemUid = formFind.ControlFind.SelectedGuid;
                     	// The new item goes right after the active row, e.g. active row 2 gives
-                    	// DisplayOrder 3; with no active row (-1) it gets 0. Other items are not
-                    	// renumbered here.
+                    	// DisplayOrder 3; with no active row (-1) it gets 0. Other items are
+                    	// renumbered around it.
                     	observationItem.DisplayOrder =
                     		this.spreadItems.ActiveRowIndex == -1 ? 0 : this.spreadItems.ActiveRowIndex + 1;
+                        IEntityObjectList<RelObservationObservationItem> items = this.observation.RelObservationObservationItemObservation.GetSortedList("DisplayOrder", SortDirection.Ascending);
+                        for(int i = 0, order = 0; i < items.Count; i++)
+                        {
+                            if(items[i] == observationItem)
+                            {
+                                continue;
+                            }
+                            if(order == observationItem.DisplayOrder)
+                            {
+                                order++;
+                            }
+                            items[i].DisplayOrder = order++;
+                        }
                         this.Modified = true;
                         // Selects the new item's position; with no active row, -1 + 1 selects row
                         // 0.
@@ -444,6 +457,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.spreadItems.Size = new System.Drawing.Size(704, 372);
             this.spreadItems.TabIndex = 1;
             this.spreadItems.TextTipPolicy = FarPoint.Win.Spread.TextTipPolicy.Floating;
+            this.spreadItems.ActiveItemChanged += this.spreadItems_ActiveItemChanged;
+            this.spreadItems.ButtonClicked += this.spreadItems_ButtonClicked;
+            this.spreadItems.HyperlinkClicked += this.spreadItems_HyperlinkClicked;
             // 
             // panelSort
             // 
