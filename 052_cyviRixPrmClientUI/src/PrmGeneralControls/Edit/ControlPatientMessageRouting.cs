@@ -273,7 +273,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             // Matches on the subtype uid alone, and the first matching entry wins. With no match
             // the finder keeps its current selection.
-            if (routePatientMessages.PatientMessages.Count > 0)
+            if (routePatientMessages != null && routePatientMessages.PatientMessages.Count > 0)
             {
                 foreach (PatientMessagesToUserGroup.PatientMessage patientMessage in routePatientMessages.PatientMessages)
                 {
@@ -293,6 +293,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         private void SavePatientMessage(FindTextControl ftcPortalMessage, Guid guidMessageTypeUid, Guid guidMessageSubTypeUid, string sMessageSubTypeName, PatientMessagesToUserGroup routePatientMessages)
         {
             bool bMatchHit = false;
+            if (routePatientMessages == null)
+            {
+                return;
+            }
 
             // An empty uid or an empty name both count as "no group selected".
             Guid tempUserGroupUid = ftcPortalMessage.SelectedGuid;
@@ -474,7 +478,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         private string GetAttributeValueString(PatientMessagesToUserGroup routePatientMessages, Guid messageTypeUid, Guid messageSubTypeUid, string sAttributeName)
         {
             string result = string.Empty;
-            if (routePatientMessages.PatientMessages.Count > 0)
+            if (routePatientMessages != null && routePatientMessages.PatientMessages.Count > 0)
             {
                 foreach (PatientMessagesToUserGroup.PatientMessage patientMessage in routePatientMessages.PatientMessages)
                 {
