@@ -72,9 +72,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
         public Boolean GetAllowUpdateDemographicsPhoto()
         {
-            // Disabling the photo box keeps its check, so this can return true while
-            // GetAllowUpdateDemographics returns false.
-            return prmCheckBoxUpdatePhoto.Checked;
+            // Disabling the photo box keeps its check, so the demographics box is checked too.
+            return prmCheckBoxUpdatePhoto.Checked && prmCheckBoxUpdateDemographics.Checked;
         }
         /// <summary>
         /// Free managed resources, if any
