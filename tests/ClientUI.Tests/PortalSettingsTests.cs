@@ -85,6 +85,53 @@ namespace ClientUI.Tests
             }
         }
 
+        // Attachment messages never configured (no stored XML): ticking them opens their settings dialog.
+        [Fact]
+        public void TickingAttachmentMessagesNeverConfiguredOpensTheirSettings()
+        {
+            using (var session = new ClientSession())
+            {
+                Guid userUid = Guid.NewGuid();
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    session.SeedDesktop(ctx, userUid, "practicesettings");
+                    ListProductParameter attachments = new ListProductParameterFactory(ctx).CreateObject(SystemGuid.ProductParameter_PatientPortalAllowAttachmentMessages);
+                    attachments.ParameterName = "PatientPortal.Configuration.Send Attachment Messages";
+                    attachments.BoolValue = false;
+                    attachments.Inactive = false;
+                    attachments.UserDefined = 0;
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                string dialog = null;
+                Exception error = null;
+                session.WhenLoaded<FormEdit>(form =>
+                {
+                    session.WhenShown<FormEdit>(d =>
+                    {
+                        dialog = d.Text;
+                        ClientSession.Find<Button>(d, b => b.Text == "&Cancel").PerformClick();
+                    });
+                    try
+                    {
+                        ClientSession.Find<PrmCheckSelectListBox>(form, c => c.Name == "prmCheckSelectListConfig").Items.Cast<PrmSelectListBoxItem>()
+                            .Single(f => f.Caption == "Send Attachment Messages").IsChecked = true;
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    ClientSession.Find<Button>(form, b => b.Text == "&Cancel").PerformClick();
+                });
+                session.OpenWindow("configurePatientPortal");
+
+                Assert.Null(error);
+                Assert.Contains("Patient Portal - Send Attachment Messages", dialog);
+            }
+        }
+
         private static ListProductParameter SeedParameter(ObjectContext ctx, string name, bool value)
         {
             ListProductParameter parameter = new ListProductParameterFactory(ctx).CreateObject(Guid.NewGuid());

@@ -322,9 +322,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             ListProductParameter lpp = (ListProductParameter)sender.Tag;
 
             XmlDocument doc = new XmlDocument();
-            // LoadXml needs XMLValue to be a well-formed document, otherwise it throws before the
-            // checkbox is touched.
-            doc.LoadXml(lpp.XMLValue);
+            // A null or empty XMLValue leaves the document empty. Otherwise LoadXml needs XMLValue
+            // to be a well-formed document, or it throws before the checkbox is touched.
+            if (!string.IsNullOrEmpty(lpp.XMLValue)) doc.LoadXml(lpp.XMLValue);
 
             bool oldValue = sender.IsChecked;
 
