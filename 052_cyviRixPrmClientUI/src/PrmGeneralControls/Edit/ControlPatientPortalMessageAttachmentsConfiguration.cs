@@ -229,9 +229,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             allowableFileExtensionArray = _blackListedFileExtensions.Split(',');
             foreach (string ext in allowableFileExtensionArray)
             {
-                // This is an ordinal, case-sensitive substring search over the raw text, so ".EXE"
-                // does not match ".exe", while ".js" matches inside ".json".
-                if (AllowableFileExtensions.IndexOf(ext, StringComparison.Ordinal) >= 0)
+                // This is an ordinal, case-insensitive substring search over the raw text, so ".EXE"
+                // matches ".exe", and ".js" matches inside ".json".
+                if (AllowableFileExtensions.IndexOf(ext, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     message = "The file extension '" + ext + "' is not allowable." + Environment.NewLine + Environment.NewLine;
                     message += "Please remove this file extension.";
