@@ -131,24 +131,24 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
             if (controlAddressPrimary != null || controlAddressSecondary != null)
             {
-                if (
+                if (controlAddressPrimary != null && (
                     !string.IsNullOrEmpty(controlAddressPrimary.TextAddress1.Text) ||
                     !string.IsNullOrEmpty(controlAddressPrimary.TextAddress2.Text) ||
                     !string.IsNullOrEmpty(controlAddressPrimary.TextCity.Text) ||
                     !string.IsNullOrEmpty(controlAddressPrimary.TextState.Text) ||
                     !string.IsNullOrEmpty(controlAddressPrimary.TextZip.Text) ||
-                    !string.IsNullOrEmpty(controlAddressPrimary.TextCountry.Text))
+                    !string.IsNullOrEmpty(controlAddressPrimary.TextCountry.Text)))
                 {
                     primaryAddressExists = true;
                 }
 
-                if (
+                if (controlAddressSecondary != null && (
                     !string.IsNullOrEmpty(controlAddressSecondary.TextAddress1.Text) ||
                     !string.IsNullOrEmpty(controlAddressSecondary.TextAddress2.Text) ||
                     !string.IsNullOrEmpty(controlAddressSecondary.TextCity.Text) ||
                     !string.IsNullOrEmpty(controlAddressSecondary.TextState.Text) ||
                     !string.IsNullOrEmpty(controlAddressSecondary.TextZip.Text) ||
-                    !string.IsNullOrEmpty(controlAddressSecondary.TextCountry.Text))
+                    !string.IsNullOrEmpty(controlAddressSecondary.TextCountry.Text)))
                 {
                     secondaryAddressExists = true;
                 }
