@@ -69,7 +69,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 			_findEmployer.Location = new System.Drawing.Point(119, 4);
 			_findEmployer.Margin = new System.Windows.Forms.Padding(2);
 			_findEmployer.Name = "_findEmployer";
-			_findEmployer.NameColumnName = "Occupation.Name";
+			_findEmployer.NameColumnName = "Name";
 			_findEmployer.Size = new System.Drawing.Size(426, 22);
 			_findEmployer.TabIndex = 1;
 			_findEmployer.ToolTipText = "";
