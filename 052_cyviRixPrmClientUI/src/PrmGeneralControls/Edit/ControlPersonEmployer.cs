@@ -52,7 +52,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             if (properties == null)
             {
                 MessageBox.Show(@"The selected time frame does not result in an actual date. Select a configured time frame that generates a date.", "Invalid Time Frame", MessageBoxButtons.OK);
-                control.Properties.Value = null;
+                if (control.Properties != null)
+                    control.Properties.Value = null;
                 control.Focus();
                 control.LimitedTextBoxValue = string.Empty;
                 return;
@@ -96,7 +97,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             if (properties == null)
             {
                 MessageBox.Show(@"The selected time frame does not result in an actual date. Select a configured time frame that generates a date.", "Invalid Time Frame", MessageBoxButtons.OK);
-                control.Properties.Value = null;
+                if (control.Properties != null)
+                    control.Properties.Value = null;
                 control.Focus();
                 control.LimitedTextBoxValue = string.Empty;
                 return;
