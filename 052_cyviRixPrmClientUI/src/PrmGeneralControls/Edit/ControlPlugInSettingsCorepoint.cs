@@ -604,15 +604,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
 
         /// <summary>
-        /// Does nothing unless the list already holds at least one setting. A missing named row is
+        /// Does nothing when the list or its settings collection is missing. A missing named row is
         /// created under this clearinghouse's UID before its value is set.
         /// </summary>
         private void mUpdateDb(string strName, string strValue)
         {
             PlugInSettings objPlugInSettings = null;
             if (_ListClaimClearingHouse == null
-               || this._ListClaimClearingHouse.PlugInSettingsClaimClearingHouse == null
-               || this._ListClaimClearingHouse.PlugInSettingsClaimClearingHouse.Count <= 0)
+               || this._ListClaimClearingHouse.PlugInSettingsClaimClearingHouse == null)
             {
                 return;
             }
