@@ -46,8 +46,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
 
         /// <summary>
-        /// Wired only to the expiration box, so changing the effective date alone does not recheck
-        /// the order.
+        /// Wired to both date boxes, so changing either date rechecks the order.
         /// </summary>
         private void expirationDateBox_Validated(object sender, EventArgs e)
         {
@@ -136,6 +135,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.effectiveDateBox.Required = true;
             this.effectiveDateBox.Size = new System.Drawing.Size(135, 20);
             this.effectiveDateBox.TabIndex = 6;
+            this.effectiveDateBox.Validated += new System.EventHandler(this.expirationDateBox_Validated);
             // 
             // expirationDateBox
             // 
