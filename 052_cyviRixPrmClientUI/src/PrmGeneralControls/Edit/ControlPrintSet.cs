@@ -201,10 +201,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             base.LoadData();
             this.Modified = false;
             ListPrintSet lo = (ListPrintSet)this.DataObject.GO;
-            // The grid is bound after Modified is reset, so loading the entries does not count as
-            // a user change; the spread's ModifiedChanged handler would otherwise set Modified
-            // again.
+            // The grid is bound after Modified is reset, with the spread's ModifiedChanged handler
+            // detached, so loading the entries does not count as a user change; the handler would
+            // otherwise set Modified again. The spread's own flag is cleared too, so the first real
+            // edit in the grid raises ModifiedChanged.
+            printSetDetailsSpread.ModifiedChanged -= new System.EventHandler(this.OnChildModifiedChanged);
             printSetDetailsSpread.EntityObjectList = lo.PrintSetDetailPrintSet;
+            printSetDetailsSpread.Modified = false;
+            printSetDetailsSpread.ModifiedChanged += new System.EventHandler(this.OnChildModifiedChanged);
         }
 
         public override bool SaveData(bool bBypassRequiredCheck)
