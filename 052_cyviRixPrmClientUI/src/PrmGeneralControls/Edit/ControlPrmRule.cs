@@ -93,9 +93,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             {
                 IEntityObjectList<RelPrmRulePrmCondition> conditionList = _prmRule.RelPrmRulePrmConditionPrmRule.GetSortedList("CaseOrder", SortDirection.Descending);
                 // Case orders are 0-based. A highest condition CaseOrder of 2 gives Case 1 to Case
-                // 3, with the default at order 3. Actions do not count here, so a rule with only
-                // actions gets one numbered case.
+                // 3, with the default at order 3. The highest action CaseOrder is taken as the default
+                // order if it is higher, and at least one numbered case is kept.
                 int iNumOfCase = conditionList.Count == 0 ? 0 : ((RelPrmRulePrmCondition)conditionList[0]).CaseOrder;
+                IEntityObjectList<RelPrmRulePrmAction> actionList = _prmRule.RelPrmRulePrmActionPrmRule.GetSortedList("CaseOrder", SortDirection.Descending);
+                if (actionList.Count > 0)
+                {
+                    iNumOfCase = Math.Max(iNumOfCase, ((RelPrmRulePrmAction)actionList[0]).CaseOrder - 1);
+                }
 
                 for (int iCaseOrder = 0; iCaseOrder <= iNumOfCase; iCaseOrder++ )
                 {
