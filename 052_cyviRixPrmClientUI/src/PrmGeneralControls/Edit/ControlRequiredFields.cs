@@ -220,14 +220,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         // ends the walk with no insert. Otherwise the form is inserted before the
                         // first label that sorts after it. An empty label cell also ends the walk.
                         int formRow = groupRow + 1;
-                        while (groupRow < sheetView.RowCount)
+                        while (formRow <= sheetView.RowCount)
                         {
-                            if (sheetView.Cells[formRow, Column_Label].Value == null ||
-                                string.Compare(sheetView.Cells[formRow, Column_Label].Text, formLabel, true) == 0)
+                            if (formRow < sheetView.RowCount && (sheetView.Cells[formRow, Column_Label].Value == null ||
+                                string.Compare(sheetView.Cells[formRow, Column_Label].Text, formLabel, true) == 0))
                             {
                                 break;
                             }
-                            if (sheetView.Cells[formRow, Column_Label].Value == null ||
+                            if (formRow == sheetView.RowCount || sheetView.Cells[formRow, Column_Label].Value == null ||
                                 string.Compare(sheetView.Cells[formRow, Column_Label].Text, formLabel, true) > 0)
                             {
                                 sheetView.Rows.Add(formRow, 1);
