@@ -274,17 +274,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             PrmDOForm formParent = ParentDOForm;
             PrmDataObject dataObject = formParent.DataObject;
 
-            // The security group lookup is locked for built-in entries: it is only disabled when
-            // the user-defined flag is unchecked, and that flag's checkbox is itself never enabled
-            // by the user.
-            if (this.checkUserDefined.Checked == false)
-                this.findSecurityGroup.Enabled = false;
-
             // The grid is filled before base.LoadData so it is in place when the base binds the
             // entry's fields; the entry is looked up by the form's Guid.
             this.securitySpread.EntityObjectList = SecurityControl.GetSecurityUserGroup(ParentDOForm.ObjectContext, formParent.Guid, Guid.Empty);
            
             base.LoadData();
+
+            // The security group lookup is locked for built-in entries: it is only disabled when
+            // the user-defined flag is unchecked, and that flag's checkbox is itself never enabled
+            // by the user.
+            this.findSecurityGroup.Enabled = this.checkUserDefined.Checked;
         }
 
         public override PrmTextBox NameTextBox
