@@ -192,6 +192,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
         private void saleTaxRateTextBoxChanged(object sender, EventArgs e)
         {
+            if (_serviceSiteTaxRate == null)
+            {
+                return;
+            }
             if (!Uty.IsStringEmpty(prmTextBoxSalesTaxRate.Text))
             {
                 if (Uty.IsDecimal(prmTextBoxSalesTaxRate.Text))
@@ -217,6 +221,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         /// </summary>
         private void healthcareTaxRateTextBoxChanged(object sender, EventArgs e)
         {
+            if (_serviceSiteTaxRate == null)
+            {
+                return;
+            }
             if (!Uty.IsStringEmpty(prmTextBoxHealthcareTaxRate.Text))
             {
                 if (Uty.IsDecimal(prmTextBoxHealthcareTaxRate.Text))
@@ -411,7 +419,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                         relServiceSiteTaxRate2.ExpirationDate = relServiceSiteTaxRate1.EffectiveDate.AddDays(-1);
                     }
                     // protect valid date period
-                    while (DateTime.Compare((DateTime)relServiceSiteTaxRate2.ExpirationDate, (DateTime)relServiceSiteTaxRate2.EffectiveDate) < 0)
+                    while (!relServiceSiteTaxRate2.IsDBNullValue("EffectiveDate") &&
+                        DateTime.Compare((DateTime)relServiceSiteTaxRate2.ExpirationDate, (DateTime)relServiceSiteTaxRate2.EffectiveDate) < 0)
                     {
                         // The start moves back one day at a time until it is no later than the
                         // expiration. Example: a period starting on day 20 and expiring on day 14
