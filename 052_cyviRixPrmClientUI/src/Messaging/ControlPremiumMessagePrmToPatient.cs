@@ -80,7 +80,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 			_reasonPrmTextbox.Required = true;
 
 			// A new message gets editable, required lookups, and routing controls driven by
-			// _messageRoutingType. An existing message is shown as sent and, when it has no
+			// _messageRoutingType. An existing message is shown as sent and, when it has a
 			// CompletedBy, is locked.
 			if (_message.IsCreated)
 			{
@@ -142,7 +142,7 @@ namespace cyviRix.Prm.Client.UI.Messaging
 
 				_labelPatientMessage.Text = "Message sent to patient is shown below:";
 
-				if (_message.CompletedBy == null) // read only
+				if (_message.CompletedBy != null) // read only
 				{
 					// Only direct children are visited. Spell-check notes and find controls become
 					// read-only, so their text can still be selected; every other control is
