@@ -70,6 +70,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.Dravato
                 return;
             }
 
+            this.Initialize();
             this.objectContext = objectContext;
             this.message = message;
             // Null when no person matches. GetHtml then reports failure.

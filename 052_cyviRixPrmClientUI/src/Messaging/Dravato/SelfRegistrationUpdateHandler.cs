@@ -149,6 +149,7 @@ namespace cyviRix.Prm.Client.UI.Messaging.Dravato
                 return;
             }
 
+            this.Initialize();
             this.objectContext = objectContext;
             this.message = message;
             Guid personGuid = message.PersonUid;
