@@ -277,11 +277,15 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
                                                   }
                                                   else
                                                   {
+                                                      // The queued call can run after the new routing
+                                                      // is assigned below, so it unloads the routing
+                                                      // captured here.
+                                                      var previousRouting = _iMobileRouting;
                                                       this.HostForm.BeginInvoke(new Action(() =>
                                                       {
                                                           HandleActionException(() =>
                                                           {
-                                                              _iMobileRouting.Unload();
+                                                              previousRouting.Unload();
                                                           });
                                                       }));
                                                   }
@@ -326,7 +330,7 @@ namespace cyviRix.Prm.Client.UI.Mobile.MobileBrowser
                                           {
                                               if (trace.IsTraceInformationEnabled)
                                               {
-                                                  trace.TraceInformation("InitUI opening URL {0}", _url);
+                                                  trace.TraceInformation("InitUI opening URL {0}", MobileSetup.PrmWebIndexUrl);
                                               }
                                               if (EmbeddedBrowserEngine.CefSharp.HasFlag(_embeddedBrowserEngine))
                                               {
