@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -70,7 +71,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             // TryParse writes 0 when the text does not parse, so unparsable text is treated like
             // an empty entry and the box is cleared.
             _numericValue = 0;
-             double.TryParse(textBoxHeadSize.Text, out _numericValue);
+             double.TryParse(textBoxHeadSize.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out _numericValue);
 
             // Past this point the value is in centimetres, for example 18 in becomes 18 × 2.54 =
             // 45.72 cm.

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using Neo.Core;
 
@@ -70,7 +71,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             double foot = 0;
             double inch = 0;
 
-            if (!double.TryParse(textBoxHeightMajor.Text, out foot)) { textBoxHeightMajor.Text = string.Empty; }
+            if (!double.TryParse(textBoxHeightMajor.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out foot)) { textBoxHeightMajor.Text = string.Empty; }
 
             if (_metricEntryMode)
             {
@@ -86,7 +87,7 @@ namespace cyviRix.Prm.Client.UI.Observation
             }
             else
             {
-                if (!double.TryParse(textBoxHeightMinor.Text, out inch)) { textBoxHeightMinor.Text = string.Empty; }
+                if (!double.TryParse(textBoxHeightMinor.Text.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out inch)) { textBoxHeightMinor.Text = string.Empty; }
 
                 // the zero foot check is for tall children from newborn to 2-year-old.
                 if (foot != 0 && inch >= 12)
