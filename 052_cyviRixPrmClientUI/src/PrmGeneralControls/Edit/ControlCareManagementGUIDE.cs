@@ -181,14 +181,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         private void loadPatientCareManagementDiagnosis()
         {
             var careManagement = (PatientCareManagement)DataObject.GO;
+            // Opened without a patient, the control matches by the record's own patient.
+            var patientUid = forPatientUid != Guid.Empty ? forPatientUid : careManagement.PatientUid;
             foreach (IDiagnosis relItem in careManagement.RelPatientCareManagementDiagnosisPatientCareManagement)
             {
                 var spec = new FetchSpecification(typeof(PatientProblemDiagnosisHistory));
-                // Diagnoses are matched by their code pair within the patient given to this
-                // control. Only active, undeleted, current history rows count, and rows that are
-                // patient problems do not.
+                // Diagnoses are matched by their code pair within the record's patient. Only
+                // active, undeleted, current history rows count, and rows that are patient
+                // problems do not.
                 spec.Qualifier = Qualifier.Format("PatientUid={0} AND Code9={1} AND Code10={2} AND IsCurrentHistoryRow=true AND ProblemStatus.ActiveStatus=true AND IsDelete=false AND IsPatientProblem=false",
-                                                  forPatientUid, relItem.Code9, relItem.Code10);
+                                                  patientUid, relItem.Code9, relItem.Code10);
                 spec.SortOrderings = new PropertyComparer[]
                 {
                     new PropertyComparer("PatientProblemDiagnosisHistory", SortDirection.Ascending)
