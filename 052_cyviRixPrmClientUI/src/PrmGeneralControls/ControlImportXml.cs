@@ -184,11 +184,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 					statusTimer.Start();
 					}
 				}
-			catch (IOException ex)
-				{
-				MessageBox.Show(this, "Unable to read the file to import: " + ex.Message, "Import Error");
-				}
-			catch (UnauthorizedAccessException ex)
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 				{
 				MessageBox.Show(this, "Unable to read the file to import: " + ex.Message, "Import Error");
 				}
