@@ -154,7 +154,8 @@ namespace ClientUI.Tests
         private static T Shown<T>(Func<T, bool> match) where T : Form
         {
             // The forms' own threads open and close forms while this one looks: it then looks again at the next turn.
-            try { return Application.OpenForms.Cast<Form>().ToArray().OfType<T>().FirstOrDefault(f => f.Visible && match(f)); }
+            // Mono makes a form visible before its window: until then Invoke runs on the caller's thread, beside the load.
+            try { return Application.OpenForms.Cast<Form>().ToArray().OfType<T>().FirstOrDefault(f => f.Visible && f.IsHandleCreated && match(f)); }
             catch (InvalidOperationException) { return null; }
         }
     }

@@ -38,15 +38,9 @@ namespace ClientUI.Tests
 
                 session.OpenWindow("configureMyPreferencesModifyCurrentUser");
                 FormConfigureMyPreferences form = session.WaitForForm<FormConfigureMyPreferences>(f => true);
-                bool took = false;
-                session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() =>
-                {
-                    if (form.DataObject == null || ClientSession.Find<FindTextControl>(form, c => c.Name == "findUserSetting") == null)
-                        return false;
-                    took = ClientSession.TypeInto(form, "findUserSetting", "Front");
-                    ClientSession.Find<PrmButton>(form, b => b.Text == "&OK").PerformClick();
-                    return true;
-                })));
+                session.WaitUntilShown(form);
+                bool took = (bool)form.Invoke(new Func<bool>(() => ClientSession.TypeInto(form, "findUserSetting", "Front")));
+                form.BeginInvoke(new Action(() => ClientSession.Find<PrmButton>(form, b => b.Text == "&OK").PerformClick()));
                 ClientSession.WaitUntilClosed(form);
 
                 Assert.True(took);
