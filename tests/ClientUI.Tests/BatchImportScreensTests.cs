@@ -34,12 +34,17 @@ namespace ClientUI.Tests
                 FormExcelImport form = session.WaitForForm<FormExcelImport>(f => true);
                 Form[] before = Application.OpenForms.Cast<Form>().ToArray();
                 form.BeginInvoke(new Action(() => form.Controls.OfType<Button>().First(b => b.Text == "Open...").PerformClick()));
-                // Mono's file dialog: the file's name typed into its name box, then Open.
+                // Mono's file dialog: the sheet's folder typed into its name box and opened, then the file's name and Open (it
+                // opens on the Desktop folder, and while that folder is missing it refuses any file).
                 Form dialog = session.WaitForForm<Form>(f => !before.Contains(f));
                 dialog.Invoke(new Action(() =>
                 {
-                    ClientSession.Find<ComboBox>(dialog, c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sheet;
-                    ClientSession.Find<Button>(dialog, b => b.Text.Replace("&", "") == "Open").PerformClick();
+                    ComboBox name = ClientSession.Find<ComboBox>(dialog, c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    Button open = ClientSession.Find<Button>(dialog, b => b.Text.Replace("&", "") == "Open");
+                    name.Text = Path.GetDirectoryName(sheet);
+                    open.PerformClick();
+                    name.Text = Path.GetFileName(sheet);
+                    open.PerformClick();
                 }));
                 session.WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Sheet != null && form.Sheet.RowCount == 3)));
 

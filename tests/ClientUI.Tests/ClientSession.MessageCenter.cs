@@ -97,6 +97,7 @@ namespace ClientUI.Tests
         {
             OpenWindow("messageCenter");
             FormSearch center = WaitForForm<FormSearch>(f => f.Text == "Message Center");
+            WaitUntilShown(center);
             PrmSpreadSingleSheetNeo grid = null;
             center.Invoke(new Action(() =>
             {
