@@ -67,6 +67,7 @@ namespace ClientUI.Tests
         public FormSearch WaitForSearch(string caption)
         {
             FormSearch form = WaitForForm<FormSearch>(f => f.Text == caption);
+            WaitUntilShown(form);
             WaitFor(() => (bool)form.Invoke(new Func<bool>(() => form.Controls.Find("controlFilter", true).OfType<ControlFilter>().Any(f => f.controlFilterBase != null))));
             return form;
         }
