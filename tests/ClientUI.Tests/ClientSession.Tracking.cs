@@ -64,6 +64,7 @@ namespace ClientUI.Tests
             Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             OpenWindow(command, data);
             FormSearch search = WaitForForm<FormSearch>(f => !before.Contains(f) && f.Text.StartsWith(caption));
+            WaitUntilShown(search);
             PrmSpreadSingleSheetNeo grid = OnWindow(search, () => search.Controls.Find("spread", true).OfType<PrmSpreadSingleSheetNeo>().Single());
             return Tuple.Create(search, grid);
         }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using cyviRix.Prm.BusinessObject;
 using cyviRix.Prm.Client.UI.BaseControls;
+using cyviRix.Prm.Client.UI.BaseControls.Find;
 using Neo.Core;
 using Xunit;
 
@@ -73,10 +74,14 @@ namespace ClientUI.Tests
             }
         }
 
-        /// <summary>The user picks the status Failed.</summary>
+        /// <summary>
+        /// The user picks the status Failed and empties the sent dates (the filter opens on today's, and the requests,
+        /// sent just before, are yesterday's once midnight passes).
+        /// </summary>
         private static void Failed(FormSearch search)
         {
             ClientSession.Descendants(search).OfType<RadioButton>().Single(r => r.Name == "radioRxFailed").Checked = true;
+            ClientSession.Descendants(search).OfType<ControlTimespan>().Single(t => t.Name == "_timespanSentDate").ClearSelection();
         }
 
         /// <summary>The eRx message type of the request, as the database lists it.</summary>
