@@ -15,26 +15,42 @@ namespace ClientUI.Tests
     // The app server's image service (IPrmImageUtilities) as the document management's Rotate Image and Change Image
     // Format call it (052 ControlDocumentManagementFilter): a channel to the client's app server, the database set once,
     // then each stored image changed in place.
-    public class ImageServiceTests : IDisposable
+    public class ImageServiceTests : IClassFixture<ImageServiceTests.AppServer>, IDisposable
     {
         private readonly ClientSession session = new ClientSession();
-        private readonly int port = 29000 + new Random().Next(900);
-        private readonly string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PRM.config");
 
-        public ImageServiceTests()
+        /// <summary>
+        /// The app server, hosted once for the class as the program hosts it once: under Mono a call to a server started
+        /// again in the same process after one stopped is now and then never answered.
+        /// </summary>
+        public class AppServer : IDisposable
         {
-            // Under Mono a call sent on the connection kept open from the call before to the server in this same process
-            // is now and then never answered: each call opens a connection of its own.
-            System.Net.ServicePointManager.MaxServicePointIdleTime = 0;
-            File.WriteAllText(config, "<configuration><serverendpoint Port=\"" + port + "\"/></configuration>");
-            ServiceActivation.StartServer(null, null);
-            session.Start(Guid.NewGuid(), port);
+            public readonly int Port = 29000 + new Random().Next(900);
+            private readonly string config = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PRM.config");
+
+            public AppServer()
+            {
+                // Under Mono a call sent on the connection kept open from the call before to the server in this same
+                // process is now and then never answered: each call opens a connection of its own.
+                System.Net.ServicePointManager.MaxServicePointIdleTime = 0;
+                File.WriteAllText(config, "<configuration><serverendpoint Port=\"" + Port + "\"/></configuration>");
+                ServiceActivation.StartServer(null, null);
+            }
+
+            public void Dispose()
+            {
+                ServiceActivation.StopServer();
+                File.Delete(config);
+            }
+        }
+
+        public ImageServiceTests(AppServer server)
+        {
+            session.Start(Guid.NewGuid(), server.Port);
         }
 
         public void Dispose()
         {
-            ServiceActivation.StopServer();
-            File.Delete(config);
             session.Dispose();
         }
 
