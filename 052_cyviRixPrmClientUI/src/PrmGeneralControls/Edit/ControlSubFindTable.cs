@@ -292,7 +292,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             if (parensIndex > 0)
             {
                 description = searchString.Substring(parensIndex).Replace(")", "").Trim();
-                if (dashIndex > 0)
+                if (dashIndex > 0 && dashIndex < parensIndex)
                 {
                     code10 = searchString.Substring(0, dashIndex).Replace("(", "").Replace("-", "").Trim();
                     code9 = searchString.Substring(0, parensIndex);
@@ -468,7 +468,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // rows that existed before this change.
             foreach (Guid id in marked)
             {
-                var itemToDelete = itemFactory.FindFirst("ItemUid", id);
+                var itemToDelete = itemFactory.FindFirst("SubFindTableUid = {0} and ItemUid = {1}",
+                     subFindTable.SubFindTableUid, id);
                 if (itemToDelete != null)
                 {
                     itemToDelete.Delete();
