@@ -22,6 +22,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             this.prmRtfSpellCheckNote1 = new PrmRtfSpellCheckNote(objectContext, findTableName, noteType);
             InitializeComponent();
             CustomInitializeComponent();
+            this.prmRtfSpellCheckNote1.NoteType = noteType;
         }
 
 
