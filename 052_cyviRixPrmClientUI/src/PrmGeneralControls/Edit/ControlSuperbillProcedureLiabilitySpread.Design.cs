@@ -242,7 +242,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                     SuperbillProcedureLiability entry = this.GetDataObjectForRow(row.Index);
                     if (entry == null)
                     {
-                        return;
+                        continue;
                     }
 
                     entry.Dispose();
