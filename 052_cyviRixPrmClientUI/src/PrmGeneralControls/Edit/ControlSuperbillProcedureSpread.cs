@@ -900,8 +900,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
 
         /// <summary>
-        /// Points the line at every superbill diagnosis in DisplayOrder. Names are positions 1..n,
-        /// not the DisplayOrder values, so DisplayOrders 2, 5, 7 become "1", "2", "3". This
+        /// Points the line at every superbill diagnosis in DisplayOrder. Names are the DisplayOrder
+        /// values, so DisplayOrders 2, 5, 7 become "2", "5", "7". This
         /// replaces any earlier selection. With no diagnoses the selection is left as it was.
         /// </summary>
         private void AutoLinkAllDxPtrs()
@@ -922,7 +922,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             {
                 SelectedItem dx = new SelectedItem();
                 dx.GuidKey = sd.SuperbillDiagnosisUid;
-                dx.Name = (i + 1).ToString();
+                dx.Name = sd.DisplayOrder.ToString();
                 dx.Order = i + 1;
                 items.Add(dx);
                 i++;
@@ -1907,11 +1907,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         }
 
         /// <summary>
-        /// F5 opens the detail dialog, and the key still goes on to the base handler.
+        /// F5 opens the detail dialog when the note button is enabled, and the key still goes on to
+        /// the base handler.
         /// </summary>
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if (keyData == Keys.F5)
+            if (keyData == Keys.F5 && prmButtonNote.Enabled)
             {
                 prmButtonNote.Focus();
                 prmButtonNote_Click(null, EventArgs.Empty);
