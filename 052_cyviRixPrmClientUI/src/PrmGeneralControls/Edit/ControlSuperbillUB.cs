@@ -1961,7 +1961,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             }
 
             if (superbill.SuperbillUBSuperbill.ExternalInjuryCode9 != null &&
-                superbill.SuperbillUBSuperbill.ExternalInjuryCode10 != string.Empty)
+                superbill.SuperbillUBSuperbill.ExternalInjuryCode9 != string.Empty)
             {
                 this.findExternalInjury.LoadData(
                     superbill.SuperbillUBSuperbill.ExternalInjuryCode9,
