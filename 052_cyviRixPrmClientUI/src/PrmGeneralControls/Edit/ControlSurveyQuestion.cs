@@ -667,6 +667,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // type actually changes.
             string oldTargetType = _relSurveySectionSurveyQuestion.SurveyQuestion.TargetType;
             _relSurveySectionSurveyQuestion.SurveyQuestion.TargetType = findTextControlTargetType.Text;
+            this.HistoryGroupFindControlVisibility();
 
             // There is no default branch, so a type other than the four listed leaves the controls
             // as they are.
@@ -839,6 +840,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 this.findtextHistoryGroup.Clear();
                 this.findtextHistoryGroup.Required = false;
                 this.findtextHistoryGroup.Enabled = false;
+            }
+            else
+            {
+                this.findtextHistoryGroup.Required = true;
+                this.findtextHistoryGroup.Enabled = true;
             }
 
         }
