@@ -89,6 +89,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             if (_textBoxName.Text == _lastNameValue)
             {
                 _textBoxName.Text = c.TimespanDescription;
+                _lastNameValue = _textBoxName.Text;
                 // Marks the field as modified so this programmatic change is treated as an edit.
                 _textBoxName.Modified = true;
             }
