@@ -107,9 +107,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
         {
             if (_transmissionConfiguration != null)
             {
-                // TestMode follows the submission mode Test button, not the Corepoint buttons that
-                // are loaded from it.
-                _transmissionConfiguration.TestMode = radioSubmissionModeTest.Checked;
+                // TestMode follows the Corepoint Test button, which is loaded from it.
+                _transmissionConfiguration.TestMode = radioCorepointTest.Checked;
             }
 
             // Each mode is stored as "P" for production and "T" otherwise, which matches the
