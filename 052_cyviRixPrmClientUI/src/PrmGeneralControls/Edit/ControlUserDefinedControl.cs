@@ -360,6 +360,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             // created and bound to the data object before it is added and filled. Last, the panel
             // is bound again so that the new child is included.
             DisposePanelChildControls();
+            customControl = null;
             PrmCheckBoxRequired = false;
             string className = GetControlClassNameString(typename, bDesignTime);
             if (className != null)
