@@ -310,8 +310,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard
                         out DepositUidString,
                         _financialCenterUid);
 
-                // An empty deposit id leaves Success unchanged from its earlier value, even though
-                // the card was charged. Only the workflow log records the failure.
+                // An empty deposit id sets Success to false, even though the card was charged, so
+                // the caller shows the error message.
                 if (!string.IsNullOrWhiteSpace(DepositUidString))
                 {
                     Success = true;
@@ -330,12 +330,18 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard
                     this.AddWorkFlowLogSectionWithSteps("Deposit applied to Dralano successfully", list);
                 }
                 else
+                {
+                    Success = false;
+                    ErrorMessage = "The credit card was charged but the deposit could not be applied to Dralano.  See error log for more information.";
                     AddWorkFlowLogStep("Failed to apply deposit to Dralano.  See error log for more information.");
+                }
             }
             else
             {
                 // The counter allows exactly one renewal and retry per widget instance. A second
                 // failure stops requesting a new key.
+                Success = false;
+                ErrorMessage = "Credit card transaction id indicates payment was not created.  Please validate patient name and renew session key from Practice Settings / Credit Card tab.";
                 if (this.RenewSessionKeyCount <= 0)
                 {
                     this.RenewSessionKeyCount = 1;
@@ -572,7 +578,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.CreditCard
         private bool CancelCloseOrXpressed()
         {
             // A success with no transaction id and no deposit is read as the window closed without
-            // paying. This includes a charged card whose deposit failed to apply.
+            // paying. A charged card whose deposit failed to apply reports Success as false instead.
             if (Success && PaymentMethod == WebWidgetBase.SelectedPaymentMethod.CANCEL)//user cancelled
                 return true;
             else if (Success && TransactionID == 0 && DepositUid == Guid.Empty)//user closed with the red x
