@@ -540,7 +540,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.DirectMail
 
         private bool ValidateFacilitySubdomain()
         {
-            var ok = IsSubdomainValid(FacilitySubdomain.Text);
+            var ok = IsSubdomainValid(FacilitySubdomain.Text) && FacilitySubdomain.Text.Length >= MinSubdomainLength;
             if (ok)
             {
                 return true;
