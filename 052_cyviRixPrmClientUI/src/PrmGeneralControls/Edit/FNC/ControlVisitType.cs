@@ -204,6 +204,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.FNC
                 RTFTabName = this.typeReasonNote.Rtf.Insert(i, timeComment.ToString());
                 VisitTypeCommentTab = this.typeReasonNote.Text + timeComment.ToString();
             }
+            else if (this.typeReasonNote.Text.Length > 0 && i > 0)
+            {
+                RTFTabName = this.typeReasonNote.Rtf;
+                VisitTypeCommentTab = this.typeReasonNote.Text;
+            }
 
             if (typeStruckRadioButton.Checked)
             {
@@ -218,7 +223,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.FNC
                         {
                             attachment.StrikeOut = true;
                             // StrikeOutNotes gets the plain-text note with the stamp. It is an
-                            // empty string when the stamp step above was skipped.
+                            // empty string when the note is empty or i is not above 0.
                             attachment.StrikeOutNotes = VisitTypeCommentTab;
                         }
                     }
@@ -233,7 +238,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.FNC
             // keeps no reason text.
             if (visit.VisitTypeUid != Guid.Empty)
             {
-                if (this.typeReasonNote.Text.Length > 0 && i > 0 && !this.typeReasonNote.Text.Contains("  Type set "))
+                if (this.typeReasonNote.Text.Length > 0 && i > 0)
                 {
                     VisitCommentFactory f = new VisitCommentFactory(visit.Context);
                     IEntityObjectList<VisitComment> VisitCommentList = f.Find("VisitUid = {0}", visit.VisitUid);
