@@ -586,7 +586,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.FNC.ResultTracking
                 }
                 else
                 {
-                    radioValueType_Bit.SetChecked(true, false);
+                    radioValueType_NA.SetChecked(true, false);
                 }
             }
             #endregion
