@@ -498,10 +498,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.FNC.ResultTracking
 		private void mSaveDefaultProvider()
 		{
 			RelObservationViewOptionDefaultProviderFactory relObservationViewOptionDefaultProviderFactory = new RelObservationViewOptionDefaultProviderFactory(base.ParentDOForm.ObjectContext);
-			// This deletes every default row for the current user, not just the one for this
-			// option. A user keeps at most one default, and saving with the box unchecked clears a
-			// default set on any option.
-			IEntityObjectList<RelObservationViewOptionDefaultProvider> entityObjectList = relObservationViewOptionDefaultProviderFactory.Find("ProviderUid = {0}", mobjCurrentUserGuid);
+			// When the box is checked this deletes every default row for the current user, so a
+			// user keeps at most one default. When unchecked, only this option's row is deleted.
+			IEntityObjectList<RelObservationViewOptionDefaultProvider> entityObjectList = ckDefault.Checked ? relObservationViewOptionDefaultProviderFactory.Find("ProviderUid = {0}", mobjCurrentUserGuid) : relObservationViewOptionDefaultProviderFactory.Find("ObservationViewOptionUid = {0} and ProviderUid = {1}", mobjListObservationViewOption.ObservationViewOptionUid, mobjCurrentUserGuid);
 			if (entityObjectList != null && entityObjectList.Count > 0)
 			{
 				for (int i = 0; i < entityObjectList.Count; i++)
