@@ -143,19 +143,19 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Fax
 
 		private void prmUserControlSpread1_ModifiedChanged(object sender, EventArgs e)
 		{
-			this.ControlFaxCoverSheetGroup_ModifiedChanged(this, EventArgs.Empty);
+			this.ControlFaxCoverSheetGroup_ModifiedChanged(sender, EventArgs.Empty);
 		}
 
 		private void findTextControlServiceSite_SelectionChanged(object sender, EventArgs e)
 		{
-			this.ControlFaxCoverSheetGroup_ModifiedChanged(this, EventArgs.Empty);
+			this.ControlFaxCoverSheetGroup_ModifiedChanged(sender, EventArgs.Empty);
 		}
 
 		private void ControlFaxCoverSheetGroup_ModifiedChanged(object sender, System.EventArgs e)
 		{
 			// Changes raised before bLoaded is set, such as those from filling the spread, do not
 			// mark the screen modified.
-			if (!this.Modified && this.bLoaded == true)
+			if (!this.Modified && this.bLoaded == true && sender != this)
 			{
 				this.Modified = true;
 			}
