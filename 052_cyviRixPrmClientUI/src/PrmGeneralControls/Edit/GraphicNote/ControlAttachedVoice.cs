@@ -69,10 +69,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.GraphicNote
                 string type = attachmentContentType;
                 // A bare extension gets a leading dot, so "mp3" becomes ".mp3". A null or empty
                 // type becomes ".wav".
-                if (!String.IsNullOrEmpty(type) && type.Length > 0 && type.Substring(0, 1) != ".")
-                    type = "." + type;
-                else
+                if (String.IsNullOrEmpty(type))
                     type = ".wav";
+                else if (type.Substring(0, 1) != ".")
+                    type = "." + type;
                 // Extensions the registry does not mark as audio fall back to ".wav", so the shell
                 // picks an audio handler.
                 if (!IsAudioExtension(type))
