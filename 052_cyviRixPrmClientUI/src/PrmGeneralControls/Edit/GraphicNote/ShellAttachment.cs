@@ -228,7 +228,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.GraphicNote
 				// associated application's default Print verb is used.
 				if (printing) {
 					if (this.overridePrinterName != null) {
-						p.StartInfo.Arguments = this.overridePrinterName;
+						p.StartInfo.Arguments = "\"" + this.overridePrinterName + "\"";
 						p.StartInfo.Verb = "PrintTo";
 					}
 					else {
@@ -337,6 +337,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.GraphicNote
 						StopFileWatch();
 					}
 					watcher = new FileSystemWatcher();
+					// Raise change events on the owner's UI thread.
+					watcher.SynchronizingObject = this.owner;
 					watcher.Path = Path.GetDirectoryName(fullPath);
 					watcher.Filter = Path.GetFileName(fullPath);
 					watcher.NotifyFilter = (NotifyFilters.LastWrite | NotifyFilters.FileName | NotifyFilters.Attributes
