@@ -99,8 +99,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
                 xNode = xNode.FirstChild;
             }
 
-            // Only overwrites an attribute that already exists. An option missing from the stored
-            // XML is not added, and the entered value is dropped.
+            // Overwrites an attribute that already exists. An option missing from the stored
+            // XML is added when a value has been entered.
+            if (xNode.Attributes != null && xNode.Attributes[optionName] == null && !string.IsNullOrEmpty(value))
+            {
+                xNode.Attributes.Append(xNode.OwnerDocument.CreateAttribute(optionName));
+            }
+
             if (xNode.Attributes != null && xNode.Attributes[optionName] != null)
             {
                 xNode.Attributes[optionName].Value = value;
