@@ -89,6 +89,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
                     this.findControlFinancialCenter.Enabled = false;
                 }
             }
+            else
+            {
+                this.clearGageCredentials = new ClearGageCredentials();
+                this.currentFinancialCenter = new FinancialCenterNode();
+            }
 
         }
 
