@@ -503,7 +503,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             var lip = EO as ListIntegrationPartner;
             if (lip == null)
                 return;
-            lip.AdditionalOutboundXML = "<VendorID>" + VendorID.Text + "<\\VendorID>";
+            lip.AdditionalOutboundXML = "<VendorID>" + VendorID.Text + "</VendorID>";
             this.Modified = true;
 
         }
