@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Neo.Core;
@@ -101,7 +102,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
                 // A row that is not a ListViewItem, or lacks the column, compares equal to
                 // anything.
                 if (x == null || y == null) { return 0; }
-                var z = _objectCompare.Compare(x, y);
+                var z = (DateTime.TryParseExact((string) x, DateTimeFormat, CultureInfo.CurrentCulture, DateTimeStyles.None, out var xDate)
+                         && DateTime.TryParseExact((string) y, DateTimeFormat, CultureInfo.CurrentCulture, DateTimeStyles.None, out var yDate))
+                    ? xDate.CompareTo(yDate)
+                    : _objectCompare.Compare(x, y);
                 // The result is negated for descending, so the same comparer serves both
                 // directions.
                 return (Order == SortOrder.Ascending) ? z : -z;
@@ -275,9 +279,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
         public static string[] GetCriteriaMessageTypes(ListView.ListViewItemCollection items)
         {
             var selectedMessageTypes = new List<string>();
-            // This relies on the All row sitting at index 0 and on the list never being empty. If
+            // The All row may sit at any index. If
             // All is checked, null is returned so no name filter is sent.
-            if (items[0] is MessageTypeViewItem allTypes && allTypes.Checked)
+            if (items.Cast<ListViewItem>().Any(item => item is MessageTypeViewItem allTypes && allTypes.SubItems[1].Text == "All" && allTypes.Checked))
             {
                 return null;
             }
@@ -285,7 +289,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             // FillInControls replaces the designer's plain items before this runs.
             foreach (MessageTypeViewItem item in items)
             {
-                if (item.SubItems[1].Text != "ALL" && item.Checked)
+                if (item.SubItems[1].Text != "All" && item.Checked)
                 {
                     selectedMessageTypes.Add(item.SubItems[1].Text);
                 }
