@@ -57,10 +57,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
         {
             ListIntegrationPartner lip = new ListIntegrationPartnerFactory(DataObject.EO.Context).FindUnique("IntegrationPartnerUid={0}", SystemGuid.ListIntegrationPartnerNPPESUid);
             // Rebuilds the whole settings element from only these three values, so any other
-            // attribute is dropped. LoadData must run first, because XAttribute throws on a null
-            // value.
-            XDocument settigns = new XDocument(new XElement("settings", new XAttribute("corepointTestBaseUrl", _corepointTestBaseUrl)
-                , new XAttribute("corepointProdBaseUrl", _corepointProdBaseUrl)
+            // attribute is dropped. A URL that is null is left out, because XAttribute throws on
+            // a null value.
+            XDocument settigns = new XDocument(new XElement("settings", _corepointTestBaseUrl == null ? null : new XAttribute("corepointTestBaseUrl", _corepointTestBaseUrl)
+                , _corepointProdBaseUrl == null ? null : new XAttribute("corepointProdBaseUrl", _corepointProdBaseUrl)
                 , new XAttribute("baseUrl", prmTextBoxBaseURL.Text)));
             // XDocument.ToString writes no XML declaration, so the settings element stays the
             // first child that GetMessageOptionValue reads.
