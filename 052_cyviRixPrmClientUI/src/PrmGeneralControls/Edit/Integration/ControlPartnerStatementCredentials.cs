@@ -142,6 +142,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
                     findControlFinancialCenter.Enabled = false;
                 }
             }
+            else
+            {
+                partnerStatementCredentials = new PartnerStatementCredentials();
+                currentFinancialCenter = new PartnerStatementFinancialCenterNode();
+            }
 
             maxResponsiblePartiesNumericUpDown.Maximum = MaximumMaxResponsibleParties;
             maxResponsiblePartiesNumericUpDown.Minimum = MinimumMaxResponsibleParties;
