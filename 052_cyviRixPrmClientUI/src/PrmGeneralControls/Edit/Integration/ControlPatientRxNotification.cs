@@ -38,9 +38,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             base.LoadData();
 
             var xDoc = new XmlDocument();
-            // LoadXml throws unless AdditionalOutboundXML is well-formed XML, so the partner must
-            // already hold a settings document when this panel opens.
-            xDoc.LoadXml(_integrationPartner.AdditionalOutboundXML);
+            // LoadXml throws unless AdditionalOutboundXML is well-formed XML; an empty or missing
+            // value leaves the document empty, so no providers are selected.
+            if (!string.IsNullOrEmpty(_integrationPartner.AdditionalOutboundXML))
+            {
+                xDoc.LoadXml(_integrationPartner.AdditionalOutboundXML);
+            }
 
             // The leading // matches a settings element at any depth. Provider nodes without a
             // Guid attribute are skipped below.
