@@ -53,8 +53,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 			var factory = new ListIntegrationPartnerFactory(DataObject.EO.Context);
 			var integration = factory.FindUnique("IntegrationPartnerUid={0}", SystemGuid.ListIntegrationPartnerPersiviaAucCdsmUid);
 
-			// Load XML Content.
-			var xDoc = XDocument.Parse(integration.AdditionalOutboundXML);
+			// Load XML Content; a cleared value loads as an empty settings document.
+			var xDoc = string.IsNullOrEmpty(integration.AdditionalOutboundXML)
+				? new XDocument(new XElement("root"))
+				: XDocument.Parse(integration.AdditionalOutboundXML);
 
 			_TextUserName.Text = GetMessageOptionValue(xDoc, _userNameNodeName);
 			_TextPassword.Text = GetMessageOptionValue(xDoc, _passwordNodeName);
@@ -177,7 +179,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 				}
 
 				// Load XML Content.
-				var xDoc = XDocument.Parse(integration.AdditionalOutboundXML);
+				var xDoc = string.IsNullOrEmpty(integration.AdditionalOutboundXML)
+					? new XDocument(new XElement("root"))
+					: XDocument.Parse(integration.AdditionalOutboundXML);
 				var rootNode = xDoc.Root;
 
 				SetMessageOptionValue(rootNode, _userNameNodeName, _TextUserName.Text);
