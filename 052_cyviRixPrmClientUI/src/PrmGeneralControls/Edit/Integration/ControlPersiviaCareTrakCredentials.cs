@@ -38,9 +38,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             ListIntegrationPartner partner =
                     (ListIntegrationPartner)factory.FindUnique("IntegrationPartnerUid={0}", SystemGuid.ListIntegrationPartnerPersiviaCareTrakUid);
 
-            XDocument doc = XDocument.Parse(partner.AdditionalOutboundXML);
-            _TextUserName.Text = GetMessageOptionValue(doc, _userNameNodeName);
-            _TextPassword.Text = GetMessageOptionValue(doc, _passwordNodeName);
+            if (!string.IsNullOrEmpty(partner.AdditionalOutboundXML))
+            {
+                XDocument doc = XDocument.Parse(partner.AdditionalOutboundXML);
+                _TextUserName.Text = GetMessageOptionValue(doc, _userNameNodeName);
+                _TextPassword.Text = GetMessageOptionValue(doc, _passwordNodeName);
+            }
             bool isLicensed = PrmApplication.ApplicationContext.CurrentUser.ValidateLicense(
                 "540075", this, "Persivia CareTrak", "your reseller", false);
             if (!isLicensed)
@@ -60,8 +63,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
                 "540075", this, "Persivia CareTrak", "your reseller", false))
             {
                 // Only the two credential attributes on the root element are rewritten; any other
-                // attributes and child content in the stored XML are kept.
-                XDocument doc = XDocument.Parse(partner.AdditionalOutboundXML);
+                // attributes and child content in the stored XML are kept. A cleared value starts
+                // an empty settings document.
+                XDocument doc = string.IsNullOrEmpty(partner.AdditionalOutboundXML)
+                    ? new XDocument(new XElement("root"))
+                    : XDocument.Parse(partner.AdditionalOutboundXML);
                 XElement node = doc.Root;
                 SetMessageOptionValue(node, this._userNameNodeName, this._TextUserName.Text);
                 SetMessageOptionValue(node, this._passwordNodeName, this._TextPassword.Text);
