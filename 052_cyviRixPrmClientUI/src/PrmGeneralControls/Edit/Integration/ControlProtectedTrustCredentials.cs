@@ -94,13 +94,18 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
         public override bool SaveData(bool bBypassRequiredCheck)
         {
             String additionalXml = null;
-            // Convert.ToInt32 throws FormatException for empty or non-numeric port text. It throws
-            // OverflowException for values outside the int range. Either exception happens before
-            // the partner is looked up or changed.
+            // Empty, non-numeric or out-of-range port text stops the save with a message. This
+            // happens before the partner is looked up or changed.
+            int port;
+            if (!int.TryParse(prmTextBoxPort.Text, out port))
+            {
+                System.Windows.Forms.MessageBox.Show("Port must be a whole number.", "Port");
+                return false;
+            }
             ProtectedTrustCredentials credentials = new ProtectedTrustCredentials
             {
                 Url = prmTextBoxURL.Text,
-                Port = Convert.ToInt32(prmTextBoxPort.Text),
+                Port = port,
                 Username = prmTextBoxUsername.Text,
                 Password = prmTextBoxPassword.Text
             };
