@@ -427,7 +427,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             // prmLabelCorepointPRODURL
             // 
             this.prmLabelCorepointPRODURL.AutoSize = true;
-            this.prmLabelCorepointPRODURL.Location = new System.Drawing.Point(4, 57);
+            this.prmLabelCorepointPRODURL.Location = new System.Drawing.Point(3, 111);
             this.prmLabelCorepointPRODURL.Margin = new System.Windows.Forms.Padding(1, 0, 1, 0);
             this.prmLabelCorepointPRODURL.Name = "prmLabelCorepointPRODURL";
             this.prmLabelCorepointPRODURL.Size = new System.Drawing.Size(111, 13);
@@ -585,7 +585,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             // prmLabelBaseURL
             // 
             this.prmLabelBaseURL.AutoSize = true;
-            this.prmLabelBaseURL.Location = new System.Drawing.Point(3, 111);
+            this.prmLabelBaseURL.Location = new System.Drawing.Point(4, 57);
             this.prmLabelBaseURL.Name = "prmLabelBaseURL";
             this.prmLabelBaseURL.Size = new System.Drawing.Size(53, 13);
             this.prmLabelBaseURL.TabIndex = 2;
