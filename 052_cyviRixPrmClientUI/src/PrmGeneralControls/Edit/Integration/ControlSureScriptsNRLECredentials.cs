@@ -61,7 +61,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
 
                     // A missing month count is shown as 0, which the label presents as no limit.
                     prmNumericUpDownDocumentBackPullMonths.Value = si.TestMode ? SureScriptsPartnerConfiguration.Test.DocumentBackPullMonths.HasValue ? SureScriptsPartnerConfiguration.Test.DocumentBackPullMonths.Value : 0
-                        : SureScriptsPartnerConfiguration.Production.DocumentBackPullMonths.HasValue ? SureScriptsPartnerConfiguration.Production.DocumentBackPullMonths.Value : 0;
+                        : SureScriptsPartnerConfiguration.Production?.DocumentBackPullMonths ?? 0;
                 }
             }
         }
@@ -71,9 +71,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             var si = new ListIntegrationPartnerFactory(DataObject.EO.Context).FindUnique("IntegrationPartnerUid={0}", new Object[] { SystemGuid.ListIntegrationPartnerSureScriptsNRLEUid });
             var Test = SureScriptsPartnerConfiguration.Test;
             var Prod = SureScriptsPartnerConfiguration.Production;
-            // The single box value goes to both Test and Production, whatever the mode. A count
-            // that was missing on load is saved as an explicit 0.
-            Prod.DocumentBackPullMonths = (int?)prmNumericUpDownDocumentBackPullMonths.Value;
+            // The single box value goes to Test, and to Production when present, whatever the
+            // mode. A count that was missing on load is saved as an explicit 0.
+            if (Prod != null)
+                Prod.DocumentBackPullMonths = (int?)prmNumericUpDownDocumentBackPullMonths.Value;
             Test.DocumentBackPullMonths = (int?)prmNumericUpDownDocumentBackPullMonths.Value;
 
             // The empty namespace list keeps xmlns:xsi and xmlns:xsd off the root, and
