@@ -39,6 +39,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
         private SmsDependencyStatusesDto dependencies = null;
         private SmsNotificationPermissionsDto permissions = null;
         private bool loading = false;
+        private bool credentialsLoadFailed = false;
         private readonly INotificationClientEndpoint notificationClientEndpoint = null;
         #region IIntegrationPartnerFieldsEditor Members
 
@@ -137,6 +138,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             // The field keeps RefreshSummary from writing to the status bar during load. Every
             // exit path below resets it.
             loading = true;
+            credentialsLoadFailed = false;
             base.LoadData();
             var listIntegrationPartnerFactory =
                 new ListIntegrationPartnerFactory(((IGeneralObject)DataObject.EO).Context);
@@ -155,9 +157,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
             // opens. The fields then keep whatever they held before.
             try
             {
+                credentialsLoadFailed = true;
                 credentials =
                     XElementObjectSerializer.FromXmlString<NotificationSmsMessageIntegrationCredentials>(listIntegrationPartner
                                                                                   .AdditionalOutboundXML);
+                credentialsLoadFailed = false;
                 if (credentials != null)
                 {
                     prmTextBoxPhoneNumber.Text = credentials.Site.PhoneNumber;
@@ -180,6 +184,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Integration
         {
             // The stored XML is rebuilt from the credentials object as a whole. Every field other
             // than the phone number comes from whatever LoadData last read.
+            if (credentialsLoadFailed)
+                return base.SaveData(bBypassRequiredCheck);
             credentials.Site.PhoneNumber = prmTextBoxPhoneNumber.Text;
             
             var listIntegrationPartnerFactory =
