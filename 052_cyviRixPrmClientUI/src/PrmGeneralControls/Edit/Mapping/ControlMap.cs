@@ -158,28 +158,28 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
         {
             // Each radio change fires twice, once for the button losing the check and once for the
             // one gaining it; only the one gaining it writes the direction.
-            if (this.prmRadioButtonIn.Checked == true)
+            if (source != null && this.prmRadioButtonIn.Checked == true)
                 source.MapDirection = MapSource.MapDirections.Incoming;
             return;
         }
 
         private void prmRadioButtonOut_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (this.prmRadioButtonOut.Checked == true)
+            if (source != null && this.prmRadioButtonOut.Checked == true)
                 source.MapDirection = MapSource.MapDirections.Outgoing;
             return;
         }
 
         private void prmRadioButtonInOut_CheckedChanged(object sender, System.EventArgs e)
         {
-            if (this.prmRadioButtonInOut.Checked == true)
+            if (source != null && this.prmRadioButtonInOut.Checked == true)
                 source.MapDirection = MapSource.MapDirections.Both;
             return;
         }
 
         private void prmRadioButtonNone_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.prmRadioButtonNone.Checked == true)
+            if (source != null && this.prmRadioButtonNone.Checked == true)
                 source.MapDirection = MapSource.MapDirections.None;
             return;
         }
