@@ -473,6 +473,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
             // The grid needs a from table. A map source with only a to table still loads, but
             // cannot be edited.
             spreadList.Enabled = (mapsource != null && mapsource.FindTableFromUid != Guid.Empty);
+            if (mapsource == null)
+                return;
             InitMapSourceFindControls();
             InitSpread();
             LoadSpread();
@@ -950,9 +952,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Mapping
             switch (dir)
             {
                 case ControlMapSpread.MoveDirection.UP:
-                    // Row 0 has nothing above it. When ar > 0, both rows hold MapItems, because
-                    // only the trailing row lacks one.
-                    if (ar > 0)
+                    // Row 0 has nothing above it, and the blank trailing row has no MapItem to
+                    // move. Otherwise both rows hold MapItems, because only the trailing row lacks one.
+                    if (ar > 0 && spreadList.GetDataObjectForRow(ar) != null)
                     {
                         prevCol = spreadList.ActiveColumnIndex;
                         // Focus leaves the find columns before the swap. If the row moved while a
