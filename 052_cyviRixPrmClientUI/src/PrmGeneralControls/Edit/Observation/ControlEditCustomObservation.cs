@@ -411,10 +411,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
 				{
 					relObservationCustomUserList.Sort("DisplayOrder", SortDirection.Ascending);
 					TextCellType textCellType = new TextCellType();
+					spread.ActiveSheet.RowCount = 0;
 					spread.ActiveSheet.RowCount = relObservationCustomUserList.Count;
-					for (int row = 0; row < spread.ActiveSheet.RowCount; row++)
+					int row = 0;
+					for (int index = 0; index < relObservationCustomUserList.Count; index++)
 					{
-						RelObservationCustomUser tempRelObservationCustomUser = relObservationCustomUserList[row];
+						RelObservationCustomUser tempRelObservationCustomUser = relObservationCustomUserList[index];
 						if ((!tempRelObservationCustomUser.IsDeleted) &&
 							(!tempRelObservationCustomUser.IsDetached))
 						{
@@ -428,8 +430,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
 							spread.ActiveSheet.Cells[row, 1].CellType = textCellType;
 							spread.ActiveSheet.Cells[row, 2].CellType = textCellType;
 							UpdateSpreadRow(row, tempRelObservationCustomUser);
+							row++;
 						}
 					}
+					spread.ActiveSheet.RowCount = row;
 				}
 			}
 
@@ -537,6 +541,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Observation
 				}
 
 				DataObject.Context.SaveChanges();
+				SetButtons(true);
+				LoadSpread(false);
 			}
 			// The vitals group previews inside the vitals entry screen, and any other group uses
 			// the generic custom entry control.
