@@ -38,6 +38,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Organization.Surescripts
                 CreateRelIntegrationPartnerServiceSiteIfNeeded(objectContext, portalIntegrationPartnerUid);
                 if (new OrganizationRepository().DoesParentOrganizationExist(objectContext, portalIntegrationPartnerUid))
                 {
+                    objectContext.SaveChanges();
                     return true;
                 }
                 string practiceDirectAddress = CreateDirectAddressForPracticeIfNeeded(objectContext, portalIntegrationPartnerUid, subdomain);
