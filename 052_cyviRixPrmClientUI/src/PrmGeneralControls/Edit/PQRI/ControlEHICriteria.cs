@@ -77,13 +77,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.PQRI
                         this.textFileLocation.Clear();
                         return;
                     }
-                    // Only drive-letter paths match here: the first three characters, upper-cased
-                    // (for example "c:\exports" gives "C:\"), must equal a drive name. Single
-                    // throws if no drive matches.
-                    var driveInfo = System.IO.DriveInfo.GetDrives().Single(o => o.Name == this.textFileLocation.Text.Substring(0, 3).ToUpper());
+                    // Only drive-letter paths match here: the root of the full path, upper-cased
+                    // (for example "c:\exports" gives "C:\"), must equal a drive name. Paths with
+                    // no matching drive, such as network shares, skip the space check.
+                    var driveInfo = System.IO.DriveInfo.GetDrives().SingleOrDefault(o => o.Name == Path.GetPathRoot(info.FullName).ToUpper());
                     // The space check applies only to all-patient exports. A single-patient export
                     // goes straight to the permission probe.
-                    if (driveInfo.AvailableFreeSpace <= totalNeededSpace && this.allPatients.Checked == true)
+                    if (driveInfo != null && driveInfo.AvailableFreeSpace <= totalNeededSpace && this.allPatients.Checked == true)
                     {
                         // Integer division truncates, so 1.9 GB is shown as 1.
                         MessageBox.Show($"There is not enough space on the selected drive to export all files.  Required: {totalNeededSpace / bytesInGB:n0} GB. Available: {driveInfo.AvailableFreeSpace / bytesInGB:n0} GB", "Not Enough Space To Export", MessageBoxButtons.OK);
