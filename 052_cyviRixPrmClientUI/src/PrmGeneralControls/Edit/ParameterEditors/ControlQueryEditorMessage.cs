@@ -189,7 +189,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
 			}
 			set
 			{
-				string parms = value;
+				string parms = value ?? string.Empty;
 				List<Guid> messageTypeGuids = new List<Guid>();
 				List<Guid> messageSubTypeGuids = new List<Guid>();
                 
