@@ -83,6 +83,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors.DataEdi
                 panelData.Visible = false;
                 groupBoxData.Visible = false;
                 Controls.Remove(groupBoxData);
+                dataControl = null;
                 return;
             }
 
@@ -125,6 +126,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors.DataEdi
                 //
                 return;
             }
+
+            if (groupBoxDefinition != null)
+                groupBoxDefinition.Visible = true;
 
             // With no definition type, ControlParmDefinition is used.
             _definitionControl = string.IsNullOrEmpty(aqn) ? panelNotes.SetControl(typeof(ControlParmDefinition)) as IFieldParameterDefinition : panelNotes.SetControl(aqn) as IFieldParameterDefinition;
