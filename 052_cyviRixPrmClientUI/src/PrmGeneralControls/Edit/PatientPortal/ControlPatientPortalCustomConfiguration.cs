@@ -42,7 +42,17 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.PatientPortal
                     if (choice == DialogResult.Yes)
                     {
                         byte[] byteArray;
-                        Image newImage = Image.FromFile(openFile.FileName);
+                        Image newImage;
+                        try
+                        {
+                            newImage = Image.FromFile(openFile.FileName);
+                        }
+                        catch (OutOfMemoryException)
+                        {
+                            // Image.FromFile reports an unrecognised image format this way.
+                            MessageBox.Show("The selected file is not a valid image.", "Patient Portal");
+                            return;
+                        }
                         double imageRatio = (double)newImage.Height / (double)newImage.Width;
                         // Width is always 1100 and height keeps the aspect ratio, so smaller
                         // images are scaled up too. For example, 2200x1500 gives a ratio of about
