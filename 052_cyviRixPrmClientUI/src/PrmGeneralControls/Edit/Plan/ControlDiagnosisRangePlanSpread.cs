@@ -426,7 +426,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Plan
 			// Empty rows are removed only after the scan, so spread.Rows is not changed while it
 			// is being enumerated. This also runs when validation fails, for the empty rows found
 			// before the failing row.
-			foreach (int rowToDel in MissingColumnRows)
+			foreach (int rowToDel in MissingColumnRows.OrderByDescending(i => i))
 			{
 				RelDiagnosisRangePlan rdrp = spread.GetDataObjectForRow<RelDiagnosisRangePlan>(rowToDel);
 				if (rdrp != null)
