@@ -197,6 +197,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                             }
                             text.Append(selectedItem.Name);
                         }
+                        itemExtended.SelectedItems.Clone(this.ctrlFind.SelectedItems);
+                        if (text.Length > 0)
+                        {
+                            this.ctrlFind.Text = text.ToString();
+                        }
                     }
                 }
                 else
