@@ -93,7 +93,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ProviderIdentity
             this.radioButtonValidateManual.CheckedChanged += new System.EventHandler(this.radioButtonValidateManual_CheckedChanged);
             this.OKButton.Click += new System.EventHandler(this.OKButton_Click);
             this.radioButtonValidateNow.Focus();
-            // ParentForm must already be set when LoadData runs. On Shown, focus moves from
+            // ParentForm must already be set when LoadData runs. On Shown, OK is set and focus moves from
             // Validate Now to the options group box.
             this.ParentForm.Shown += new EventHandler(ControlValidateIDOptions_Shown);
         }
@@ -268,6 +268,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ProviderIdentity
 
         private void ControlValidateIDOptions_Shown(object sender, EventArgs e)
         {
+            // FormEdit enables OK for a new form after LoadData, so the OK state is set here.
+            CheckOKButton();
             groupBoxOptions.Focus();
         }
 
