@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 {
@@ -68,12 +69,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             visitPaymentAmount = visitPaymentAmount.TrimStart(new char[] { '$' });
 
             string currentBalance = Current_ARP_StringBalance(acctPaymentAmount, visitPaymentAmount);
-            // Trimming '$' only works when the culture's currency symbol is '$' placed first; a
-            // negative value, or any other format, fails to parse below and returns 0.
+            // The text is parsed back with the current culture's currency format, so the culture's
+            // symbol and negative forms are accepted.
             currentBalance = currentBalance.TrimStart(new char[] { '$' });
 
             decimal decv;
-            if (!decimal.TryParse(currentBalance, out decv))
+            if (!decimal.TryParse(currentBalance, NumberStyles.Currency, CultureInfo.CurrentCulture, out decv))
             {
                 decv = 0;
             }
