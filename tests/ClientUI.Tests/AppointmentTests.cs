@@ -141,6 +141,45 @@ namespace ClientUI.Tests
             }
         }
 
+        // A copy of an appointment opens with "(copy in progress)" ending its notes; the user rewrites the notes
+        // (the marker goes with them) and presses OK: the appointment is saved with the notes as written.
+        [Fact]
+        public void ACopiedAppointmentWhoseNotesLostTheCopyMarkerIsSaved()
+        {
+            using (var session = new ClientSession())
+            {
+                Guid appointmentUid;
+                ClientSession.AppointmentPractice practice;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    practice = session.SeedAppointmentPractice(ctx);
+                    appointmentUid = session.SeedAppointment(ctx, practice, Day.AddHours(10));
+                    new AppointmentFactory(ctx).FindObject(appointmentUid).Notes = "Follow-up (copy in progress)";
+                    ctx.SaveChanges();
+                }
+                session.Start(practice.UserUid, false);
+                session.OpenDesktop();
+
+                PrmForm window = new PrmForm();
+                window.Show();
+                ControlAppointmentEdit.ModifyAppointment(window, appointmentUid, false);
+                FormAsync editor = session.WaitForForm<FormAsync>(f => f.MainControl is ControlAppointmentEdit);
+                ClientSession.EndThreadWhenClosed(editor);
+                editor.Invoke(new Action(() =>
+                {
+                    PrmSpellCheckNote notes = ClientSession.Find<PrmSpellCheckNote>(editor, c => c.Name == "textNote");
+                    notes.Text = "Follow-up";
+                    // Typed text marks the box modified; text set in code does not.
+                    notes.Modified = true;
+                    ClientSession.Find<Button>(editor, b => b.Text == "&OK").PerformClick();
+                }));
+                ClientSession.WaitUntilClosed(editor);
+
+                using (ObjectContext ctx = session.OpenDatabase())
+                    Assert.Equal("Follow-up", new AppointmentFactory(ctx).FindObject(appointmentUid).Notes);
+            }
+        }
+
         private static JArray Appointments(ApiHost api, string token, Guid calendarUid, DateTime day)
         {
             // The client's offset as a browser gives it: minutes to add to its time to reach UTC.

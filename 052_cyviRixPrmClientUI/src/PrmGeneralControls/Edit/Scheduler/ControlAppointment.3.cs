@@ -358,7 +358,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             {
                 // When copying, the notes are cut at the last "(copy in progress)" marker, so the
                 // marker and anything after it are dropped.
-                _appointment.Notes = _appointment.Notes.Substring(0, _appointment.Notes.LastIndexOf("(copy in progress)"));
+                int copyMarkerIndex = _appointment.Notes?.LastIndexOf("(copy in progress)") ?? -1;
+                if (copyMarkerIndex >= 0)
+                {
+                    _appointment.Notes = _appointment.Notes.Substring(0, copyMarkerIndex);
+                }
             }
 
             _appointment.ReferralSrcUid = findTextControlReferralSrc.SelectedGuid;
