@@ -83,6 +83,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 int racIndex = 0;
                 foreach (ViewResourceAppointment vra in vraList)
                 {
+                    useRacList = racIndex < racList.Count;
                     orara = oraral.FindObject(vra.RelAppointmentResourceAppointmentUid) as RelAppointmentResourceAppointment;
                     if (null == orara)
                     {
@@ -96,9 +97,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                         if (useRacList || orara.ResourceAppointment.HasChanges || orara.IsCreated)
                         {
                             // The new calendars in racList are used in order, one for each reused
-                            // relation. Once racIndex passes the end of racList, the indexer
-                            // throws. More relations than unmatched calendars would reach that
-                            // point.
+                            // relation. Once every entry of racList is used, useRacList is false
+                            // for the remaining relations.
                             Guid racUid = useRacList ? (Guid)racList[racIndex] : orara.ResourceAppointment.CalendarUid;
                             UpdateResourceAppointment(racUid, orara);
                             if (useRacList)
