@@ -179,7 +179,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 // An appointment without a patient is shown as a blocking event; one with a
                 // patient is shown as a patient visit.
                 var BlockingObjectLabel = blockingAppt.PatientUid == Guid.Empty ? "     Blocking Event (" : "     Patient Visit (";
-                message += BlockingObjectLabel + typeOfBlockingAppt.Name.Trim() + ")" + (blockingAppt.Reason != null ? ": " + blockingAppt.Reason.Trim() : string.Empty) + "\n";
+                message += BlockingObjectLabel + (typeOfBlockingAppt != null ? typeOfBlockingAppt.Name.Trim() : string.Empty) + ")" + (blockingAppt.Reason != null ? ": " + blockingAppt.Reason.Trim() : string.Empty) + "\n";
             }
             message += Environment.NewLine + Environment.NewLine + OverlappingAppointmentMessage(NumberOfExistingAppointments, AppointmentUid, context) + CheckExistingAppointmentMessage();
             return true;
@@ -192,12 +192,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
         private string OverlappingAppointmentMessage(string NumberOfExistingAppointments, string AppointmentUid, ObjectContext context)
         {
             int overlapNum = Convert.ToInt32(NumberOfExistingAppointments, 10);
-            if (overlapNum > 0 || AppointmentUid != "")
+            if (overlapNum > 0 || !string.IsNullOrWhiteSpace(AppointmentUid))
             {
                 var OverlapMessage = "This appointment overlaps with the following item(s):\n";
                 if (overlapNum > 0)
                     OverlapMessage += "     " + overlapNum.ToString() + " Patient Visit(s)\n";
-                if (AppointmentUid != "")
+                if (!string.IsNullOrWhiteSpace(AppointmentUid))
                 {
                     AppointmentFactory factory = new AppointmentFactory(context);
                     Appointment appt = factory.FindObject(new Guid(AppointmentUid));
