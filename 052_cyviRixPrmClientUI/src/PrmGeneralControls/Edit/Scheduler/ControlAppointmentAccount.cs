@@ -145,6 +145,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 {
                     // Without a match, the patient's main account is loaded into the lookup.
                     findAccount.LoadData(appointment.Patient.Person.MainAccount.AccountUid);
+                    appointment.AccountUid = appointment.Patient.Person.MainAccount.AccountUid;
                 }
             }
 
