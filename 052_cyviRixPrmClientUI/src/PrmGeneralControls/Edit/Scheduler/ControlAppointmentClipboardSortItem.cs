@@ -219,7 +219,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
         public override bool SaveData( bool bBypassRequiredCheck )
         {
             // A data row with no sort item chosen blocks saving.
-            if( !_findTextSortItem.ValidateRequired() )
+            if( !bBypassRequiredCheck && !drawHeader && this != spread.BlankLineUserControl && !_findTextSortItem.ValidateRequired() )
             {
                 return false;
             }
