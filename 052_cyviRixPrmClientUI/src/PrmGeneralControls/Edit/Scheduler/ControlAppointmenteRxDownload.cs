@@ -275,7 +275,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                                     // time, or when benefits are current but claim data is not. In
                                     // other words, history is requested separately only when it is
                                     // not bundled with the benefits request.
-                                    if ((this._checkDownloadRxBenefits.Enabled && !this._checkDownloadRxBenefits.Checked)
+                                    if (!(this._checkDownloadRxBenefits.Enabled && this._checkDownloadRxBenefits.Checked)
                                         || (!IsLastDownloadSuccessful(dtMedHXClaimData_LastSuccessfulDownload) && IsLastDownloadSuccessful(dtRxBenefits_LastSuccessfulDownload)))
                                     {
                                         flag |= 1;
