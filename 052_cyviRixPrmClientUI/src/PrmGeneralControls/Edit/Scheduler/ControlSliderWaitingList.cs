@@ -207,6 +207,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             this._checkShowInactiveItems.TabIndex = 10;
             this._checkShowInactiveItems.Text = "Show inactive items";
             this._checkShowInactiveItems.UseVisualStyleBackColor = true;
+            this._checkShowInactiveItems.CheckedChanged += new System.EventHandler(this._checkShowInactiveIems_CheckedChanged);
             // 
             // _buttonNew
             // 
