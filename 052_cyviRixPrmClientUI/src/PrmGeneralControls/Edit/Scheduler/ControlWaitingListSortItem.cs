@@ -233,6 +233,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
             _findTextSortItem.Visible = !drawHeader;
             _labelAscending.Visible = drawHeader;
             _labelDescending.Visible = drawHeader;
+            if (drawHeader)
+            {
+                _radioButtonAscending.Visible = false;
+                _radioButtonDescending.Visible = false;
+            }
         }
 
         public override bool SaveData(bool bBypassRequiredCheck)
