@@ -260,7 +260,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
                 {
                     RelWaitingListWaitingListDetail orwlwld = objectContext.CreateObject<RelWaitingListWaitingListDetail>();
                     orwlwld.WaitingListUid = waitingListUid;
-                    var test = new PrmDataObject();
+                    var test = new PrmDataObject(orwlwld);
                     return ModifyWaitingListDetailDialog(parentForm, test, "");
                 }
             }
