@@ -140,6 +140,19 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
 
         protected void CreateControls()
         {
+            if (labels != null)
+            {
+                foreach (PrmLabel oldLabel in labels)
+                {
+                    Controls.Remove(oldLabel);
+                    oldLabel.Dispose();
+                }
+                foreach (PrmCheckBox oldCheck in checkBoxes)
+                {
+                    Controls.Remove(oldCheck);
+                    oldCheck.Dispose();
+                }
+            }
             labels = new ArrayList();
             checkBoxes = new List<PrmCheckBox>();
 
@@ -786,10 +799,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
             if (selItem.ForeignKeyIndex == 1)
             {
                 secur.UserPRMUid = selItem.GuidKey;
+                secur.UserGroupUid = Guid.Empty;
             }
             else
             {
                 secur.UserGroupUid = selItem.GuidKey;
+                secur.UserPRMUid = Guid.Empty;
             }
 
             // Only new rows that have no SecurityUid yet take their ids from the spread's
