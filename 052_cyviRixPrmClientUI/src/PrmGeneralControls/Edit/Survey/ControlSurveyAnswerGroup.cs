@@ -355,6 +355,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Survey
                         }
                         spreadSurveyAnswer.Visible = false;
                     }
+                    spreadSurveyAnswer.Visible = true;
                 }
             }
         }
