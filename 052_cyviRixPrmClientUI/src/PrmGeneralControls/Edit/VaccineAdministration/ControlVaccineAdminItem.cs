@@ -267,6 +267,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.VaccineAdministration
                     {
                         foreach (RelTypeofVaccineTypeofVaccineElement _rle in _rles)
                         {
+                            if (_rle.TypeofVaccineElement == null)
+                            {
+                                continue;
+                            }
                             _sb.Append(_rle.TypeofVaccineElement.Name);
                             _sb.Append(';');
                         }
@@ -396,9 +400,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.VaccineAdministration
 			// returns OK. The row is then refreshed to pick up the new dose count.
 			if (findTextControlVaccine.SelectedGuid != Guid.Empty)
 			{
-				ListVaccine _la = GetVaccineObject(findTextControlVaccine.SelectedGuid);
 				using (ObjectContext _oc = base.ParentDOForm.GetChildObjectContext())
 				{
+					ListVaccine _la = new ListVaccineFactory(_oc).FindObject(findTextControlVaccine.SelectedGuid);
 					using (FormEdit _feAge = new FormEdit("Vaccine Schedule", new PrmDataObject(_la), new ControlVaccineSchedule()))
 					{
 						_feAge.IsResizable = true;
