@@ -106,7 +106,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.WriteoffBalance
         {
             Guid patientGuidValue;
             // Removing the entry makes a second lookup for the same uid return Guid.Empty.
-            if (_uniqueEntityUids.TryGetValue(entityUid, out patientGuidValue)) 
+            if (_uniqueEntityUids != null && _uniqueEntityUids.TryGetValue(entityUid, out patientGuidValue)) 
             {
                 _uniqueEntityUids.Remove(entityUid);
                 return patientGuidValue;
@@ -133,7 +133,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.WriteoffBalance
         /// </summary>
         private void UpdateSuperbillStatusIfRequested()
         {
-            if (_userSpecifiedArguments.NewSuperbillStatusUid == Guid.Empty)
+            if (_userSpecifiedArguments.NewSuperbillStatusUid == Guid.Empty || _uniqueEntityUids == null)
             {
                 return;
             }
@@ -142,7 +142,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.WriteoffBalance
             using (ObjectContext innerObjectContext = ObjectContextFactory.CreateChildContext(_objectContext, "WriteoffSuperbillBalance.UpdateSuperbillStatusIfRequested"))
             {
                 bool saveRequested = false;
-                // This also throws when the map is null but a status was requested.
+                // A null map returns above, so no status change is attempted for it.
                 foreach (var keyValuePair in _uniqueEntityUids)
                 {
                     // Set as soon as any superbill is attempted, even if no change is actually
