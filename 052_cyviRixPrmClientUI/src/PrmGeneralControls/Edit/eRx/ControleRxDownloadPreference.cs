@@ -74,6 +74,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.eRx
                         // A hidden box must read as unchecked, so UsePracticeSettings returns
                         // false for this case.
                         this._checkUsePracticeSettings.Checked = false;
+                        this._checkUsePracticeSettings_Click(null, EventArgs.Empty);
                     }
                     else
                     {
