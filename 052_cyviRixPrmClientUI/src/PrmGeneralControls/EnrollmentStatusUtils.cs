@@ -573,10 +573,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 dbCmd.AddParameter("@EnrollmentOutboundUid", inEnrollmentOutboundUid);
                 oc.DataStoreCommands.Add(dbCmd);
                 oc.SaveChanges();
+                bStatus = true;
             }
 
-            // bStatus is never set to true, so this method always returns false, whatever the
-            // stored procedure does.
+            // bStatus is set to true once SaveChanges completes without an exception.
             return bStatus;
         }
 
@@ -595,9 +595,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 dbCmd.AddParameter("@DemographicsOutboundUid", inDemographicsOutboundUid);
                 oc.DataStoreCommands.Add(dbCmd);
                 oc.SaveChanges();
+                bStatus = true;
             }
 
-            // bStatus is never set to true, so this method always returns false.
+            // bStatus is set to true once SaveChanges completes without an exception.
             return bStatus;
         }
 
