@@ -1575,7 +1575,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
         {
             // Adding 154 days treats the quickening date as 18 weeks (126 days) along.
             DateTime dt = findDateBoxQUICK.DateTimeValue.AddDays(QUICKDAYS);
-            findDateBoxQUICKEDD.Text = dt.ToShortDateString();
+            findDateBoxQUICKEDD.Text = findDateBoxQUICK.Text == "" ? "" : dt.ToShortDateString();
             findDateBoxQUICKEDD_SelectionChanged(this, EventArgs.Empty);
         }
 
@@ -1584,7 +1584,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
             // Adding 140 days treats the fundal-height date as 20 weeks along, halfway through the
             // 280-day term.
             DateTime dt = findDateBoxFUNDAL.DateTimeValue.AddDays(FUNDALDAYS);
-            findDateBoxFUNDALEDD.Text = dt.ToShortDateString();
+            findDateBoxFUNDALEDD.Text = findDateBoxFUNDAL.Text == "" ? "" : dt.ToShortDateString();
             findDateBoxFUNDALEDD_SelectionChanged(this, EventArgs.Empty);
         }
 
@@ -1603,7 +1603,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
                 double days = GESTDAYS - totGestaionalAge;
 
                 DateTime dt = findDateBoxUS1.DateTimeValue.AddDays(days);
-                findDateBoxUS1EDD.Text = dt.ToShortDateString();
+                findDateBoxUS1EDD.Text = findDateBoxUS1.Text == "" ? "" : dt.ToShortDateString();
                 findDateBoxUS1EDD_SelectionChanged(this, EventArgs.Empty);
             }
         }
@@ -1623,7 +1623,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
                 double days = GESTDAYS - totGestaionalAge;
 
                 DateTime dt = findDateBoxUS2.DateTimeValue.AddDays(days);
-                findDateBoxUS2EDD.Text = dt.ToShortDateString();
+                findDateBoxUS2EDD.Text = findDateBoxUS2.Text == "" ? "" : dt.ToShortDateString();
                 findDateBoxUS2EDD_SelectionChanged(this, EventArgs.Empty);
             }
         }
@@ -1644,7 +1644,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
                 double days = GESTDAYS - totGestaionalAge;
 
                 DateTime dt = findDateBoxUS3.DateTimeValue.AddDays(days);
-                findDateBoxUS3EDD.Text = dt.ToShortDateString();
+                findDateBoxUS3EDD.Text = findDateBoxUS3.Text == "" ? "" : dt.ToShortDateString();
                 findDateBoxUS3EDD_SelectionChanged(this, EventArgs.Empty);
             }
         }
@@ -1895,15 +1895,21 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 
         private void findDateBoxInitialExam_SelectionChanged(object sender, EventArgs e)
         {
-            if (!CheckDate(findDateBoxInitialExam.DateTimeValue))
+            if (findDateBoxInitialExam.Text != "" && !CheckDate(findDateBoxInitialExam.DateTimeValue))
             {
                 findDateBoxInitialExam.Text = "";
             }
             else
             {
-                // The EDD is worked out again only after a GA has been entered. Until then a new
-                // exam date is only stored.
-                if (prmNumericUpDownIEDays.Value != 0 || prmNumericUpDownIEWeeks.Value != 0)
+                // An empty exam date clears its EDD and is stored. Otherwise the EDD is worked
+                // out again only after a GA has been entered; until then a new exam date is only
+                // stored.
+                if (findDateBoxInitialExam.Text == "")
+                {
+                    findDateBoxIEEDD.Text = "";
+                    findDateBoxIEEDD_SelectionChanged(this, EventArgs.Empty);
+                }
+                else if (prmNumericUpDownIEDays.Value != 0 || prmNumericUpDownIEWeeks.Value != 0)
                 {
                     CalculateIEEDD();
                 }
