@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Xml;
 using System.Xml.Linq;
 using Neo.Core;
@@ -906,7 +907,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 						{
 							if (visit.VisitDate.HasValue)
 							{
-								dateattr.Value = visit.VisitDate.DateTime.ToString("MM/dd/yyyy");
+								dateattr.Value = visit.VisitDate.DateTime.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 								xmlrow.Attributes.Append(dateattr);
 							}
 						}
@@ -927,25 +928,25 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 				VisitFactory visitFactory = new VisitFactory(this._dataObject.Context);
 				xmlv = AddVisitDateToRow(xmlSrc);
 
-				// Rows that still lack a VisitDate at this point are left out of the result, so
-				// they are never shown.
+				// Rows that still lack a VisitDate at this point are placed after the dated
+				// rows.
 				XElement root = XElement.Parse(xmlv.InnerXml);
 
 				if (dir == SortDirection.Ascending)
 				{
 					XElement[] elems  = root.Elements("Row")
 								.Where(s => s.Attribute("VisitDate") != null)
-								.OrderBy(s => DateTime.ParseExact(s.Attribute("VisitDate").Value, "d", null)).ToArray();
-					root.ReplaceAll(elems);
+								.OrderBy(s => DateTime.ParseExact(s.Attribute("VisitDate").Value, "MM/dd/yyyy", CultureInfo.InvariantCulture)).ToArray();
+					root.ReplaceAll(elems.Concat(root.Elements("Row").Where(s => s.Attribute("VisitDate") == null)).ToArray());
 					xmlv.LoadXml(root.ToString());
 				}
 				else
 				{
 					XElement[] elems  = root.Elements("Row")
 						.Where(s => s.Attribute("VisitDate") != null)
-						.OrderByDescending(s => DateTime.ParseExact(s.Attribute("VisitDate").Value, "d", null)).ToArray();
+						.OrderByDescending(s => DateTime.ParseExact(s.Attribute("VisitDate").Value, "MM/dd/yyyy", CultureInfo.InvariantCulture)).ToArray();
 
-					root.ReplaceAll(elems);
+					root.ReplaceAll(elems.Concat(root.Elements("Row").Where(s => s.Attribute("VisitDate") == null)).ToArray());
 					xmlv.LoadXml(root.ToString());
 				}
 			}
@@ -1725,15 +1726,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 			// AddAnswer does.
 			if (this.spread.ActiveSheet.Cells[e.Row / 2 * 2,DATE_COL].Text == "<New>")
 			{
-				this.spread.ActiveSheet.Cells[e.Row,DATE_COL].Text = this._visit.VisitDate.ToShortDateString();
-				this.spread.ActiveSheet.Rows[e.Row].Tag = this._visit.VisitUid.ToString();
+				this.spread.ActiveSheet.Cells[e.Row / 2 * 2,DATE_COL].Text = this._visit.VisitDate.ToShortDateString();
+				this.spread.ActiveSheet.Rows[e.Row / 2 * 2].Tag = this._visit.VisitUid.ToString();
 				// need to unlock the bottom of next new visit
-				if (e.Row+1 < this.spread.ActiveSheet.RowCount)
+				if (e.Row / 2 * 2 + 1 < this.spread.ActiveSheet.RowCount)
 				{
-					this.spread.ActiveSheet.Cells[e.Row+1,DATE_COL].Locked = false;
+					this.spread.ActiveSheet.Cells[e.Row / 2 * 2 + 1,DATE_COL].Locked = false;
 				}
 
-				ReLoadDataFields(e.Row);
+				ReLoadDataFields(e.Row / 2 * 2);
 			}
 
 			// A "Fetus #" value larger than the fetal count is cleared after the message.
