@@ -82,7 +82,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 			IFNCParent fncParent = (IFNCParent)ControlUtility.FindParentControl<IFNCParent>(this);
 			// The result list is reloaded only when the user answers Yes to saving the visit note.
 			DialogResult rc = visitNote.PromptToSaveVisitNote(fncParent);
-			if(DialogResult.Yes == rc) 
+			if(DialogResult.Yes == rc && resultsCtrl != null) 
 			{
 				resultsCtrl.RefreshAfterSave ();
 			}
