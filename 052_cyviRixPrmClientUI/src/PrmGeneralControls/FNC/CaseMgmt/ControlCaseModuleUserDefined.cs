@@ -3,6 +3,7 @@
     using System.ComponentModel;
     using System.Drawing;
     using System.IO;
+    using System.Security;
     using System.Text;
     using System.Windows.Forms;
     using System.Xml;
@@ -575,7 +576,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
             XmlNode node = null;
             // Assumes xmlDoc was loaded by LoadControls; called earlier it throws on null.
             node = xmlDoc.SelectSingleNode("descendant::Control[@Name='" + ctrl.Name + "']");
-            string strData = "";
+            string strData = null;
 
             if (node != null)
             {
@@ -596,9 +597,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
                     UserDefinedFindControlRunTime udfcrt = (UserDefinedFindControlRunTime)ctrl;
                     strData = udfcrt.prmFindCtrl.Text;
                 }
-                // Controls other than text, date and find types get an empty Value written
-                // whenever any change event fires.
-                node.Attributes["Value"].Value = strData;
+                // Controls other than text, date and find types keep their stored Value.
+                if (strData != null)
+                {
+                    node.Attributes["Value"].Value = strData;
+                }
                 // ModuleData is replaced with the whole document after each node, so it always
                 // reflects every value written so far.
                 caseModuleData.ModuleData = xmlDoc.OuterXml;
@@ -649,9 +652,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
             // 'Normalized' code based on 'Name' and 'Answer'...
             if ((subNodes[0] != null) && (subNodes[1] != null))
             {
-                // Inner text and label are placed into attributes without escaping, so a quote or
-                // angle bracket in them yields malformed XML.
-                sb.Append("<Control Name=\"" + subNodes[0].InnerText + "\" Value=\"" + subNodes[1].InnerText + "\" Label=\"" + strLabel + "\"/>");
+                // Inner text and label are escaped before being placed into attributes.
+                sb.Append("<Control Name=\"" + SecurityElement.Escape(subNodes[0].InnerText) + "\" Value=\"" + SecurityElement.Escape(subNodes[1].InnerText) + "\" Label=\"" + SecurityElement.Escape(strLabel) + "\"/>");
             }
             // Empty when the control's XML lacks a Name or Answer element.
             return sb.ToString();
