@@ -153,11 +153,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 					{
 						XmlNode nodeRow = xDoc1.CreateNode(XmlNodeType.Element, "Row", "");
 						XmlAttribute attrRowVisit = xDoc1.CreateAttribute("VisitUid");
-						attrRowVisit.Value = visitNote.VisitUid.ToString();
+						attrRowVisit.Value = visitUid.ToString();
 						nodeRow.Attributes.Append(attrRowVisit);
 
+						var rowVisit = new VisitFactory(visitNote.Visit.Context).FindObject(visitUid);
 						XmlAttribute attrRowDate = xDoc1.CreateAttribute("VisitDate");
-						attrRowDate.Value = visitNote.Visit.VisitDate.ToShortDateString();
+						attrRowDate.Value = (rowVisit != null ? rowVisit.VisitDate : visitNote.Visit.VisitDate).ToShortDateString();
 						nodeRow.Attributes.Append(attrRowDate);
 
 						int rows = xDoc1.SelectNodes("CaseTypeModule/Row").Count;
@@ -365,9 +366,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
 				IEntityObjectList<ViewFindVisit> visits = factory.Find("PatientUid = {0} AND PatientCaseUid={1}", vNote.PatientUid, vNote.Visit.PatientCaseUid);
 				visits.Sort("VisitDate", SortDirection.Descending);
 
-				// The first visit with the note's date is shown as "Current" and tracked as the
+				// The note's own visit is shown as "Current" and tracked as the
 				// selected visit.
-				IEntityObjectList<ViewFindVisit> filteredVisits = visits.Find("VisitDate={0}", vNote.Visit.VisitDate);
+				IEntityObjectList<ViewFindVisit> filteredVisits = visits.Find("VisitUid={0}", vNote.VisitUid);
 				if (filteredVisits.Count > 0)
 				{
 					prmSelectListBox1.Items.Add(new PrmSelectListBoxItem(vNote.Visit.VisitUid, "Current", filteredVisits[0]));
