@@ -44,7 +44,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
                 else
 
                 // If source document text is empty, just return it as the target
-                if (strDocSource.Length > 0)
+                if (strDocSource != null && strDocSource.Length > 0)
                 {
                     XmlDocument xSource = new XmlDocument();
                     xSource.LoadXml(strDocSource);
@@ -95,6 +95,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.CaseMgmt
                     }
 
                     retStr = xTarget.OuterXml;
+                }
+                else
+                {
+                    retStr = strDocToUpdate;
                 }
             }
             catch (Exception)
