@@ -184,7 +184,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         patientHistoryDetail.AnswerName = item.Caption;
                         patientHistoryDetail.RecordDateTime = DateTime.Now;
                         patientHistoryDetail.PatientHistoryUid = patientHistory.PatientHistoryUid;
-                        if (this.textBoxNote.Text.Trim().Length > 0)
+                        if (this.textBoxNote.Text.Trim().Length > 0 && string.IsNullOrEmpty(notes))
                         {
                             if (!string.IsNullOrEmpty(notes))
                                 notes += ", ";
