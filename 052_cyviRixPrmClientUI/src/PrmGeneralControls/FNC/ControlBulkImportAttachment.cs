@@ -953,6 +953,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 			this.textBoxResults.Text	= "";
 			this.importedAttachmentInfo.Clear();
 			this.CreateLogFile();
+			try
+			{
 			this.stoppedByUser			= false;
 			this.SetAppearance ( true );
 			this.processingPatient	= string.Empty;
@@ -1000,7 +1002,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 			}
 			CloseLogFile();
 			UpdateStatusBar();
-			this.SetAppearance ( false );
+			}
+			finally
+			{
+				this.logWriter.Close();
+				this.SetAppearance ( false );
+			}
 		}
 
 		private void buttonValidate_Click( object sender, EventArgs e )
