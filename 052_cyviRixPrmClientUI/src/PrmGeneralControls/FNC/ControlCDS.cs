@@ -106,9 +106,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             } // else if (visitNote.Visit.Provider.CDSCatalogUid != System.Guid.Empty)
 
-            // This reads RenderingProvider without the null check used above. The cdsCatalogUid
-            // chosen above is not passed to LoadData here.
-            findTextControl1.LoadData(visitNote.Visit.RenderingProvider.CDSCatalogUid);
+            // The cdsCatalogUid chosen above is passed to LoadData here.
+            findTextControl1.LoadData(cdsCatalogUid);
             findTextControl1.ShowSelectedItems();
                                                    
             cdsCatalogFact = new CDSCatalogFactory(visitNote.ObjectContext);
