@@ -81,7 +81,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 {
                     foreach (VisitDiet visitDiet in visitPlan.VisitDietVisit.GetSortedList("DietUid"))
                     {
-                        if (visitDiet != null)
+                        if (visitDiet != null && visitDiet.Diet != null)
                         {
                             // The first diet gets a leading space and later ones get "; ", so with
                             // two diets the label reads "Diet: A; B".
@@ -206,7 +206,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 node.SpanWidth = prmTreeSpreadFU.SetColumnSpan(row, 1, 5);
                 LoadGeneralCellType(row);
 
-                XmlElement xmlNote = _visitNote.Visit.VisitDataVisit.GetData(item.DataTag);
+                XmlElement xmlNote = _visitNote.Visit.VisitDataVisit == null ? null : _visitNote.Visit.VisitDataVisit.GetData(item.DataTag);
                 bool hasData = xmlNote != null && 0 < xmlNote.ChildNodes.Count;
                 LoadCheckBox(row, true, false, false, false, true);
                 // Exactly one of the two check columns is set. If the current note already has
