@@ -227,8 +227,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     {
                         Visit varsVisit = new VisitFactory(vpd.Context).FindObject(vpd.VisitUid);
                         VisitComment lastCM = FNCDefinition.GetLastVisitComment(varsVisit);
-                        visitComment.PatientInstruction = lastCM.PatientInstruction;
-                        visitComment.PlanComment = lastCM.PlanComment;
+                        if (lastCM != null)
+                        {
+                            visitComment.PatientInstruction = lastCM.PatientInstruction;
+                            visitComment.PlanComment = lastCM.PlanComment;
+                        }
                     }
                 }
             }
