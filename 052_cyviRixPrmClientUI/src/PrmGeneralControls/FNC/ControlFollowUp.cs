@@ -150,13 +150,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
                     components.Dispose();
                 }
                 if (cancelTaskPlanNow != null) {
+                    cancelTaskPlanNow.Cancel();
                     cancelTaskPlanNow.Dispose();
                 }
                 // Cleared so that a second Dispose call skips the token source.
                 cancelTaskPlanNow = null;
-                // Task.Dispose throws if the task has not completed, so taskPlanNow must be
-                // finished before this point.
-                if (taskPlanNow != null) {
+                // Task.Dispose throws if the task has not completed, so taskPlanNow is disposed
+                // only once it has finished.
+                if (taskPlanNow != null && taskPlanNow.IsCompleted) {
                     taskPlanNow.Dispose();
                 }
                 taskPlanNow = null;
@@ -164,13 +165,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
                 _currentVisit = null;
                 _followUpUtil = null;
                 if (visitList != null) {
-                    // Only a task still running is waited on. Reading Result below blocks until
-                    // the task finishes and rethrows a failure as an AggregateException.
+                    // Only a task still running is waited on. Result below is read only when
+                    // the task completed successfully.
                     if (visitList.Status == TaskStatus.Running) {
                         visitList.Wait();
                     }
                     // Emptying the loaded list drops its references to the visits.
-                    if (visitList.Result != null) {
+                    if (visitList.Status == TaskStatus.RanToCompletion && visitList.Result != null) {
                         ((System.Collections.IList)visitList.Result).Clear();
                     }
                     visitList.Dispose();
