@@ -119,9 +119,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
 
                 sheet.Cells[rowMore, 1].Text = "<New>";
                 // Locks the placeholder's question cells, stopping before the Delete column
-                // (ColumnCount - 3 excludes the last three columns), so entry happens through
+                // (ColumnCount - 2 excludes the last two columns), so entry happens through
                 // AddAnswer and not by typing.
-                for (int i = 1; i < sheet.ColumnCount - 3; i++) {
+                for (int i = 1; i < sheet.ColumnCount - 2; i++) {
                     sheet.Cells[rowMore, i].Locked = true;
                 }
 
