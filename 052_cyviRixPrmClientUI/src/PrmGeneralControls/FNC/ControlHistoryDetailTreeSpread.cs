@@ -67,8 +67,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 		protected List<DeleteAuditTrailInfo> listDeleteAuditTrailInfo = null;
 
 		/// <summary>
-		/// Set for the whole of AddAnswer so DeleteAnswer calls raised meanwhile (for example
-		/// through cell-leave handling) return without deleting anything.
+		/// Set during AddAnswer, except while HandleDefaultQuestion runs, so DeleteAnswer calls
+		/// raised meanwhile (for example through cell-leave handling) return without deleting anything.
 		/// </summary>
 		protected bool inAddAnswer = false;
 
@@ -154,6 +154,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 				{
 					Auditing.WriteAuditWithChanges(dnfo.Description, "user", patient.PersonUid, dnfo.Changes);
 				}
+				listDeleteAuditTrailInfo.Clear();
 			}
 		}
 
@@ -457,7 +458,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 					spread.ActiveSheet.ActiveColumnIndex = 0;
 				}
 
-				if (!HandleDefaultQuestion(question)) return null;
+				inAddAnswer = false;
+				bool handledDefault = HandleDefaultQuestion(question);
+				inAddAnswer = true;
+				if (!handledDefault) return null;
 
 				// Suppresses the patient's history collection events while entries are changed;
 				// the grid refresh is done explicitly near the end.
@@ -605,7 +609,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 		/// Removes a question's answer, or one answer of it when answerUid is set. Entries made on
 		/// this visit date whose visit is not completed are really deleted. Older entries are only
 		/// inactivated as of today and marked, so they remain in the record. The call is ignored
-		/// while AddAnswer is running.
+		/// while AddAnswer is running, except for removals made by HandleDefaultQuestion.
 		/// </summary>
 		public override void DeleteAnswer(System.Guid questionUid, System.Guid answerUid)
 		{
