@@ -260,6 +260,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             if (answer == null)
                return;
 
+            if (this.listQuestion.ActiveItem == null)
+               return;
+
             ViewFindQuestion question = this.listQuestion.ActiveItem.Tag as ViewFindQuestion;
             if (question.IsDeleted)
                return;
