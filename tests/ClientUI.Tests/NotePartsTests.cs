@@ -240,6 +240,26 @@ namespace ClientUI.Tests
             }
         }
 
+        // A history group of a note with a copy-restricted visit leaves out that visit's entries
+        // only: the entries of the patient's other visits stay.
+        [Fact]
+        public void TheHistoryLeavesOutOnlyTheEntriesOfARestrictedVisit()
+        {
+            using (ClientSession session = new ClientSession())
+            using (ObjectContext ctx = session.OpenDatabase())
+            {
+                Guid groupUid = Guid.NewGuid(), restrictedVisitUid = Guid.NewGuid(), otherVisitUid = Guid.NewGuid();
+                foreach (Guid visitUid in new[] { restrictedVisitUid, otherVisitUid })
+                {
+                    PatientHistory history = new PatientHistoryFactory(ctx).CreateObject(Guid.NewGuid());
+                    history.HistoryGroupUid = groupUid;
+                    history.VisitUid = visitUid;
+                }
+                Assert.Equal(new[] { otherVisitUid }, ControlHistorySpread.GetPatientHistory(ctx, groupUid, new System.Collections.Generic.List<Guid> { restrictedVisitUid })
+                    .Cast<PatientHistory>().Select(h => h.VisitUid).ToArray());
+            }
+        }
+
         /// <summary>A tab of the seeded note type whose form layout shows the control, of the UI control uid given.</summary>
         private static ListFormLayout AddTab(ObjectContext ctx, ClientSession session, string caption, Type control, Guid uiControlUid)
         {

@@ -184,12 +184,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // through to the plain group qualifier.
             if (!ControlHistoryTab.IsAllergyHistoryGroup(historyGroupUid) && restrictedVisitUids != null && restrictedVisitUids.Count > 0)
             {
-                // Builds HistoryGroupUid = group AND ((VisitUid != r1 OR VisitUid != r2 ...) OR
+                // Builds HistoryGroupUid = group AND ((VisitUid != r1 AND VisitUid != r2 ...) OR
                 // VisitUid = empty). Entries with no visit are always kept.
                 DynamicQualifier dynamicQualifer = new DynamicQualifier();
                 dynamicQualifer.AppendCondition("HistoryGroupUid", historyGroupUid);
-                dynamicQualifer.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                 dynamicQualifer.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
+                dynamicQualifer.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
                 for (int i = 0; i < restrictedVisitUids.Count; i++)
                 {
                     dynamicQualifer.AppendCondition("VisitUid", DynamicQualifier.ComparisonType.NotEqual, restrictedVisitUids[i]); 
