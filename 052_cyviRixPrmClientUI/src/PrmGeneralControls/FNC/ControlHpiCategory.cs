@@ -38,6 +38,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 {
                     components.Dispose();
                 }
+                if (visitNote != null)
+                    visitNote.Visit.VisitHpiVisit.RowAddedUpdatedDeleted -= new EventHandler<EntityObjectEventArgs>(VisitHpiVisit_RowAddedUpdatedDeleted);
                 visitNote = null;
 
                 if (aip != null)
