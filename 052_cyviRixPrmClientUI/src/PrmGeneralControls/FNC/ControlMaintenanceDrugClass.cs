@@ -20,6 +20,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
   public class ControlMaintenanceDrugClass : PrmDOUserControl
   {
     private Guid _providerUid = Guid.Empty;
+    private bool _editingProvider = true;
     private IEntityObjectList _classList = null;
 
     private ObjectContext objectContextReadOnly = null;
@@ -486,12 +487,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
     {
       get
       {
-        // Visible also returns false while any parent control is hidden, so this can read false
-        // before the control is shown.
-        return this.chkBoxUsePracticeSettings.Visible;
+        // The stored value is used, since Visible also returns false while any parent control is
+        // hidden.
+        return this._editingProvider;
       }
       set
       {
+        this._editingProvider = value;
         if (!this.DesignMode)
         {
           this.chkBoxUsePracticeSettings.Visible = value;
