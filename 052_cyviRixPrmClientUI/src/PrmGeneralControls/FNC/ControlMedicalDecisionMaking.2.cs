@@ -294,11 +294,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         }
 
         /// <summary>
-        /// Any state change of one risk box clears the other three, including when it becomes
-        /// unchecked.
+        /// A risk box that becomes checked clears the other three. Unchecking a box clears nothing.
         /// </summary>
         private void ckRiskMinimal_CheckedChanged(object sender, EventArgs e)
         {
+            if (!ckRiskMinimal.Checked) return;
             ckRiskLow.Checked = false;
             ckRiskModerate.Checked = false;
             ckRiskHigh.Checked = false;
@@ -306,6 +306,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         private void ckRiskLow_CheckedChanged(object sender, EventArgs e)
         {
+            if (!ckRiskLow.Checked) return;
             ckRiskMinimal.Checked = false;
             ckRiskModerate.Checked = false;
             ckRiskHigh.Checked = false;
@@ -313,6 +314,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         private void ckRiskModerate_CheckedChanged(object sender, EventArgs e)
         {
+            if (!ckRiskModerate.Checked) return;
             ckRiskMinimal.Checked = false;
             ckRiskLow.Checked = false;
             ckRiskHigh.Checked = false;
@@ -320,6 +322,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         private void ckRiskHigh_CheckedChanged(object sender, EventArgs e)
         {
+            if (!ckRiskHigh.Checked) return;
             ckRiskMinimal.Checked = false;
             ckRiskLow.Checked = false;
             ckRiskModerate.Checked = false;
