@@ -382,6 +382,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                this.ParentForm.SetStatusText("State Controlled RX HX Report Loading in Background");
 
                var iPs = this.FindSCSRxHxIntegrationPartner(rootObjectContext);
+               bool reportOpened = false;
 
                if (iPs.Count > 0)
                {
@@ -414,12 +415,18 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         // Set after the handlers are attached, so the first VisibleChanged from
                         // showing the form is not reported as finished.
                         apprissFirstPass = true;
+                        reportOpened = true;
                      }
                   }
                }
                else
                {
                   MessageBox.Show(this, "No Integration Partners Active for this Request", "Request Error", MessageBoxButtons.OK);
+               }
+
+               if (!reportOpened)
+               {
+                  this.EnablePrmButtonRxReport();
                }
             }
 
@@ -586,7 +593,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             string result = "";
             var start = this.visitNote.MitochonUrl.IndexOf("http");
             var end = (this.visitNote.MitochonUrl.IndexOf("==\"") + 2);
-            result = this.visitNote.MitochonUrl.Substring(start, end - start);
+            if (start >= 0 && end > 1 && end > start)
+            {
+               result = this.visitNote.MitochonUrl.Substring(start, end - start);
+            }
 
             if (!String.IsNullOrEmpty(result))
             {
