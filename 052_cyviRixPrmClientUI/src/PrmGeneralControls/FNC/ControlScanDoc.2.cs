@@ -686,12 +686,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             if (this.SelectPatientID == Guid.Empty && UsePatient == true)
             {
                 personList = tmpPersonFactory.Find("PhotoAttachmentUid != {0} and LastModifiedDate >= {1} and LastModifiedDate <= {2}", null, mDateTimeFrom, mDateTimeTo);
-                ragList = ragFactory.Find("PersonUid != {0} or VisitUid != {0} and LastModifiedDate >= {1} and LastModifiedDate <= {2}", null, mDateTimeFrom, mDateTimeTo);
+                ragList = ragFactory.Find("(PersonUid != {0} or VisitUid != {0}) and LastModifiedDate >= {1} and LastModifiedDate <= {2}", null, mDateTimeFrom, mDateTimeTo);
             }
             else if (this.SelectPatientID != Guid.Empty && UsePatient == true)
             {
                 personList = tmpPersonFactory.Find("PhotoAttachmentUid != {0} and LastModifiedDate >= {1} and LastModifiedDate <= {2} and PersonUid = {3}", null, mDateTimeFrom, mDateTimeTo, SelectPatientID);
-                ragList = ragFactory.Find("PersonUid != {0} or VisitUid != {0} and LastModifiedDate >= {1} and LastModifiedDate <= {2} and PersonUid = {3}", null, mDateTimeFrom, mDateTimeTo, SelectPatientID);
+                ragList = ragFactory.Find("(PersonUid != {0} or VisitUid != {0}) and LastModifiedDate >= {1} and LastModifiedDate <= {2} and PersonUid = {3}", null, mDateTimeFrom, mDateTimeTo, SelectPatientID);
 
                 // A person found through the photo query is preloaded into the finder first;
                 // otherwise the selected patient is loaded and the selection handler is run so the
