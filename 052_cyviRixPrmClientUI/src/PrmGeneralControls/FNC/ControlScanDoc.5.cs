@@ -283,11 +283,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 MessageBox.Show(cDocMultipleServicesMsg, cDocMultipleServicesCaption);
                 return;
             }
-            // Both image panes flip their AllowDrop flag on every selection that reaches this
-            // line, so the result depends on how many times this ran before; a selection with more
-            // than one service returns early and leaves the flags as they were.
-            ControlScanDocImgsFrom.AllowDrop = ! ControlScanDocImgsFrom.AllowDrop;
-            ControlScanDocImgsTo.AllowDrop = ! ControlScanDocImgsTo.AllowDrop;
+            // Both image panes accept drops on every selection that reaches this line; a
+            // selection with more than one service returns early and leaves the flags as they were.
+            ControlScanDocImgsFrom.AllowDrop = true;
+            ControlScanDocImgsTo.AllowDrop = true;
         }
 		
         private void spread_CellClick(object sender, CellClickEventArgs e)
@@ -326,11 +325,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     }
                 }
                 
+                mResultOK = false;
                 btnUpdate_Click(btnUpdate, EventArgs.Empty);
                 
                 // mResultOK is only reassigned when btnUpdate_Click reaches UpdateDataObject; if
-                // it returned early on a cancelled prompt or a missing reviewer, the value left
-                // from an earlier call decides this branch.
+                // it returned early on a cancelled prompt or a missing reviewer, it stays false
+                // and the delete does not go ahead.
                 if (mResultOK == true)
                 {
                     SetSpreadSelection(row);
@@ -448,6 +448,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 // mCallUpdate stops btnUpdate_Click from jumping the selection to the last row, so
                 // the row the user clicked is selected instead.
                 mCallUpdate = true;
+                mResultOK = false;
                 btnUpdate_Click(btnUpdate, EventArgs.Empty);
                 mCallUpdate = false;
                 if (mResultOK == true)
