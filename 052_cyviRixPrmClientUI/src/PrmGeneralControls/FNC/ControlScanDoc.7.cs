@@ -590,6 +590,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                                 }
                             }
                         }
+                        if (ragList != null)
+                        {
+                            ragList.Remove(rag);
+                        }
                         rag.Delete();
                     }
                 }
