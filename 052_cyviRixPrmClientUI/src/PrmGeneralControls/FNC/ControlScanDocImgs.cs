@@ -327,7 +327,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 hScrollBar1.Visible = false;
                 vScrollBar1.Minimum = 0;
                 // Example: 100 / 4 = 25 rows gives a Maximum of (25 - 3) * 10 = 220.
-                vScrollBar1.Maximum = (totalImages / ItemsPerRow - 3) * 10;
+                vScrollBar1.Maximum = Math.Max(0, (totalImages / ItemsPerRow - 3) * 10);
                 // With 4 per row this is 382, the same as the designer position of the bar.
                 vScrollBar1.Left = ItemsPerRow * (((ControlScanDocImg)arrayScanDocImg[0]).Width + mBetweenImages) - 2;
                 vScrollBar1.Visible = true;
@@ -360,7 +360,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // Maps Value/Maximum onto the panel's overflow in integer arithmetic before the float
             // assignment. LargeChange 1 lets Value reach Maximum, which aligns the panel's bottom
             // with the bar. Example: overflow 3250 - 146 = 3104 at 110 of 220 gives Top -1552.
-            float newTop = (panelImages.Height - vScrollBar1.Height) * (-1) * vScrollBar1.Value / vScrollBar1.Maximum;
+            float newTop = vScrollBar1.Maximum == 0 ? 0 : (panelImages.Height - vScrollBar1.Height) * (-1) * vScrollBar1.Value / vScrollBar1.Maximum;
             panelImages.Top = (int)newTop;
             
         }
