@@ -393,7 +393,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         {
             // A form is marked disbursed only when it is in this phase's schedule and is also on
             // this visit.
-            if (this.bScheduledFormsDefined)
+            if (this.bScheduledFormsDefined && this.visitNote.Visit.PatientCaseUid != Guid.Empty && this.visitNote.Visit.PatientCase.CaseTypePhaseUid != Guid.Empty)
             {
                 foreach (RelCaseTypePhaseEduForm scheduledEduForm in this.visitNote.Visit.PatientCase.CaseTypePhase.RelCaseTypePhaseEduFormCaseTypePhase)
                 {
@@ -417,10 +417,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             if (this.bScheduledFormsDefined)
             {
-                // The flag can stay set from an earlier load. If the visit no longer has a case,
-                // the forms this control added automatically are deleted and the tracking list is
-                // cleared.
-                if (this.visitNote.Visit.PatientCaseUid == Guid.Empty)
+                // The flag can stay set from an earlier load. If the visit no longer has a case or
+                // care phase, the forms this control added automatically are deleted and the
+                // tracking list is cleared.
+                if (this.visitNote.Visit.PatientCaseUid == Guid.Empty || this.visitNote.Visit.PatientCase.CaseTypePhaseUid == Guid.Empty)
                 {
                     this.bScheduledFormsDefined = false;
                     foreach (Guid vefUid in this.addedScheduledEduForms)
@@ -469,7 +469,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         private bool IsEduFormInPlanInstruction(Guid eduFormUid, Guid visitUid)
         {
-            if (this.veduf.FindFirst("VisitUid = {0} AND EduFormUid = {1}", visitUid, eduFormUid) != null)
+            IEntityObjectList<VisitEduForm> vefInVisit = this.visitNote.Visit.VisitEduFormVisit.Find("EduFormUid={0}", eduFormUid);
+            if (this.veduf.FindFirst("VisitUid = {0} AND EduFormUid = {1}", visitUid, eduFormUid) != null || (vefInVisit != null && vefInVisit.Count > 0))
             {
                 return true;
             }
@@ -506,17 +507,17 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         private void SetFormAsDisbursed(Guid eduFormUid, DateTime disDateTime)
         {
-            // A disbursement record is created only when none exists for the form. An existing
-            // record keeps its original date.
-            ScheduledEduForm scheduledEduForm = this.schedEduFactory.FindFirst("EduFormUid={0}", eduFormUid);
+            // A disbursement record is created only when none exists for the form on this visit.
+            // An existing record keeps its original date.
+            RelScheduledEduForm existingRel = new RelScheduledEduFormFactory(this.visitNote.Visit.Context).FindFirst("ScheduledEduForm.EduFormUid={0} and Visit.VisitUid={1}", eduFormUid, this.visitNote.Visit.VisitUid);
 
-            if (scheduledEduForm == null)
+            if (existingRel == null)
             {
-                scheduledEduForm = (ScheduledEduForm)this.schedEduFactory.CreateObject();
+                ScheduledEduForm scheduledEduForm = (ScheduledEduForm)new ScheduledEduFormFactory(this.visitNote.Visit.Context).CreateObject();
                 scheduledEduForm.EduFormUid = eduFormUid;
                 scheduledEduForm.DisbursementDate = disDateTime;
 
-                RelScheduledEduForm rSchedEduForm = (RelScheduledEduForm)this.rSchedEduFormFactory.CreateObject();
+                RelScheduledEduForm rSchedEduForm = (RelScheduledEduForm)new RelScheduledEduFormFactory(this.visitNote.Visit.Context).CreateObject();
                 rSchedEduForm.ScheduledEduFormUid = scheduledEduForm.ScheduledEduFormUid;
                 rSchedEduForm.VisitUid = this.visitNote.Visit.VisitUid;
 
