@@ -546,7 +546,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 			{
 				SheetView sheet = SpreadTextNote.ActiveSheet;				
 				int row = sheet.ActiveRowIndex;
-				if (row >= sheet.RowCount - 1) return;
+				if (row < 0 || row >= sheet.RowCount - 1) return;
 				IVisitItemDisplayOrder x = GetEntityObjectForRow<IVisitItemDisplayOrder>(row + 1);				
 				if (x == null)
 					throw new DeveloperException("The object must implement IVisitItemDisplayOrder");
@@ -864,6 +864,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 					{
 						orb.RelatedEntityObjects.Remove(eo);
 						eo.Delete();
+						i--;
 					}
 					else if (!Convert.ToBoolean(eo.GetProperty("IsDelete")))
 					{
