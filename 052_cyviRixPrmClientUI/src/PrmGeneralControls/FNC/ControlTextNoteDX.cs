@@ -206,6 +206,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             //////////////////////Get a list of Diagnosis from the count to reset the spraedsheet later /////////////////////////                     
 
+            if (((FindTextControl)this.findProblem.FindControl).ControlContext.Contains("ObjectContext"))
+            {
+                ((FindTextControl)this.findProblem.FindControl).ControlContext.Remove("ObjectContext");
+            }
             ((FindTextControl)this.findProblem.FindControl).ControlContext.Add("ObjectContext", this.visitNote.ObjectContext);
 
             // Snapshot of the diagnoses shown before the rebuild. It is compared against later to
@@ -629,7 +633,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             Cell theClickedCell = SpreadTextNote.ActiveSheet.Cells[e.Row, e.Column];
             if (theClickedCell.CellType is FarPoint.Win.Spread.CellType.CheckBoxCellType)
             {
-                Cell cell = SpreadTextNote.ActiveSheet.Cells[e.Row, DX_ColumnNumbers.DPNFlag];
+                Cell cell = SpreadTextNote.ActiveSheet.Cells[e.Row, DX_ColumnNumbers.Diagnosis];
                 PrmCellTreeValue cellTree = (PrmCellTreeValue)cell.Value;
 
                 VisitDiagnosis visitDiagnosis = (VisitDiagnosis)cellTree.Tag;
@@ -855,6 +859,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     // A diagnosis that belongs to another group, or a request to change the note,
                     // resets the group and clears the existing XML before the dialog opens.
                     showAgain = reselect || universalNoteGroupUid != diagnosis.DpnGroupUid;
+                    reselect = false;
 
                     if (showAgain)
                     {
