@@ -296,9 +296,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             // History view never saves.
             if (!historyView)
             {
-                // The save runs off the UI thread. It is registered with the parent so the parent
+                // The save runs on the UI thread, so the shared contexts are never used from two
+                // threads at once. It is registered with the parent so the parent
                 // can track the task under the label "saving vitals".
-                saveTask = Task.Run(() => SaveImmediately());
+                saveTask = new Task(SaveImmediately);
+                saveTask.RunSynchronously();
                 fncParent.AddTask(saveTask, "saving vitals");
             }
         }
@@ -442,7 +444,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         }
 
         /// <summary>
-        /// Runs on a pool thread (started from LeavePage) and writes the vitals context straight to
+        /// Runs on the UI thread (started from LeavePage) and writes the vitals context straight to
         /// the database. This applies only when the visit allows immediate save and the tab is not
         /// in history view.
         /// </summary>
