@@ -94,8 +94,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.Labs
                 {
                     if (t.Result != null)
                     {
-                        prmLabelInsuranceValue.Text = t.Result.InsurancePlanName;
-                        prmLabelInsurancePlanValue.Text = t.Result.InsuranceCarrierName;
+                        prmLabelInsuranceValue.Text = t.Result.InsuranceCarrierName;
+                        prmLabelInsurancePlanValue.Text = t.Result.InsurancePlanName;
                     }
 
                     prmLabelVisitDateValue.Text = visit.VisitDate.ToShortDateString();
