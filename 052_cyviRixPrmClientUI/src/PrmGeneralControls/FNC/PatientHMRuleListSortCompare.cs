@@ -35,10 +35,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             PatientHMRule objY = (PatientHMRule)y;
 
             // A detached x sorts first even when descending is set. If both are detached, this
-            // returns -1 either way, so the order is not symmetric.
+            // returns 0, so they compare as equal.
             if (objX.IsDetached)
             {
-                return -1;
+                return objY.IsDetached ? 0 : -1;
             }
 
             if (objY.IsDetached)
