@@ -91,7 +91,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.PatientMedication
 
                 // Same first-wins rule for the secondary code, matched on its own qualifier.
                 if ((primaryValue = icd9.SelectSingleNode(".//Secondary/Value")) != null && !String.IsNullOrEmpty(primaryValue.InnerText) && String.IsNullOrEmpty(Med_ICD9Code2))
-                    if (icd9.SelectSingleNode(".//Secondary/Qualifier") != null && icd9.SelectSingleNode(".//Secondary/Qualifier").InnerText == "ICD10")
+                    if (icd9.SelectSingleNode(".//Secondary/Qualifier") != null && icd9.SelectSingleNode(".//Secondary/Qualifier").InnerText == "ICD9")
                         Med_ICD9Code2 = norm(primaryValue.InnerText);
             }
 
