@@ -322,6 +322,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         {
             //Delete the DrugRefill visit if it is created from clicking the menu in the visit note section.
             if (this._visitNoteDrugRefill != null &&
+                !object.ReferenceEquals(this._visitNoteDrugRefill, this.visitNoteBase) &&
                 !this._visitNoteDrugRefill.Visit.IsDeleted &&
                 this._visitNoteDrugRefill.Visit.ProviderUid == Guid.Empty)
             {
