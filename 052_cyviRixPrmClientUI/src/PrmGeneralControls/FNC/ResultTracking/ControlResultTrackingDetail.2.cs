@@ -35,7 +35,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
         /// The two public overloads funnel into this one, so every caller shares one setup order.
         /// It is async void: execution returns to the caller at the first await (the visit lock),
         /// and everything after that await runs later on the UI thread. A failed lock closes the
-        /// parent form but does not return, so the rest of the setup still runs.
+        /// parent form and returns, so the rest of the setup does not run.
         /// </summary>
         private async void Init(Visit objVisit, Guid PatientUid, Neo.Core.ObjectContext objObjectContext, Guid ObservationOrderUid, bool blnReadOnly, bool bShowMessageLink, PatientCase objPatientCase, Guid? currentEditingVisitUid = null)
         {
@@ -80,7 +80,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
                     // competes with an editor for the visit.
                     bool success = await UpdateVisitLock();
                     if (!success)
+                    {
                         ParentForm.Close();
+                        return;
+                    }
                 }
 
                 // Context Setting
