@@ -74,6 +74,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 		public ControlResultTrackingPatient(Guid patientUid, Guid observationUid, IFNCParent fncParent) : this()
 		{
 			_patientUid = patientUid;
+			_observationUid = observationUid;
 			_fndParent = fncParent;
 		}
 		#endregion Constructors
@@ -113,14 +114,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 			//Dynamically resolve the Type
 			System.Type type = TypeResolver.GetTypeWithPartialName(className, true);
 			controlFilter1.SetFilter(this.ParentDOForm as PrmForm, type, this.PatientUid);
+
+			controlAttachmentViewer.Visible = true;
+			controlResultTrackingDetailList1.Visible = true;
 			
 			CompleteLoad(_patientUid);
 
 			if (this.ParentDOForm != null)
 				(ParentDOForm as PrmForm).FormSwitchName = "Patient Results " + _patientUid.ToString();
-
-			controlAttachmentViewer.Visible = true;
-			controlResultTrackingDetailList1.Visible = true;
 
 			// The host form's own close button and panel are hidden.
 			FormClose close = this.FindForm() as FormClose;
@@ -1408,15 +1409,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
 			return false;
         }
 		/// <summary>
-		/// When not looking up by order uid, the uid is matched against PersonUid, so the first
-		/// group for that person is returned.
+		/// When not looking up by order uid, the uid is matched against the attachment group uid.
 		/// </summary>
 		private object findPatientAttachment(Guid uid, bool useObservationOrderUid)
         {
 			object attachment = null;
 
 			RelAttachmentGroupFactory factory = new RelAttachmentGroupFactory(ObjectContext);
-			RelAttachmentGroup patientAttachment = useObservationOrderUid ? factory.FindFirst("ObservationOrderUid = {0}", uid) : factory.FindFirst("PersonUid = {0}", uid);
+			RelAttachmentGroup patientAttachment = useObservationOrderUid ? factory.FindFirst("ObservationOrderUid = {0}", uid) : factory.FindFirst("RelAttachmentGroupUid = {0}", uid);
 			attachment = patientAttachment;
 			return attachment;
         }
