@@ -205,7 +205,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.ResultTracking
         /// </summary>
         private bool MergeMatch(ObservationValue objObservationValue)
         {
-            if (_lookupLoincToObservationItem.ContainsKey(objObservationValue.ObservationItem.LOINCUid))
+            if (objObservationValue.ObservationItem != null && _lookupLoincToObservationItem.ContainsKey(objObservationValue.ObservationItem.LOINCUid))
                 return true;
             if (_mapObservationItems.ContainsKey(objObservationValue.ObservationItemUid))
             {
