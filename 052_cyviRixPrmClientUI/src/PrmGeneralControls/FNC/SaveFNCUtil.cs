@@ -595,7 +595,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                     }
 
                     // Returning here skips summary documents, signing, coupons and the child
-                    // context save. BackgroundSave is not reset on this path.
+                    // context save. BackgroundSave is reset and the form shown again on this path.
                     if (cancelOnPrescriptionQueue)
                     {
                         if (postSaveContext.HasChanges)
@@ -603,6 +603,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                             postSaveContext.SaveChanges();
                         }
 
+                        parentForm.Visible = true;
+                        PrmApplication.ApplicationContext.IMainForm.BackgroundSave = false;
                         return false;
                     }
 
@@ -620,10 +622,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
                     if (visitNote.Visit.RelVisitMedicationVisit.Count > 0)
                     {
-                        // Coupons go to the portal only when the visit has more than one education
+                        // Coupons go to the portal only when the visit has at least one education
                         // form and the patient has portal access and an email address. The send is
                         // fire-and-forget, and the close does not wait for it.
-                        if ((visitNote.Visit.VisitEduFormVisit.Count > 1) &&
+                        if ((visitNote.Visit.VisitEduFormVisit.Count > 0) &&
                             Patient.IsAccessibleThroughPatientPortal(childContext, visitNote.Visit.PatientUid) &&
                             PatientEmailCheck(childContext, visitNote.PatientUid))
                         {
@@ -744,6 +746,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             return true;
         }
 
+        private static readonly ILog log = LogManager.GetLogger(typeof(SaveFNCUtil));
+
         public bool ContinueClosing
         {
             get
@@ -758,6 +762,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// </summary>
         private async void SendRXCouponsToPatientPortalAsync()
         {
+            try
+            {
             ListIntegrationPartnerFactory listIntegrationFactory = new ListIntegrationPartnerFactory(visitNote.ObjectContext);
             // FindUnique expects at most one active coupon partner with this uid.
             ListIntegrationPartner listIntegrationPartner = listIntegrationFactory.FindUnique("IntegrationPartnerUid={0} AND Inactive != {1}", SystemGuid.ListIntegrationPartnerRxCouponUid, "1");
@@ -776,6 +782,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                         await vefRepo.SendRXCouponCodesToPortal(visitNote.VisitUid);
                     }
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                log.Error("Sending RX coupon codes to the patient portal failed.", ex);
             }
         }
 
@@ -880,7 +891,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         {
             ListIntegrationPartnerFactory listIntegrationFactory = new ListIntegrationPartnerFactory(visitNote.ObjectContext);
             ListIntegrationPartner listIntegrationPartner = listIntegrationFactory.FindUnique("IntegrationPartnerUid={0} AND Inactive != {1}", SystemGuid.ListIntegrationPartnerConnectiveRxUid, "1");
-            if (listIntegrationPartner != null)
+            if (listIntegrationPartner != null && listIntegrationPartner.AdditionalOutboundXML != null)
             {
                 //Check if provider is opted out
                 bool providerOptedOut = IsProviderOptedOutOfRecommendations(listIntegrationPartner.AdditionalOutboundXML, visitNote.ProviderRenderingUid);
