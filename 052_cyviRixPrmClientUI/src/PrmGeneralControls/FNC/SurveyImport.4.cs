@@ -134,8 +134,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 {
                     // Save imported survey response as raw attachment record if already not creatd
                     string survey = SurveyHtml(rsp, patient.Context);
-                    // Each char is cast straight to one byte, so any character above 255 keeps
-                    // only its low byte; the buffer length equals the string length.
+                    // Each char is cast straight to one byte; characters above 255 are first
+                    // written as HTML character references, so none loses its high byte. The
+                    // buffer length equals the string length.
+                    survey = System.Text.RegularExpressions.Regex.Replace(survey, @"[\uD800-\uDBFF][\uDC00-\uDFFF]|[^\u0000-\u00FF]",
+                        m => "&#" + (m.Value.Length == 2 ? char.ConvertToUtf32(m.Value[0], m.Value[1]) : m.Value[0]) + ";");
                     byte[] bPdfFile = new byte[survey.Length];
 
                     for (int i = 0; i < survey.Length; i++)
