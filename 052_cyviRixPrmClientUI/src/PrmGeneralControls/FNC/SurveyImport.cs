@@ -460,6 +460,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
 
 			//get the unique SurveyResponseUids of these
 			Guid SurveyResponseUid = Guid.Empty;
+			List<SurveyResponseDiseaseHistory> importedDiseaseAnswers = new List<SurveyResponseDiseaseHistory>();
 			foreach (ViewQuestionnaireDetail vqd in viewQuestionnaireDetailProblemHistoryResponses)
 			{
 				// Consecutive rows share a response, so the disease answers are fetched only when
@@ -481,6 +482,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC {
 					//import the new problems from the survey
 					foreach (SurveyResponseDiseaseHistory srdh in newPatientDetailAnswers)
 					{
+						if (importedDiseaseAnswers.Exists(a => a.DiseaseUid == srdh.DiseaseUid))
+						{
+							continue;
+						}
+						importedDiseaseAnswers.Add(srdh);
 						// Each new problem is marked as patient input and set active, then its
 						// notes and onset timeframe are copied from the survey answer.
 						PatientProblemDiagnosisUtility problemutility = new PatientProblemDiagnosisUtility(patientUid, visitNoteBase.VisitUid, vDate, objectContext);
