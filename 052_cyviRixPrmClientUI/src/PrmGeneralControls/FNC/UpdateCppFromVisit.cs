@@ -20,7 +20,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         protected Guid providerUid;
         protected List<Guid> userNotesUids;
         protected List<Guid> visitNotesUids;
-        protected bool savingDsp;
+        protected volatile bool savingDsp;
 
         public UpdateCppFromVisit()
         {
@@ -66,10 +66,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.Priority = ThreadPriority.Lowest;
                 thread.Name = "SaveDxCpp";
+                savingDsp = true;
                 thread.Start();
             }
             catch (Exception ex)
             {
+                savingDsp = false;
                 PrmTracing tracer = new PrmTracing("HandledExceptions");
                 tracer.TraceError(ex, "An exception occurred while saving DxCpp");
             }
