@@ -81,6 +81,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
       }
       else
       {
+        if (this.canEdit)
+        {
+          this.prmUserControlSpread1.Enabled = true;
+        }
         foreach (PrmDOUserControl c in this.prmUserControlSpread1.PrmDOUserControls)
         {
           c.Enabled = canEdit;
