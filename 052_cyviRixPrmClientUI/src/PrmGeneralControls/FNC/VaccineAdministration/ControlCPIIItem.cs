@@ -237,6 +237,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                 this.findTextControlReaction.SetText(objListImmzReaction.ConceptName);
 
                 this._immzCPII.ImmzReactionUid = this.findTextControlReaction.SelectedGuid;
+                Modified = true;
             }
             OnDataValidated();
         }
