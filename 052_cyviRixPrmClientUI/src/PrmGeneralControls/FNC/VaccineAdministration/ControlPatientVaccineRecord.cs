@@ -651,7 +651,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                 HL7Message successfulRecordResponseMessage = null;
                 foreach (HL7Message message in sortedRspMessages)
                 {
-                    if (message.Status == HL7MessageStatus.Successful)
+                    if (message.Status == HL7MessageStatus.Successful && message.LastModifiedDate >= DateTime.Now.AddDays(-30))
                     {
                         successfulRecordResponseMessage = message;
                         break;
@@ -755,10 +755,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                     XmlNode rxrNode = rxaNode.SelectSingleNode(".//RXR");
 
                     string administeredDate = GetHL7FieldValue(GetHL7SecondAttributeValue("//RSP/HL7Segment[@type = 'RXA']/HL7FieldMapping[@FieldName = 'AdministeredDate']", xMapping), rxaNode);
-                    // Accepts exactly eight digits in year-month-day order. An empty value, a
-                    // value with a time part or any other layout throws FormatException, and
-                    // nothing in this method catches it.
-                    DateTime transactionDate = DateTime.ParseExact(administeredDate, "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture);
+                    // Reads the leading eight digits in year-month-day order; a time part is
+                    // ignored. An empty value or any other layout skips this dose.
+                    DateTime transactionDate;
+                    if (administeredDate.Length < 8 || !DateTime.TryParseExact(administeredDate.Substring(0, 8), "yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out transactionDate))
+                    {
+                        return;
+                    }
                     string typeOfVaccineCVX = GetHL7FieldValue(GetHL7SecondAttributeValue("//RSP/HL7Segment[@type = 'RXA']/HL7FieldMapping[@FieldName = 'CVXCode']", xMapping), rxaNode);
                     string typeOfVaccineCVXName = GetHL7FieldValue(GetHL7SecondAttributeValue("//RSP/HL7Segment[@type = 'RXA']/HL7FieldMapping[@FieldName = 'CVXName']", xMapping), rxaNode);
                     string vaccineDosage = GetHL7FieldValue(GetHL7SecondAttributeValue("//RSP/HL7Segment[@type = 'RXA']/HL7FieldMapping[@FieldName = 'VaccineDosage']", xMapping), rxaNode);
@@ -783,7 +786,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                     // the dose keeps validCVXCode false and is later dropped by
                     // FilterOutExistingRecords, so it is never offered or saved.
                     ListCVXCode cvx = new ListCVXCodeFactory(objectContext).FindFirst("Name = {0}", typeOfVaccineCVX);
-                    ListTypeofVaccine typeOfVaccine = new ListTypeofVaccineFactory(objectContext).CreateObject();
+                    ListTypeofVaccine typeOfVaccine = null;
                     if (cvx != null)
                     {
                         IEntityObjectList<ListTypeofVaccine> typeOfVaccines = new ListTypeofVaccineFactory(objectContext).Find("CVXCodeUid = {0}", cvx.CVXCodeUid);
@@ -817,6 +820,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                         }
 
                        
+                        if (typeOfVaccine == null)
+                        {
+                            return;
+                        }
                         vac.typeOfVaccineName = typeOfVaccine.Name;
                         vac.typeOfVaccineUid = typeOfVaccine.TypeofVaccineUid;
                         vac.validCVXCode = true;
@@ -1195,7 +1202,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                 string providerGuid = XUtil.GetAttributeValue<string>(optOut, "Guid", "");
                 if (!String.IsNullOrEmpty(providerGuid))
                 {
-                    if (providerGuid.Contains(visit.ProviderUid.ToString()))
+                    if (visit != null && providerGuid.Contains(visit.ProviderUid.ToString()))
                         return true;
                 }
             }
