@@ -500,6 +500,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                                     footer = info.Footer;
                                 centerfooterInfo = info.CenterFooter;
                                 centerheaderInfo = info.CenterHeader;
+                            }
+                            {
 
                                 using (RichTextBox rtbControl = new RichTextBox())
                                 {
