@@ -32,9 +32,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
 
             if (visit != null)
             {
-                // The audit constructor dereferences this provider, so a visit with no rendering
-                // provider fails here.
+                // With no rendering provider on the visit, the current runtime provider is used, and
+                // no audit is written if that provider is not found either.
                 recordedByProvider = visit.RenderingProvider;
+                if (recordedByProvider == null)
+                    recordedByProvider = new ProviderFactory(context).FindObject(PrmApplication.RuntimeContext.CurrentProviderGuid);
+                if (recordedByProvider == null)
+                    return;
             
             cyviRix.FrameworkBO.Util.DisclosureReason.RecordDisclosureAuditCreationData credData = new cyviRix.FrameworkBO.Util.DisclosureReason.RecordDisclosureAuditCreationData(
                     recordedByProvider.PersonUid, recordedByProvider.Person.Name);
@@ -471,7 +475,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                         {
                             destRowIdx = rowIdx;                            
                             this.vaccSpread.Rows[rowIdx].Add();
-                            this.vaccSpread.Cells[rowIdx, vaccColIdx].RowSpan = rowSpan + 1;
+                            this.vaccSpread.Cells[startRowIdx, vaccColIdx].RowSpan = rowSpan + 1;
                         }
                         else
                         {
@@ -496,6 +500,30 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration
                     done = rowIdx;
                     break;
                 }
+            }
+
+            // no row took the entry, so it goes after the last row of the group
+            if (done == -1)
+            {
+                object groupVaccID = this.vaccSpread.Rows[startRowIdx].Tag;
+                object groupVType = this.vaccSpread.Cells[startRowIdx, vaccColIdx].Tag;
+
+                if (InBounds(endRowIdx + 1))
+                {
+                    this.vaccSpread.Rows[endRowIdx + 1].Add();
+                    destRowIdx = endRowIdx + 1;
+                }
+                else
+                {
+                    this.vaccSpread.RowCount++;
+                    destRowIdx = this.vaccSpread.RowCount - 1;
+                }
+
+                this.vaccSpread.Cells[startRowIdx, vaccColIdx].RowSpan = rowSpan + 1;
+                this.vaccSpread.Cells[destRowIdx, vaccColIdx].Tag = groupVType;
+                this.vaccSpread.Rows[destRowIdx].Tag = groupVaccID;
+                AddHistoryToRow(hist, destRowIdx);
+                done = destRowIdx;
             }
 
             return done;
