@@ -140,7 +140,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration.Imm
         /// <summary>
         /// Only a vaccination with a valid CVX code produces a new local record. Otherwise Ih keeps
         /// its previous value, which is null for a wrapper built with the parameterless
-        /// constructor. MyUid is left as it was.
+        /// constructor. A new record also sets MyUid to its uid.
         /// </summary>
         public void CreateImmunization(Vaccination v, Guid personUid, ObjectContext objContext)
         {
@@ -160,6 +160,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC.VaccineAdministration.Imm
                 Ih.VaccineDose = v.doseAmount;
                 Ih.VaccineUnits = v.dosageUnitOfMeasure;
                 Ih.VFCEligibilityUid = v.vfcStatusUid;
+                MyUid = Ih.ImmunizationHistoryUid;
             }
         }
 
