@@ -93,9 +93,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters.BHI
                 if (minutes < 16) { errorMessage = InsufficientTimeError; return false;}
 
                 // Initial-month codes are used when no BHI superbill was found in the lookback
-                // window, or when the bill month's month number matches the care management
-                // effective date's month; the year is not compared.
-                bool assignedCCMUserHasntBeenBilled = !alreadyBilledLifetime || billMonth.Month == effectivePatientCareManagement.EffectiveDate.Month;
+                // window, or when the bill month matches the month and year of the care
+                // management effective date.
+                bool assignedCCMUserHasntBeenBilled = !alreadyBilledLifetime || (billMonth.Month == effectivePatientCareManagement.EffectiveDate.Month && billMonth.Year == effectivePatientCareManagement.EffectiveDate.Year);
                 bool assignedCCMUserHasBeenBilled = ! assignedCCMUserHasntBeenBilled;
                 if(assignedCCMUserHasntBeenBilled) // COCM-BHI
                 {
