@@ -192,7 +192,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
         /// </summary>
         public static void ShowDetails(PrmForm owner, int batchLogID, int merchID)
         {
-            PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.BaseControls.FormClose", new object[] { "Credit Card Settlements Details", typeof(ControlEasyPaySettlementHistoryDetail), new object[] { batchLogID, merchID } });
+            PrmForm.StartThreadedForm("cyviRix.Prm.Client.UI.BaseControls.FormClose", new object[] { "Credit Card Settlements Details", typeof(ControlEasyPaySettlementHistoryDetail), new object[] { 0, batchLogID, merchID } });
         }
 
         private void GetSettlementHistoryDetail()
