@@ -71,14 +71,19 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 // Load the relational operator
                 findRelationOperator.LoadData(doc.DocumentElement.GetAttributeValue<Guid>("relationalOperatorUid"));
 
+                // Runs before the child element is loaded, so the saved include checkbox value is kept.
+                findRelationOperator_SelectionChanged(null, EventArgs.Empty);
+
                 // Pass the first child element for data loads
                 if (doc.DocumentElement.ChildNodes.Count > 0)
                     LoadData(doc.DocumentElement.ChildNodes[0] as XmlElement);
             }
-
-            // Runs even when Data is empty, and after the child element is loaded, so the panel's
-            // enabled state and the include checkbox always end up set from the current operator.
-            findRelationOperator_SelectionChanged(null, EventArgs.Empty);
+            else
+            {
+                // Runs even when Data is empty, so the panel's enabled state and the include
+                // checkbox are set from the current operator.
+                findRelationOperator_SelectionChanged(null, EventArgs.Empty);
+            }
 
             base.LoadData();
         }
@@ -135,12 +140,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
         #region Protected Methods
         /// <summary>
         /// Only the first value control found is filled, in the order find, date, text box; the
-        /// IncludeInResults attribute is read only when panelData holds none of them.
+        /// IncludeInResults attribute is always read first.
         /// </summary>
         protected void LoadData(XmlElement data)
         {
             if (data == null)
                 return;
+
+            checkIncludeInResults.Checked = data.GetAttributeValue<bool>("IncludeInResults", false);
 
             var findTextPanel = panelData.GetControl<FindTextControl>();
             if (findTextPanel != null)
@@ -166,8 +173,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 text.Text = data.GetAttribute("value"); 
                 return; 
             }
-
-            checkIncludeInResults.Checked = data.GetAttributeValue<bool>("IncludeInResults", false);
         }
 
         /// <summary>
