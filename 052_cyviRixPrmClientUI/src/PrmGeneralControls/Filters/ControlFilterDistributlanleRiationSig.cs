@@ -68,7 +68,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 
             if (defaultSIGFindControl.SelectedItems.Count > 0 && providerFindControl.SelectedItems.Count > 0)
             {
-                qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
+                qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
 
                 var ids = new List<Guid>();
 
