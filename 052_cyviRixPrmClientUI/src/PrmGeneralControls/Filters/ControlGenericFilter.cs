@@ -112,10 +112,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 else
                 {
                     // The fragment's content takes the old element's position.
+                    XmlNode newNode = df.FirstChild;
                     this.xmlData.DocumentElement.ReplaceChild(df, xmlRoot);
-                    // The row index is used as the child position here, so grid rows must stay in
-                    // the same order as the element children of the criteria root.
-                    sheet.Rows[row].Tag = this.xmlData.DocumentElement.ChildNodes[row];
+                    // The node taken from the fragment is bound directly, so grid row order does
+                    // not have to match the child position.
+                    sheet.Rows[row].Tag = newNode;
                 }
 
                 this.RefreshRow(row);
@@ -216,9 +217,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
         }
 
         /// <summary>
-        /// Non-element children are skipped, so the row index counts elements only. The sheet must
-        /// already hold a row for each element, because this method sets existing rows and does not
-        /// add any.
+        /// Non-element children are skipped, so the row index counts elements only. Rows are added
+        /// when the sheet holds fewer rows than there are elements.
         /// </summary>
         protected void RefreshSpread()
         {
@@ -235,6 +235,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 
                 if (xmlRoot != null)
                 {
+                    if (index >= sheet.RowCount)
+                    {
+                        sheet.RowCount = index + 1;
+                    }
                     sheet.Rows[index].Tag = xmlRoot;
                     this.RefreshRow(index);
                     index++;
