@@ -33,6 +33,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
         private Guid _sortField = Guid.Empty;
 
         private string criteria;
+        private bool criteriaPending = true;
 
         public ControlMedicalHxSortLevelFilter()
         {
@@ -306,15 +307,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
         }
 
         /// <summary>
-        /// The panel is rebuilt from the current selection each time visibility changes. This is
-        /// when criteria from LoadDataString reach the grid.
+        /// The panel is rebuilt from the current selection when visibility changes after criteria
+        /// are loaded or the selection differs. This is when criteria from LoadDataString reach the grid.
         /// </summary>
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
 
-            if (!DesignMode)
+            if (!DesignMode && (criteriaPending || findSortedField.SelectedGuid != _sortField))
             {
+                criteriaPending = false;
                 _sortField = findSortedField.SelectedGuid;
                 SetupSortField();
             }
@@ -325,6 +327,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             base.LoadDataString(strData);
             // The grid is not built here. The next SetupSortField call reads these criteria.
             this.criteria = strData;
+            criteriaPending = true;
         }
 
         public override bool SaveDataString(bool bBypassRequiredCheck, out string strData)
