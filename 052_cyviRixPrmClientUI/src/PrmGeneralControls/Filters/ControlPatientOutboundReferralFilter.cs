@@ -277,6 +277,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
               {
                 return NewButtonClick;
               }
+              newPatientProviderRelationship.Delete();
             }
           }
           break;
