@@ -251,7 +251,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
         public static void ShowPatientSuperbillProcedures(PrmForm owner, Guid PatientUid)
         {
             string patient = "<NA>";
-            ControlSuperbillFilter.ControlFindArg findArg = new ControlSuperbillFilter.ControlFindArg();
+            ControlFindArg findArg = new ControlFindArg();
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
                 cyviRix.Prm.BusinessObject.PatientFactory objectFactory = new PatientFactory(objectContext);
@@ -977,7 +977,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
 				qualifier.AppendConditionMultiLike("Diagnoses", codes.ToArray(), true, true);
 			}
 
-            if (_checkBoxInsurancePlanNone.Checked && _checkBoxInsurancePlanNone.Checked)
+            if (_checkBoxExpandFilter.Checked && _checkBoxInsurancePlanNone.Checked)
             {
                 qualifier.AppendCondition("PrimaryInsurancePlanUid", DynamicQualifier.ComparisonType.Equal, Guid.Empty);
             }
