@@ -266,7 +266,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         private bool IsElectronicClaimBatchFileExportable()
         {
             // The guid column cell is cast to string and parsed as a Guid.
-            Guid claiBatchUid = new Guid((string) Spread.GetCellValueByName(Spread.ActiveRowIndex, XmlFindAttributes.GuidColumn));
+            string claiBatchUidText = Spread.GetCellValueByName(Spread.ActiveRowIndex, XmlFindAttributes.GuidColumn) as string;
+            if (string.IsNullOrEmpty(claiBatchUidText))
+            {
+                return false;
+            }
+            Guid claiBatchUid = new Guid(claiBatchUidText);
             ViewFindClaimBatch viewFindClaimBatch = new ViewFindClaimBatchFactory(FindDBAccess.ObjectContext).FindObject(claiBatchUid);
             return !viewFindClaimBatch.IsDBNullValue("HasClaimFileData") && viewFindClaimBatch.HasClaimFileData;
         }
