@@ -39,6 +39,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             prmToolStripMenuItem.Size = new System.Drawing.Size(167, 22);
             prmToolStripMenuItem.Text = "Export C&are Team...";
             prmToolStripMenuItem.Click += new System.EventHandler(this.commandExportClinicCenter_Click);
+            menuFile.DropDownItems.Add(prmToolStripMenuItem);
         }
 
         /// <summary>
