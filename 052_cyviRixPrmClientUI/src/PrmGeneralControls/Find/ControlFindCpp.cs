@@ -381,8 +381,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 				qualifier.AppendCondition("Type", cppType);
 			else if(cppType == 0) {
 				qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
-				qualifier.AppendCondition("Type", DynamicQualifier.ComparisonType.Equal, null);
-				qualifier.AppendCondition("Type", DynamicQualifier.ComparisonType.Equal, 0);
+				qualifier.AppendMultipleOrCondition("Type", DynamicQualifier.ComparisonType.Equal, new object[] {null, 0});
 				qualifier.EndGroupCondition();
 			}
 		}
@@ -553,9 +552,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
 			fetchSpec.SortOrderings = new PropertyComparer[] {new PropertyComparer("DisplayOrder", SortDirection.Ascending)};
 			ListMisc listMisc = factory.FindFirst(fetchSpec);
 
-			// FindFirst may return null if no "CPP Type" entry matches, and listMisc is used here
-			// without a null check.
-			return listMisc.MiscUid;
+			// FindFirst may return null if no "CPP Type" entry matches; Guid.Empty is returned then.
+			return listMisc != null ? listMisc.MiscUid : Guid.Empty;
 		}
 
 		/// <summary>
