@@ -300,7 +300,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             if (xe != null)
             {
                 xe.ParentNode.RemoveChild(xe);
-                this.FindDBAccess.EntityObjectResultList.Remove(xe);
+                this.FindDBAccess.EntityObjectResultList.Remove(this.FindDBAccess.RequeryGuid(selectedGuid));
                 this.Spread.Rows.Remove(Spread.ActiveRowIndex, 1);
             }
 
