@@ -160,20 +160,29 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 
             // only support one foreign key 只會支援一個外部關連的鍵值
             string foreignColumn = columnNames;
-            // Only the text before the first ';' is compared. For example "A;B;C" gives "A". A
+            // foreignColumn holds the text before the first ';'. For example "A;B;C" gives "A". A
             // string with no ';', or one starting with ';', is used whole.
             if (columnNames.IndexOf(';') > 0)
             {
                 foreignColumn = columnNames.Substring(0, columnNames.IndexOf(';'));
             }
+            string primaryKeyColumnName;
+            string dpnColumnName;
+            string udtColumnName;
+            SplitColumnNames(columnNames, out primaryKeyColumnName,
+                out dpnColumnName, out udtColumnName);
 
             #region Find remove item 找出要移除的 items
             ArrayList removeItems = new ArrayList();
             foreach (IEntityObject relationEo in relations)
             {
+                // Rows of the other ForResultingProcedures set belong to the other control.
+                if (((RelProcedureDpn)relationEo).ForResultingProcedures != forResultingProcedures)
+                    continue;
                 // find if relation's foreign column is in selected items 
                 // 找出關連的欄位是選中的欄位
-                Guid foreignGuid = (Guid)relationEo.GetPropertyPath(foreignColumn, false);
+                Guid foreignGuid = (Guid)relationEo.GetPropertyPath(
+                    relationEo.IsDBNullValue(dpnColumnName) ? udtColumnName : dpnColumnName, false);
                 bool isExist = false;
                 for (int i = 0; i < selectedItemsCollection.Count; i++)
                 {
@@ -225,13 +234,15 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 // find if guid is exist
                 // 找出 guid 是否存在
                 bool isExist = false;
-                // Rows already marked deleted do not count, so a selected item whose row was just
+                // Rows already marked deleted, or of the other set, do not count, so a selected item whose row was just
                 // deleted gets a new row.
                 foreach (IEntityObject relationEo in relations)
                 {
-                    if (!relationEo.IsDeleted)
+                    if (!relationEo.IsDeleted &&
+                        ((RelProcedureDpn)relationEo).ForResultingProcedures == forResultingProcedures)
                     {
-                        Guid foreignGuid = (Guid)relationEo.GetPropertyPath(foreignColumn, false);
+                        Guid foreignGuid = (Guid)relationEo.GetPropertyPath(
+                            relationEo.IsDBNullValue(dpnColumnName) ? udtColumnName : dpnColumnName, false);
                         if (foreignGuid == guid)
                         {
                             isExist = true;
