@@ -342,7 +342,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			for (int i = 0; i < this.excelImport.Sheet.ColumnCount; i++)
 			{
 				Cell c = this.excelImport.Sheet.Cells[0, i];
-				if (guid == (System.Guid)c.Tag)
+				if (c.Tag != null && guid == (System.Guid)c.Tag)
 				{
 					this.EntityObjectResultList.Add(c);
 					return c;
