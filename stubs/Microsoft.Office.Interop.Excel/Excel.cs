@@ -16,6 +16,9 @@ namespace Microsoft.Office.Interop.Excel
 
         object this[object rowIndex, object columnIndex = null] { get; }
 
+        /// <summary>The cell's value (Excel's Value2: no Currency or Date conversion), null for an empty cell.</summary>
+        object Value2 { get; }
+
         /// <summary>Excel's parameterized Address property, read as Address[rowAbsolute, columnAbsolute, style, external, relativeTo].</summary>
         RangeAddress Address { get; }
     }

@@ -77,7 +77,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         {
             get
             {
-                return typeof(PrmSpreadSingleSheetDataTemplate<string>);
+                return typeof(PrmSpreadSingleSheetDataTemplate<Cell>);
             }
         }
         /// <summary>
@@ -248,9 +248,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                 for(int i=1;i<worksheet.Columns.Count;i++)
                 {
                     string normalName;
-                    if(worksheet.Cells[1, i] != null)
+                    object headerValue = ((Microsoft.Office.Interop.Excel.Range) worksheet.Cells[1, i]).Value2;
+                    if(headerValue != null)
                     {
-                        normalName = worksheet.Cells[1, i].ToString();
+                        normalName = headerValue.ToString();
                     }
                     else
                     {
