@@ -47,6 +47,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 		/// Index of the column hold the button for the provider hide for the kdb object
 		/// </summary>
 		protected int providerHideColumnIndex;
+		private Guid hideClinicCenterUid = Guid.Empty;
+		private Guid hideProviderUid = Guid.Empty;
 		private System.ComponentModel.Container components = null;
 		#endregion
 	
@@ -439,8 +441,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			// save, so this must run before anything reloads or replaces the result list.
 			if ( modifiedHide )
 			{
-				Guid systemUid = findClinicCenter.SelectedGuid;
-				Guid providerUid = findProvider.SelectedGuid;
+				Guid systemUid = hideClinicCenterUid;
+				Guid providerUid = hideProviderUid;
 				// Update the hidden KBD (symptom or diagnosis) object with correct hide attribute
 				foreach ( IEntityObject entityObject in FindDBAccess.EntityObjectResultList )
 				{
@@ -587,6 +589,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 		/// </summary>
 		private void findTextControlCareTeam_SelectionChanged ( object sender, EventArgs e )
 		{
+			UpdateHide();
 			// The current provider is remembered so LoadData can reselect it if it still belongs
 			// to the new care team.
 			Guid providerUid = findProvider.SelectedGuid;
@@ -612,6 +615,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 		/// </summary>
 		private void findProvider_SelectionChanged ( object sender, EventArgs e )
 		{
+			UpdateHide();
 			OnNeedNewSearch();
 			SetHiddenColumns();
 		}
@@ -632,6 +636,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			IEntityObject entityObject = ( IEntityObject ) Spread.Rows[ e.Row ].Tag;
 			if ( entityObject != null )
 			{
+				hideClinicCenterUid = findClinicCenter.SelectedGuid;
+				hideProviderUid = findProvider.SelectedGuid;
 				if ( e.Column == clinicCenterHideColumnIndex )
 				{
 					// The cell value is copied onto the row object, which marks the row Modified;
