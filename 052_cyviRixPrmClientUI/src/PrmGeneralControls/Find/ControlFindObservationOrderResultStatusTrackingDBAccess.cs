@@ -190,7 +190,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         {
             DynamicQualifier qualifier=new Neo.Core.Qualifiers.DynamicQualifier();
             qualifier.AppendCondition("Name",name);
-            qualifier.AppendCondition("ExternalId",externalId);
+            qualifier.AppendCondition("ExternalID",externalId);
             qualifier.AppendCondition("Guid",guid);
             qualifier.AppendCondition("Server",tag);
 
