@@ -89,6 +89,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             this.textName.Text = string.Empty;
             this.textExternalId.Text = string.Empty;
             this.findPQRIGroup.Clear();
+            this.findDiseaseGroup.Clear();
         }
 
         #endregion
