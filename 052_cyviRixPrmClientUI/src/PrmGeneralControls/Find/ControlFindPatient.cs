@@ -717,15 +717,17 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
         }
 
         /// <summary>
-        /// Enter with an empty buffer keeps normal behaviour. With a buffered scan, Enter is
+        /// Enter with a buffer shorter than a full scan prefix keeps normal behaviour and drops that partial buffer. With a buffered scan, Enter is
         /// consumed here and returns true, so it does not also run the ordinary search.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.LineFeed || keyData == Keys.Enter )
             {
-                if ( sbWatch == null || (sbWatch != null && sbWatch.Length == 0) )
+                if ( sbWatch == null || (sbWatch != null && sbWatch.Length < 5) )
                 {
+                    if ( sbWatch != null )
+                        sbWatch.Clear();
                     return base.ProcessCmdKey(ref msg, keyData);
                 }
                 else
