@@ -195,7 +195,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			// Always transfer context patient to new patient
 			if (this.ControlContext["PatientUid"] != null) 
 			{
-				newControlContext.Add("PatientUid", (Guid) this.ControlContext["PatientUid"], false, false);
+				newControlContext.Add("PatientUid", (Guid) ((ControlContextValue)this.ControlContext["PatientUid"]).Value, false, false);
 			}
 
 			if (this.ControlContext["PatientName"] != null) 
