@@ -139,7 +139,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find {
             // ControlFindBase.
             if (!fromControlFindBase) {
                 if (controlContext["ProviderUid"] != null) {
-                    qualifier.AppendCondition("ProviderUid", controlContext["ProviderUid"]);
+                    qualifier.AppendCondition("ProviderUid", (System.Guid) ((ControlContextValue) controlContext["ProviderUid"]).Value);
                 }
             }
         }
