@@ -36,13 +36,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 
 
         /// <summary>
-        /// The context value only decides whether the condition is added. The condition itself
-        /// compares PrmRuleGroupUid against null, not against that value.
+        /// When the context holds a rule group, the condition compares PrmRuleGroupUid
+        /// against that value.
         /// </summary>
         public static void AppendFindQualifierContext(bool fromControlFindBase, ControlContext controlContext, DynamicQualifier qualifier, System.Collections.ArrayList udfParameters)
         {
             if (controlContext["PrmRuleGroupUid"] != null)
-                qualifier.AppendCondition("PrmRuleGroupUid", null);
+                qualifier.AppendCondition("PrmRuleGroupUid", controlContext.GetValue("PrmRuleGroupUid").Value);
         }
 
 
