@@ -173,13 +173,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             {
                 if (dlg.ShowDialog(this.ParentForm) == DialogResult.OK)
                 {
-                    using (FormSuperbill frmChild = PrmDOForm.CreateForm("FormSuperbill", new PrmDataObject(superbill)) as FormSuperbill)
-                    {
-                        if (frmChild.ShowDialog(this.ParentForm) == DialogResult.OK)
-                        {
-                            return true;
-                        }
-                    }
+                    return true;
                 }
                 else
                 {
