@@ -289,7 +289,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             //For Strike Out Check - start
             if (controlContext["DoNotIncludeStrikeOutVisits"] != null)
             {
-                qualifier.AppendCondition(cFIND_COLUMN_NAME_VISIT_TYPE_NAME, DynamicQualifier.ComparisonType.Like, "Strike Out");
+                qualifier.AppendCondition(cFIND_COLUMN_NAME_VISIT_TYPE_NAME, DynamicQualifier.ComparisonType.NotEqual, "Strike Out");
             }
             //For Strike Out Check - end
         }
