@@ -200,7 +200,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
                     listItem.SetSelected((Guid)((ControlContextValue)parent.ControlContext["RelKDBCategoryFindingUid"]).Value, true);
                 }
             }
-            base.OnLoad(e);
         }
 
         private void findKDBGroup_SelectionChanged(object sender, EventArgs e)
