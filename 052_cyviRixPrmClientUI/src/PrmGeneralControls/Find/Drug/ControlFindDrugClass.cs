@@ -140,7 +140,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find.Drug
 			{
 				// The parent link searches ClassID equal to the row's ParentID. The child link
 				// searches ParentID equal to the row's ClassID.
-				if (e.Column == colParentName)
+				if (e.Column == colParentName && !string.IsNullOrEmpty(Spread.Cells[e.Row, colParentName].Value as string))
 				{
 					// Convert.ToInt32 turns a null cell into 0 and throws on a value it cannot
 					// convert.
