@@ -286,12 +286,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                 {
                     DateTime xDt;
                     DateTime yDt;
-                    if (DateTime.TryParse(xFirstPhd.QuestionName, out xDt)
-                        && DateTime.TryParse(yFirstPhd.QuestionName, out yDt))
+                    if (DateTime.TryParse(xFirstPhd.AnswerName, out xDt)
+                        && DateTime.TryParse(yFirstPhd.AnswerName, out yDt))
                     {
                         compare = DateTime.Compare(xDt, yDt);
                     }
-                    compare = string.Compare(xFirstPhd.AnswerName, yFirstPhd.AnswerName);
+                    else
+                        compare = string.Compare(xFirstPhd.AnswerName, yFirstPhd.AnswerName);
                     if (compare != 0)
                         return compare;
                 }
