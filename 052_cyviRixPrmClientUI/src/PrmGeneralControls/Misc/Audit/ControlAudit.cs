@@ -421,6 +421,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 											{
 												foreach (XmlNode columnNode1 in columnNode.ChildNodes)
 												{
+													strNewValue	= "";
+													strOldValue	= "";
 													if (columnNode1.NodeType == XmlNodeType.Element)
 													{
 														strColumnName	= columnNode1.Name;
@@ -490,6 +492,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Audit
 											{
 												foreach (XmlNode columnNode1 in columnNode.ChildNodes)
 												{
+													strNewValue	= "";
+													strOldValue	= "";
 													if (columnNode1.NodeType == XmlNodeType.Element)
 													{
 														strColumnName	= columnNode1.Name;
