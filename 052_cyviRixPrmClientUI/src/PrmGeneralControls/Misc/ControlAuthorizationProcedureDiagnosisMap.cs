@@ -203,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             }
 
 
-            for (var i = 0; i < checkBoxes.Count; i++)
+            for (var i = 0; relCaseAuthorizationCodeSet != null && i < checkBoxes.Count; i++)
             {
                 PrmCheckBox check = (PrmCheckBox)checkBoxes[i];
                 RelCaseAuthorizationDx relCaseAuthorizationDx = (RelCaseAuthorizationDx)check.Tag;
@@ -292,7 +292,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
                     CaseAuthorizationFactory caseAuthorizationFactory = new CaseAuthorizationFactory(this.DataObject.Context);
                     // If no authorization matches caseAuthorizationUid, a new one is created with
                     // a fresh Guid. The row is then added as its first code set.
-                    this.caseAuthorization = caseAuthorizationFactory.FindFirst("CaseAuthorizationUid", this.caseAuthorizationUid);
+                    this.caseAuthorization = caseAuthorizationFactory.FindFirst("CaseAuthorizationUid = {0}", this.caseAuthorizationUid);
 
                     if (this.caseAuthorization == null)
                     {
@@ -303,7 +303,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
                     this.relCaseAuthorizationCodeSet.DisplayOrder = 0;
                     caseAuthorization.RelCaseAuthorizationCodeSetCaseAuthorization.Add(this.relCaseAuthorizationCodeSet);
                 }
-                else
+                else if (this.relCaseAuthorizationCodeSet.CaseAuthorizationUid != this.caseAuthorization.CaseAuthorizationUid)
                 {
                     this.relCaseAuthorizationCodeSet.CaseAuthorizationUid = this.caseAuthorization.CaseAuthorizationUid;
                     // DisplayOrder is zero-based and appends the row. With two code sets already
