@@ -678,6 +678,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
         {
             SetControlEnable(true);
             textBox = null;
+            controlTimeFrame = null;
 
             comboBox = (PrmComboBox)sender;
             int origSelectionStart = this.localTextBox.TextBox.SelectionStart;
