@@ -19,6 +19,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking
     public class ControlDocumentLinkingAttachmentViewer : Attachments.ControlAttachmentViewer
     {
         private System.ComponentModel.IContainer components;
+        // The attachment whose clone is currently open in the external viewer.
+        private Attachment shellSourceAttachment;
         public ControlDocumentLinkingAttachmentViewer()
         {
             InitializeComponent();
@@ -85,6 +87,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking
                 // A clone is passed so edits in the external viewer reach currentAttachment only
                 // through AttachmentChanged. currentAttachment must not be null here.
                 shell.Attachment = (Attachment)currentAttachment.Clone();
+                shellSourceAttachment = currentAttachment;
 
                 // When Attachment is cloned, its RawAttachment loads lazily.  If I don't explicitly set the AttachmentContent,
                 // then in this case the shell viewer will load the RawAttachment from the database (which is an invalid RawAttachment object, which
@@ -109,8 +112,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking
 
         void shell_AttachmentChanged(object sender, EventArgs e)
         {
-            // Ignores changes to a clone that was deleted or detached.
+            // Ignores changes to a clone that was deleted or detached, or whose source attachment
+            // is no longer the one shown.
             if ((shell.Attachment.IsDeleted) || (shell.Attachment.IsDetached))
+                return;
+            if ((currentAttachment == null) || !object.ReferenceEquals(currentAttachment, shellSourceAttachment))
                 return;
 
             currentAttachment.AttachmentContentSize = shell.Attachment.AttachmentContentSize;
