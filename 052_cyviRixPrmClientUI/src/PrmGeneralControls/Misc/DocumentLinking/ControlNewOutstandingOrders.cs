@@ -18,6 +18,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking
 	public class ControlNewOutstandingOrders : PrmDOUserControl
 	{
         protected PatientProviderRelationship relation;
+        private PrmDataObject patientDataObject;
         private System.ComponentModel.IContainer components;
 
         #region Controls
@@ -38,6 +39,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking
 		public override void InitDOControl(PrmDataObject dataObject)
 		{
             Patient patient = dataObject.EO as Patient;
+            patientDataObject = dataObject;
 
             // A relationship is always created so the referral control has an object to bind to. A
             // data object whose EO is not a Patient makes the next line throw.
@@ -56,7 +58,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking
         
         /// <summary>
         /// Only the procedure choice saves here. The unused relationship is marked deleted first so
-        /// it is not kept with the procedure. With the referral choice this returns true without
+        /// it is not kept with the procedure; if that save fails a new relationship is bound to the
+        /// referral control again. With the referral choice this returns true without
         /// saving anything itself.
         /// </summary>
         public override bool SaveData(bool bBypassRequiredCheck)
@@ -64,7 +67,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.DocumentLinking
             if (radioPatientReferral.Checked == false && relation != null)
             {
                 relation.Delete();               
-                return controlCreatePatientProcedure.SaveData(bBypassRequiredCheck);                
+                if (controlCreatePatientProcedure.SaveData(bBypassRequiredCheck))
+                    return true;
+                relation = new PatientProviderRelationshipFactory(patientDataObject.Context).CreateObject();
+                relation.PatientUid = (patientDataObject.EO as Patient).PersonUid;
+                controlPatientOutboundReferral.SetPatient(relation.Patient);
+                controlPatientOutboundReferral.InitDOControl(new PrmDataObject(relation));
+                return false;
             }
             return true;
         }
