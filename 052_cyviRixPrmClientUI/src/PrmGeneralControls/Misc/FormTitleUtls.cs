@@ -169,6 +169,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc
             }
 
             String xml = PrmApplication.ApplicationContext.CurrentUser.GetRelFormTitleUserSettingColumnData(formTitleUid, userSettingUid);
+            if (String.IsNullOrEmpty(xml))
+            {
+                return null;
+            }
             // xml must be well-formed XML here, because XDocument.Parse throws on null, empty or
             // malformed text.
             XDocument title = XDocument.Parse(xml);
