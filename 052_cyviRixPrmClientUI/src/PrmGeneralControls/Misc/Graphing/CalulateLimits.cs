@@ -121,9 +121,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Graphing
 			_upperControlLimit = 0;
 			_lowerControlLimit = 0;
 
-			// A zero mean, range or count leaves both limits at 0, and the moving range limit
+			// A zero range or count leaves both limits at 0, and the moving range limit
 			// keeps its old value.
-			if( _numberOfControlPoints!=0 && _individualsX!=0 && _movingRangeSum!=0 )
+			if( _numberOfControlPoints!=0 && _movingRangeSum!=0 )
 			{
 				// Despite the name, this is already the average range. Example: mean 10, range 2,
 				// factor 2.66 gives limits 15.32 and 4.68.
