@@ -144,6 +144,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Progress
             // Example: with Minimum 0 and Maximum 10, SetProgress(3) shows 4; SetProgress(-5)
             // shows 0 and SetProgress(20) shows 10, so out-of-range values never reach the bar's
             // setter.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action(() => this.SetProgress(value)));
+                return;
+            }
+
             int steps = value + 1; // We want the progress bar to show 1 step ahead.
             steps = Math.Max(steps, this.progressBar.Minimum);
             steps = Math.Min(steps, this.progressBar.Maximum);
