@@ -168,10 +168,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
 
                 if (attachment != null)
                 {
-                    // Dictionary.Add throws ArgumentException when two attachments produce the
-                    // same file name.
                     returnAttachmentDict.Add(
-                    ProcessFileName(sendableAttachment.FileName, sendableAttachment.FileExtension),
+                    UniqueAttachmentName(returnAttachmentDict, ProcessFileName(sendableAttachment.FileName, sendableAttachment.FileExtension)),
                     AttachmentUtil.GetAttachmentContent(attachment, context));
                 }
             }
@@ -224,14 +222,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
                         }
 
                         returnAttachmentDict.Add(
-                        ProcessToPdfFileName(sendableAttachment.FileName, sendableAttachment.FileExtension),
+                        UniqueAttachmentName(returnAttachmentDict, ProcessToPdfFileName(sendableAttachment.FileName, sendableAttachment.FileExtension)),
                         attachmentContent);
 
                     }
                     else
                     {
                         returnAttachmentDict.Add(
-                        ProcessFileName(sendableAttachment.FileName, sendableAttachment.FileExtension),
+                        UniqueAttachmentName(returnAttachmentDict, ProcessFileName(sendableAttachment.FileName, sendableAttachment.FileExtension)),
                         AttachmentUtil.GetAttachmentContent(attachment, context));
                     }
                 }
@@ -333,6 +331,21 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Att
             }
 
             return success;
+        }
+
+        /// <summary>
+        /// When two attachments produce the same file name, a numbered suffix keeps each name
+        /// unique, e.g. "scan.pdf" then "scan (1).pdf".
+        /// </summary>
+        private static string UniqueAttachmentName(Dictionary<string, byte[]> attachments, string attachmentName)
+        {
+            var baseName = attachmentName;
+            int suffix = 1;
+            while (attachments.ContainsKey(attachmentName))
+            {
+                attachmentName = Path.GetFileNameWithoutExtension(baseName) + " (" + suffix++ + ")" + Path.GetExtension(baseName);
+            }
+            return attachmentName;
         }
 
         public string ProcessFileName(string fileName, string extension)
