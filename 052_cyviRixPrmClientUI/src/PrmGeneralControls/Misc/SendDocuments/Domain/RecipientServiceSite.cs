@@ -72,6 +72,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
             _recipientUid = recipientUid;
             _name = recipient;
             _faxNumber = "";
+            _email = "";
             _description = "";
             directAddressToArguments = new DirectAddressToArguments();
             var util = new RecipientInformationLookup();
