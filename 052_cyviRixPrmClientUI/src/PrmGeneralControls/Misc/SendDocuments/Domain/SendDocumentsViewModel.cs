@@ -81,8 +81,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
         }
 
         /// <summary>
-        /// The copy is shallow, so recipient and argument objects are shared. Message,
-        /// PrinterSettings and DirectAddressFrom are not copied and keep the model's defaults.
+        /// The copy is shallow, so recipient and argument objects are shared.
         /// </summary>
         public ISendDocumentsModel Clone()
         {
@@ -91,9 +90,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
                     Recipient = Recipient,
                     RecordDisclosureAuditCreationData = RecordDisclosureAuditCreationData,
                     SendType = SendType,
+                    Message = Message,
                     Fax = Fax,
                     SaveToFile = SaveToFile,
-                    DirectAddressTo = DirectAddressTo
+                    PrinterSettings = PrinterSettings,
+                    DirectAddressTo = DirectAddressTo,
+                    DirectAddressFrom = DirectAddressFrom
                 };
         }
 
