@@ -1190,8 +1190,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Vim
                     },
                     facility = new Facility
                     {
-                        facilityEhrId = this._visitNote.Visit.ServiceSite.ServiceSiteUid.ToString(),
-                        name = this._visitNote.Visit.ServiceSite.Name,
+                        facilityEhrId = this._visitNote.Visit.ServiceSite?.ServiceSiteUid.ToString(),
+                        name = this._visitNote.Visit.ServiceSite?.Name,
                         address = new Address
                         {
                             address1 = this._visitNote.Visit.ServiceSite?.Address?.Address1,
@@ -1202,7 +1202,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Vim
                         },
                         contact_info = new ContactInfo
                         {
-                            email = this._visitNote.Visit.ServiceSite.Email1,
+                            email = this._visitNote.Visit.ServiceSite?.Email1,
                             homePhoneNumber = this._visitNote.Visit.ServiceSite?.Phone1?.PhoneNumber,
                             faxNumber = null
                         }
