@@ -259,6 +259,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.Voice
 				cvo.VoiceStatusChanged += new GenericEventHandler<VoiceStatusType>( cvo_VoiceStatusChanged );
 				cvo.UpdateStatusTextAndTrackBar += new EventHandler( cvo_UpdateStatusTextAndTrackBar );
 				cvo.InNoteDictation = inNoteDictation;
+				cvo.ReadOnly = readOnly;
 				this.Controls.Add( cvo );
 				// With DockStyle.Top, BringToFront makes each added segment dock below the
 				// previous ones, keeping list order top to bottom.
