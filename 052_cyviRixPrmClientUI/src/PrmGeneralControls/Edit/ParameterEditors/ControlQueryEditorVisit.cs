@@ -163,7 +163,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ParameterEditors
             {
                 // The setter only ever checks options. Anything absent from the text keeps the
                 // state it already has, normally the designer defaults.
-                string parms = value;
+                string parms = value ?? string.Empty;
 
                 if (parms.Contains(maxAllowedQuery))
                 {
