@@ -242,7 +242,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.Scheduler
 
         public override bool SaveData(bool bBypassRequiredCheck)
         {
-            if (!_findTextSortItem.ValidateRequired())
+            if (!bBypassRequiredCheck && !_findTextSortItem.ValidateRequired())
                 return false;
 
             return true;
