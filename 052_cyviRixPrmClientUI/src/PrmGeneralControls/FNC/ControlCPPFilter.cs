@@ -132,7 +132,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             fs.SortOrderings = new PropertyComparer[] { new PropertyComparer("DisplayOrder", SortDirection.Ascending) };
             ListMisc listMisc = factory.FindFirst(fs);
 
-            return listMisc.MiscUid;
+            // FindFirst returns null when no "CPP Type" entry matches; Guid.Empty is returned then.
+            return listMisc != null ? listMisc.MiscUid : Guid.Empty;
         }
 
         #endregion
