@@ -387,7 +387,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
                 if (superbillList.Count > 0)
                     qualifier.AppendMultipleOrCondition("SuperbillUid", superbillList.ToArray());
             }
-            if (_checkBoxInsurancePlanNone.Checked)
+            if (_checkBoxExpandFilter.Checked && _checkBoxInsurancePlanNone.Checked)
                 qualifier.AppendCondition("PrimaryInsurancePlanUid", DynamicQualifier.ComparisonType.Equal, Guid.Empty);
             // The builder leaves out a disabled control, and the patients the window was opened for are locked in
             // a disabled one: the search is of their superbills.
