@@ -69,21 +69,22 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
         public bool DisableRecipientSelectionIfSpecified { get; set; }
 
         /// <summary>
-        /// Clears the previous selection first, so a failed lookup leaves an empty fax, an empty
-        /// description and an empty direct address instead of stale values.
+        /// Clears the previous selection first, so a failed lookup leaves an empty fax, email,
+        /// description and direct address instead of stale values.
         /// </summary>
         public void RecipientSelected(ObjectContext objectContext, string recipient, Guid recipientUid)
         {
             _recipientUid = recipientUid;
             _name = recipient;
             _faxNumber = "";
+            _email = "";
             _description = "";
             directAddressToArguments = new DirectAddressToArguments();
             var mspProvider = new ViewMedicalServicesProviderFactory(objectContext);
             var util = new RecipientInformationLookup();
             RecipientInformation recipientInformation = util.MedicalServicesProvider(objectContext, _recipientUid);
 
-            // A null Type means the recipient was not found. Email is then left unchanged and no
+            // A null Type means the recipient was not found. Email then stays empty and no
             // direct address lookup is made.
             if (recipientInformation.Type == null)
             {
