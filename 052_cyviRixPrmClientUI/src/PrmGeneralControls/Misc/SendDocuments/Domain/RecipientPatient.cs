@@ -65,19 +65,20 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain
 
         /// <summary>
         /// Resets the fields before the lookup so that a recipient who is not found leaves no stale
-        /// fax or description.
+        /// fax, email or description.
         /// </summary>
         public void RecipientSelected(ObjectContext objectContext, string recipient, Guid recipientUid)
         {
             _recipientUid = recipientUid;
             _name = recipient;
             _faxNumber = "";
+            _email = "";
             _description = "";
             directAddressToArguments = new DirectAddressToArguments();
             var util = new RecipientInformationLookup();
             RecipientInformation recipientInformation = util.Patient(objectContext, _recipientUid);
 
-            // When the patient is not found, Email keeps its previous value.
+            // When the patient is not found, Email stays empty.
             if (recipientInformation.Type == null)
             {
                 return;
