@@ -158,14 +158,6 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             IEntityObjectRelation orb = eo.GetProperty<IEntityObjectRelation>(relationTable);
             IEntityObjectList relations = orb.RelatedEntityObjects;
 
-            // only support one foreign key 只會支援一個外部關連的鍵值
-            string foreignColumn = columnNames;
-            // foreignColumn holds the text before the first ';'. For example "A;B;C" gives "A". A
-            // string with no ';', or one starting with ';', is used whole.
-            if (columnNames.IndexOf(';') > 0)
-            {
-                foreignColumn = columnNames.Substring(0, columnNames.IndexOf(';'));
-            }
             string primaryKeyColumnName;
             string dpnColumnName;
             string udtColumnName;
