@@ -146,7 +146,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
                         Appointment appointment = (new AppointmentFactory (myData)).FindObject (obj.AppointmentUid);
                         // Read from obj.AppointmentUid, so when appointmentUid was passed as empty
                         // the lookup uses the appointment found through the visit.
-                        AppointmentTypeUid = appointment.AppointmentTypeUid;
+                        AppointmentTypeUid = appointment != null ? appointment.AppointmentTypeUid : Guid.Empty;
                         //
                         // Can create visit for group
                         //
