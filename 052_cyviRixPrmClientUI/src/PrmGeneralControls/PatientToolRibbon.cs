@@ -718,6 +718,14 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 
 								LoadPatientCondition(patient);
 								LoadPatientProgram(patient);
+
+								// The care management alert is added by the deferred menu build on
+								// first load. Once that has run, it is added again here after the
+								// panel was cleared.
+								if (this.loadTask != null && this.loadTask.IsCompleted)
+								{
+									CreateCCMCPOButtons(objectContext);
+								}
 							}
 						}
 						#endregion
@@ -1989,12 +1997,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 
 		#region Print
 		/// <summary>
-		/// Acts only in Single button mode. In the other modes the click opens the context menu
-		/// instead.
+		/// When the button itself is clicked in Context mode, the click opens the context menu
+		/// instead and nothing is done here.
 		/// </summary>
 		private void bntPrint_Click(Object sender, EventArgs e)
 		{
-			if (this.bntPrint.ButtonMode != PrmRibbonButton.ButtonModeType.Single)
+			if (sender == this.bntPrint && this.bntPrint.ButtonMode == PrmRibbonButton.ButtonModeType.Context)
 			{
 				return;
 			}
