@@ -300,6 +300,17 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 				buttonAdvanceDirectives_Click, PrmApplication.ApplicationContext.MenuToolbarImageList.Images[noAdvancedDirectiveImageIndex],
 				false);
 			buttonAdvanceDirectives.DisplayStyle = ToolStripItemDisplayStyle.Image;
+			// Once the async load has finished, a rebuild reads the directive state from the store.
+			if (oca == null && oc != null && !oc.IsDisposed)
+			{
+				Neo.Core.FetchSpecification<UDFAttachmentGroup> adSpec = new Neo.Core.FetchSpecification<UDFAttachmentGroup>(oc);
+				adSpec.Qualifier = Neo.Core.Qualifier.Format("PersonUid={0} AND AttachmentTypeUid={1} AND Inactive=0", patientUid, SystemGuid.AttachmentTypeAdvancedDirective);
+				adSpec.FetchLimit = 1;
+				if (oc.GetObjects(adSpec).Count > 0)
+				{
+					buttonAdvanceDirectives.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[hasAdvancedDirectiveImageIndex];
+				}
+			}
 
 			// Outstanding Orders
 			buttonOutstandingOrders = new PrmToolStripButton("buttonOutstandingOrders", "Outstanding Orders",
@@ -644,13 +655,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 			// determine whether the patient has advance directives or not
 			Neo.Core.FetchSpecification<UDFAttachmentGroup> udfags = new Neo.Core.FetchSpecification<UDFAttachmentGroup>(patient.Context);
 			udfags.Qualifier = Neo.Core.Qualifier.Format("PersonUid={0} AND AttachmentTypeUid={1} AND Inactive=0", patientUid, SystemGuid.AttachmentTypeAdvancedDirective);
-			// Only the existence of a directive matters, so one row is enough. GetLocalObjects
-			// searches what the patient's context already holds.
+			// Only the existence of a directive matters, so one row is enough. The query goes
+			// to the store through the patient's context.
 			udfags.FetchLimit = 1;
 
 			if (buttonAdvanceDirectives != null)
 			{
-				if (udfags.GetLocalObjects().Count == 0)
+				if (patient.Context.GetObjects(udfags).Count == 0)
 				{
 					buttonAdvanceDirectives.Image = PrmApplication.ApplicationContext.MenuToolbarImageList.Images[noAdvancedDirectiveImageIndex];
 				}
@@ -824,7 +835,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 		public static PatientToolStrip AddPatientToolStrip(IPrmForm form, Guid patientUid, Guid appointmentUid, Guid visitUid, Guid superbillUid, HideButtonsEnum hideButtons, DateTime visitDate)
 		{
 
-			// Removed strips are taken off the panel but not disposed here.
+			// Removed strips are taken off the panel and disposed.
 			Control control = null;
 			for (int i = form.ToolStripContainer.TopToolStripPanel.Controls.Count - 1; i >= 0; i--)
 			{
@@ -832,6 +843,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 				if (control is PatientToolStrip)
 				{
 					form.ToolStripContainer.TopToolStripPanel.Controls.Remove(control);
+					control.Dispose();
 				}
 			}
 
@@ -854,6 +866,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 				if (control is PatientToolStrip)
 				{
 					form.ToolStripContainer.TopToolStripPanel.Controls.Remove(control);
+					control.Dispose();
 				}
 			}
 
@@ -2764,6 +2777,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 				Items.Clear();
 
 				Init(parentForm, patientUid, appointmentUid, visitUid, superbillUid, hideButtons, visitDate);
+
+				if (buttonPatientCondition != null)
+				{
+					Items.Insert(0, buttonPatientCondition);
+				}
 			}
 		}
 
@@ -2887,6 +2905,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls
 
 				Init(parentForm, patientUid, appointmentUid, visitUid, superbillUid, hideButtons, visitDate);
 
+				if (buttonPatientCondition != null)
+				{
+					Items.Insert(0, buttonPatientCondition);
+				}
 			}
 		}
 
