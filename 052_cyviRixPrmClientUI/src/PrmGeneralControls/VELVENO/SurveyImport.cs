@@ -37,14 +37,19 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             
             SurveyResponseFactory _surveyResponseFactory = new SurveyResponseFactory(objectContext);
             IEntityObjectList<SurveyResponse> _surveyResponseList = _surveyResponseFactory.Find("(PatientUid = {0})and (RelSurveyPatientUid = {1})and (Inactive = false)and (Imported = false)and (TargetType = 'KDB')", PatientUid, RelSurveyPatientUid);
+            bool _immunizationImported = false;
             foreach (SurveyResponse LoopVar in _surveyResponseList)
             {
                 SurveyResponse _surveyResponse = LoopVar;       
-                // Immunization answers bypass the history entry logic. The call sits inside the
-                // loop, so it runs once for each immunization response, not once per survey.
+                // Immunization answers bypass the history entry logic. The import runs once per
+                // survey, on the first immunization response.
                 if(_surveyResponse.Question?.HistoryGroupUid == SystemGuid.HistoryGroupImmunizationHistory){  
                     
-                    ImportSurveyPatientImmunizationHistory(RelSurveyPatientUid, PatientUid, vDate, visitNoteBase, objectContext);
+                    if (!_immunizationImported)
+                    {
+                        _immunizationImported = true;
+                        ImportSurveyPatientImmunizationHistory(RelSurveyPatientUid, PatientUid, vDate, visitNoteBase, objectContext);
+                    }
 
                 } else {
                     // Only a non-empty answer to the group's anchor question starts or reuses a
