@@ -346,7 +346,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Edit
                 _checkBoxResponsiblePartyWebAccess.Checked = this.GetWebAccessChecked();
             }
 
-            if (this.personWeb.Password != null && !this.IsReadOnly)
+            if (this.personWeb.Password != null)
             {
                 SetCaption(IsReadOnly ? "View Patient Web Account" : "Modify Patient Web Account", this.personWeb.Person.Name);
                 this.buttonDelete.Show();
