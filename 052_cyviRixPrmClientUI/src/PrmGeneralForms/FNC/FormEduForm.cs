@@ -116,6 +116,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 
         protected override void OnLoad(System.EventArgs e)
         {
+            base.OnLoad(e);
             if (this.DataObject != null)
             {
                 // This assumes the data object's GO is a ViewEduForm; any other type throws
