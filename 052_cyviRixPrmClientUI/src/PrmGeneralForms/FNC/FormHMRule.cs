@@ -111,6 +111,10 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
                 .ContinueWith(
                     (t) =>
                     {
+                        if (ExceptionUI.HandleTaskException(t))
+                        {
+                            return;
+                        }
                         _controlHMRule.LoadUI();
                     },
                     System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
