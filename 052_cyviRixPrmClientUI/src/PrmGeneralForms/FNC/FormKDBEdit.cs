@@ -73,6 +73,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             if(this.findControl != null)
                 this.Controls.Remove(this.findControl);
             
@@ -100,7 +101,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 
                 if (this.controlContext["RelCCSymptomHpiCategoryUid"] != null)
                 {
-                    findControl.ControlContext.Add("CCSymptomHpiCategoryUid", (Guid)this.controlContext["CCSymptomHpiCategoryUid"]);
+                    findControl.ControlContext.Add("CCSymptomHpiCategoryUid", (Guid)this.controlContext["RelCCSymptomHpiCategoryUid"]);
                 }
 
                 if (this.controlContext["SymptomUid"] != null)
