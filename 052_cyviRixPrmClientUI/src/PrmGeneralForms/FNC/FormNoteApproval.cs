@@ -164,15 +164,16 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
+            base.OnClosing(e);
+            if (e.Cancel)
+                return;
+
             // unlock the visit note
             if (lockNote != null)
             {
-                // Unlocks even if closing is later cancelled, so a form that stays open no longer
-                // holds the lock.
+                // Unlocks only once closing goes ahead, so a form that stays open keeps the lock.
                 lockNote.Unlock();
             }
-
-            base.OnClosing(e);
 
             // The full note opens only after the lock above has been released, with this hidden
             // form as owner.
