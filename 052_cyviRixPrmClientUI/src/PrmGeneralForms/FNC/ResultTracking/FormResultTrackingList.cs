@@ -229,6 +229,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC.ResultTracking
             // so later edits to the caller's list do not reach it.
             set
             {
+                System.Collections.ArrayList objNewGuids = (System.Collections.ArrayList)value.Clone();
                 // The list the control held is emptied, including any copy of it a caller took
                 // from the getter.
                 if (controlResultTrackingList1.LabTemplateGuids != null)
@@ -236,7 +237,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC.ResultTracking
                     controlResultTrackingList1.LabTemplateGuids.Clear();
                     controlResultTrackingList1.LabTemplateGuids = null;
                 }
-                controlResultTrackingList1.LabTemplateGuids = (System.Collections.ArrayList)value.Clone();
+                controlResultTrackingList1.LabTemplateGuids = objNewGuids;
             }
         }
 
