@@ -227,6 +227,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 				_textName.Text = _medication.Name;
 				_textNotes.Text = _medication.Notes;
 			}
+			base.OnLoad(e);
 		}
 
 		protected override void OnClosing(CancelEventArgs e)
@@ -238,8 +239,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.FNC
 				e.Cancel = true;
 				return;
 			}
-			_medication.Name = _textName.Text;
-			_medication.Notes = _textNotes.Text;
+			if (DialogResult == DialogResult.OK)
+			{
+				_medication.Name = _textName.Text;
+				_medication.Notes = _textNotes.Text;
+			}
 			base.OnClosing (e);
 		}
 
