@@ -181,7 +181,13 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
 
                         // Process the result
                         // must parse entire document because the Decision code nodes do not have a unique identifier
+                        if (String.IsNullOrEmpty(finalResponse))
+                            throw new Exception("Communication error - no data received. Please try again later.");
                         XDocument respDoc = XDocument.Parse(finalResponse);
+                        XElement finalStatusElement = respDoc.Root.Element("status");
+                        string finalStatus = (finalStatusElement == null) ? "" : finalStatusElement.Value;
+                        if (String.Compare(finalStatus, "success", true) != 0 || respDoc.Root.Element("contents") == null)
+                            throw new Exception((String.IsNullOrEmpty(finalStatus) || String.Compare(finalStatus, "success", true) == 0) ? "Communication failed. Please try again later." : finalStatus);
                         // The contents element holds the bureau reply as escaped text, so it is
                         // read as a string and parsed a second time inside GetDecisionCode and
                         // below.
@@ -218,12 +224,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
                 }
                 else
                 {
-                    string msg = status;
-                    if (String.IsNullOrEmpty(status))
-                    {
-                        msg = "Communication error - no data received. Please try again later.";
-                        lastTransaction = msg;
-                    }
+                    string msg = "Communication error - no data received. Please try again later.";
+                    lastTransaction = msg;
                     throw new Exception(msg);
                 }
 
