@@ -347,6 +347,8 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralForms.Misc
 		{
 			this.SetControlEnable( false );
 			controlHandle = IntPtr.Zero;
+			findDateBox = null;
+			controlTimeFrame = null;
 			if( sender is Control )
 			{
 				Control control = (Control)sender;
