@@ -54,7 +54,7 @@ namespace cyviRix.Prm.Client.UI.Replication
 		#region Overrides
 		protected override void GenerateQualifier(DynamicQualifier qualifier)
 		{
-            qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.And);
+            qualifier.BeginGroupCondition(DynamicQualifier.ConjunctorType.Or);
 			if( checkModeNormal.Checked )
                 qualifier.AppendCondition("ReplicationMode", ViewCacheMachine.ReplicationModes.Normal);
 			if( checkModeUpload.Checked )
