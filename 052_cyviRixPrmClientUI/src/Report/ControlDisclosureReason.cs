@@ -107,7 +107,6 @@ namespace cyviRix.Prm.Client.UI.Report
                     data.RecipientName = _recipientProviderName;
                 if (!string.IsNullOrEmpty(_recipientTextBoxText))
                     data.RecipientDescription = _recipientTextBoxText;
-                data.RecipientName = _recipientTextBoxText;
                 if (SelectedReasonUid != Guid.Empty)
                     data.ReasonUid = SelectedReasonUid;
                 if (SelectedRecipientUid != Guid.Empty)
