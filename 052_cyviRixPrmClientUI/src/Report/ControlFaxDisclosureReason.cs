@@ -710,19 +710,19 @@ namespace cyviRix.Prm.Client.UI.Report
 
                 // Takes the first of Phone1 to Phone4 whose type is fax. If none matches, the fax
                 // number stays empty.
-                if (person.Phone1 != null && person.Phone1.PhoneTypeUid == SystemGuid.PhoneType_Fax)
+                if (person != null && person.Phone1 != null && person.Phone1.PhoneTypeUid == SystemGuid.PhoneType_Fax)
                 {
                     faxnumberTextBox.Text = person.Phone1.PhoneNumber;
                 }
-                else if (person.Phone2 != null && person.Phone2.PhoneTypeUid == SystemGuid.PhoneType_Fax)
+                else if (person != null && person.Phone2 != null && person.Phone2.PhoneTypeUid == SystemGuid.PhoneType_Fax)
                 {
                     faxnumberTextBox.Text = person.Phone2.PhoneNumber;
                 }
-                else if (person.Phone3 != null && person.Phone3.PhoneTypeUid == SystemGuid.PhoneType_Fax)
+                else if (person != null && person.Phone3 != null && person.Phone3.PhoneTypeUid == SystemGuid.PhoneType_Fax)
                 {
                     faxnumberTextBox.Text = person.Phone3.PhoneNumber;
                 }
-                else if (person.Phone4 != null && person.Phone4.PhoneTypeUid == SystemGuid.PhoneType_Fax)
+                else if (person != null && person.Phone4 != null && person.Phone4.PhoneTypeUid == SystemGuid.PhoneType_Fax)
                 {
                     faxnumberTextBox.Text = person.Phone4.PhoneNumber;
                 }
@@ -894,19 +894,19 @@ namespace cyviRix.Prm.Client.UI.Report
 
                 faxnumberTextBox.Text = "";
 
-                if (person.Phone1 != null && person.Phone1.PhoneTypeUid == SystemGuid.PhoneType_Fax)
+                if (person != null && person.Phone1 != null && person.Phone1.PhoneTypeUid == SystemGuid.PhoneType_Fax)
                 {
                     faxnumberTextBox.Text = person.Phone1.PhoneNumber;
                 }
-                else if (person.Phone2 != null && person.Phone2.PhoneTypeUid == SystemGuid.PhoneType_Fax)
+                else if (person != null && person.Phone2 != null && person.Phone2.PhoneTypeUid == SystemGuid.PhoneType_Fax)
                 {
                     faxnumberTextBox.Text = person.Phone2.PhoneNumber;
                 }
-                else if (person.Phone3 != null && person.Phone3.PhoneTypeUid == SystemGuid.PhoneType_Fax)
+                else if (person != null && person.Phone3 != null && person.Phone3.PhoneTypeUid == SystemGuid.PhoneType_Fax)
                 {
                     faxnumberTextBox.Text = person.Phone3.PhoneNumber;
                 }
-                else if (person.Phone4 != null && person.Phone4.PhoneTypeUid == SystemGuid.PhoneType_Fax)
+                else if (person != null && person.Phone4 != null && person.Phone4.PhoneTypeUid == SystemGuid.PhoneType_Fax)
                 {
                     faxnumberTextBox.Text = person.Phone4.PhoneNumber;
                 }
@@ -971,6 +971,8 @@ namespace cyviRix.Prm.Client.UI.Report
 		/// </summary>
 		private void findTextControlCoverSheetServiceSite_SelectionChanged(object sender, EventArgs e)
 		{
+			this.findTextControlCoverSheet.SelectedGuid = System.Guid.Empty;
+			coversheetUid = System.Guid.Empty;
 			if (findTextControlCoverSheetServiceSite.SelectedGuid != System.Guid.Empty)
 			{
 				this.findTextControlCoverSheet.Enabled = true;
