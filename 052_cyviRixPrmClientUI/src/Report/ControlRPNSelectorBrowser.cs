@@ -762,10 +762,10 @@ namespace cyviRix.Prm.Client.UI.Report
             using (var myTextControl = PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrmTextControl>())
             {
                 myTextControl.CreateControl();
-                myTextControl.Size = this.outputTextControl.Size;
+                myTextControl.Size = this.outputTextControl != null ? this.outputTextControl.Size : this.prmWebBrowser.Size;
 				// The width is capped at 750 even when the output control is wider.
 				if (myTextControl.Size.Width > 750) //the output control is sometimes too wide to show everything
-					myTextControl.Size = new Size(750, this.outputTextControl.Size.Height);
+					myTextControl.Size = new Size(750, myTextControl.Size.Height);
 				using (var tempText = PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrmTextControl>())
                 {
                     tempText.CreateControl();
@@ -1477,7 +1477,7 @@ namespace cyviRix.Prm.Client.UI.Report
                 // on this thread. If generation was started, the lock stays held, and the
                 // continuation releases both locks once the text arrives. A second selection
                 // cannot start a refresh until then.
-                if (!Monitor.IsEntered(InGenerateText)) {
+                if (!Monitor.IsEntered(InGenerateText) && Monitor.IsEntered(InRefresh)) {
                     Monitor.Exit(InRefresh);
                 }
             }
@@ -1687,7 +1687,9 @@ namespace cyviRix.Prm.Client.UI.Report
                     using (var tc = PrmApplication.ApplicationContext.DependencyService.GetInstance<IPrmTextControl>())
                     {
                         tc.ViewMode = TXTextControl.ViewMode.PrintLayout;
-                        var templateUid = PrmApplication.ApplicationContext.CurrentUser.GetFormattingTemplate(visit.ClinicalNoteTypeUid, "rpn");
+                        var templateUid = this.assessmentFormFormattingTemplateUid == Guid.Empty ?
+                            PrmApplication.ApplicationContext.CurrentUser.GetFormattingTemplate(visit.ClinicalNoteTypeUid, "rpn") :
+                            this.assessmentFormFormattingTemplateUid;
                         // Restricted visits are rendered with the access-denied template instead
                         // of the note template.
                         if (this.IsRestrictedVisitUid(visit.VisitUid))
@@ -1752,7 +1754,8 @@ namespace cyviRix.Prm.Client.UI.Report
                     visit.VisitUid, visit.PatientUid, templateUid, ChartAccessUtilities.BrokenGlassPatientUids,
                     ChartAccessUtilities.BrokenGlassVisitUids, this.rpnOptions, prms, this.visitAssessmentFormUid);
                     
-            return cancellationToken.IsCancellationRequested ? null : task;
+            return task.ContinueWith(t => cancellationToken.IsCancellationRequested ? Task.FromResult<object>(null) : t,
+                TaskScheduler.Default).Unwrap();
         }
 
         /// <summary>
