@@ -315,10 +315,11 @@ namespace cyviRix.Prm.Client.UI.Report
                     File.WriteAllBytes(path, bytes);
                 }
 
-                // Attached files are copied for Print and Save only. Each one is named FileName
+                // Attached files are copied for Print and Save only, and only when an output
+                // folder is given. Each one is named FileName
                 // plus FileExtension, so two attachments with the same name leave only the last
                 // one on disk.
-                if (returnData?.Files != null && output != Output.Zip)
+                if (returnData?.Files != null && output != Output.Zip && !string.IsNullOrEmpty(textFileLocation.Text))
                 {
                     foreach (Files file in returnData.Files)
                     {
