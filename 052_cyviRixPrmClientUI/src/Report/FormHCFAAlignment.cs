@@ -420,8 +420,10 @@ namespace cyviRix.Prm.Client.UI.Report
 
 		private void BtnReset_Click(object sender, System.EventArgs e)
 		{
-			// The overlay returns to the form's origin. CurX and CurY are not changed here.
+			// The overlay returns to the form's origin. CurX and CurY are cleared here.
 			ResetImagePosition();
+			CurX = 0;
+			CurY = 0;
 			newLeft = oldLeft;
             newTop = oldTop;
             StatusNewTop.Text = "T: " + newTop.ToString();
@@ -435,7 +437,10 @@ namespace cyviRix.Prm.Client.UI.Report
 
 		private void BtnZoomOut_Click(object sender, System.EventArgs e)
 		{
-			Zoom(CurrentZoomFactor -10);
+			if (CurrentZoomFactor > 10)
+			{
+				Zoom(CurrentZoomFactor -10);
+			}
 		}
 
         private void SelectedHCFAForm_Click(object sender, System.EventArgs e)
@@ -628,9 +633,9 @@ namespace cyviRix.Prm.Client.UI.Report
 
 		private void ResetImagePosition()
 		{
-			// The overlay is placed at the form image's own Left and Top.
-			imgDataLayer.Left = imgHCFAForm.Left;
-			imgDataLayer.Top = imgHCFAForm.Top;
+			// The overlay is placed at the form image's origin, in its parent's coordinates.
+			imgDataLayer.Left = 0;
+			imgDataLayer.Top = 0;
 		}
 
         /// <summary>
