@@ -882,7 +882,7 @@ namespace cyviRix.Prm.Client.UI.Report
                     sb.Append("<TR>");
                     // The href uses the same KeyType plus Index form as the ID from GetKeyLinkID,
                     // so each date jumps to its record.
-                    sb.Append("<TD><A style='COLOR:blue' HREF='#" + _objOPSRec.KeyType + (_objOPSRec.Index == -1 ? "" : "" + _objOPSRec.Index) + "'</A><U>" + _objOPSRec.RecordDate.ToString() + "</U></TD>");
+                    sb.Append("<TD><A style='COLOR:blue' HREF='#" + _objOPSRec.KeyType + (_objOPSRec.Index == -1 ? "" : "" + _objOPSRec.Index) + "'><U>" + _objOPSRec.RecordDate.ToString() + "</U></A></TD>");
                     sb.Append("<TD class=text_normal>" + _objOPSRec.KeyType + "&#xa0;" + "</TD>");
                     // Null fields become empty strings before encoding, and a trailing
                     // non-breaking space keeps the cell visible.
