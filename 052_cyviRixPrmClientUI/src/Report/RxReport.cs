@@ -120,7 +120,7 @@ namespace cyviRix.Prm.Client.UI.Report
             {
                 return;
             }
-            if (_visit.RelVisitMedicationVisit.Count == 0 && tmpComment == "")
+            if (_visit.RelVisitMedicationVisit != null && _visit.RelVisitMedicationVisit.Count == 0 && tmpComment == "")
             {
                 return;
             }
@@ -141,12 +141,12 @@ namespace cyviRix.Prm.Client.UI.Report
                 colRelVisitMedication = ObjectContext.EntityMapFactory.CreateEntityList<RelVisitMedication>();
                 colRelVisitMedication.Add(_relVisitMedication);
             }
-            else if (_visit != null)
+            else if (_visit != null && _visit.RelVisitMedicationVisit != null)
             {
                 colRelVisitMedication = _visit.RelVisitMedicationVisit.GetSortedList("MedicationSIG.FullTextSIG", SortDirection.Ascending);
             }
 
-            for (medcount = 0; medcount < colRelVisitMedication.Count; medcount++)
+            for (medcount = 0; colRelVisitMedication != null && medcount < colRelVisitMedication.Count; medcount++)
             {
                 bNewLine = true;
                 tmpStr = "";
@@ -850,7 +850,7 @@ namespace cyviRix.Prm.Client.UI.Report
 
             // client prefers to use the provider's real name (Not Assistant's)
             _objectContext.UnMarkAsLoaded(typeof(Person));
-            string nn = _provider.Person.FullName;
+            string nn = _provider != null ? _provider.Person.FullName : null;
 
             PracticeSettingsFactory ps = new PracticeSettingsFactory(_objectContext);
             // The first practice settings row found is used as the practice.
