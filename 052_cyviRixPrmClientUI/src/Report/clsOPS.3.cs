@@ -20,6 +20,7 @@ namespace cyviRix.Prm.Client.UI.Report
             ArrayList alColWidth = new ArrayList();
             string strRows = "", strRow = "", strRecDate = "", strAnswer = "";
             int i, colCount = 0;
+            bool hasRows = false;
             DateTime maxDate = DateTime.MinValue;
             string tmpHistoryType = string.Empty;
 
@@ -121,6 +122,7 @@ namespace cyviRix.Prm.Client.UI.Report
                     }
                 }
                 strRows += mobjHtmlWriter.GetTableRow(strRow);
+                hasRows = true;
                 if (intClassTypeID != 11)
                 {
                     if (IsPrivateVisitUid(oPatientHistory.VisitUid, oPatientHistory.PatientUid))
@@ -136,10 +138,9 @@ namespace cyviRix.Prm.Client.UI.Report
                     strRows += mobjHtmlWriter.GetTableRow(strRow);
                 }
             }
-            // strRows always holds the table header at this point, so this branch runs whenever
-            // any history was passed in, and the else branch below is reached only if the header
-            // comes back empty.
-            if (strRows != "")
+            // This branch runs only when at least one history row was kept; otherwise the else
+            // branch below reports history filtered by restricted visits.
+            if (hasRows)
             {
                 strRecDate = maxDate.ToString();
                 strRows = mobjHtmlWriter.GetTable(strRows, true);
@@ -355,9 +356,8 @@ namespace cyviRix.Prm.Client.UI.Report
                     strCPT = resultTrack.CPT;
                     strStatus += (strStatus.Length == 0 ? "" : "; ") + resultTrack.Status;
 
-                    // The cast assumes OrderDate has a value; the null check above only guards the
-                    // date text.
-                    if (maxDate.CompareTo((DateTime)resultTrack.OrderDate) < 0)
+                    // Orders without an OrderDate do not move the record date.
+                    if (resultTrack.OrderDate.HasValue && maxDate.CompareTo((DateTime)resultTrack.OrderDate) < 0)
                     {
                         maxDate = (DateTime)resultTrack.OrderDate;
                     }
