@@ -58,6 +58,47 @@ namespace ClientUI.Tests
             }
         }
 
+        // The new appointment takes the entry's appointment type and notes (as its reason).
+        [Fact]
+        public void ANewAppointmentFromAWaitingListEntryTakesTheEntrysTypeAndNotes()
+        {
+            using (var session = new ClientSession())
+            {
+                ClientSession.AppointmentPractice practice;
+                Guid entryUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    practice = session.SeedAppointmentPractice(ctx);
+                    WaitingListDetail entry = new WaitingListDetailFactory(ctx).CreateObject(Guid.NewGuid());
+                    entry.PatientUid = practice.PatientUid;
+                    entry.ProviderUid = practice.ProviderUid;
+                    entry.AppointmentTypeUid = practice.AppointmentTypeUid;
+                    entry.Notes = "Any morning";
+                    entry.CreatedDateTime = DateTime.Now;
+                    entryUid = entry.WaitingListDetailUid;
+                    ctx.SaveChanges();
+                }
+                session.Start(practice.UserUid, false);
+                session.OpenDesktop();
+
+                session.SelectPatientMenu("mcAppointmentFromWL", new ActionMenuRequestData
+                {
+                    PatientId = practice.PatientUid, ProviderId = practice.ProviderUid, WaitingListDetailId = entryUid,
+                });
+                FormAsync editor = session.WaitForForm<FormAsync>(f => f.MainControl is ControlAppointmentEdit);
+                ClientSession.EndThreadWhenClosed(editor);
+                session.WaitUntilShown(editor);
+                Appointment appointment = ((ControlAppointmentEdit)editor.MainControl).Appointment;
+                Guid type = (Guid)editor.Invoke(new Func<Guid>(() => appointment.AppointmentTypeUid));
+                string reason = (string)editor.Invoke(new Func<string>(() => appointment.Reason));
+                editor.Invoke(new Action(editor.Close));
+                ClientSession.WaitUntilClosed(editor);
+
+                Assert.Equal(practice.AppointmentTypeUid, type);
+                Assert.Equal("Any morning", reason);
+            }
+        }
+
         // The patient has a private visit, which the summary's options filter out: its caption says so. The summary's view
         // is then laid out by the formatting-template interpreter, whose stand-in refuses (its error, ignored).
         [Fact]

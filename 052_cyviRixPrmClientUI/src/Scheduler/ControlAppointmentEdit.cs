@@ -465,7 +465,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                 // patient's graph.
                 appointment = (Appointment)objectContext.FetchObjectGraph<Appointment>("LoadAppointmentEdit", "@appointmentUid", appointmentToMoveUid, "@patientUid", patientUid);
             }
-            else if (appointmentUid == Guid.Empty)
+            else if (appointmentUid == Guid.Empty && waitingListDetailUid == Guid.Empty)
             {
                 appointmentToMoveUid = Guid.Empty;
 
@@ -492,18 +492,19 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             }
             else if (waitingListDetailUid != Guid.Empty)
             {
-                // This path is reached only when appointmentUid is set, because an empty
-                // appointmentUid takes the path above.
+                // This path is reached when a waiting list entry is given and no appointment is
+                // being moved.
                 appointmentToMoveUid = Guid.Empty;
                 appointment = (Appointment)objectContext.FetchObjectGraph<Appointment>("LoadAppointmentEdit", "@appointmentUid", Guid.Empty, "@patientUid", patientUid);
 
                 WaitingListDetail waitingListDetail = objectContext.GetObjectFromTable<WaitingListDetail>(this.waitingListDetailUid, ObjectContext.LoadRules.Preferred);
 
-                // The schedule type comes from the object fetched just above. A waiting list entry
-                // without a start falls back to now, truncated to the minute.
+                // The schedule type comes from the object fetched just above, a patient visit when
+                // it fetched none. A waiting list entry without a start falls back to now,
+                // truncated to the minute.
                 appointment = Appointment.CreateAppointment(objectContext, appointmentUid == Guid.Empty ? Guid.NewGuid() : appointmentUid,
                     calendarUid, waitingListDetail.PatientUid, waitingListDetail.StartDateTimeNull.HasValue ? waitingListDetail.StartDateTime : DateTime.Parse(DateTime.Now.ToString("g")),
-                    waitingListDetail.AppointmentTypeUid, appointment.ScheduleType);
+                    waitingListDetail.AppointmentTypeUid, appointment != null ? appointment.ScheduleType : Appointment.ScheduleTypes.PatientVisit);
 
                 appointment.Reason = waitingListDetail.Notes;
                 appointment.ProviderUid = waitingListDetail.ProviderUid;
@@ -896,6 +897,10 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     // final save in the try block are not run a second time.
                     if (!this.SaveMultipleDeposits(objectContext))
                         return false;
+                }
+                else
+                {
+                    throw;
                 }
             }
             finally
