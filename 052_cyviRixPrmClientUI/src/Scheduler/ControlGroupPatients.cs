@@ -741,7 +741,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     foreach (Guid guidKey in deleteList)
                     {
                         RelGroupAppointmentPatient rgap = rgapFactory.FindFirst("AppointmentUid = {0} and PatientUid = {1}", appt.AppointmentUid, guidKey);
-                        if (rgap != null && rgap.AppointmentStatus.IsCanceledStatus == false)
+                        if (rgap != null && (rgap.AppointmentStatusUid == Guid.Empty || rgap.AppointmentStatus.IsCanceledStatus == false))
                         {
                             rgap.AppointmentStatusUid = SystemGuid.CancelledAppointmentStatusUid;
                         }
