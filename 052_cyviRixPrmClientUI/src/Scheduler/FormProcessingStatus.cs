@@ -141,6 +141,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 		{
 			int count = 0;
 			int maxAppointmentCount = _appointmentList.Count;
+			bool saveFailed = false;
 
 			// Create a new context for new thread to avoid
 			// cross-thread context scenario
@@ -180,7 +181,16 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 
                     // Each appointment is saved on its own, so changes made before a stop are
                     // kept.
-                    appointmentToSave.Context.SaveChanges(true, 30, null, null);
+                    try
+                    {
+                        appointmentToSave.Context.SaveChanges(true, 30, null, null);
+                    }
+                    catch (Exception ex)
+                    {
+                        _sb.AppendLine("Save failed: " + ex.Message);
+                        saveFailed = true;
+                        break;
+                    }
 
 					IncrementProgressBar();
 				}
@@ -191,6 +201,10 @@ namespace cyviRix.Prm.Client.UI.Scheduler
 			if (_stopThread)
 			{
 				_sb.AppendLine("User stopped processing!");
+				DialogResult = DialogResult.Cancel;
+			}
+			else if (saveFailed)
+			{
 				DialogResult = DialogResult.Cancel;
 			}
 			else
