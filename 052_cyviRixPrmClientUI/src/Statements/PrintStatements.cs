@@ -110,15 +110,19 @@ namespace cyviRix.Prm.Client.UI.Statements
                
             }
 
-            PrintPdfContent(sbc, printerSettings);
+            ActionResult documentPrintResult = PrintPdfContent(sbc, printerSettings);
+            if (!documentPrintResult.IsSuccess)
+            {
+                return new StatementActionResult { IsSuccess = false, ResultMessage = $"Unable to print statement for {sbc.ResponsiblePartyName} {documentPrintResult.ResultMessage}" };
+            }
 
             return new StatementActionResult { IsSuccess = true };
         }
 
-        private static void PrintPdfContent(StatementBatchContent sbc, PrinterSettings printerSettings)
+        private static ActionResult PrintPdfContent(StatementBatchContent sbc, PrinterSettings printerSettings)
         {
-            // A print error is shown to the user here but is not passed back to the caller, so the
-            // statement still counts as printed.
+            // A print error is shown to the user here and passed back to the caller, so the
+            // statement does not count as printed.
             ActionResult documentPrintResult = PDFPrintingNet.Print(sbc.Content, printerSettings, sbc.FullFileName, "");
 
             if (!documentPrintResult.IsSuccess)
@@ -127,6 +131,8 @@ namespace cyviRix.Prm.Client.UI.Statements
                     $"Unable to print statement for {sbc.ResponsiblePartyName} {Environment.NewLine} {documentPrintResult.ResultMessage}",
                     "Error Printing Statement");
             }
+
+            return documentPrintResult;
         }
 
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
