@@ -193,8 +193,8 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
                 ArrayList newClaimBatchesArray = new ArrayList();
-                // Only bills whose ClaimClearingHouseUid matches are used by the financial-class
-                // branch; claimClearingHouse must be non-null here.
+                // Only bills whose ClaimClearingHouseUid matches are used by both branches;
+                // claimClearingHouse must be non-null here.
                 IEntityObjectList selectedSuperbillsForClearingHouse = selectedSuperbillList.Find("ClaimClearingHouseUid = {0}", new object[] { claimClearingHouse.ClaimClearingHouseUid });
                 IEntityObjectList neoObjs = selectedSuperbillsForClearingHouse;
                 IEntityObjectList<RelClaimFormatValueTypeMisc> vtMiscList = null;
@@ -206,10 +206,8 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                     // batch is created.
                     if (vtMiscList[0].MiscUid == new Guid("39035923-68FD-4276-8616-B027919D7840")) // Per Rendering Provider
                     {
-                        // This branch passes the whole selected list, not the subset filtered to
-                        // this clearing house, so bills routed to other clearing houses are
-                        // batched here too.
-                        newClaimBatchesArray = MultipleProviderClaimBatches(selectedSuperbillList, InsuranceUids, InsuranceOrder, claimFormatType, claimClearingHouse, objectContext);
+                        // This branch passes only the subset filtered to this clearing house.
+                        newClaimBatchesArray = MultipleProviderClaimBatches(selectedSuperbillsForClearingHouse, InsuranceUids, InsuranceOrder, claimFormatType, claimClearingHouse, objectContext);
 
                         foreach (object newBatch in newClaimBatchesArray)
                             totalBatchesArray.Add(newBatch);
