@@ -541,9 +541,8 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                     {
                         claimParams = (System.Collections.Specialized.HybridDictionary)this._asyncProcessingThread.Result;
                         HybridDictionary claimParam = null;
-                        // This list is created once before the loop and only ever appended to.
-                        // Each transmit call therefore receives every batch uid gathered so far in
-                        // this pass, not just the current one.
+                        // This list is created once before the loop and emptied for each batch,
+                        // so each transmit call receives only the current batch uid.
                         ArrayList claimbatch = new ArrayList();
                         bool IsApriamVault = false;
 
@@ -577,6 +576,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                                     // loaded fresh after generation wrote them. Otherwise objects
                                     // cached in an earlier iteration would be reused.
                                     context.Clear();
+                                    claimbatch.Clear();
                                     ClaimBatch cb = new ClaimBatchFactory(context).FindUnique("EClaimFileUid = {0}", eclaimFileUid);
                                     IEntityObjectList<ClaimBatchDetail> claimBatchDetails = (new ClaimBatchDetailFactory(context)).Find("ClaimBatchUid = {0}", cb.ClaimBatchUid);
                                     // The detail count is the number of claims attempted in this
