@@ -194,7 +194,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
             // 
        this._findProvider.Actions = "None";
             this._findProvider.BackColor = System.Drawing.Color.White;
-            this._findProvider.ColumnName = "ClaimingProviderUid";
+            this._findProvider.ColumnName = "RenderingProviderUid";
             this._findProvider.Location = new System.Drawing.Point( 163, 295 );
             this._findProvider.Size = new System.Drawing.Size( 1100, 23 );
             // 
@@ -462,7 +462,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
             this.findTextControl1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             this.findTextControl1.BackColor = System.Drawing.Color.White;
             this.findTextControl1.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.findTextControl1.ColumnName = "RenderingProviderUid";
+            this.findTextControl1.ColumnName = "ClaimingProviderUid";
             this.findTextControl1.ControlContextKey = "ProviderUid";
             this.findTextControl1.FindTableName = "ViewProvider";
             this.findTextControl1.Label = this._labelProviderClaiming;
