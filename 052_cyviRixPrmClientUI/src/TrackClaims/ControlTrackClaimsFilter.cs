@@ -1176,7 +1176,7 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
 
             for (int j = 0; j < selectedItems.Count; j++)
             {
-                superbills[j] = (Guid)((IEntityObject)selectedItems[j]).GetProperty("SuperbillUid");
+                superbills[i] = (Guid)((IEntityObject)selectedItems[j]).GetProperty("SuperbillUid");
                 
                 i++;
             }
@@ -1800,9 +1800,12 @@ namespace cyviRix.Prm.Client.UI.TrackClaims
                 
                 HybridDictionary hTemp = null;
 
-                HandleEDI837Result(ht,
+                if (HandleEDI837Result(ht,
                     (Func<string, DialogResult>)((string msg) => { return MessageBox.Show(msg); }),
-                    (Action<string>)claimProcessor.Clearcms1500);
+                    (Action<string>)claimProcessor.Clearcms1500))
+                {
+                    return;
+                }
 
                 int OverallInsertCount = 0;
                 ArrayList tBatches = new ArrayList();
