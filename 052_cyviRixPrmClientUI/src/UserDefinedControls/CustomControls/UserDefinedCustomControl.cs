@@ -279,9 +279,14 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
             {
                 string strPath = "UserDefinedControls/Control/" + strElementName;
                 XmlNode xNode = _xmlDoc.SelectSingleNode(strPath);
-                XmlNode root = _xmlDoc.DocumentElement;
+                XmlNode root = _xmlDoc.SelectSingleNode("UserDefinedControls/Control");
                 if (xNode == null)
                 {
+                    if (root == null)
+                    {
+                        root = _xmlDoc.CreateNode(XmlNodeType.Element, "Control", "");
+                        _xmlDoc.DocumentElement.AppendChild(root);
+                    }
                     xNode = _xmlDoc.CreateNode(XmlNodeType.Element, strElementName, "");
                     if (xNode != null)
                     {
