@@ -62,7 +62,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 if (findTextControlRelationalOperator1.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNull || findTextControlRelationalOperator1.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNotNull)
                 {
                     // We don’t need to enter a value if the rel op1 is “Is Null” or “Is Not Null”
-                    prmFindDateBoxDefault1.SelectedText = string.Empty;
+                    prmFindDateBoxDefault1.Text = string.Empty;
                 }
                 else if (string.IsNullOrEmpty(prmFindDateBoxDefault1.Text))
                 {
@@ -118,7 +118,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 if (findTextControlRelationalOperator1.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNull || findTextControlRelationalOperator1.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNotNull)
                 {
                     // We don’t need to enter a value if the rel op1 is “Is Null” or “Is Not Null”
-                    prmFindDateBoxDefault1.SelectedText = string.Empty;
+                    prmFindDateBoxDefault1.Text = string.Empty;
                 }
                 else if (string.IsNullOrEmpty(prmFindDateBoxDefault1.Text))
                 {
@@ -134,7 +134,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 if (findTextControlRelationalOperator2.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNull || findTextControlRelationalOperator2.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNotNull)
                 {
                     // We don’t need to enter a value if the rel op2 is “Is Null” or “Is Not Null”
-                    prmFindDateBoxDefault2.SelectedText = string.Empty;
+                    prmFindDateBoxDefault2.Text = string.Empty;
                 }
                 else if (string.IsNullOrEmpty(prmFindDateBoxDefault2.Text))
                 {
@@ -162,7 +162,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 if (findTextControlRelationalOperator1.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNull || findTextControlRelationalOperator1.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNotNull)
                 {
                     // We don’t need to enter a value if the rel op1 is “Is Null” or “Is Not Null”
-                    prmFindDateBoxDefault1.SelectedText = string.Empty;
+                    prmFindDateBoxDefault1.Text = string.Empty;
                 }
                 else if (string.IsNullOrEmpty(prmFindDateBoxDefault1.Text))
                 {
@@ -178,7 +178,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 if (findTextControlRelationalOperator2.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNull || findTextControlRelationalOperator2.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNotNull)
                 {
                     // We don’t need to enter a value if the rel op2 is “Is Null” or “Is Not Null”
-                    prmFindDateBoxDefault2.SelectedText = string.Empty;
+                    prmFindDateBoxDefault2.Text = string.Empty;
                 }
                 else if (string.IsNullOrEmpty(prmFindDateBoxDefault2.Text))
                 {
@@ -197,7 +197,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 if (findTextControlRelationalOperator1.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNull || findTextControlRelationalOperator1.SelectedGuid == cyviRix.Prm.BusinessObject.SystemGuid.RelationalOperator_IsNotNull)
                 {
                     // We don’t need to enter a value if the rel op1 is “Is Null” or “Is Not Null”
-                    prmFindDateBoxDefault1.SelectedText = string.Empty;
+                    prmFindDateBoxDefault1.Text = string.Empty;
                 }
                 else
                 {
