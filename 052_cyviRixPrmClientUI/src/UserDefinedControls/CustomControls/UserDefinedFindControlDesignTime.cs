@@ -454,11 +454,13 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls{
 						this.FindTableName = LFT.Id;
 						bReturn = true;
 					}
+					else
+						this.FindTableName = null;
 				}
 			}
 
-			// Returns false when the name is empty or no list matches the guid. FindTableName then
-			// keeps its earlier value.
+			// Returns false when the name is empty or no list matches the guid. With an empty name
+			// FindTableName keeps its earlier value.
 			return bReturn;
 
 		}
@@ -518,8 +520,9 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls{
 			{
 				@radioButtonAnd.Checked=false;
 				radioButtonNone.Checked = true;
-				Modified = true;
 			}
+
+			Modified = true;
 		}
 
 		private void radioButtonOr_CheckedChanged(object sender, System.EventArgs e)
@@ -528,8 +531,9 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls{
 			{
 				@radioButtonOr.Checked=false;
 				radioButtonNone.Checked = true;
-				Modified = true;
 			}
+
+			Modified = true;
 		}
 
 		/// <summary>
