@@ -185,7 +185,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 this.SetElementValueForSingleControl(DATEOPTION_ELEM, SPECIFICDATE_OPT);
                 // The date is written as a short date string in the current culture. The run-time
                 // control later loads it back as plain text.
-                string value = this.prmFindDateBox.DateTimeValue.ToShortDateString();
+                string value = (this.prmFindDateBox.Text.Trim() == "") ? "" : this.prmFindDateBox.DateTimeValue.ToShortDateString();
                 this.SetElementValueForSingleControl(SPECIFIEDDATE_ELEM, value);
             }
 
