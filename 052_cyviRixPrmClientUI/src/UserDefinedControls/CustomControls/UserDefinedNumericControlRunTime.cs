@@ -97,7 +97,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
             if (Uty.IsDecimal(GetElementValue("MaxValue")))
                 this.prmNumericUpDown.Maximum = decimal.Parse(GetElementValue("MaxValue"));
             // A saved answer takes precedence over the default. A missing or non-decimal default
-            // falls back to zero.
+            // falls back to zero, kept within the configured range.
             if (GetElementValue("Answer") == "")
             {
                 string sz = GetElementValue("DefaultValue");
@@ -107,7 +107,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 }
                 else
                 {
-                    this.prmNumericUpDown.Value = decimal.Zero;
+                    this.prmNumericUpDown.Value = Math.Min(Math.Max(decimal.Zero, this.prmNumericUpDown.Minimum), this.prmNumericUpDown.Maximum);
                 }
             }
             else
