@@ -57,7 +57,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
             // A path such as C:\scan.pdf is written as Value="C:\scan.pdf" followed by a space,
             // which is the attribute LoadDataString reads back.
             strData = string.Format("Value=\"{0}\" ",
-                textFilePath.Text);
+                System.Security.SecurityElement.Escape(textFilePath.Text));
 
             return true;
         }
