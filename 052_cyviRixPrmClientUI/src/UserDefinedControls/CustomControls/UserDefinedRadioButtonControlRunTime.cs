@@ -111,6 +111,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
             Point labelLocation = new Point(horzLocation, vertLocation);
 
             DisposeAllPanelChildren();
+            this.activeControls.Clear();
             this.Refresh();
 
             // The question label is added only when non-empty, and it pushes the buttons right by
