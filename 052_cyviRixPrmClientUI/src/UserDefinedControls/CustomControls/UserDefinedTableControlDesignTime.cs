@@ -248,6 +248,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
             this.prmSpreadCol.TextTipPolicy = FarPoint.Win.Spread.TextTipPolicy.Floating;
             this.prmSpreadCol.VerticalScrollBarPolicy = FarPoint.Win.Spread.ScrollBarPolicy.Never;
             this.prmSpreadCol.CellClick += new FarPoint.Win.Spread.CellClickEventHandler(this.prmSpreadCol_CellClick);
+            this.prmSpreadCol.EditChange += new FarPoint.Win.Spread.EditorNotifyEventHandler(this.prmSpreadRow_EditChange);
             this.prmSpreadCol.SetViewportLeftColumn(0, 0, 2);
             this.prmSpreadCol.SetActiveViewport(0, 0, -1);
             // 
@@ -460,7 +461,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
 			{
 				if(MessageBox.Show("Do you wish to delete this item?","Delete Item",MessageBoxButtons.YesNo) == DialogResult.Yes)
 				{
-					// The active row is removed, not necessarily the clicked row.
+					// The active row is removed; callers make the clicked row active first.
 					spread.ActiveSheet.ActiveRow.Remove();
 					ret = true;
 				}
@@ -663,6 +664,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
 		{
 			if(e.Column == (int)COLS.DELETE_COL)
 			{
+				this.prmSpreadRow_Sheet1.ActiveRowIndex = e.Row;
 				if(DeleteRow(this.prmSpreadRow))
 				{
 					// Setting Value raises numericRows_ValueChanged, which sets RowCount to this
@@ -676,6 +678,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
 		{
 			if(e.Column == (int)COLS.DELETE_COL)
 			{
+				this.prmSpreadCol_Sheet1.ActiveRowIndex = e.Row;
 				if(DeleteRow(this.prmSpreadCol))
 				{
 					this.numericCols.Value = Decimal.ToInt32(this.prmSpreadCol_Sheet1.RowCount);
