@@ -180,11 +180,10 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
                 // Rewind after writing, or the read starts at the end of the stream and returns
                 // nothing.
                 sw.BaseStream.Seek(0, SeekOrigin.Begin);
-                // The whole 1024-byte buffer is decoded, so unused bytes become NUL characters.
-                // Callers strip them with Replace("\0", "").
-                byte[] aBytes = new byte[1024];
+                // The whole written stream is read back and decoded.
+                byte[] aBytes = new byte[sw.BaseStream.Length];
 
-                sw.BaseStream.Read(aBytes, 0, 1024);
+                sw.BaseStream.Read(aBytes, 0, aBytes.Length);
                 s = System.Text.Encoding.Default.GetString(aBytes);
                 return s;
             }
@@ -378,7 +377,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
             // Populate row labels, if specified.
             i = 0;
             strColText = rowNames.Split(cDelim, MAXCOLS);
-            if (strColText.Length >= 1)
+            if (rowNames != "" && strColText.Length >= 1)
             {
                 // turn on row headers
                 spread.ActiveSheet.RowHeaderVisible = true;
@@ -429,7 +428,7 @@ namespace cyviRix.Prm.Client.UI.UserDefinedControls.CustomControls
 
             // parse the string of colNames to get
             // number of columns
-            strColText = strRowData.Split(cDelim, MAXCOLS);
+            strColText = strRowData.Split(cDelim);
             foreach (string s in strColText)
             {
                 if (spread.ActiveSheet.Columns.Count > 0)
