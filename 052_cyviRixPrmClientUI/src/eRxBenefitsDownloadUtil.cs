@@ -107,6 +107,7 @@ namespace cyviRix.Prm.Client.UI
                                                                     agentGuid, _xmlCoverageMed.DocumentElement, ref sErrorType, ref sErrorMsg);
                                 if (!bResult)
                                     return false;
+                                objContext.SaveChanges(true, _MaxTimeout);
                             }
                         }
                     }
