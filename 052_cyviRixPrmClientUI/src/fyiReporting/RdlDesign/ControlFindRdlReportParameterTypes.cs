@@ -375,7 +375,7 @@ namespace fyiReporting.RdlDesign
 		{
 			DynamicQualifier qualifier = new DynamicQualifier();
 			qualifier.AppendCondition("Name", name);
-			qualifier.AppendCondition("ExternalId", externalId);
+			qualifier.AppendCondition("ExternalID", externalId);
 			qualifier.AppendCondition("Guid", guid);
 			qualifier.AppendCondition("Server", tag);
 			Find(qualifier, null, false);
