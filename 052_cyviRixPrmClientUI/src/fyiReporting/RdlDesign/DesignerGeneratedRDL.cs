@@ -42,9 +42,9 @@ namespace fyiReporting.RdlDesign
                 }
             }
 
-            // decimal.ToString() follows the current culture, so a comma decimal separator would
-            // produce a value like "1,45in".
-            return dTotalHeight.ToString().Trim() + "in";
+            // The invariant culture is used so the decimal separator is always a dot, whatever
+            // the current culture.
+            return dTotalHeight.ToString(CultureInfo.InvariantCulture).Trim() + "in";
         }
 
         /// <summary>
@@ -110,8 +110,7 @@ namespace fyiReporting.RdlDesign
                     sb.AppendFormat(cinfo, "<DataType>{0}</DataType>", sDataType);
                     sb.AppendFormat(cinfo, "<Nullable>{0}</Nullable>", parm.AllowNull.ToString().ToLower());
                     // DefaultValue and Prompt must not be null, because their Length is read. The
-                    // default value is escaped with XmlAnsi, but the prompt is written as it
-                    // stands.
+                    // default value and the prompt are both escaped with XmlAnsi.
                     if (parm.DefaultValue.Length > 0)
                     {
                         sb.AppendFormat(cinfo, "<DefaultValue><Values>");
@@ -122,7 +121,7 @@ namespace fyiReporting.RdlDesign
                     sb.AppendFormat(cinfo, "<AllowBlank>{0}</AllowBlank>", parm.AllowBlank.ToString().ToLower());
                     if (parm.Prompt.Length > 0)
                     {
-                        sb.AppendFormat(cinfo, "<Prompt>{0}</Prompt>", parm.Prompt);
+                        sb.AppendFormat(cinfo, "<Prompt>{0}</Prompt>", XmlUtil.XmlAnsi(parm.Prompt));
                     }
 
                     sb.Append("</ReportParameter>");
@@ -309,10 +308,10 @@ namespace fyiReporting.RdlDesign
                 foreach (ReportParameter item in reportParameterList)
                 {
                     pageHeaderTemplateTags.AppendFormat("<Textbox Name='Param{0}'>", item.SQLColumnName);
-                    pageHeaderTemplateTags.AppendFormat("<Top>{0}in</Top>", dCurrentTopPosition.ToString().Trim());
+                    pageHeaderTemplateTags.AppendFormat("<Top>{0}in</Top>", dCurrentTopPosition.ToString(CultureInfo.InvariantCulture).Trim());
                     pageHeaderTemplateTags.AppendFormat("<Left>0in</Left>");
-                    pageHeaderTemplateTags.AppendFormat("<Width>{0}in</Width>", dTableWidth.ToString().Trim());
-                    pageHeaderTemplateTags.AppendFormat("<Height>{0}in</Height>", RDLConstants.REPORT_PAGEHEADER_TEXTBOX_HEIGHT.ToString().Trim());
+                    pageHeaderTemplateTags.AppendFormat("<Width>{0}in</Width>", dTableWidth.ToString(CultureInfo.InvariantCulture).Trim());
+                    pageHeaderTemplateTags.AppendFormat("<Height>{0}in</Height>", RDLConstants.REPORT_PAGEHEADER_TEXTBOX_HEIGHT.ToString(CultureInfo.InvariantCulture).Trim());
                     // The label is the column name with every "Uid" removed, and the value comes
                     // from the matching GetParamDesc function in the report code.
                     pageHeaderTemplateTags.AppendFormat("<Value>=\"{0} : \" &amp; Code.GetParamDesc{1}()</Value>", item.SQLColumnName.Replace("Uid", ""), item.SQLColumnName);
