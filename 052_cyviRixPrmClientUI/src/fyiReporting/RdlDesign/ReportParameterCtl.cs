@@ -178,6 +178,7 @@ namespace fyiReporting.RdlDesign
             catch (System.Exception ex)
             {
                 string s = ex.Message;
+                throw;
             }
         }
         private cyviRix.Prm.BusinessObject.ListUserDefinedControlGroup CreateDefaultUserDefinedControlGroupDBEntries()
@@ -1100,7 +1101,7 @@ namespace fyiReporting.RdlDesign
             XmlNode xNodeReport = _Draw.GetReportNode();
 
             XmlNode xNodeCode = _Draw.GetNamedChildNode(xNodeReport, "Code");
-            string VBCode = xNodeCode.InnerText;
+            string VBCode = (xNodeCode == null) ? string.Empty : xNodeCode.InnerText;
 
             // The marker is expected as "$VersionNumber:<n>$" in the Code text. Example:
             // "...$VersionNumber:3$..." gives 3. A decimal such as "2.6" is parsed first and then
@@ -1271,6 +1272,8 @@ namespace fyiReporting.RdlDesign
                 string sParamFieldDataType = string.Empty;
                 foreach (ReportParameter curParam in reportParameterList)
                 {
+                    if (string.IsNullOrEmpty(curParam.SQLColumnName))
+                        continue;
                     sParamFieldName = curParam.SQLColumnName;
                     sParamFieldDataType = curParam.DataType.ToString();
 
