@@ -176,18 +176,18 @@ namespace cyviRix.Prm.Client.UI.BaseControls.ActionStateData
                     // Only OK replaces the data; cancelling returns the incoming string.
                     if (fe.ShowDialog() == DialogResult.OK)
                     {
-                        if (((DesignerControl)context.Instance).Control.GetType() == typeof(PrmRadioButton))
+                        if (control.GetType() == typeof(PrmRadioButton))
                         {
 
                             controlData = ((PrmCheckClearActionStateDataListEditor)ed).ActionStateData;
                         }
 
-                        else if (((DesignerControl)context.Instance).Control.GetType() == typeof(PrmCheckBox))
+                        else if (control.GetType() == typeof(PrmCheckBox))
                         {
                             controlData = ((PrmCheckClearActionStateDataListEditor)ed).ActionStateData;
 
                         }
-                        else if (((DesignerControl)context.Instance).Control as IActionStateControl != null)
+                        else if (control as IActionStateControl != null)
                         {
                             controlData = ((PrmCheckClearActionStateDataListEditor)ed).ActionStateData;
                         }
