@@ -599,9 +599,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             filter.Criteria = scriptCriteria;
 
             // A user keeps at most one default per filter type. The existing default link is
-            // deleted when the box is unchecked, or when it is checked but points to a different
-            // filter.
-            if (((checkDefault.Checked == false) && (defaultFilter != null))
+            // deleted when the box is unchecked on the default filter, or when it is checked but
+            // points to a different filter.
+            if (((checkDefault.Checked == false) && (defaultFilter != null)
+                && (filter.FilterUid == defaultFilter.FilterUid))
                 || ((checkDefault.Checked == true) && (defaultFilter != null)
                 && (filter.FilterUid != defaultFilter.FilterUid)))
             {

@@ -84,6 +84,42 @@ namespace ClientUI.Tests
             }
         }
 
+        [Fact]
+        public void SavingAnotherFilterWithoutTheDefaultBoxKeepsTheUsersDefaultFilter()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                Guid userUid, defaultUid, otherUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    userUid = session.SeedUser(ctx);
+                    defaultUid = SavedFilter(ctx, "ControlFilterVisits", "Incomplete notes", "IsCompleted", "false");
+                    otherUid = SavedFilter(ctx, "ControlFilterVisits", "Completed notes", "IsCompleted", "true");
+                    new ListFilterFactory(ctx).FindObject(otherUid).UserPRMUid = userUid;
+                    RelFilterUserPRM link = new RelFilterUserPRMFactory(ctx).CreateObject();
+                    link.FilterUid = defaultUid;
+                    link.Type = "ControlFilterVisits";
+                    link.UserPrmUid = userUid;
+                    ctx.SaveChanges();
+                }
+                session.Start(userUid, false);
+                session.OpenDesktop();
+
+                var search = session.OpenSearch("visitNotesSearch", new JObject { ["VisitNotesFilterId"] = otherUid }, "Visit Notes");
+                search.Item1.Invoke(new Action(() =>
+                {
+                    ControlFilter filter = (ControlFilter)search.Item1.Controls.Find("controlFilter", true).Single();
+                    typeof(ControlFilter).GetMethod("buttonSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(filter, new object[] { filter, EventArgs.Empty });
+                }));
+
+                Assert.True(session.ShownErrors.Length == 0, session.Errors());
+                using (ObjectContext ctx = session.OpenDatabase())
+                    Assert.NotNull(new RelFilterUserPRMFactory(ctx).FindFirst("FilterUid = {0} AND UserPrmUid = {1}", defaultUid, userUid));
+                ClientSession.Close(search.Item1);
+            }
+        }
+
         private static Guid Visit(ObjectContext ctx, ClientSession session, Guid patientUid, Guid appointmentUid, bool completed)
         {
             Visit visit = new VisitFactory(ctx).CreateObject();
