@@ -9,6 +9,7 @@ using Viklele.Win.Designer;
 using System.Drawing.Design;
 using System.Reflection;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml;
 using cyviRix.Framework.Util;
@@ -1001,6 +1002,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 							using (MemoryStream memBuffer = new MemoryStream(data))
 							{
 								BinaryFormatter bf = new BinaryFormatter();
+								bf.Binder = new PropertyValueBinder(info != null ? info.PropertyType : typeof(void));
 								val = bf.Deserialize(memBuffer);
 							}
 
@@ -1064,6 +1066,36 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 				//if control has children, call recursively
 				CreateControls(ctrl);
+			}
+		}
+
+		// Limits binary property values to the property's own type and simple value types
+		private sealed class PropertyValueBinder : SerializationBinder
+		{
+			private readonly Type expectedType;
+
+			public PropertyValueBinder(Type expectedType)
+			{
+				this.expectedType = expectedType;
+			}
+
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type t = Type.GetType(typeName + ", " + assemblyName, false);
+				if (t == null)
+					throw new SerializationException("Type not found: " + typeName);
+
+				Type elem = t;
+				while (elem.IsArray)
+					elem = elem.GetElementType();
+
+				bool allowed = elem == typeof(string)
+					|| (elem.IsValueType && !elem.IsGenericType)
+					|| (expectedType != typeof(object) && !t.IsGenericType && expectedType.IsAssignableFrom(t));
+				if (!allowed)
+					throw new SerializationException("Type not permitted for property value: " + typeName);
+
+				return t;
 			}
 		}
 		#endregion
