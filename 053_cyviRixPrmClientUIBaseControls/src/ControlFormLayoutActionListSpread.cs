@@ -54,7 +54,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         #region Public
 
         /// <summary>
-        /// Returns an empty string when there is no active trigger for the event or when it has no
+        /// Returns an empty string when there is no trigger for the event or when it has no
         /// Notes element.
         /// </summary>
         public string GetTriggerNotes(string eventName)
@@ -234,17 +234,14 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         }
 
         /// <summary>
-        /// Returns the first trigger for the event whose inactive attribute is exactly "false". A
-        /// trigger marked "true", or one missing the attribute, is never returned, so every Get/Set
-        /// method below acts only on active triggers.
+        /// Returns the first trigger for the event, active or inactive, so an inactive trigger's
+        /// actions, notes and flag are loaded, edited and saved like an active one's.
         /// </summary>
         private XElement GetTrigger(string triggerEvent)
         {
             XElement controlTrigger = xmlControlActions.Root.Descendants("ControlTriggers").Elements("ControlTrigger")
                 .FirstOrDefault(x =>
-                    x.Attribute("inactive") != null
-                    && x.Attribute("inactive").Value == "false"
-                    && x.Element("Event") != null
+                    x.Element("Event") != null
                     && x.Element("Event").Value == triggerEvent);
             return controlTrigger;
         }
@@ -953,8 +950,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // longer apply.
                 OnValidationError(string.Empty, string.Empty, PrmControlWarning.ModeType.Warning);
                 XElement actionItems = actionTrigger.Element("Actions");
-                // These are declared outside the row loop, so a row whose CONSOLIDATEBILLTIME cell
-                // is null keeps the value from the previous saved row.
+                // These are declared outside the row loop; a row whose CONSOLIDATEBILLTIME cell
+                // is null is saved as false.
                 bool allowDups = false;
                 bool consolidateBillTime = false;
 
@@ -978,6 +975,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     {
                         DiagnosisInfo dxInfo = (DiagnosisInfo)actionListSpread.Cells[row.Index, (int)SprdCols.DX_COL].Tag;
                         allowDups = (bool)actionListSpread.Cells[row.Index, (int)SprdCols.ALLOWPROCDUPS_COL].Value;
+                        consolidateBillTime = false;
                         if (actionListSpread.Cells[row.Index, (int)SprdCols.CONSOLIDATEBILLTIME].Value != null)
                         {
                             consolidateBillTime = (bool)actionListSpread.Cells[row.Index, (int)SprdCols.CONSOLIDATEBILLTIME].Value;
