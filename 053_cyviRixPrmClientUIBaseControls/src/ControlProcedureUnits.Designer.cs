@@ -95,7 +95,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls {
                     if (string.IsNullOrEmpty(CheckBox1.Text)) {
                         missing = "The check box is required to be checked";
                     }
-                } else if (FindTextControl1.SelectedItems.Count == 0) {
+                } else if (string.IsNullOrEmpty(CheckBox1.Text) && FindTextControl1.SelectedItems.Count == 0) {
                     missing = "You must enter a value into the find control when the check box is checked";
                 }
 
