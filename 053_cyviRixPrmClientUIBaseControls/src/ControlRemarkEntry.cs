@@ -533,6 +533,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         public override void LoadData()
         {
             Remark r1 = null;
+            this._loaded = false;
 
             base.LoadData();            
 
