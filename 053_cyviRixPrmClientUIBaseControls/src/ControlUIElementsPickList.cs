@@ -58,12 +58,19 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         }
 
         /// <summary>
-        /// This returns the list box's own collection, so items hidden by "show only selected" mode
-        /// are not in it.
+        /// This returns the list box's own collection. In "show only selected" mode the full list is
+        /// shown again first, so the current picks are in it.
         /// </summary>
         public ListBox.SelectedObjectCollection SelectedItems
         {
-            get { return prmListBoxUIControls.SelectedItems; }
+            get
+            {
+                if (prmCheckBoxShowOnlySelected.Checked)
+                {
+                    prmCheckBoxShowOnlySelected.Checked = false;
+                }
+                return prmListBoxUIControls.SelectedItems;
+            }
         }
 
         #endregion
@@ -87,7 +94,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
         /// <summary>
         /// In selected-only mode the list holds just the current picks with SelectionMode.None. In
-        /// that mode SelectedItems is empty until the full list is reloaded.
+        /// that mode the list box's selection is empty until the full list is reloaded, which
+        /// SelectedItems does before it returns.
         /// </summary>
         private void ShowItems(bool showOnlySelected = false)
         {
@@ -112,10 +120,17 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 prmListBoxUIControls.SelectionMode = SelectionMode.MultiSimple;
                 prmListBoxUIControls.Items.Clear();
-                // Going back to the full list selects the controls in the constructor's
-                // selectedControls again. It does not restore picks made in this session before
-                // switching modes.
-                LoadItems(true);
+                // Going back to the full list selects the picks that were saved in selectedItems
+                // when switching modes.
+                LoadItems();
+                foreach (Control selected in selectedItems)
+                {
+                    int index = prmListBoxUIControls.Items.IndexOf(selected);
+                    if (index > -1)
+                    {
+                        prmListBoxUIControls.SetSelected(index, true);
+                    }
+                }
             }
         }
         
@@ -223,8 +238,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     if (ctrl.Name.ToLower().Contains(prmTextBoxSearch.Text.ToLower()))
                     {
+                        bool wasSelected = prmListBoxUIControls.GetSelected(i);
                         prmListBoxUIControls.SetSelected(i, true);
-                        prmListBoxUIControls.SetSelected(i, false);
+                        if (!wasSelected)
+                        {
+                            prmListBoxUIControls.SetSelected(i, false);
+                        }
                         break;
                     }
                     i++;
