@@ -67,9 +67,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             foreach (Control c in controls)
             {
-                // Matches subclasses of type and also controls whose type is a base of type; the
+                // Matches subclasses of type and also controls whose type is exactly type; the
                 // first match in depth-first order is returned.
-                if (c.GetType().IsSubclassOf(type) || c.GetType().IsAssignableFrom(type))
+                if (c.GetType().IsSubclassOf(type) || c.GetType() == type)
                     return c;
                 if (c.HasChildren)
                 {
