@@ -70,24 +70,27 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
         private void RunThread()
         {
-            do
+            while (_action != null)
             {
-                // With the defaults, 250 ms and 10 ms steps, the loop sleeps about 25 times before
-                // acting.
-                _delay -= _frequency;
-                Thread.Sleep(_frequency);
-                if (Disabled)
+                do
                 {
-                    // Disabling while waiting drops the pending action, so it never runs.
-                    _action = null;
-                    return;
-                }
-            } while (_delay > 0);
+                    // With the defaults, 250 ms and 10 ms steps, the loop sleeps about 25 times before
+                    // acting.
+                    _delay -= _frequency;
+                    Thread.Sleep(_frequency);
+                    if (Disabled)
+                    {
+                        // Disabling while waiting drops the pending action, so it never runs.
+                        _action = null;
+                        return;
+                    }
+                } while (_delay > 0);
 
-            if (_action != null)
-            {
-                _action();
-                _action = null;
+                var action = Interlocked.Exchange(ref _action, null);
+                if (action != null)
+                {
+                    action();
+                }
             }
         }
 
