@@ -238,7 +238,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     ExceptionUI.ForceRestart = true;
                 }
                 else // We still have some restarts chances
-                if ( !PrmApplication.ApplicationContext.CheckHiddenFeatures( "IgnoreOOMLimit" ) ) {
+                if ( PrmApplication.ApplicationContext == null || !PrmApplication.ApplicationContext.CheckHiddenFeatures( "IgnoreOOMLimit" ) ) {
                     // Try to limit the number of out of memory exceptions
                     try {
                         // A full collection is run before showing the dialog to free memory, since
@@ -275,7 +275,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 this.textStackTrace.Text = _errorReport.ExceptionInformation;
                 this.textBoxNotes.Text = "";
                 // Only the display is limited; the full report is still saved to the database.
-                if(PrmApplication.ApplicationContext.LimitExceptionDetails) {
+                if(PrmApplication.ApplicationContext != null && PrmApplication.ApplicationContext.LimitExceptionDetails) {
                     this.textSource.Text = this._errorReport.ErrorID;
                     this.textMessage.Text = "Error message text is limited by Practice Settings.";
                     this.textStackTrace.Text = "";
