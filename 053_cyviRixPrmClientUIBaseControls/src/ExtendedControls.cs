@@ -291,7 +291,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 				// The header is appended after any caller-supplied headers, so a null or empty
 				// headers value ends up as just the separator followed by the session header.
-				headers = headers + "\n\r" + customSessionHeader;
+				headers = headers + "\r\n" + customSessionHeader;
 			}
 
 			// Issue the navigation.
