@@ -762,30 +762,20 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     findException = "A Find AddIn is configured, but marked Inactive so it isn't being used";
                 }
-                else if(!(addIn.IsAddInType(SystemGuid.AddInType_Find_Server)))
+                else if(!(addIn.IsAddInType(SystemGuid.AddInType_Find_Server)) && !addIn.IsAddInType(SystemGuid.AddInType_Find_Background))
                 {
-                    if (addIn.IsAddInType(SystemGuid.AddInType_Find_Background))
+                    // A foreground add-in result replaces the search entirely. If it recorded
+                    // an error in findException, the method falls through and the normal
+                    // search runs instead. A background add-in runs on its own thread after the
+                    // normal search below.
+                    ResultListParms parms = new ResultListParms();
+                    parms.fs = fs;
+                    parms.background= false;
+                    GetResultListAddIn(parms);
+                    if (findException == null)
                     {
-                        // This branch does not return, so the normal search below still runs.
-                        ResultListParms parms = new ResultListParms();
-                        parms.fs = fs;
-                        parms.background= true;
-                        GetResultListAddIn(parms);
-                    }
-                    else
-                    {
-                        // A foreground add-in result replaces the search entirely. If it recorded
-                        // an error in findException, the method falls through and the normal
-                        // search runs instead.
-                        ResultListParms parms = new ResultListParms();
-                        parms.fs = fs;
-                        parms.background= false;
-                        GetResultListAddIn(parms);
-                        if (findException == null)
-                        {
-                            searchTime = sw.ElapsedMilliseconds;
-                            return;
-                        }
+                        searchTime = sw.ElapsedMilliseconds;
+                        return;
                     }
                 }
             }
@@ -995,7 +985,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         protected virtual IEntityObject AddRelationItem(IEntityObjectRelation orb, IEntityObject eo, string columnName, SelectedItem item)
         {
             var eoNew = eo.Context.CreateObject(orb.Relation.ChildEntity.ConcreteObjectType, new object[] { Guid.NewGuid() });
-            eoNew.SetProperty(columnName, item.GuidKey);
+            // Only the key column, the text before the first ';', takes the selected key; the
+            // whole list is passed on for overrides that read the other columns.
+            eoNew.SetProperty(columnName.IndexOf(';') > 0 ? columnName.Substring(0, columnName.IndexOf(';')) : columnName, item.GuidKey);
             eoNew.SetProperty(orb.ForeignColumnName, eo.GetProperty<Guid>(orb.OwnerColumnName));
             OnAddRelationEntityObject(eoNew);
             return eoNew;
@@ -1921,9 +1913,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             foreach (SelectedItem item in SelectedItems)
             {
                 object o = RequeryGuid(item.GuidKey);
-                // RequeryGuid can return null, and SetSelectedItem throws for anything that is not
-                // an entity object.
-                SetSelectedItem(item, o);
+                // RequeryGuid can return null; such an item is left as it is, since SetSelectedItem
+                // throws for anything that is not an entity object.
+                if (o != null)
+                    SetSelectedItem(item, o);
             }
         }
 
