@@ -162,9 +162,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             // calendar; returning true stops the key from being processed further.
             if (keyData == Keys.F4)
             {
-                // The fixed month/day/year pattern is not the culture's short date format used
-                // elsewhere in this control.
-                textDate.Text = DateTime.Now.ToString("MM/dd/yyyy");
+                // The culture's short date format is used, as elsewhere in this control.
+                textDate.Text = DateTime.Now.ToString("d");
                 Modified = true;
                 return true;
             }
@@ -761,7 +760,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     // empty.
                     if (this.textDate.Text == "")
                     {
-                        string labeltext = this.Label.Text.Replace("&", "");
+                        string labeltext = this.Label != null ? this.Label.Text.Replace("&", "") : "";
                         MessageBox.Show("You must enter a value into the field " + labeltext + ".",
                             "Required Field Error",
                             MessageBoxButtons.OK,
@@ -798,7 +797,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     if (this.textDate.Text == "")
                     {
-                        string labeltext = this.Label.Text.Replace("&", "");
+                        string labeltext = this.Label != null ? this.Label.Text.Replace("&", "") : "";
                         MessageBox.Show("You must enter a value into the field " + labeltext + ".",
                             "Required Field Error",
                             MessageBoxButtons.OK,
