@@ -1939,8 +1939,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
         public override void LoadData()
         {
-            // A control with no ColumnName loads nothing from the parent object.
-            if (ColumnName == null || ColumnName == "")
+            // A control with no ColumnName loads nothing from the parent object unless it uses
+            // IFindControlData.
+            if ((ColumnName == null || ColumnName == "") && !useIFindControlData)
             {
                 return;
             }
@@ -2450,7 +2451,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                             }
                         }
 
-                        foreach (BusinessObject.Interfaces.IFindControlData data in fcms.Items)
+                        foreach (BusinessObject.Interfaces.IFindControlData data in fcms.Items.Cast<BusinessObject.Interfaces.IFindControlData>().ToList())
                         {
                             bool selected = false;
                             foreach (SelectedItem selectedItem in prmMultiSelectText.SelectedItems)
@@ -3320,12 +3321,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                             DialogResult dr = find.ShowDialog((IWin32Window)owner);
                             if (dr == DialogResult.Cancel)
                             {
-                                return null;
+                                return value;
                             }
 
                             if (find.ControlFind.SelectedItems.Count == 0)
                             {
-                                return null;
+                                return value;
                             }
 
                             // The chosen table's "Id" stored property becomes the FindTableName
