@@ -146,13 +146,16 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				{
                     // Splits the current path so the save dialog opens in the same folder with the
                     // same file name preselected.
-                    FileInfo f = new FileInfo(this.textFilename.Text);
+                    FileInfo f = this.textFilename.Text.Trim().Length > 0 ? new FileInfo(this.textFilename.Text) : null;
 
 					saveFileDialog.AddExtension = true;
 					saveFileDialog.Filter = "Xml File|*.xml";
 					saveFileDialog.DefaultExt = "xml";
-					saveFileDialog.FileName = f.Name;
-					saveFileDialog.InitialDirectory = f.Directory.ToString();
+					if (f != null)
+					{
+						saveFileDialog.FileName = f.Name;
+						saveFileDialog.InitialDirectory = f.Directory.ToString();
+					}
 
                     if (saveFileDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 					{
