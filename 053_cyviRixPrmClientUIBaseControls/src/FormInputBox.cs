@@ -322,7 +322,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			lblName.Text=formName;
 			Text=formCaption;
 			txtInput.MaxLength=formNameMaxLength;
-			txtInput.Text=inputResponse;
+			if (!string.IsNullOrEmpty(inputResponse))
+				txtInput.Text=inputResponse;
 			// Selecting all the text lets typing replace the preset value.
 			txtInput.SelectionStart=0;
 			txtInput.SelectionLength=txtInput.Text.Length;
