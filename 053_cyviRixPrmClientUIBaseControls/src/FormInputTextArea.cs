@@ -228,9 +228,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             this.lblPrompt.Text = this.formPrompt;
             this.Text = this.formCaption;
             this.txtInput.MaxLength = this.formNameMaxLength;
-            // The text box ends up showing InputResponse, which replaces the DefaultValue set
-            // above.
-            this.txtInput.Text = this.inputResponse;
+            // A non-empty InputResponse replaces the DefaultValue set above.
+            if (!string.IsNullOrEmpty(this.inputResponse)) { this.txtInput.Text = this.inputResponse; }
             // The whole text is selected so typing replaces it.
             this.txtInput.SelectionStart = 0;
             this.txtInput.SelectionLength = this.txtInput.Text.Length;
