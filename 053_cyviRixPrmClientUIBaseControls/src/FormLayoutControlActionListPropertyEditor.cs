@@ -182,6 +182,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     {
                         actionListEditor = new PrmCheckBoxActionListEditor(ctrl, (string)value, fd);
                     }
+                    else if (ctrl.GetType().ToString() == "cyviRix.Prm.Client.UI.PrmGeneralControls.Find.IMO.MobileFindDiagnosis")
+                    {
+                        // MobileFindDiagnosis is a FindTextControl, so it is tested first.
+                        actionListEditor = new FindDiagnosisActionListEditor(ctrl, (string)value, fd);
+                    }
                     else if (ctrl is FindTextControl)
                     {
                         actionListEditor = new FindTextControlActionListEditor(ctrl, (string)value, fd);
