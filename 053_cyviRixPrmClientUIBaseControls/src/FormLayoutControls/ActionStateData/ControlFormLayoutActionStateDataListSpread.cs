@@ -201,6 +201,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData
             actionListSpread.Cells[lastIndex, (int)SprdCols.GROUP_COL].Value = false;
             actionListSpread.Cells[lastIndex, (int)SprdCols.CONJUNCTION_COL].Value = rule.Conjunction;
             actionListSpread.Cells[lastIndex, (int)SprdCols.Operator_COL].Value = rule.Operator;
+            if (rule is ControlRule<string> valueRule && valueRule.Values.Count > 0)
+                actionListSpread.Cells[lastIndex, (int)SprdCols.VALUE_COL].Value = valueRule.Values[0];
 
             // If no form control has this exact name, the Tag stays null and the button shows
             // "...". Such a row counts as empty and is dropped on the next save.
@@ -431,12 +433,14 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData
                         ruleOperator = (RuleOperator)Enum.Parse(typeof(RuleOperator), operatorValue);
                     }
 
+                    string ruleValue = actionListSpread.Cells[row.Index, (int)SprdCols.VALUE_COL].Value?.ToString();
+
                     ControlRule<string> controlRule = new ControlRule<string>()
                     {
                         Conjunction = conjunction,
                         ControlName = ctrl?.Name,
                         Operator = ruleOperator,
-                        Values = new List<string>()
+                        Values = string.IsNullOrEmpty(ruleValue) ? new List<string>() : new List<string> { ruleValue }
                     };
                     
                     // Rows without a target are left out, so the trailing blank row is never
@@ -760,10 +764,13 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData
             int curIdx = activeRow.Index;
             int moveIdx = activeRow.Index - 1;
 
-            // Value, Tag and Locked are swapped per column. Cell types stay with their row
-            // positions.
+            // Value, Tag, Locked and cell type are swapped per column.
             foreach (Column col in actionListSpread.Columns)
             {
+                var curRowCellType = actionListSpread.Cells[curIdx, col.Index].CellType;
+                actionListSpread.Cells[curIdx, col.Index].CellType = actionListSpread.Cells[moveIdx, col.Index].CellType;
+                actionListSpread.Cells[moveIdx, col.Index].CellType = curRowCellType;
+
                 bool lockValue = actionListSpread.Cells[curIdx, col.Index].Locked;
                 object curRowValue = actionListSpread.Cells[curIdx, col.Index].Value;
                 object curRowTag = actionListSpread.Cells[curIdx, col.Index].Tag;
@@ -808,6 +815,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls.ActionStateData
 
             foreach (Column col in actionListSpread.Columns)
             {
+                var curRowCellType = actionListSpread.Cells[curIdx, col.Index].CellType;
+                actionListSpread.Cells[curIdx, col.Index].CellType = actionListSpread.Cells[moveIdx, col.Index].CellType;
+                actionListSpread.Cells[moveIdx, col.Index].CellType = curRowCellType;
+
                 bool lockValue = actionListSpread.Cells[curIdx, col.Index].Locked;
                 bool moveRowLockValue = actionListSpread.Cells[moveIdx, col.Index].Locked;
                 
