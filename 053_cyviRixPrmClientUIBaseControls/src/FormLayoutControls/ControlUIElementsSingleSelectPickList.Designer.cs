@@ -57,7 +57,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls
                 _selectedItem = prmListBoxUIControls.SelectedItem as Control;
                 prmListBoxUIControls.SelectionMode = SelectionMode.None;
                 prmListBoxUIControls.Items.Clear();
-                prmListBoxUIControls.Items.Add(_selectedItem);
+                if (_selectedItem != null)
+                    prmListBoxUIControls.Items.Add(_selectedItem);
             }
             else
             {
@@ -131,7 +132,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls
         void FindItem()
         {
             int index = 0;
-            if (!string.IsNullOrEmpty(prmTextBoxSearch.Text))
+            if (!string.IsNullOrEmpty(prmTextBoxSearch.Text) && prmListBoxUIControls.SelectionMode != SelectionMode.None)
             {
                 foreach (object c in prmListBoxUIControls.Items)
                 {
