@@ -966,6 +966,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 							newS.ColumnDefinitionName = spread.ColumnDefinitionName;
 							// Stops saving layout changes from the visible grid while the export
 							// grid is built.
+							bool saveWhenModified = spread.SaveWhenModified;
 							spread.SaveWhenModified = false;
 
 							//Set the export cells to text type
@@ -1031,6 +1032,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 								// succeeded.
 								newS.EntityList = null;
 								newS.RemoveRowEventHandlers();
+								spread.SaveWhenModified = saveWhenModified;
 							}
 						}
 					}
