@@ -55,8 +55,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             // Places and sizes the overlay before it is first shown, so it never appears at the
             // designer's default size.
-            parentForm_LocationChanged(null, EventArgs.Empty);
-            ContentPanel_SizeChanged(null, EventArgs.Empty);
+            if (parentForm != null || parentControl != null)
+            {
+                parentForm_LocationChanged(null, EventArgs.Empty);
+                ContentPanel_SizeChanged(null, EventArgs.Empty);
+            }
 
             if (show)
                 Show(parent);
@@ -106,7 +109,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             }
             else
             {
-                Point panelPoint = new Point(parentControl.Left, parentControl.Top);
+                Point panelPoint = new Point(0, 0);
                 parentPoint = parentControl.PointToScreen(panelPoint);
             }
 
@@ -124,7 +127,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             if (parentForm != null && !parentForm.StatusStrip.IsDisposed)
             {
-                parentPoint = new Point(parentForm.StatusStrip.Left + parentForm.StatusStrip.Width, parentForm.StatusStrip.Top);
+                parentPoint = new Point(parentForm.StatusStrip.Width, 0);
                 parentPoint = parentForm.StatusStrip.PointToScreen(parentPoint);
             }
             else if (parentForm != null)
@@ -134,7 +137,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             }
             else
             {
-                parentPoint = new Point(parentControl.Left + parentControl.Width, parentControl.Top + parentControl.Height);
+                parentPoint = new Point(parentControl.Width, parentControl.Height);
                 parentPoint = parentControl.PointToScreen(parentPoint);
             }
 
@@ -164,6 +167,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             this.target = target;
             this.parms = parms;
+
+            // The handle is created on this thread so Done can marshal back to it.
+            if (!IsHandleCreated)
+                CreateHandle();
 
             Thread t = new Thread(new System.Threading.ThreadStart(Action));
             // STA is set so the worker can use COM or clipboard-style APIs that require it.
