@@ -343,6 +343,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             this.statusButtonCancel.Text = "Cancel";
             this.statusButtonCancel.Visible = false;
             this.statusButtonCancel.Click += new System.EventHandler(this.statusButtonCancel_Click);
+            this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.statusProgressBar,
+            this.statusButtonCancel});
             // 
             // FormTracking
             // 
