@@ -74,8 +74,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             string trailingString = item.Text.Substring(startIndex + item.BoldPart.Length);
 
             DrawStringWithFont(e, leadingString, e.Font, e.Bounds.X);
-            DrawStringWithFont(e, boldString, new Font(e.Font, FontStyle.Bold), e.Bounds.X + e.Graphics.MeasureString(leadingString, e.Font).Width);
-            DrawStringWithFont(e, trailingString, e.Font, e.Bounds.X + e.Graphics.MeasureString(leadingString, e.Font).Width + e.Graphics.MeasureString(boldString, new Font(e.Font, FontStyle.Bold)).Width);
+            using (Font boldFont = new Font(e.Font, FontStyle.Bold))
+            {
+                DrawStringWithFont(e, boldString, boldFont, e.Bounds.X + e.Graphics.MeasureString(leadingString, e.Font).Width);
+                DrawStringWithFont(e, trailingString, e.Font, e.Bounds.X + e.Graphics.MeasureString(leadingString, e.Font).Width + e.Graphics.MeasureString(boldString, boldFont).Width);
+            }
         }
 
         private static void DrawStringWithFont(DrawItemEventArgs e, string text, Font font, float x)
