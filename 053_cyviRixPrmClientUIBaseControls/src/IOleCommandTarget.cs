@@ -31,5 +31,5 @@ public struct OLECMDTEXT
     public uint cwBuf;
 
     [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 100)]
-    public char rgwz;
+    public string rgwz;
 }
