@@ -128,6 +128,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 						// At the cap, the next-oldest row is overwritten in place; i moves forward
 						// so several new diagnoses in one call each take a different old row.
 						relFindTableMRU = relFindTableMRUList[i++];
+						relFindTableMRU.LexCode = diagnosis.LexCode;
 						relFindTableMRU.MapTo(diagnosis);
 						relFindTableMRU.LastModifiedDate = DateTime.Now;
 					}
