@@ -514,7 +514,15 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // result is still true.
                 if (Modified && generalObject != null && !generalObject.IsDeleted && columnName != null && columnName != "")
                 {
-                    generalObject.SetPropertyPath(columnName, Checked);
+                    if (string.Compare(columnName, "UserDefined", true) == 0)
+                    {
+                        int flags = generalObject.GetPropertyPath<int>(columnName);
+                        generalObject.SetPropertyPath(columnName, Checked ? (flags | 1) : (flags & ~1));
+                    }
+                    else
+                    {
+                        generalObject.SetPropertyPath(columnName, Checked);
+                    }
                     modified = false;
                 }
             }
@@ -669,11 +677,15 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // The colors in use are captured when Required becomes true and put back when it
                 // becomes false. Before any true assignment they are Color.Empty, which makes the
                 // control use its ambient colors again.
+                bool wasRequired = required;
                 required = value;
                 if (required)
                 {
-                    originalBackColor = this.BackColor;
-                    originaForeColor = this.ForeColor;
+                    if (!wasRequired)
+                    {
+                        originalBackColor = this.BackColor;
+                        originaForeColor = this.ForeColor;
+                    }
                     this.BackColor = CurrentUser.RequiredFieldBackColorStatic;
                     this.ForeColor = CurrentUser.RequiredFieldForeColorStatic;
                 }
