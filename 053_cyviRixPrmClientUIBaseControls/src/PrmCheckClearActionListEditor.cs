@@ -161,8 +161,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         private void prmTextBoxNotes_TextBoxChanged(object sender, EventArgs e)
         {
             // Each keystroke writes the notes to the current trigger. This also runs when
-            // LoadNotes sets the text, and Modified is not set here.
-            this.controlActionListSpread.SetTriggerNotes(this.prmRadioButtonChecked.Checked ? "Checked" : "Clear", this.prmTextBoxNotes.Text);
+            // LoadNotes sets the text, so Modified is set only when the text differs from the stored notes.
+            string trigger = this.prmRadioButtonChecked.Checked ? "Checked" : "Clear";
+            if (this.prmTextBoxNotes.Text != this.controlActionListSpread.GetTriggerNotes(trigger))
+                this.Modified = true;
+            this.controlActionListSpread.SetTriggerNotes(trigger, this.prmTextBoxNotes.Text);
         }
 
         private void prmCheckBoxInactive_CheckedChanged(object sender, EventArgs e)
