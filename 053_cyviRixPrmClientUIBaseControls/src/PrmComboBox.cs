@@ -19,6 +19,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		private bool required  = false;
 		private bool modified = false;
 		private bool saveWhenModified = false;
+		private bool loadingData = false;
 		private PrmLabel prmLabel = null;
 		private XmlHelper xmlHelper;
 		private string columnName = "";
@@ -36,14 +37,14 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		#region Overriden Methods
 
 		/// <summary>
-		/// Every text change, including ones made by LoadData and LoadDataString, marks the control
-		/// modified; those loaders clear the backing field afterwards without raising
-		/// ModifiedChanged.
+		/// Every text change except those made by LoadData marks the control modified;
+		/// LoadDataString clears the backing field afterwards without raising ModifiedChanged.
 		/// </summary>
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
-			Modified = true;
+			if (!loadingData)
+				Modified = true;
 		}
 
 		public event EventHandler ModifiedChanged;
@@ -159,7 +160,17 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				return;
 
 			if (DataObject != null)
-				this.Text = (string) DataObject.GetProperty(columnName);
+			{
+				loadingData = true;
+				try
+				{
+					this.Text = (string) DataObject.GetProperty(columnName);
+				}
+				finally
+				{
+					loadingData = false;
+				}
+			}
 
 			// The backing field is set directly so that ModifiedChanged and auto-save are not
 			// triggered by loading.
