@@ -169,14 +169,14 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             base.OnTextBoxKeyPress(e);
             // Return is consumed so it adds no character; the later Return test below is therefore
-            // never reached.
+            // never reached. '(' is consumed only when it moves the focus to the shown list.
             if (e.KeyChar == '\r' || e.KeyChar == '(')
             {
                 if (completionListbox.Visible)
                 {
                     completionListbox.Focus();
                 }
-                e.Handled = true;
+                e.Handled = e.KeyChar == '\r' || completionListbox.Visible;
             }
             else if (e.KeyChar == (char)Keys.Escape)
             {
