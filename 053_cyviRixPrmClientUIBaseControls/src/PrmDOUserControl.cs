@@ -304,8 +304,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 							pdouc.InitControlFromContext(pdouc, controlContext, recursive, sControlKeyPrefix);
 						}
 						else
-							foreach (Control smell in cc.Controls)
-								InitControlFromContext(smell, controlContext, recursive, sControlKeyPrefix);
+							InitControlFromContext(cc, controlContext, recursive, sControlKeyPrefix);
 					}
 				}
 			}
