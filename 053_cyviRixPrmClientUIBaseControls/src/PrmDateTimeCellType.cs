@@ -48,7 +48,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             paintBox.ShowUpDown = true;
             paintBox.Name = "paintBox";
             //> Set default value to MinDate 
-            paintBox.MinDate = DateTime.MinValue;
+            paintBox.MinDate = DateTimePicker.MinimumDateTime;
             paintBox.Value = paintBox.MinDate;
 
             paintBox.Location = new Point(-1, -1);
@@ -286,13 +286,17 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         /// </summary>
         public override object GetEditorValue()
         {
-            // Always a DateTime: whatever date the picker currently holds.
+            // The picker's date, or null when it holds the MinDate marker for no date.
+            if (editBox.Value == editBox.MinDate)
+            {
+                return null;
+            }
             return editBox.Value;
         }
 
         /// <summary>
         /// Assigns through Text, so the picker parses value.ToString() itself. A null value leaves
-        /// the picker's previous date in place.
+        /// the picker at its MinDate marker for no date.
         /// </summary>
         public override void SetEditorValue(object value)
         {
@@ -314,6 +318,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     editBox.Text = value.ToString();
                 }
+            }
+            else if (editBox != null)
+            {
+                editBox.Value = editBox.MinDate;
             }
 
             settingEditorValue = false;

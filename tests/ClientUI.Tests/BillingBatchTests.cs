@@ -91,6 +91,20 @@ namespace ClientUI.Tests
             }
         }
 
+        // The GL date cell's editor (053's PrmDateTimeCellType, one picker for all the cells of its column) gives an
+        // empty cell no date after a cell with a date was edited.
+        [Fact]
+        public void AnEmptyDateCellIsEditedWithoutTheDateOfTheCellBefore()
+        {
+            PrmDateTimeCellType dates = new PrmDateTimeCellType();
+            Control editor = dates.GetEditorControl(null, new FarPoint.Win.Spread.Appearance(), 1f);
+            // The user picks a date in one cell, then edits an empty one.
+            editor.Controls.OfType<DateTimePicker>().Single().Value = new DateTime(2020, 3, 4);
+            Assert.Equal(new DateTime(2020, 3, 4), dates.GetEditorValue());
+            dates.SetEditorValue(null);
+            Assert.Null(dates.GetEditorValue());
+        }
+
         private static Guid SeedBatchProcess(ObjectContext ctx, Guid typeUid, string typeName, string name)
         {
             // The statements type ships with a new database.
