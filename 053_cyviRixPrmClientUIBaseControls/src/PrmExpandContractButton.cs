@@ -108,7 +108,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             foreach (Control c in currentControl.Parent.Controls)
             {
-                if ((c.Left >= currentControl.Left && c.Left + c.Width <= currentControl.Left) || c.Left <= currentControl.Left + currentControl.Width)
+                if (c.Left < currentControl.Left + currentControl.Width && c.Left + c.Width > currentControl.Left)
                 {
                     if (c.Top >= (currentControl.Top + currentControl.Height))
                     {
