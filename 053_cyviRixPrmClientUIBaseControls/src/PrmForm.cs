@@ -192,6 +192,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 							// parses it back into a Guid.
 							inactiveMenuItem.Tag = dataRow["ID"];
 							inactiveMenuItem.Click += new System.EventHandler(this.inactiveMenuItem_Click);
+							inactiveMenuItem.Text = "Inactivate Job";
+							menuItem.DropDownItems.Add(inactiveMenuItem);
 						}
 						else 
 						{
