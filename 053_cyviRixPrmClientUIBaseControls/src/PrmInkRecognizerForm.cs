@@ -32,7 +32,6 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             // The overlay collects strokes on the panel surface, which also holds the buttons.
             this.inkOverlay = new InkOverlay(this.panelContainer);
             this.inkOverlay.Enabled = true;
-            this.SetLocation();
         }
 
         public PrmInkRecognizerForm(Control parentControl)
