@@ -274,15 +274,16 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         }
 
         /// <summary>
-        /// Removes the last case-insensitive occurrence of the shorthand, then inserts the value
-        /// from the macro service and places the caret after it.
+        /// Removes the shorthand just before the caret, then inserts the value from the macro
+        /// service there and places the caret after it.
         /// </summary>
         private void InsertSelectedText(string selected)
         {
             int position = SelectionStart;
             var currentSelection = prmMacroCompletion.GetCurrentCompletionString(Text, SelectionStart);
-            int index = Text.LastIndexOf(currentSelection, StringComparison.CurrentCultureIgnoreCase);
+            int index = position - currentSelection.Length;
             Text = Text.Remove(index, currentSelection.Length);
+            position = index;
             var actualValue = prmMacroCompletion.GetValue(selected);
             var newPosition = InsertTextAtCursor(actualValue, position);
             prmMacroCompletion.HideCompletionListbox(false);
