@@ -55,6 +55,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 					// Resetting SelectionRange raises DateChanged again with start equal to end,
 					// which takes the single-day path.
 					this.SelectionRange = new SelectionRange(start, start);
+					end = start;
 				}
 			}
 
