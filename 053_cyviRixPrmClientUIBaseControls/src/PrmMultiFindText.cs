@@ -65,6 +65,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 string guid = dataObject.GetString(guidColumnName);
 
                 // The stored column string is shown as a single unbolded item.
+                this.SelectedItems.Clear();
                 SelectedItem selectedItem = new SelectedItem();
                 selectedItem.Name = guid;
                 selectedItem.Boldface = false;
