@@ -544,7 +544,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             get
             {
-                return useRichTextBox ? prmRichTextBox1.Enabled : textBox.Enabled;
+                return !(useRichTextBox ? prmRichTextBox1.ReadOnly : textBox.ReadOnly);
             }
             set
             {
