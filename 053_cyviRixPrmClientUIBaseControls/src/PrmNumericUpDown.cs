@@ -157,12 +157,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 object obj = dataObject.GetProperty(columnName);
                 if (obj != null)
                 {
-                    // A stored short is unboxed as short; any other non-null value is unboxed as
-                    // int, so a stored long or decimal throws InvalidCastException here.
+                    // A stored short is unboxed as short; any other non-null value is converted
+                    // to decimal, so int, long and decimal values are all accepted.
                     if (obj is short)
                         this.Value = (decimal)((short)obj);
                     else
-                        this.Value = (decimal)((int)obj);
+                        this.Value = Convert.ToDecimal(obj);
                 }
                 else if (this.Minimum <= 0)
                     this.Value = 0;
