@@ -229,22 +229,23 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             // The panel takes the control's size before docking, since Fill would otherwise
             // stretch the control to the panel's old size.
+            Size oldSize = this.Size;
             this.Size = control.Size;
 			//show control
 			control.Dock = DockStyle.Fill;
 			this.Controls.Add(control);
 
-            // The parent form is grown only when the form is sizable. For example, if the control
+            // The parent form, if any, is grown only when it is sizable. For example, if the control
             // is 20 pixels wider and 0 pixels taller than the panel, the form grows by 21 by 1.
             // The new size also becomes the form's minimum size, so the user cannot shrink it back
             // below the control.
-            if (this.Size.Width < control.Width || this.Size.Height < control.Height)
+            if (oldSize.Width < control.Width || oldSize.Height < control.Height)
             {
                 Form form = ControlUtility.GetParentForm(this);
-                if (form.FormBorderStyle == System.Windows.Forms.FormBorderStyle.Sizable)
+                if (form != null && form.FormBorderStyle == System.Windows.Forms.FormBorderStyle.Sizable)
                 {
-                    int dWidth = Math.Max(0, control.Width - this.Size.Width);
-                    int dHeight = Math.Max(0, control.Height - this.Size.Height);
+                    int dWidth = Math.Max(0, control.Width - oldSize.Width);
+                    int dHeight = Math.Max(0, control.Height - oldSize.Height);
 
                     form.Size = new Size(form.Width + dWidth + 1, form.Height + dHeight + 1);
                     form.MinimumSize = form.Size;
