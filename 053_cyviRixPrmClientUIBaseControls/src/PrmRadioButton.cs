@@ -355,6 +355,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             }
 
             if (this.Modified && 
+                this.DataObject != null && 
                 this.DataObject.GO != null && 
                 !this.DataObject.GO.IsDeleted && 
                 this.columnName != null && 
