@@ -203,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			else
 			{
                 // Clicks in the radio area are resolved to a choice by the X position.
-                if ((null != radioLabels) && (radioLabels.Length > 0) && ((e.Column == radioColumn) || (e.Column < radioColumn + radioLabels.Length)))
+                if ((null != radioLabels) && (radioLabels.Length > 0) && ((e.Column >= radioColumn) && (e.Column < radioColumn + radioLabels.Length)))
                 {
                     Cell cell = sheet.Cells[e.Row, itemColumn];
                     PrmSelectListBoxItem item = cell.Tag as PrmSelectListBoxItem;
