@@ -57,7 +57,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             this.OnClick(e);
         }
         /// <summary>
-        /// Width follows the content: the caption width, or when an image is shown, the image width
+        /// Width follows the content: the caption width, plus, when an image is shown, the image width
         /// capped at the control height.
         /// </summary>
         private void SetControlWidth()
@@ -75,11 +75,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     this.label.Width = 0;
                 }
-                // When an image is shown this width replaces the caption width, so the control
-                // width reflects only the image.
+                // When an image is shown this width is added to the caption width, so the control
+                // width reflects both the image and the caption.
                 if (this.pictureBox.Visible && this.pictureBox.Image != null)
                 {
-                    width = Math.Min(this.pictureBox.Image.Width, this.Height);
+                    width += Math.Min(this.pictureBox.Image.Width, this.Height);
                 }
                 this.Width = width;
             }
