@@ -52,6 +52,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 if (!panelMain.Controls[i].IsDisposed)
                     panelMain.Controls[i].Dispose();
             }
+            base.OnHandleDestroyed(e);
         }
 
         /// <summary>
