@@ -299,7 +299,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 		public void ClearData()
 		{
-			Text = null;
+			Text = string.Empty;
 		}
 
 		#endregion
@@ -447,7 +447,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     // the catch below reports the error.
                     case WM_MOUSEWHEEL:
                         // Send back to parent because we can't get Win32 messages from 3rd party control
-                        Uty.SendMessage(Parent.Handle, m.Msg, (int)m.WParam, (int)m.LParam);
+                        Uty.SendMessage(Parent.Handle, m.Msg, unchecked((int)m.WParam.ToInt64()), unchecked((int)m.LParam.ToInt64()));
                         return;
                 }
 				base.WndProc(ref m);
