@@ -246,8 +246,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         }
         /// <summary>
         /// Only the font of the current selection is saved; it becomes null when the selection
-        /// mixes fonts, and then the style settings keep their old values. Colours pass through
-        /// ToKnownColor, so a colour with no known name is saved as its name string "0".
+        /// mixes fonts, and then the style settings keep their old values. Known colours are saved
+        /// by name; a colour with no known name is saved as an HTML "#RRGGBB" string.
         /// </summary>
         protected void SaveDefaultFont()
         {
@@ -260,8 +260,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 PrmApplication.ApplicationContext.CurrentUser.SetSetting("RtfNote", "Underline", Convert.ToString((rtf.SelectionFont.Style & FontStyle.Underline) == FontStyle.Underline));
                 PrmApplication.ApplicationContext.CurrentUser.SetSetting("RtfNote", "Strikeout", Convert.ToString((rtf.SelectionFont.Style & FontStyle.Strikeout) == FontStyle.Strikeout));
             }
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting("RtfNote", "ForeColor", rtf.SelectionColor.ToKnownColor().ToString());
-            PrmApplication.ApplicationContext.CurrentUser.SetSetting("RtfNote", "BackColor", rtf.BackColor.ToKnownColor().ToString());
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting("RtfNote", "ForeColor", rtf.SelectionColor.IsKnownColor ? rtf.SelectionColor.ToKnownColor().ToString() : ColorTranslator.ToHtml(rtf.SelectionColor));
+            PrmApplication.ApplicationContext.CurrentUser.SetSetting("RtfNote", "BackColor", rtf.BackColor.IsKnownColor ? rtf.BackColor.ToKnownColor().ToString() : ColorTranslator.ToHtml(rtf.BackColor));
         }
 
         /// <summary>
@@ -794,11 +794,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             rtf.SelectionFont = new Font(fontFamily, (float)Convert.ToDecimal(fontSize), fontStyle);
             if (!string.IsNullOrEmpty(foreColor))
             {
-                rtf.SelectionColor = Color.FromName(foreColor);
+                rtf.SelectionColor = foreColor.StartsWith("#") ? ColorTranslator.FromHtml(foreColor) : Color.FromName(foreColor);
             }
             if (!string.IsNullOrEmpty(backColor))
             {
-                rtf.BackColor = Color.FromName(backColor);
+                rtf.BackColor = backColor.StartsWith("#") ? ColorTranslator.FromHtml(backColor) : Color.FromName(backColor);
             }
 
             if (rtfToolbar != null)
