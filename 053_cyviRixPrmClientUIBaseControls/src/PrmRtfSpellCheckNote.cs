@@ -707,7 +707,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
 		public void SetText(string value, ObjectContext objectContext)
 		{
-			SetText(value, null, objectContext);
+			SetText(value, objectContext != null ? value : null, objectContext);
 		}
 		/// <summary>
 		/// The ink is restored only in rich mode, so UseRichTextBox has to be set before this call,
