@@ -539,7 +539,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 if (sheet.ActiveRowIndex >= sheet.RowCount)
                     return Guid.Empty;
 
-                var cell = sheet.Cells[sheet.ActiveRowIndex, SingleColumn ? itemColumn : 0];
+                var cell = sheet.Cells[sheet.ActiveRowIndex, SingleColumn ? itemColumn : sheet.ActiveColumnIndex];
                 if (cell == null)
                     return Guid.Empty;
 
@@ -570,7 +570,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             {
                 if (sheet.ActiveRowIndex == -1 || sheet.ActiveRowIndex >= sheet.RowCount)
                     return -1;
-                var cell = sheet.Cells[sheet.ActiveRowIndex, itemColumn];
+                var cell = sheet.Cells[sheet.ActiveRowIndex, itemColumn == -1 ? sheet.ActiveColumnIndex : itemColumn];
                 if (cell == null)
                     return -1;
                 if (items == null)
@@ -1038,7 +1038,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 return true;
             }
 
-            return false;
+            return base.ProcessDialogKey(keyData);
         }
 
         protected void ResizeCaption()
@@ -1825,7 +1825,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
         public void SetSelected(int index, bool value)
         {
-            items[index].IsBold = value;
+            items[index].IsSelected = value;
         }
 
         public void Maximize()
