@@ -871,7 +871,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			ListViewItem lvi = GetItem( sender );
 			if( ( e.ModifiedProperties & PrmSelectListBoxItem.ModifiedProperties.Checked ) ==
 				PrmSelectListBoxItem.ModifiedProperties.Checked )
+			{
+				manuallySetCheckbox = true;
 				lvi.Checked = sender.IsChecked;
+				manuallySetCheckbox = false;
+			}
 			if( ( e.ModifiedProperties & PrmSelectListBoxItem.ModifiedProperties.Caption ) != 0 )
 				lvi.Text = sender.Caption;
 			if( ( e.ModifiedProperties & ( PrmSelectListBoxItem.ModifiedProperties.Bold | PrmSelectListBoxItem.ModifiedProperties.Italic ) ) != 0 )
@@ -1155,13 +1159,13 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		private void listView_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// An empty selection reports -1 and leaves the up/down button state as it was.
-			int index = listView.SelectedItems.Count - 1;
+			int index = ( listView.SelectedIndices.Count == 0 ) ? -1 : listView.SelectedIndices[0];
 			if( index == -1 )
 				OnActiveItemChanged( -1, null );
 			else
 			{
 				SetButtonEnabled();
-				ListViewItem lvi = listView.SelectedItems[index];
+				ListViewItem lvi = listView.Items[index];
 				Debug.Assert( lvi.Tag is PrmSelectListBoxItem );
 				OnActiveItemChanged( index, (PrmSelectListBoxItem)lvi.Tag );
 			}
@@ -1313,8 +1317,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 		#region Protected
 
 		/// <summary>
-		/// F3 toggles the active item's check state. Other keys, or F3 with no active item, return
-		/// false and are not handled here.
+		/// F3 toggles the active item's check state. Other keys, or F3 with no active item, are
+		/// passed to the base class.
 		/// </summary>
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
@@ -1328,7 +1332,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				}
 			}
 			
-			return false;
+			return base.ProcessDialogKey( keyData );
 		}
 
 		#endregion
