@@ -185,10 +185,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 using( var xmlWriter = new XmlTextWriter(stringWriter) )
                     this.content.SaveContentToXml(xmlWriter);
 
-                // The default name here uses the form's Name, while loading uses
-                // ConfigurationName; the two must match for a saved layout to be found again.
+                // The default name here uses the form's ConfigurationName, as loading does; the
+                // two must match for a saved layout to be found again.
                 if( string.IsNullOrEmpty(name) && this.parentForm != null )
-                    name = this.parentForm.Name + "_" + this.content.Title;
+                    name = this.parentForm.ConfigurationName + "_" + this.content.Title;
 
                 name = XmlUtil.ValidXmlName(name, true);
 
