@@ -109,7 +109,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             // Either the numeric-pad multiply key or Shift+8 counts as an asterisk. Handlers that
             // set Cancel consume the key.
-            if ((keyData & Keys.Multiply) == Keys.Multiply || (keyData & (Keys.Shift | Keys.D8)) == (Keys.Shift | Keys.D8))
+            if ((keyData & Keys.KeyCode) == Keys.Multiply || (keyData & (Keys.KeyCode | Keys.Shift)) == (Keys.Shift | Keys.D8))
             {
                 if (OnAsterickKeyPressed(keyData))
                 {
