@@ -485,6 +485,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                     {
                         this.Sheet.Rows.Remove(rowToRemove, 1);
                     }
+
+                    this.removedDataObject = default(TDataObject);
                 }
                 else
                 {
@@ -494,6 +496,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                         if (!this.entityList.Contains(dataobject))
                         {
                             this.Sheet.Rows.Remove(index, 1);
+                            continue;
                         }
 
                         IEntityObject em = dataobject as IEntityObject;
@@ -864,7 +867,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 {
                     decimal d;
                     string formattedString = "";
-                    if (Decimal.TryParse(cellData.ToString(), out d))
+                    if (cellData != null && Decimal.TryParse(cellData.ToString(), out d))
                     {
                         formattedString = d.ToString("C");
                     }
@@ -874,9 +877,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 }
                 else
                 {
-                    cell.Text = cellData.ToString();
-                    ((PrmHyperLinkCellType)cell.CellType).Text = cellData.ToString();
-                    ((PrmHyperLinkCellType)cell.CellType).LinkArea = new LinkArea(0, cellData.ToString().Length);
+                    cell.Text = Convert.ToString(cellData);
+                    ((PrmHyperLinkCellType)cell.CellType).Text = Convert.ToString(cellData);
+                    ((PrmHyperLinkCellType)cell.CellType).LinkArea = new LinkArea(0, Convert.ToString(cellData).Length);
                 }
 
                 cell.Value = cellData;
@@ -1063,7 +1066,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // but don't do this if the cellData is a Guid, because if a cell is hidden, and the Text is empty,
                 // then we won't be able to update the entity above when the cell changes because it couldn't see
                 // that the uid had changed if we set the text.
-                if (string.IsNullOrEmpty(cell.Text) && !(cellData is Guid))
+                if (string.IsNullOrEmpty(cell.Text) && cellData != null && !(cellData is Guid))
                 {
                     cell.Text = cellData.ToString();
                 }
