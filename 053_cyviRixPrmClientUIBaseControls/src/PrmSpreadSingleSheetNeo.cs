@@ -30,6 +30,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls {
             //Added this so that event handlers get removed when it's disposed.  Since some of the forms don't properly remove event handlers,
             //this is necessary to prevent memory leaks, but it's also a little silly having these event handlers hang around even when you're done
             //using them, so it's nice.  I think this could be accomplished quite easily with a weakly bound event to some extent.
+            RemoveRowEventHandlers();
             resetEntityList(null, false);
             // Passing null with reload false only unhooks the list events and clears the
             // reference; no data is reloaded while the control is being torn down.
@@ -137,10 +138,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls {
                 cell = this.Cells[row, columnIndex];
                 if (cell.Value is Boolean && ((Boolean)cell.Value)) {
                     currentRowEntity = GetDataObjectForRow(row);
+                    if (currentRowEntity == null)
+                        continue;
                     entityObjectList.Add(currentRowEntity);
-                    // The checked row's entity must not be null and must expose a bool at the
-                    // column's property. If the entity's value differs from the cell, the cell
-                    // value is written back to the entity.
+                    // A checked row without an entity is skipped above; the entity must expose a
+                    // bool at the column's property. If the entity's value differs from the cell,
+                    // the cell value is written back to the entity.
                     if (!string.IsNullOrEmpty(columnPropertyName) && ((bool)currentRowEntity.GetProperty(columnPropertyName))
                             != (bool)cell.Value)
                         this.SetCellValue(row, columnIndex, cell.Value);
@@ -247,7 +250,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls {
         //Private Functions
         private void resetEntityList(IList value, bool reload = true) {
             // Nothing happens until the window handle exists. A list assigned before then is
-            // dropped, and disposing an unshown grid does not touch its handlers.
+            // dropped.
             if (!IsHandleCreated)
                 return;
 
