@@ -45,8 +45,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             if (disposing == true)
             {
-                foreach (Object obj in TabPages)
+                for (int i = TabPages.Count - 1; i >= 0; i--)
                 {
+                    Object obj = TabPages[i];
                     if (obj is PrmTabPage)
                     {
                         RemoveTabPage(obj as PrmTabPage);
@@ -153,11 +154,17 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 // Moving the named page to position i leaves positions before i untouched. For
                 // example, with order A,B,C and saved C,A,B, C moves to position 0, then A and B
                 // already match.
-                if (TabPages[i].Name != name)
+                if (TabPages[i].Name.Replace(' ', '_').Replace('/', '_') != name)
                 {
-                    TabPage tabPage = GetTabPage(name);
-                    TabPages.Remove(tabPage);
-                    TabPages.Insert(i, tabPage);
+                    TabPage tabPage = null;
+                    foreach (TabPage page in TabPages)
+                        if (tabPage == null && page.Name.Replace(' ', '_').Replace('/', '_') == name)
+                            tabPage = page;
+                    if (tabPage != null)
+                    {
+                        TabPages.Remove(tabPage);
+                        TabPages.Insert(i, tabPage);
+                    }
                 }
             }
 
