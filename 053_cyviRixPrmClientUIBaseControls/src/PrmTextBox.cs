@@ -874,7 +874,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			using (new PrmCursor(this))
 			{
 				if (PrmApplication.ApplicationContext.CurrentUser.InkInputOption == CurrentUser.InkInputOptions.Microsoft &&
-					Utility.HasTextInputPanel())
+					Utility.HasTextInputPanel() && textInputPanel != null)
 				{
 					textInputPanel.InPlaceVisibleOnFocus = true;
 					textInputPanel.DefaultInPlaceState = Microsoft.Ink.TextInput.InPlaceState.Expanded;
