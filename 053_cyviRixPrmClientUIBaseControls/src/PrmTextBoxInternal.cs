@@ -412,11 +412,13 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 switch (inputDataFormatting)
                 {
                     case InputDataFormattingType.Int:
-                        // Convert.ToInt32 throws OverflowException for out-of-range input, which
-                        // the FormatException handler below does not catch.
-                        return Convert.ToInt32(strInput);
+                        // Out-of-range input is rethrown as a FormatException so the handler
+                        // below reports it.
+                        try { return Convert.ToInt32(strInput); }
+                        catch (OverflowException oe) { throw new FormatException(oe.Message, oe); }
                     case InputDataFormattingType.Short:
-                        return Convert.ToInt16(strInput);
+                        try { return Convert.ToInt16(strInput); }
+                        catch (OverflowException oe) { throw new FormatException(oe.Message, oe); }
                     case InputDataFormattingType.Decimal:
                     case InputDataFormattingType.Money:
                         // NumberStyles.Currency accepts currency symbols, thousand separators and
@@ -431,12 +433,11 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                         return new Guid(strInput);
                     // The entered time is joined to the date part of the bound DateTime property,
                     // so saving keeps the stored date and changes only the time. Without a data
-                    // object or column, today's date is used.
+                    // object, column or stored DateTime, today's date is used.
                     case InputDataFormattingType.TimeClock:
-                        if (DataObject != null && !String.IsNullOrEmpty(this.columnName))
+                        if (DataObject != null && !String.IsNullOrEmpty(this.columnName) && DataObject.GetProperty(columnName) is DateTime)
                         {
-                            // This cast throws InvalidCastException, which is not caught here,
-                            // when the bound property is not a DateTime or is null.
+                            // The bound property is known to hold a DateTime here.
                             return DateTime.Parse(((DateTime)DataObject.GetProperty(columnName)).ToString("d") + " " + strInput);
                         }
                         else
@@ -1207,9 +1208,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         {
             if (keyData == Keys.F6 && !ReadOnly && Enabled)
             {
-                // Text set in code resets Modified, so clearing with F6 is not marked as a user
+                // Text set in code resets Modified, so clearing with F6 is then marked as a user
                 // change.
                 Text = "";
+                this.Modified = true;
                 return true;
             }
             if (keyData == Keys.F7)
