@@ -123,6 +123,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls {
         /// </summary>
         /// <param name="parentMenuItem">The parent menu item.</param>
         public void SetParentMenu(ToolStripMenuItem parentMenuItem) {
+            this.parentMenuItem = parentMenuItem;
             menuItem = new PrmToolStripMenuItem(Text, menuItem_Click);
             parentMenuItem.DropDownItems.Add(menuItem);
             parentMenuItem.DropDownOpening += parentMenuItem_DropDownOpening;
