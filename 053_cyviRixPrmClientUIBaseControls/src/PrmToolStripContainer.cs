@@ -138,6 +138,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 
             // A damaged configuration is only logged; the panels keep whatever layout they had
             // when the error occurred.
+            this.TopToolStripPanel.ControlAdded -= TopToolStripPanel_ControlAdded;
             try
             {
                 LoadConfigurationPanel(this.TopToolStripPanel, "top", configuration);
@@ -151,6 +152,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 if( MyAppLogger.IsDebugEnabled )
                     MyAppLogger.Debug("Error in \"Application Configuration\" file loading tool strip container, "
                                     + "the \"Application Configuration\" file has been reset.");
+            }
+            finally
+            {
+                this.TopToolStripPanel.ControlAdded += TopToolStripPanel_ControlAdded;
             }
         }
 
