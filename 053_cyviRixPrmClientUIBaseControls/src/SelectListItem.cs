@@ -797,7 +797,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
                 if (isRequired != value)
                 {
                     isRequired = value;
-                    OnModified(ModifiedProperties.Selected);
+                    OnModified(ModifiedProperties.Required);
                 }
             }
         }
