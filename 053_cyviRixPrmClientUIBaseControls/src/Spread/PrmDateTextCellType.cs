@@ -70,8 +70,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
         private CellInternalDateText datePickerTextBox;
         private CellInternalDateText datePickerTextBoxPaint;
         /// <summary>
-        /// This is never assigned here, so it stays 0 and PaintCell compares the device DPI against
-        /// 0.
+        /// Screen DPI, read once in the constructor. PaintCell compares the device DPI against it.
         /// </summary>
         private float UIDpiX;
         public PrmDateTextCellType()
@@ -79,6 +78,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
             datePickerTextBox = new CellInternalDateText();
             datePickerTextBox.BorderStyle = BorderStyle.None;
             datePickerTextBox.Name = "datePickerTextBox";
+            using (Graphics screenGraphics = Graphics.FromHwnd(IntPtr.Zero))
+            {
+                UIDpiX = screenGraphics.DpiX;
+            }
 
             datePickerTextBoxPaint = new CellInternalDateText();
             datePickerTextBoxPaint.BorderStyle = BorderStyle.None;
