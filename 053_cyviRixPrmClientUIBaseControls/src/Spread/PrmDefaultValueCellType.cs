@@ -21,14 +21,13 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
 
 		public override object GetEditorValue()
 		{
-			// Returns the cell type's own ToString, not the edited text.
-			return this.ToString();
+			// Returns the edited text from the editor.
+			return base.GetEditorValue();
 		}
 
 		public override void SetEditorValue(object value)
 		{
-			// The incoming value is discarded, so editing never changes what GetEditorValue
-			// returns.
+			// The incoming value is discarded.
 			object o = value;
 		}
 
