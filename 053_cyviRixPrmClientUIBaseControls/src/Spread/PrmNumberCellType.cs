@@ -238,18 +238,18 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Spread
         public override void SetEditorValue(object value)
         {
             // A null value leaves the spinner unchanged, and text that is not numeric sets it to
-            // 0.
+            // 0. Values are kept within the spinner's limits.
             if (value != null)
             {
                 string numValue = value.ToString();
                 decimal convValue;
                 if (Decimal.TryParse(numValue, out convValue))
                 {
-                    this.ctrlNumber.Value = convValue;
+                    this.ctrlNumber.Value = Math.Min(ctrlNumber.Maximum, Math.Max(ctrlNumber.Minimum, convValue));
                 }
                 else
                 {
-                    this.ctrlNumber.Value = 0;
+                    this.ctrlNumber.Value = Math.Min(ctrlNumber.Maximum, Math.Max(ctrlNumber.Minimum, 0m));
                 }
             }
         }
