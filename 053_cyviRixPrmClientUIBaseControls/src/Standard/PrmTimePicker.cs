@@ -100,10 +100,18 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Standard
                 dt = DateTime.Now;
             }
 
-            this.Value = dt;
+            internalTextSet = true;
+            try
+            {
+                this.Value = dt;
+            }
+            finally
+            {
+                internalTextSet = false;
+            }
 			// Clears the field directly so a load never raises ModifiedChanged or triggers
-			// SaveWhenModified; the Value change above may still have set Modified through
-			// OnValueChanged.
+			// SaveWhenModified; the Value change above is applied with internalTextSet so
+			// OnValueChanged does not set Modified.
 			modified = false;
 		}
 
@@ -185,12 +193,12 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Standard
 			// deleted.
 			if (this.Checked)
 			{
-				if (this.Modified && DataObject.GO != null && !DataObject.GO.IsDeleted)
+				if (this.Modified && GO != null && !GO.IsDeleted)
 					DataObject.SetProperty(columnName, dt);
 			}
 			else
 			{
-				if(this.Modified && DataObject.GO != null && !DataObject.GO.IsDeleted)
+				if(this.Modified && GO != null && !GO.IsDeleted)
 					DataObject.SetProperty(columnName, null);
 			}
 
