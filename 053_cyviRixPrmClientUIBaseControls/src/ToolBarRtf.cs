@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using cyviRix.Prm.Client.UtilityLibrary;
 using System.Resources;
+using System.Globalization;
 
 namespace cyviRix.Prm.Client.UI.BaseControls
 { 
@@ -242,7 +243,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             if (this.buttonUnderline.Checked) { fontStyle |= FontStyle.Underline; }
             if (this.buttonStrikeOut.Checked) { fontStyle |= FontStyle.Strikeout; }
 
-            richTextBox.SelectionFont = new Font(this.fontName, (float)Convert.ToDecimal(this.fontSize), fontStyle);
+            richTextBox.SelectionFont = new Font(this.fontName, (float)Convert.ToDecimal(this.fontSize, CultureInfo.InvariantCulture), fontStyle);
         }
         
         /// <summary>
@@ -378,7 +379,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             this.buttonFont.Text = this.fontName;
             // The float is stored as text; for example, 8.25f becomes "8.25" and is parsed back in
             // buttonFont_Click.
-            this.fontSize = selectionFont.Size.ToString();
+            this.fontSize = selectionFont.Size.ToString(CultureInfo.InvariantCulture);
             this.buttonFontSize.Text = this.fontSize;
             this.buttonFontForeColor.Text = this.richTextBox.SelectionColor.ToString();
             this.buttonFontForeColor.ForeColor = this.richTextBox.SelectionColor;
