@@ -76,6 +76,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Voice
 
         public static void DisposeInstance() {
             if (instance != null) {
+                instance.Stop();
                 lock (lockThis) {
                     if (instance != null) {
                         instance.Dispose();
@@ -112,6 +113,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Voice
         public static VoiceCapture CreateRunTimeInstance() {
             if (instance != null) {
                 if (!instance.IsDisposed) {
+                    instance.Stop();
                     lock (lockThis) {
                         if (instance != null) {
                             if (!instance.IsDisposed) {
@@ -143,6 +145,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Voice
             {
                 if (instance.IsDisposed == false)
                 {
+                    instance.Stop();
                     lock (lockThis)
                     {
                         if (instance != null)
