@@ -107,10 +107,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Window
             }
 
             // Continue after the previous match. For example, a match of "abcd" at index 10 stores
-            // 11, so the next search starts at 15.
+            // 11, so the next search starts at 14.
             if (_findStart > 0)
             {
-                _findStart += FindWhat.Length;
+                _findStart += FindWhat.Length - 1;
                 // Past the end of the text, rewind to the top and stop without searching.
                 if (_findStart > _rtf.TextLength)
                 {
