@@ -91,8 +91,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Window
 		public FormProcessingStatus(ProcessingTaskThread asyncProcessingThread)
 		{
 			InitializeComponent();
-			// OK is preset so the dialog returns OK whether the task completes, fails or is
-			// cancelled.
+			// OK is preset here and set again on close, since ShowDialog clears it, so the dialog
+			// returns OK whether the task completes, fails or is cancelled.
 			this.DialogResult = System.Windows.Forms.DialogResult.OK;
 			_progressBar.Maximum = 100;
 			_asyncProcessingThread = asyncProcessingThread;
@@ -269,6 +269,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls.Window
 				}
 				else
 				{
+					this.DialogResult = System.Windows.Forms.DialogResult.OK;
 					this.Close();
 				}
 			}
