@@ -241,9 +241,9 @@ namespace InstallationManager
         }
 
         /// <summary>
-        /// Any exception is caught here and reported through RaiseCompeletedWithErrors rather than
-        /// rethrown, so ProcessTasks' inner catch only sees exceptions raised by the event
-        /// handlers.
+        /// Any exception is caught here and reported through RaiseCompeletedWithErrors for a single
+        /// appserver; during a multi-server run it is rethrown so ProcessTasks' inner catch marks
+        /// that server as failed.
         /// </summary>
         public void ProcessTask()
         {
@@ -612,6 +612,8 @@ namespace InstallationManager
             catch (Exception e)
             {
                 ExceptionWriter.WriteExceptions(e);
+                if (!SingleAppServer)
+                    throw;
                 RaiseCompeletedWithErrors(new TaskCompletedEventArgs(e));
             }
         }
