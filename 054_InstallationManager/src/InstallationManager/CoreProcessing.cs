@@ -533,6 +533,7 @@ namespace InstallationManager
                 deployment.DownloadFileGroupCompleted += new DownloadFileGroupCompletedEventHandler(deployment_DownloadFileGroupCompleted);
                 Trace.WriteLine("Starting Aysnc download of " + fileGroup);
 
+                downloadError = null;
                 downloadCompleted = false;
                 deployment.DownloadFileGroupAsync(fileGroup);
 
@@ -547,6 +548,12 @@ namespace InstallationManager
                     // downloadCompleted stays false here, and Start uses that to stop.
                     deployment.DownloadFileGroupAsyncCancel(fileGroup);
                     return;
+                }
+
+                if (downloadError != null)
+                {
+                    downloadCompleted = false;
+                    throw new ApplicationException("Unable to download file group " + fileGroup, downloadError);
                 }
 
                 downloadCompleted = true;
@@ -567,9 +574,15 @@ namespace InstallationManager
         /// </summary>
         private static int lastPercent = 0;
 
+        private Exception downloadError;
+
         void deployment_DownloadFileGroupCompleted(object sender, DownloadFileGroupCompletedEventArgs e)
         {
             Trace.WriteLine("Download for" + e.Group + " is complete");
+            if (e.Cancelled)
+                downloadError = new ApplicationException("Download of " + e.Group + " was cancelled");
+            else if (e.Error != null)
+                downloadError = e.Error;
             downloadCompleted = true;
         }
 
