@@ -17,6 +17,7 @@ namespace InstallationManager
         private string ServerName;
         private string DatabaseName;
         private DatabaseUtil dbu;
+        private bool processHalted;
         protected bool CommonDB = false;
         protected bool FormularyDB = false;
 
@@ -116,6 +117,8 @@ namespace InstallationManager
                 LoadXmlTaskList(WizardNavigation.Instance.CurrentFullPath);
 
                 this.InternalProcess(false);
+                if (this.processHalted)
+                    return;
 
                 // After the common database, the formulary database named
                 // "<NewDatabaseName>_Formulary" is processed. Its task list path replaces every
@@ -133,6 +136,8 @@ namespace InstallationManager
                     this.dbu = new DatabaseUtil(this.ServerName, this.DatabaseName);
 
                     this.InternalProcess(false);
+                    if (this.processHalted)
+                        return;
                 }
 
                 Trace.WriteLine("Database Installation Completed Successfully");
@@ -155,6 +160,7 @@ namespace InstallationManager
         {
             try
             {
+                this.processHalted = false;
                 Trace.WriteLine("Validating Installation Tasks please wait...");
 
                 if (!this.ProcessInstallation(true))
@@ -178,9 +184,9 @@ namespace InstallationManager
             {
                 ExceptionWriter.WriteExceptions(ex);
                 this.RaiseCompeletedWithErrors(new TaskCompletedEventArgs(ex));
+                this.processHalted = true;
                 // Errors are always reported through the completion-with-errors event. They are
-                // rethrown only on request, so in ProcessTasks a failed first pass does not stop
-                // the formulary pass from starting.
+                // rethrown only on request.
                 if (ThrowOnError)
                     throw;
             }
@@ -219,14 +225,13 @@ namespace InstallationManager
                 }
 
                 // Only the test pass decides what to do with an existing database. A plain common
-                // database is dropped and rebuilt. A formulary database is kept and updated. A
+                // database is dropped in the real pass and rebuilt. A formulary database is kept and updated. A
                 // project database stops the install, so existing data is never overwritten.
                 if (forTest && DatabaseUtil.DatabaseExists(this.ServerName, this.DatabaseName))
                 {
                     if (this.CommonDB && !this.FormularyDB)
                     {
                         Trace.WriteLine(string.Format("The '{0}' database exists and will be replaced", this.DatabaseName));
-                        DatabaseUtil.DropDatabase(this.ServerName, this.DatabaseName);
                     }
                     else if (this.CommonDB && this.FormularyDB)
                     {
@@ -270,6 +275,11 @@ namespace InstallationManager
 
                 if (!forTest)
                 {
+                    if (this.CommonDB && !this.FormularyDB && DatabaseUtil.DatabaseExists(this.ServerName, this.DatabaseName))
+                    {
+                        DatabaseUtil.DropDatabase(this.ServerName, this.DatabaseName);
+                    }
+
                     if (!DatabaseUtil.DatabaseExists(this.ServerName, this.DatabaseName))
                     {
                         Trace.WriteLine(string.Format("Creating Database '{0}', MDF on '{1}', LDF on '{2}'", this.DatabaseName, MDFpath, LDFpath));
