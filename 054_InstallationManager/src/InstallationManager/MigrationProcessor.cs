@@ -188,11 +188,11 @@ namespace InstallationManager {
 						}
 					} catch (Exception ex) {
 						LocalTrace(ExceptionWriter.WriteExceptionString(ex, false));
-						// oLogTracing is null if the exception happened before it was created, and
-						// that makes this line throw.
-						dr["Message"] = " Failed - Please see log file\r\n\t" + oLogTracing.LogFile;
+						// oLogTracing is null if the exception happened before it was created; the
+						// log file name is then empty.
+						dr["Message"] = " Failed - Please see log file\r\n\t" + (oLogTracing?.LogFile ?? "");
 						localMigrationSuccess = false;
-						TaskCompletedEventArgs tcea = new TaskCompletedEventArgs(ex, oLogTracing.LogFile);
+						TaskCompletedEventArgs tcea = new TaskCompletedEventArgs(ex, oLogTracing?.LogFile ?? "");
 						RaiseCompeletedWithLogFile(tcea);
 					} finally {
 						if (oPerfTracing != null) Trace.Listeners.Remove(oPerfTracing);
