@@ -180,7 +180,8 @@ namespace InstallationManager
         {
             // An empty or missing StopTaskOrderId converts to 0; as ordinals are only compared
             // after being incremented from at least 0, zero never stops the run.
-            int StopTaskOrdinal = Convert.ToInt32(apps.GetSettingByKey("StopTaskOrderId"));
+            string strStopTaskOrderId = apps.GetSettingByKey("StopTaskOrderId");
+            int StopTaskOrdinal = string.IsNullOrEmpty(strStopTaskOrderId) ? 0 : Convert.ToInt32(strStopTaskOrderId);
             SetSectionLocation(pType);
             string xpath = rootXPath + string.Format("[@Type='{0}']/Task[@TaskOrderId='{1}']", pType, TaskOrdinal);
             XmlNode TaskNode;
@@ -269,12 +270,12 @@ namespace InstallationManager
                 // that is not run, e.g. start 0 and stop 5 runs tasks 0 to 4.
                 TaskOrdinal++;
 
-                // Reaching the stop point raises Completed here, and errors collected so far are
-                // not thrown.
+                // Reaching the stop point ends the run, and errors collected so far are thrown.
                 if (TaskOrdinal == StopTaskOrdinal)
                 {
                     Trace.WriteLine("The StopTaskOrderId was reached.");
-                    RaiseCompleted(new EventArgs());
+                    if (!string.IsNullOrEmpty(errorMessage))
+                        throw new Exception(errorMessage);
                     return false;
                 }
 
