@@ -46,6 +46,38 @@ namespace Installer.Tests
             return file;
         }
 
+        // A package of one node whose tasks are numbered from 0.
+        private void WritePackage(params string[] tasks)
+        {
+            string package = Path.Combine(root, "package.xml");
+            StringBuilder xml = new StringBuilder("<Package><Node Version=\"1.0\" Type=\"update\" ScriptLocation=\"Scripts\" DataLocation=\"Data\">");
+            for (int i = 0; i < tasks.Length; i++)
+            {
+                xml.AppendFormat("<Task TaskOrderId=\"{0}\" {1} />", i, tasks[i]);
+            }
+            File.WriteAllText(package, xml.Append("</Node></Package>").ToString());
+            ApplicationSettings.appSettings.SetSettingByKey("PackageLocation", package);
+        }
+
+        // A code task that deletes the file through mscorlib's File.Delete.
+        private static string DeleteFileTask(string file)
+        {
+            return $"Type=\"code\" Name=\"System.IO.File\" Path=\"{Path.GetDirectoryName(typeof(object).Assembly.Location)}\" Assembly=\"mscorlib.dll\" Method=\"Delete\" Args=\"{file}\"";
+        }
+
+        [Fact]
+        public void PackageWithoutAStopTaskOrderIdRunsItsTasks()
+        {
+            string oldLog = Path.Combine(root, "old.log");
+            File.WriteAllText(oldLog, "log");
+            WritePackage(DeleteFileTask(oldLog));
+
+            new PackageProcessor().ProcessTasks();
+
+            Assert.False(File.Exists(oldLog));
+            Assert.Contains("Processing Completed Successfully", trace.ToString());
+        }
+
         [Fact]
         public void SilentAppServerAddWritesThePrmConfigOfTheAnswerFile()
         {

@@ -166,7 +166,8 @@ namespace InstallationManager {
         public bool StartFromNode(int TaskOrdinal, string pType, int Total) {
             // An empty StopTaskOrderId setting converts to 0, and since the ordinal is checked
             // only after being incremented, 0 never matches and no stop point applies.
-            int StopTaskOrderId = Convert.ToInt32(apps.GetSettingByKey("StopTaskOrderId"));
+            string stopSetting = apps.GetSettingByKey("StopTaskOrderId");
+            int StopTaskOrderId = string.IsNullOrEmpty(stopSetting) ? 0 : Convert.ToInt32(stopSetting);
 
             // get the correct sections break value
             this.SetSectionLocation(pType);
@@ -203,7 +204,7 @@ namespace InstallationManager {
                             scriptFile = RootPath + "/" + DataLocation + "/" + taskNode.Attributes["Name"].Value;
                             // table name cannot contain the "." so we need to strip off the extension
                             string tableName = "";
-                            tableName = taskNode.Attributes["bcpTarget"].Value;
+                            tableName = ((XmlElement)taskNode).GetAttribute("bcpTarget");
 
                             // With no bcpTarget the table name is the file name up to its first
                             // dot; a name without a dot makes Substring throw, which is caught as
