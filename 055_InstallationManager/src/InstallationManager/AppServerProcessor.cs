@@ -337,12 +337,9 @@ namespace InstallationManager
 						{
 							this.LocalRaiseTaskStartedWithTrace(EventArgs.Empty, string.Format("Copying {0} Files.  Please Wait... ", fileCount));
 						}
-						// The array has fileCount - 1 slots, one fewer than the file count, and
-						// PRM.config is never copied, so with PRM.config present the slots match
-						// the copied files exactly. If the source has no PRM.config, the last
-						// fast-copy assignment runs past the end and the retry loop catches that
-						// exception like a copy failure.
-						System.Threading.Tasks.Task[] copyTasks = new System.Threading.Tasks.Task[fileCount - 1];
+						// The array has one slot per file; PRM.config is never copied, so the
+						// slots are trimmed to the started tasks before the wait below.
+						System.Threading.Tasks.Task[] copyTasks = new System.Threading.Tasks.Task[fileCount];
 						int taskIndex = 0;
 						for (int j = 0; j < files.Length; j++)
 						{
@@ -406,6 +403,7 @@ namespace InstallationManager
 						{
 							this.LocalRaiseTaskStartedWithTrace(EventArgs.Empty, string.Format("Copying {0} Files.  Please Wait... ", fileCount));
 							this.RaiseNumberofTasksChanged(new NumberofTasksEventArgs(fileCount));
+							Array.Resize(ref copyTasks, taskIndex);
 							foreach (System.Threading.Tasks.Task task in copyTasks)
 							{
 								if (!task.IsCompleted)
