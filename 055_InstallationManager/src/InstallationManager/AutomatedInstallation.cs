@@ -140,6 +140,7 @@ namespace InstallationManager
 			this.MinimumSize = new System.Drawing.Size(480, 440);
 			this.Name = "AutomatedInstallation";
 			this.Text = "Installation Manager";
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AutomatedInstallation_FormClosing);
 			this.ResumeLayout(false);
 
 		}
