@@ -13,6 +13,8 @@ namespace InstallationManager
         /// </summary>
         string ApplicationManifest = null;
 
+        bool copyFailed = false;
+
         public ClickOnceProcessor()
         {
         }
@@ -47,6 +49,8 @@ namespace InstallationManager
             }
 
             CopyFiles();
+            if (copyFailed)
+                return;
 
             SignManifest();
 
@@ -74,6 +78,7 @@ namespace InstallationManager
 
         public void CopyFiles()
         {
+            copyFailed = false;
             try
             {
                 string clickOncePath = Path.GetDirectoryName(apps.GetSettingByKey("DeploymentManifestPath"));
@@ -192,6 +197,7 @@ namespace InstallationManager
             {
                 ExceptionWriter.WriteExceptions(ex);
                 RaiseCompeletedWithErrors(new TaskCompletedEventArgs(ex));
+                copyFailed = true;
             }
         }
     }
