@@ -109,7 +109,7 @@ namespace InstallationManager
                     try
                     {
                         // The shortcut goes to the all-users desktop, so writing it can fail
-                        // without admin rights; that IOException is swallowed and the install
+                        // without admin rights; that error is swallowed and the install
                         // still succeeds.
                         object shDesktop = "AllUsersDesktop";
                         WshShell shell = new WshShellClass();
@@ -120,7 +120,7 @@ namespace InstallationManager
                         shortcut.Description = ApplicationSettings.GetProductString("ProductNameShort");
                         shortcut.Save();
                     }
-                    catch (IOException)
+                    catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                     {
                         //Happens when trying to write to shortcut for all users on computers that you are not an administrator
                     }
