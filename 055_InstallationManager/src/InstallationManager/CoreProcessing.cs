@@ -588,11 +588,12 @@ namespace InstallationManager
                 Trace.WriteLine("Starting Aysnc download of " + fileGroup);
 
                 downloadCompleted = false;
+                downloadEnded = false;
                 ad.DownloadFileGroupAsync(fileGroup);
                 // Busy-waits on the UI thread, pumping messages with DoEvents so the ClickOnce
                 // completion and progress events can fire and the Cancel flag can be set from the
                 // form. Removing DoEvents would hang here forever.
-                while (!downloadCompleted && !Cancel)
+                while (!downloadEnded && !Cancel)
                 {
                     Application.DoEvents();
                 }
@@ -601,9 +602,12 @@ namespace InstallationManager
                     ad.DownloadFileGroupAsyncCancel(fileGroup);
                     return;
                 }
-                // Reached only when the completed handler set the flag; setting it again keeps the
-                // value true for Start's check that follows.
-                downloadCompleted = true;
+                // Reached only when the completed handler ended the download; a failed or cancelled
+                // download leaves the flag false for Start's check that follows and is reported.
+                if (!downloadCompleted)
+                {
+                    throw new ApplicationException("Unable to download file group " + fileGroup);
+                }
                 RaiseTaskCompleted(new System.EventArgs());
             }
             catch (System.Exception ex)
@@ -619,10 +623,17 @@ namespace InstallationManager
         /// </summary>
         private static int lastPercent = 0;
 
+        private bool downloadEnded;
+
         private void deployment_DownloadFileGroupCompleted(object sender, DownloadFileGroupCompletedEventArgs e)
         {
             Trace.WriteLine("Download for" + e.Group + " is complete" );
-            downloadCompleted = true;
+            if (e.Error != null)
+            {
+                ExceptionWriter.WriteExceptions(e.Error);
+            }
+            downloadCompleted = e.Error == null && !e.Cancelled;
+            downloadEnded = true;
         }
 
         private void deployment_DownloadFileGroupProgressChanged(object sender, DeploymentProgressChangedEventArgs e)
