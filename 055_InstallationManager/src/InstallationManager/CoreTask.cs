@@ -252,7 +252,7 @@ namespace InstallationManager
             prmsql.Append("	BEGIN\n");
             prmsql.Append("	UPDATE VersionPRM SET Status = 1\n");
             prmsql.AppendFormat("	Insert Into VersionPrm (PrmVersion, PRMSeq, Status, UserDefined, LastModifiedDate) Values ('{0}', {1}, {2}, {3}, '{4}')\n",
-                safeVersion, SequenceNumber, 0, 1, System.DateTime.Now);
+                safeVersion, SequenceNumber, 0, 1, System.DateTime.Now.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture));
             prmsql.Append("	END\n");
             Trace.WriteLine(prmsql.ToString(), "SQL");
             dbu.ExecuteNonQuery("prm", prmsql.ToString(), false);
