@@ -64,8 +64,11 @@ namespace InstallationManager
 			matrixCircularProgressControl.TickColor = Color.FromArgb(255, r, g, b);
 
 			// Initial placement before showing, because the handlers fire only on later changes.
-			parentForm_LocationChanged(null, System.EventArgs.Empty);
-			ContentPanel_SizeChanged(null, System.EventArgs.Empty);
+			if (parentControl != null)
+			{
+				parentForm_LocationChanged(null, System.EventArgs.Empty);
+				ContentPanel_SizeChanged(null, System.EventArgs.Empty);
+			}
 			this.Show(parent);
 		}
 
@@ -110,7 +113,7 @@ namespace InstallationManager
 			}
 			else
 			{
-				Point point = new Point(parentControl.Left, parentControl.Top);
+				Point point = new Point(0, 0);
 				newPoint = parentControl.PointToScreen(point);
 			}
 
@@ -130,7 +133,7 @@ namespace InstallationManager
 			}
 			else
 			{
-				point = new Point(parentControl.Left + parentControl.Width, parentControl.Top + parentControl.Height);
+				point = new Point(parentControl.Width, parentControl.Height);
 				point = parentControl.PointToScreen(point);
 			}
 
