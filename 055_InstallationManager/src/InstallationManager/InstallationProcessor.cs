@@ -36,6 +36,7 @@ namespace InstallationManager
         private string ServerName;
         private string DatabaseName;
         private DatabaseUtil dbu;
+        private bool processHalted;
 
         protected bool CommonDB = false;
         protected bool FormularyDB = false;
@@ -105,6 +106,8 @@ namespace InstallationManager
             {
                 LoadXmlTaskList(WizardNavigation.Instance.CurrentFullPath);
                 InternalProcess(false);
+                if (processHalted)
+                    return;
                 if (CommonDB)
                 {
                     FormularyDB = true;
@@ -118,6 +121,8 @@ namespace InstallationManager
                     DatabaseName = apps.GetSettingByKey("NewDatabaseName") + "_Formulary";
                     dbu = new DatabaseUtil(ServerName, DatabaseName);
                     InternalProcess(false);
+                    if (processHalted)
+                        return;
                 }
 
                 System.Diagnostics.Trace.WriteLine("Database Installation Completed Successfully");
@@ -140,14 +145,17 @@ namespace InstallationManager
         {
             try
             {
+                processHalted = false;
                 System.Diagnostics.Trace.WriteLine("Validating Installation Tasks please wait...");
                 if (!ProcessInstallation(true))
                 {
+                    processHalted = true;
                     return;
                 }
                 System.Diagnostics.Trace.WriteLine("Validating Installation Tasks completed.");
                 if (!ProcessInstallation(false))
                 {
+                    processHalted = true;
                     return;
                 }
                 if (!CommonDB)
@@ -160,6 +168,7 @@ namespace InstallationManager
             {
                 ExceptionWriter.WriteExceptions(ex);
                 RaiseCompeletedWithErrors(new TaskCompletedEventArgs(ex));
+                processHalted = true;
                 if (ThrowOnError)
                     throw;
             }
@@ -202,9 +211,8 @@ namespace InstallationManager
                         if (CommonDB && !FormularyDB)
                         {
                             System.Diagnostics.Trace.WriteLine(string.Format("The '{0}' database exists and will be replaced", DatabaseName));
-                            // The shared database is dropped during the validation pass, before
-                            // any task has run.
-                            DatabaseUtil.DropDatabase(ServerName, DatabaseName);
+                            // The shared database is dropped in the real pass, after validation
+                            // has succeeded.
                         }
                         else if (CommonDB && FormularyDB)
                         {
@@ -245,6 +253,10 @@ namespace InstallationManager
                 }
                 else
                 {
+                    if (CommonDB && !FormularyDB && DatabaseUtil.DatabaseExists(ServerName, DatabaseName))
+                    {
+                        DatabaseUtil.DropDatabase(ServerName, DatabaseName);
+                    }
                     if (!DatabaseUtil.DatabaseExists(ServerName, DatabaseName))
                     {
                         System.Diagnostics.Trace.WriteLine("Creating Database " + DatabaseName + Environment.NewLine + "MDF " + dbPath + Environment.NewLine + "LDF " + dbLogPath);
