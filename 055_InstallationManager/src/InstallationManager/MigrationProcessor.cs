@@ -915,6 +915,8 @@ namespace InstallationManager
 		{
 			if (MasterSchema == null)
 				MasterSchema = new DataSet();
+			else
+				MasterSchema.Clear();
 
 			string schema = string.Format("DataSchema_{0}_{1}.xml", ppv.Version, ppv.PrmSequence);
 			MasterSchema.ReadXml(Path.Combine(SchemaPath, schema));
