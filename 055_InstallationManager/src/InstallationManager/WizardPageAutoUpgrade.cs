@@ -126,7 +126,7 @@ namespace InstallationManager
           // "Table" is the name a DataSet gives the first unnamed result set.
           dvDataSource.Table = dsData.Tables[tableName];
           dvDataSource.AllowNew = false;
-          dvDataSource.AllowEdit = false;
+          dvDataSource.AllowEdit = true;
           dvDataSource.AllowDelete = false;
         }
         // we need to update the form's controls now that we're back on the main thread
@@ -246,7 +246,7 @@ namespace InstallationManager
       // check to see if we clicked a valid cell
       int columnIndex = e.ColumnIndex;
       int rowIndex = e.RowIndex;
-      if (e.RowIndex != -1)
+      if (e.RowIndex != -1 && e.ColumnIndex != -1)
       {
         // Cells whose values are not strings give null here, so no viewer opens for them.
         string cellValue = DataGridView[columnIndex, rowIndex].Value as string;
