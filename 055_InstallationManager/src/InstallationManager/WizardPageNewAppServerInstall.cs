@@ -140,7 +140,7 @@ namespace InstallationManager
             {
                if (action.CompareTo("Update") == 0)
                {
-                  if ( AppserverCheck( corePath, false ) )
+                  if ( AppserverCheck( corePath, true ) )
                      validAppServer = true;
                }
                else
