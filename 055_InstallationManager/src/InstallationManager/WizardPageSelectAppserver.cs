@@ -398,8 +398,9 @@ namespace InstallationManager
             if (fsp != null) { fsp.Dispose(); fsp = null; }
 
             DataGridView.MultiSelect = true;
-            // Handlers are added on every load. ButtonBrowse removes them before reloading so each
-            // click is handled once.
+            // Handlers are removed and added again on every load so each click is handled once.
+            DataGridView.CellClick -= new DataGridViewCellEventHandler(DataGridView_CellClick);
+            DataGridView.CellDoubleClick -= new DataGridViewCellEventHandler(DataGridView_CellDoubleClick);
             DataGridView.CellClick += new DataGridViewCellEventHandler(DataGridView_CellClick);
             DataGridView.CellDoubleClick += new DataGridViewCellEventHandler(DataGridView_CellDoubleClick);
 
@@ -477,7 +478,7 @@ namespace InstallationManager
             }
 
             //edit cell mode
-            if ((e.ColumnIndex == CellSQLServerIndex) || (e.ColumnIndex == CellDatabaseIndex))
+            if ((e.RowIndex != -1) && ((e.ColumnIndex == CellSQLServerIndex) || (e.ColumnIndex == CellDatabaseIndex)))
             {
                 // On a mouse click the current cell is already the clicked one.
                 DataGridView.CurrentCell.ReadOnly = false;
