@@ -39,7 +39,8 @@ namespace InstallationManager
 
             //Override the base values with the settings values
             TextBoxUNCPath.Text = string.IsNullOrEmpty(apps.GetSettingByKey("DeploymentManifestPath")) ? "" : apps.GetSettingByKey("DeploymentManifestPath");
-            TextBoxURL.Text = string.IsNullOrEmpty(apps.GetSettingByKey("DeploymentManifestURL")) ? "" : apps.GetSettingByKey("DeploymentManifestURL");
+            // A URL equal to the manifest path was saved from an empty override, so show it as empty.
+            TextBoxURL.Text = string.IsNullOrEmpty(apps.GetSettingByKey("DeploymentManifestURL")) || apps.GetSettingByKey("DeploymentManifestURL") == apps.GetSettingByKey("DeploymentManifestPath") ? "" : apps.GetSettingByKey("DeploymentManifestURL");
 
             //Show advanced mode options
             GroupBoxAdvanced.Visible = AdvancedMode;
