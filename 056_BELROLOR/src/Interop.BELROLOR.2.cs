@@ -249,6 +249,17 @@ public interface _Application3 : _Application2 {
 /// </summary>
 [Guid("E36C09EE-9CEF-4363-A0ED-ACBDC5A3E240"), ComImportAttribute, TypeLibTypeAttribute((short)4160)]
 public interface _Application4 : _Application3 {
+    [DispId(1)]
+    new IPatient Patient {
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        get;
+        [DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.Interface)]
+        set;
+    }
+
     [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     void SelectPatient([In, MarshalAs(UnmanagedType.BStr)]string Number);
     [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
@@ -288,6 +299,19 @@ public interface _Application4 : _Application3 {
     void UnlockPatient();
     [DispId(19), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
     void RecordTest([In] TestType TestType);
+    [DispId(20)]
+    new bool Visible {
+        [DispId(20), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+        [DispId(20), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [param: In]
+        set;
+    }
+    [DispId(21)]
+    new bool LoggedOn {
+        [DispId(21), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        get;
+    }
     /// <summary>
     /// Both credentials are passed as BSTRs, and the bool result reports whether the login
     /// succeeded.
