@@ -52,16 +52,20 @@ namespace cyviRix.Framework.ClientEndpoints
         }
         /// <summary>
         /// Process-wide flag, shared by all instances, that turns away a second direct write-off
-        /// while one is running. It is a plain static bool, not a lock.
+        /// while one is running. It is a plain static bool whose check and set are done under a lock.
         /// </summary>
         private static bool _inWriteoffProcess = false;
+        private static readonly object _writeoffProcessLock = new object();
 
         private static AR_SuperbillBalanceWriteoffResult SuperbillBalanceWriteoff_Direct(ObjectContext objectContext, AR_SuperbillBalanceWriteoffArgs writeoffArgs)
         {
             // A call made while another is running gets Success false and an empty dictionary, and
             // no write-off is done.
-            if (_inWriteoffProcess) {
-                return new AR_SuperbillBalanceWriteoffResult { RunAsJob = false, Success = false, Dictionary = new AR_SuperbillBalanceWriteoffResultDictionary() };
+            lock (_writeoffProcessLock) {
+                if (_inWriteoffProcess) {
+                    return new AR_SuperbillBalanceWriteoffResult { RunAsJob = false, Success = false, Dictionary = new AR_SuperbillBalanceWriteoffResultDictionary() };
+                }
+                _inWriteoffProcess = true;
             }
 
             try {
