@@ -105,8 +105,10 @@ namespace cyviRix.Framework.DirectMail.Attachments
 
 		private bool DecodeXmlAttachment(ObjectContext objectContext)
 		{
-			// XML content is read as UTF-8. Null content is not checked here, unlike the non-XML
-			// path.
+			// XML content is read as UTF-8. Null content fails here, as on the non-XML path.
+			if (attachmentData.Content == null)
+				return false;
+
 			string xml = Encoding.UTF8.GetString(attachmentData.Content);
 
 			if (string.IsNullOrEmpty(xml))
