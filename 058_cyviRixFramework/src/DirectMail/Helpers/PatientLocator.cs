@@ -134,8 +134,8 @@ namespace cyviRix.Framework.DirectMail.Helpers
         }
 
         /// <summary>
-        /// Name search scores across all same-named records: the score is never reset per person,
-        /// so points from earlier candidates carry into later ones.
+        /// Name search scores each same-named record on its own: the score is reset per person,
+        /// so points from earlier candidates do not carry into later ones.
         /// </summary>
         private void FindPersonByName(ObjectContext objectContext, PatientInformation patientInformation)
         {
@@ -152,9 +152,9 @@ namespace cyviRix.Framework.DirectMail.Helpers
             {
                 // One point just for first and last name matching an active record; one more field
                 // is needed to reach 2.0.
-                score++;
                 foreach (var person in foundPersons)
                 {
+                    score = 1.0;
                     if (CompareFields(NormalizeBirthDate(person.Birthdate.ToString(CultureInfo.InvariantCulture)), dob))
                     {
                         score++;
@@ -183,7 +183,7 @@ namespace cyviRix.Framework.DirectMail.Helpers
                             }
                         }
                     }
-                    // The first candidate at which the accumulated score reaches the minimum is
+                    // The first candidate whose own score reaches the minimum is
                     // taken.
                     if (score >= this.minimumScoreForMatch)
                     {
@@ -207,7 +207,7 @@ namespace cyviRix.Framework.DirectMail.Helpers
         {
             if (!string.IsNullOrEmpty(personBirthDate))
             {
-                return Convert.ToDateTime(personBirthDate).ToString("yyyyMMdd");
+                return Convert.ToDateTime(personBirthDate, CultureInfo.InvariantCulture).ToString("yyyyMMdd", CultureInfo.InvariantCulture);
             }
             return "";
         }
