@@ -115,11 +115,21 @@ namespace cyviRix.Framework.DirectMail.Nitor
 				throw new ArgumentNullException("dsn");
 
 			// Splitting on "\n" alone leaves a trailing "\r" on CRLF lines, which the Trim on the
-			// value removes; lines without a colon are skipped.
+			// value removes; lines starting with whitespace continue the previous field, and other
+			// lines without a colon are skipped.
 			string[] lines = dsn.Split(new string[] { "\n" }, StringSplitOptions.None);
+			string lastKey = null;
 
 			foreach (string line in lines)
 			{
+				if (lastKey != null && (line.StartsWith(" ") || line.StartsWith("\t")))
+				{
+					var more = line.Trim();
+					if (more.Length > 0)
+						fields[lastKey] = fields[lastKey] + " " + more;
+					continue;
+				}
+
 				var found = line.IndexOf(':');
 
 				if (found >= 0)
@@ -129,6 +139,7 @@ namespace cyviRix.Framework.DirectMail.Nitor
 					var key = line.Substring(0, found).ToLower();
 					var val = line.Substring(found + 1).Trim();
 					fields[key] = val;
+					lastKey = key;
 				}
 			}
 		}
