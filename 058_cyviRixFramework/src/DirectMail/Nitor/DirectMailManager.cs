@@ -274,8 +274,8 @@ namespace cyviRix.Framework.DirectMail.Nitor
 			var dmr = response.Data;
 
 			// Only traced here; the body is returned whatever its state.
-			if(!dmr.state.Equals("PASS"))
-				traceDirectMessage.TraceError("GetMessageByAcct failed: " + dmr.description);
+			if(dmr == null || dmr.state == null || !dmr.state.Equals("PASS"))
+				traceDirectMessage.TraceError("GetMessageByAcct failed: " + (dmr == null ? response.ErrorMessage : dmr.description));
 
 			return dmr;
 		}
@@ -303,9 +303,9 @@ namespace cyviRix.Framework.DirectMail.Nitor
 			client.Authenticator = new HttpBasicAuthenticator(daa.Username, daa.Password);
 
 			if (this.isDeprecatedVersion)
-				request.Resource = $"{uri}/{amp.Username}/{"FACILITY"}";
+				request.Resource = $"{uri}/{amp.Username}/{accountType}";
 			else
-				request.Resource = $"{uri}/{this.BuildFacilityAddress(amp.Username, fullyQualifiedDomainName)}/{"FACILITY"}";
+				request.Resource = $"{uri}/{this.BuildFacilityAddress(amp.Username, fullyQualifiedDomainName)}/{accountType}";
 
 			request.Method = Method.POST;
 			request.AddHeader("Content-Type", "application/x-www-form-urlencoded");
