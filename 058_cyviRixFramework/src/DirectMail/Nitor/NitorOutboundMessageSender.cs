@@ -106,11 +106,11 @@ namespace cyviRix.Framework.DirectMail.Nitor
 
               // Any state other than "PASS" stops here, so the message request is never sent and
               // the caller gets a FAIL response instead of an exception.
-              if (attachmentResp.Data.state != "PASS")
+              if (attachmentResp.Data == null || attachmentResp.Data.state != "PASS")
               {
                 DirectMailResponse failResponse = new DirectMailResponse();
                 failResponse.state = "FAIL";
-                failResponse.description = "Attachment send failed " + attachmentResp.Data.description;
+                failResponse.description = "Attachment send failed " + (attachmentResp.Data?.description ?? attachmentResp.ErrorMessage);
                 return failResponse;
               }
 
