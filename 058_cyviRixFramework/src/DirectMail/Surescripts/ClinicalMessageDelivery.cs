@@ -56,6 +56,14 @@ namespace cyviRix.Framework.DirectMail.Surescripts
                     continue;
                 }
 
+                if (recipient.MessageRoutingUid == Guid.Empty)
+                {
+                    traceDirectMessage.TraceError($"Unable to route message to {recipient.DirectAddress} reason: Unable to find Direct Address or destination.");
+                    recipient.ResponseCode = "601";
+                    recipient.ResponseDescription = "Unable to find Direct Address or destination.";
+                    continue;
+                }
+
                 traceDirectMessage.TraceInformation("Message has been delivered to {0}", recipient.DirectAddress);
                 recipient.Delivered = true;
             }
@@ -100,8 +108,8 @@ namespace cyviRix.Framework.DirectMail.Surescripts
 
         private List<Guid> GetMessageRoutingUidsToRouteTo(DirectMailMessage directMailMessage)
         {
-            // Recipients without a MessageRoutingUid are not routed. MessageRouted still marks
-            // them Delivered when routing succeeds for the others.
+            // Recipients without a MessageRoutingUid are not routed. MessageRouted records a "601"
+            // for them when routing succeeds for the others.
             return directMailMessage.Recipients
                 .Where(recipient => !recipient.Acknowledged && recipient.MessageRoutingUid != Guid.Empty)
                 .Select(recipient => recipient.MessageRoutingUid)
