@@ -27,6 +27,11 @@ namespace cyviRix.Framework.DirectMail.Surescripts.Messaging
         /// </summary>
         public static string Description(string code)
         {
+            if (code == null)
+            {
+                return null;
+            }
+
             Descriptions.TryGetValue(code, out var description);
             return description;
         }
