@@ -84,8 +84,8 @@ namespace cyviRix.Framework.DirectMail.Surescripts.Messaging
         {
             N2NMessageType message = new N2NMessageType
             {
-                version = "4",
-                release = "CIv1",
+                version = "CIv1",
+                release = "4",
                 Header = CreateMessageHeaderForAcknowledgment(directMailMessage),
                 Body = CreateMessageBodyForError(errorResponseStatus),
             };
@@ -97,8 +97,8 @@ namespace cyviRix.Framework.DirectMail.Surescripts.Messaging
         {
             N2NMessageType message = new N2NMessageType
             {
-                version = "4",
-                release = "CIv1",
+                version = "CIv1",
+                release = "4",
                 Header = CreateMessageHeaderForAcknowledgment(directMailMessage),
                 Body = CreateMessageBodyForStatus(responseStatus),
             };
