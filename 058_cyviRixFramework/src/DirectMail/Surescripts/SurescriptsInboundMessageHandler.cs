@@ -158,6 +158,7 @@ string.Empty,
                 // TransmissionData is left unmarked and unsaved, while no exception from the
                 // clinical path or later steps is caught here.
                 ProcessStatusUpdate(oc, td, message, originalTransmissionOutboundUid, directMessageError);
+                AcknowledgeInboundErrorOrVerifyMessage(oc, td, message, originalTransmissionOutboundUid);
             }
 
             // Reached only when no earlier step threw. Even an external Error message counts as
