@@ -287,6 +287,7 @@ namespace cyviRix.Framework.DravaTo
             }
             catch
             {
+               successCode = false;
                package.RawReturn = "DeserializeObject<Error_Result> failed." + Environment.NewLine + package.RawReturn;
             }
          }
