@@ -1,6 +1,5 @@
 // Stand-in for the quality measure engine that computes a document batch's aggregate, which is not
-// rebuilt here: the batch stays without its aggregate and the log says so. It does not throw, as its
-// caller awaits it from an async void method.
+// rebuilt here: the batch stays without its aggregate and the log says so. It does not throw.
 using System;
 using System.Threading.Tasks;
 using cyviRix.Framework.Interfaces;

@@ -117,10 +117,9 @@ namespace cyviRix.Framework.JobTask
 
 		/// <summary>
 		/// Creates a document batch from the report parameters and builds its aggregate. The method
-		/// is async void, so callers cannot await it, and exceptions thrown after the first await
-		/// do not reach their catch.
+		/// waits for the aggregate to be built, so exceptions reach the caller's catch.
 		/// </summary>
-		public async void InsertIntoDocumentBatch(Framework.Interfaces.IDBContext dbContext, string batchtype, NameValueCollection parameters)
+		public void InsertIntoDocumentBatch(Framework.Interfaces.IDBContext dbContext, string batchtype, NameValueCollection parameters)
 		{
 			using (Neo.Core.ObjectContext context = dbContext.GetObjectContext("InsertIntoDocumentBatch", true))
 			{
@@ -130,7 +129,7 @@ namespace cyviRix.Framework.JobTask
 				documentBatch.PatientReportBatchExportFilename = documentBatch.DefaultPatientReportBatchExportFilename( parameters["Provider"] );
 				documentBatch.Context.SaveChanges( true );
 				DocumentBatchAggregate dba = new DocumentBatchAggregate();
-				await dba.GenerateDocumentBatchAggregateAsync( dbContext, documentBatch.DocumentBatchUid );
+				dba.GenerateDocumentBatchAggregateAsync( dbContext, documentBatch.DocumentBatchUid ).GetAwaiter().GetResult();
 			}
 		}
 
