@@ -44,6 +44,30 @@ namespace AppServer.Tests
         }
 
         [Fact]
+        public void A_dictation_whose_export_fails_stays_unsent()
+        {
+            string folder = Path.Combine(session.DataDir, "dictated");
+            Guid dictationUid, scheduleUid;
+            using (ObjectContext oc = session.Open())
+            {
+                Transcriptionist transcriptionist = Transcriptionist(oc);
+                transcriptionist.PathToDictatedFiles = folder;
+                VoiceAttachment dictation = Dictation(oc, transcriptionist, "recording.wav");
+                dictation.ReadyToTranscribe = true;
+                dictationUid = dictation.AttachmentUid;
+                scheduleUid = session.Schedule(oc, typeof(ExportDictation).AssemblyQualifiedName);
+                oc.SaveChanges();
+            }
+
+            var run = session.RunDue(scheduleUid);
+
+            Assert.Equal(JobHistory.JobStatus.Success, run.Status);
+            Assert.False(Directory.Exists(folder));
+            using (ObjectContext oc = session.Open())
+                Assert.Null(new VoiceAttachmentFactory(oc).FindObject(dictationUid).DateSentNull);
+        }
+
+        [Fact]
         public void The_transcription_import_files_the_transcription_with_its_dictation()
         {
             string folder = Directory.CreateDirectory(Path.Combine(session.DataDir, "transcribed")).FullName;

@@ -69,8 +69,9 @@ namespace cyviRix.Framework.Transcription
                 // carries them.
                 voiceAttachment.Attachment.FileExtension = "wav";
                 voiceAttachment.Attachment.FileName = (string)context.ExecuteScalar("LoadVMCVoiceFilename '" + voiceAttachment.AttachmentUid.ToString() + "'", null);
-                // DateSent is set before the export, so it is already set if the export fails; the
-                // save below persists it either way.
+                // DateSent is set before the export and restored if the export fails, so the save
+                // below leaves a failed attachment unsent.
+                var previousDateSent = voiceAttachment.DateSentNull;
                 voiceAttachment.DateSent = DateTime.Now;
 
                 exportVoiceFile.ExportVoiceAttachment(path, voiceAttachment);
@@ -87,6 +88,7 @@ namespace cyviRix.Framework.Transcription
                     {
                         logger.Debug(exportVoiceFile.ErrorMessage);
                     }
+                    voiceAttachment.DateSentNull = previousDateSent;
                     // Stops after the first failure, so later attachments wait for the next run.
                     break;
                 }
