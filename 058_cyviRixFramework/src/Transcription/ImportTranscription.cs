@@ -62,12 +62,15 @@ namespace cyviRix.Framework.Transcription
                 if (logger.IsDebugEnabled) logger.Debug("Processing folder: " + path);
                 ProcessFilenames(System.IO.Directory.GetFiles(path));
             }
+            catch (System.IO.DirectoryNotFoundException)
+            {
+                // A missing folder is skipped.
+            }
             catch (Exception ex)
             {
                 string errorFragment = "Could not find a part of the path";
-                // Substring throws if the message is shorter than the fragment, and that exception
-                // escapes the catch.
-                if (ex.Message.Substring(0, errorFragment.Length).ToLower() != errorFragment.ToLower())
+                // Messages are compared by prefix, so a message shorter than the fragment is rethrown.
+                if (!ex.Message.StartsWith(errorFragment, StringComparison.OrdinalIgnoreCase))
                 {
                     throw;
                 }
