@@ -4,6 +4,7 @@ using Neo.Core;
 using Neo.Framework;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Xml;
 using cyviRix.JobEngine.Jobs;
@@ -83,8 +84,8 @@ namespace cyviRix.Framework.Utility
                 // that gives "A123".
                 string AccessionNumber = fileName.Name.Split('.')[0];
 
-                // DICOM person names are Last^First. A name without "^" makes name[1] throw.
-                var name = PatName.Split('^');
+                // DICOM person names are Last^First. A name without "^" gives an empty first name.
+                var name = (PatName + "^").Split('^');
                 Patient pat = null;
                 string errMsg = null;
                 ObservationOrder oo = new ObservationOrderFactory(_objContext).FindFirst("CyvirixAccessionNumber = {0}", AccessionNumber);
@@ -164,9 +165,9 @@ namespace cyviRix.Framework.Utility
                 {
                     foreach (var pt in result2)
                     {
-                        // DateTime.Parse uses the current culture, so a DICOM date like "19800131"
-                        // may not parse and throws.
-                        if (pt.Birthdate.ToString("MM/dd/yyyy") == DateTime.Parse(PatDOB).ToString("MM/dd/yyyy"))
+                        // A DICOM date like "19800131" is read exactly; other forms use
+                        // DateTime.Parse with the current culture.
+                        if (pt.Birthdate.ToString("MM/dd/yyyy") == ParseDob(PatDOB).ToString("MM/dd/yyyy"))
                         {
                             patient = new PatientFactory(_objContext).FindObject(pt.PersonUid);
                             return true;
@@ -180,6 +181,14 @@ namespace cyviRix.Framework.Utility
 
             errorMessage = "No Patient Found.";
             return false;
+        }
+
+        private static DateTime ParseDob(string dob)
+        {
+            DateTime d;
+            if (DateTime.TryParseExact(dob, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+                return d;
+            return DateTime.Parse(dob);
         }
 
         private void AttachDICOM(string filename, ObservationOrder oo)
