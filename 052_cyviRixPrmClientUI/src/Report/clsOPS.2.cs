@@ -399,6 +399,7 @@ namespace cyviRix.Prm.Client.UI.Report
             bool active = false;
             DateTime modifiedDate = DateTime.MinValue;
             string strFilteredByRestrictedVisit = string.Empty;
+            bool hasRows = false;
 
             //Get Diagnoses
             if (strKeyType == "Medical History" || strKeyType == "Active Problem")
@@ -463,6 +464,7 @@ namespace cyviRix.Prm.Client.UI.Report
                             rtn += mobjHtmlWriter.GetTableColumn(pdx.RecordDateTime.Value.ToShortDateString(), pdx.IsActive, false, true, "");
                         }
                         html += mobjHtmlWriter.GetTableRow(rtn);
+                        hasRows = true;
 
                         // Keep the latest modified date across all rows shown.
                         if (pdx.LastModifiedDate.CompareTo(modifiedDate) > 0)
@@ -606,15 +608,16 @@ namespace cyviRix.Prm.Client.UI.Report
                     }
 
                     html += mobjHtmlWriter.GetTableRow(rtn);
+                    hasRows = true;
 
                     if (ph.LastModifiedDate.CompareTo(modifiedDate) > 0)
                         modifiedDate = ph.LastModifiedDate;
                 }
             }
 
-            // html is non-empty whenever there are diagnoses or history entries, because the
-            // header alone makes it non-empty.
-            if (html != "")
+            // Only a diagnosis or history row that was kept makes a table; otherwise the else
+            // branch below reports history filtered by restricted visits.
+            if (hasRows)
             {
                 strLastEditDate = modifiedDate.ToString();
                 html = mobjHtmlWriter.GetTable(html, true);
