@@ -205,7 +205,7 @@ namespace fyiReporting.RdlDesign
         {
             DynamicQualifier findQualifier = new DynamicQualifier();
             findQualifier.AppendCondition("Name", name);
-            findQualifier.AppendCondition("ExternalId", externalId);
+            findQualifier.AppendCondition("ExternalID", externalId);
             findQualifier.AppendCondition("Guid", guid);
             findQualifier.AppendCondition("Server", tag);
             this.Find(findQualifier, null,false);
