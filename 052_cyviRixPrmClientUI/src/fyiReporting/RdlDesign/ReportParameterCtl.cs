@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Xml;
 using System.Text;
@@ -549,7 +550,7 @@ namespace fyiReporting.RdlDesign
                 string sTemp = s.Substring(0, s.Length - 2);
                 try
                 {
-                    dValue = Convert.ToDecimal(sTemp);
+                    dValue = Convert.ToDecimal(sTemp, CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -572,11 +573,11 @@ namespace fyiReporting.RdlDesign
             #region Parameters
 
             //Load parameters or default values   
-            string sTextboxHeight = RDLConstants.REPORT_PAGEHEADER_TEXTBOX_HEIGHT.ToString().Trim() + "in";
+            string sTextboxHeight = RDLConstants.REPORT_PAGEHEADER_TEXTBOX_HEIGHT.ToString(CultureInfo.InvariantCulture).Trim() + "in";
             decimal dTemp = 0M;
             string sTextboxTopInInches = string.Empty;
-            string sHeight = dHeightOfPageHeader.ToString().Trim() + "in";
-            string sWidth = dWidthOfPageHeader.ToString().Trim() + "in";
+            string sHeight = dHeightOfPageHeader.ToString(CultureInfo.InvariantCulture).Trim() + "in";
+            string sWidth = dWidthOfPageHeader.ToString(CultureInfo.InvariantCulture).Trim() + "in";
 
             #endregion
 
@@ -603,7 +604,7 @@ namespace fyiReporting.RdlDesign
             // later box adds textbox height H plus gap G. Example: the second parameter box is at
             // M + 3(H + G).
             dTemp = dTemp + RDLConstants.REPORT_PAGEHEADER_TOP_MARGIN;
-            sTextboxTopInInches = dTemp.ToString().Trim() + "in";
+            sTextboxTopInInches = dTemp.ToString(CultureInfo.InvariantCulture).Trim() + "in";
             _Draw.SetElement(textBox1, "Top", sTextboxTopInInches);
             _Draw.SetElement(textBox1, "Left", "0in");
             // Every header textbox spans the summed REPORTDATA column width, so that centred text
@@ -653,7 +654,7 @@ namespace fyiReporting.RdlDesign
             XmlNode textBox2 = _Draw.CreateElement(oPageHeaderReportItems, "Textbox", null);
             _Draw.SetElementAttribute(textBox2, "Name", "PageHeader_ExecutionTime");
             dTemp = dTemp + RDLConstants.REPORT_PAGEHEADER_TEXTBOX_HEIGHT + RDLConstants.REPORT_PAGEHEADER_HEIGHT_BETWEEN_TEXTBOXES;
-            sTextboxTopInInches = dTemp.ToString().Trim() + "in";
+            sTextboxTopInInches = dTemp.ToString(CultureInfo.InvariantCulture).Trim() + "in";
             _Draw.SetElement(textBox2, "Top", sTextboxTopInInches);
             _Draw.SetElement(textBox2, "Left", "0in");
             _Draw.SetElement(textBox2, "Width", sWidth);
@@ -708,7 +709,7 @@ namespace fyiReporting.RdlDesign
                     // produce duplicate names.
                     _Draw.SetElementAttribute(textBoxN, "Name", "Param" + param.SQLColumnName);
                     dTemp = dTemp + RDLConstants.REPORT_PAGEHEADER_TEXTBOX_HEIGHT + RDLConstants.REPORT_PAGEHEADER_HEIGHT_BETWEEN_TEXTBOXES;
-                    sTextboxTopInInches = dTemp.ToString().Trim() + "in";
+                    sTextboxTopInInches = dTemp.ToString(CultureInfo.InvariantCulture).Trim() + "in";
                     _Draw.SetElement(textBoxN, "Top", sTextboxTopInInches);
                     _Draw.SetElement(textBoxN, "Left", "0in");
                     _Draw.SetElement(textBoxN, "Width", sWidth);
