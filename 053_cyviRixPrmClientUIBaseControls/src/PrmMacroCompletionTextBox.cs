@@ -82,12 +82,13 @@ namespace cyviRix.Prm.Client.UI.BaseControls
         protected override void OnTextBoxKeyPress(KeyPressEventArgs e)
         {
             // Checked before the selection branch. With Enter treated as navigation, an Enter
-            // press here only moves focus to a visible list and is swallowed.
+            // press here only moves focus to a visible list and is swallowed; '(' is swallowed
+            // only when it moves focus to the visible list.
             if (prmMacroCompletion.IsNavigationKey(e.KeyChar))
             {
                 if (prmMacroCompletion.CompletionListVisible)
                     prmMacroCompletion.Focus();
-                e.Handled = true;
+                e.Handled = e.KeyChar == '\r' || prmMacroCompletion.CompletionListVisible;
             }
             else if (e.KeyChar == 27)
             {
