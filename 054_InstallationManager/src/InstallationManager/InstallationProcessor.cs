@@ -153,8 +153,8 @@ namespace InstallationManager
         /// <summary>
         /// Makes a full validation pass over every task first, then a real pass, so that missing
         /// files or a bad common version stop the install before anything is changed. A false
-        /// result from either pass ends processing quietly. That happens on the stop task id or on
-        /// cancel.
+        /// result from either pass ends the whole run quietly. That happens on the stop task id or
+        /// on cancel.
         /// </summary>
         private void InternalProcess(bool ThrowOnError)
         {
@@ -165,12 +165,14 @@ namespace InstallationManager
 
                 if (!this.ProcessInstallation(true))
                 {
+                    this.processHalted = true;
                     return;
                 }
                 Trace.WriteLine("Validating Installation Tasks completed.");
 
                 if (!this.ProcessInstallation(false))
                 {
+                    this.processHalted = true;
                     return;
                 }
 
