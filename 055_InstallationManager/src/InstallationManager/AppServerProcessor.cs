@@ -576,9 +576,10 @@ namespace InstallationManager
 			}
 			catch (Exception processException)
 			{
-				// With AutoUpgrade the exception is rethrown so the caller's per-row handler marks
-				// that app server failed; otherwise it is logged and reported here.
-				if (this.AutoUpgrade)
+				// With AutoUpgrade or several app servers the exception is rethrown so the caller's
+				// per-row handler marks that app server failed; otherwise it is logged and reported
+				// here.
+				if (this.AutoUpgrade || !this.SingleAppServer)
 				{
 					throw;
 				}
