@@ -757,10 +757,12 @@ namespace InstallationManager {
 		}
 
 		public void LoadSchemafromFile(PrmVersion ppv) {
-			// ReadXml merges into an existing MasterSchema, so data from an earlier database in
-			// the same run can remain.
+			// ReadXml merges into an existing MasterSchema, so the rows of an earlier database in
+			// the same run are cleared first.
 			if (MasterSchema == null) {
 				MasterSchema = new DataSet();
+			} else {
+				MasterSchema.Clear();
 			}
 
 			string filename = string.Format("DataSchema_{0}_{1}.xml", ppv.Version, ppv.PrmSequence);
