@@ -287,8 +287,8 @@ namespace InstallationManager
 						{
 							bSuccess = false;
 							LocalTrace(ExceptionWriter.WriteExceptionString(exc, false), false);
-							row["Message"] = " Failed - Please see log file\r\n\t" + logTracing.LogFile;
-							this.RaiseCompletedWithLogFile(new TaskCompletedEventArgs(exc, logTracing.LogFile));
+							row["Message"] = " Failed - Please see log file\r\n\t" + logTracing?.LogFile;
+							this.RaiseCompletedWithLogFile(new TaskCompletedEventArgs(exc, logTracing?.LogFile));
 						}
 						else
 							throw;
