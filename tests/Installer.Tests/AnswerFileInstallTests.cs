@@ -79,6 +79,22 @@ namespace Installer.Tests
         }
 
         [Fact]
+        public void PackageStoppedAfterAFailedTaskReportsTheFailure()
+        {
+            // The package's script is not in its Scripts folder; the run stops before task 1.
+            string oldLog = Path.Combine(root, "old.log");
+            File.WriteAllText(oldLog, "log");
+            WritePackage("Type=\"sql\" TargetDatabase=\"PRM\" Name=\"update.sql\"", DeleteFileTask(oldLog));
+            ApplicationSettings.appSettings.SetSettingByKey("StopTaskOrderId", "1");
+
+            Exception error = Assert.ThrowsAny<Exception>(() => new PackageProcessor().ProcessTasks());
+
+            Assert.Contains("update.sql", error.Message);
+            Assert.True(File.Exists(oldLog));
+            Assert.DoesNotContain("Processing Completed Successfully", trace.ToString());
+        }
+
+        [Fact]
         public void SilentAppServerAddWritesThePrmConfigOfTheAnswerFile()
         {
             // The Application Server files of the install media, with the PRM.config shipped beside them.

@@ -95,8 +95,8 @@ namespace InstallationManager {
                 }
 
                 LocalTrace("Processing Completed Successfully", false);
-                // Completion is raised here only when CheckActionList is set; the stop-point path
-                // in StartFromNode raises it on its own.
+                // Completion is raised here only when CheckActionList is set, also after the stop
+                // point in StartFromNode.
                 if (CheckActionList) {
                     RaiseCompleted(new EventArgs());
                 }
@@ -259,7 +259,8 @@ namespace InstallationManager {
                 // up to 4 and leaves task 5 unrun.
                 if (TaskOrdinal == StopTaskOrderId) {
                     this.LocalTrace("The StopTaskOrderId was reached.", false);
-                    RaiseCompleted(new EventArgs());
+                    if (!string.IsNullOrEmpty(sError))
+                        throw new Exception(sError);
                     return false;
                 }
                 else if (Cancel) {
