@@ -213,7 +213,7 @@ namespace InstallationManager
                             }
                             name = RootPath + "/" + DataLocation + "/" + TaskNode.Attributes["Name"].Value;
                             string tableName = "";
-                            tableName = TaskNode.Attributes["bcpTarget"].Value;
+                            tableName = ((XmlElement)TaskNode).GetAttribute("bcpTarget");
                             // An empty bcpTarget takes the table name from the file name up to the
                             // first dot, e.g. "Customer.dat" gives "Customer"; a name without a
                             // dot throws here.
