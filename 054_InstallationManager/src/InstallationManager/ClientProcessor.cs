@@ -108,8 +108,9 @@ namespace InstallationManager
 
                     System.Diagnostics.Trace.WriteLine("Successfully copied " + num.Number + " files to " + dirClientServer);
                     
-                    // Only IOException is swallowed, so a missing shortcut does not fail the step;
-                    // other errors, such as COM failures, still reach the outer handler.
+                    // Only IOException and a denied access are swallowed, so a missing shortcut does
+                    // not fail the step; other errors, such as COM failures, still reach the outer
+                    // handler.
                     try
                     {
                         // Add PRM shortcut to PRM the desktop
@@ -122,6 +123,7 @@ namespace InstallationManager
                         shortcutPRM.Save();
                     }
                     catch (System.IO.IOException) { }  
+                    catch (UnauthorizedAccessException) { }
                 }
                 else if (action.CompareTo("Remove") == 0)
                 {
