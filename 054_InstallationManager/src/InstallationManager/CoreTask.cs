@@ -241,9 +241,9 @@ namespace InstallationManager
             sqlcmd.Append("\tELSE\n");
             sqlcmd.Append("\tBEGIN\n");
             sqlcmd.Append("\tUPDATE VersionPRM SET Status = 1\n");
-            // DateTime.Now is formatted with the current culture, so the server must be able to
-            // parse that format.
-            sqlcmd.AppendFormat("\tInsert Into VersionPrm (PrmVersion, PRMSeq, Status, UserDefined, LastModifiedDate) Values ('{0}', {1}, {2}, {3}, '{4}')\n", safeVersion, SequenceNumber, 0, 1, DateTime.Now);
+            // DateTime.Now is written in the ISO 8601 form, which the server parses whatever its
+            // date language.
+            sqlcmd.AppendFormat("\tInsert Into VersionPrm (PrmVersion, PRMSeq, Status, UserDefined, LastModifiedDate) Values ('{0}', {1}, {2}, {3}, '{4}')\n", safeVersion, SequenceNumber, 0, 1, DateTime.Now.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture));
             sqlcmd.Append("\tEND\n");
 
             Trace.WriteLine(sqlcmd.ToString(), "SQL");
