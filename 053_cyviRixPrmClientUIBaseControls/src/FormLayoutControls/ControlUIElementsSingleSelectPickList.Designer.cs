@@ -32,7 +32,8 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls
         public Control SelectedItem
         {
             get {
-
+                if (prmCheckBoxShowOnlySelected.Checked)
+                    return _selectedItem;
                 return prmListBoxUIControls.SelectedItem as Control;
             }
         }
@@ -64,7 +65,9 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls
             {
                 prmListBoxUIControls.SelectionMode = SelectionMode.One;
                 prmListBoxUIControls.SelectedItem = null;
-                LoadItems(true);
+                LoadItems();
+                if (_selectedItem != null)
+                    prmListBoxUIControls.SelectedItem = _selectedItem;
 
             }
         }
@@ -138,8 +141,10 @@ namespace cyviRix.Prm.Client.UI.BaseControls.FormLayoutControls
                 {
                     if (((Control)c).Name.ToLower().Contains(prmTextBoxSearch.Text.ToLower()))
                     {
+                        bool wasSelected = prmListBoxUIControls.GetSelected(index);
                         prmListBoxUIControls.SetSelected(index, true);
-                        prmListBoxUIControls.SetSelected(index, false); // remove the selection, solved problem with selecting field and row contain that meet the search criteria.
+                        if (!wasSelected)
+                            prmListBoxUIControls.SetSelected(index, false); // remove the selection, solved problem with selecting field and row contain that meet the search criteria.
                         break;
                     }
                     index++;
