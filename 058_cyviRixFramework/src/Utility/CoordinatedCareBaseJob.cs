@@ -235,8 +235,16 @@ namespace cyviRix.Framework.Utility
 			// Item8.
 			DxCodeName = parametersOK.Item8.dxcode;
 			// The configured day is placed in the current month, so it must exist in that month. A
-			// value of 31 throws in a 30-day month, and 0 or a negative value always throws.
-			DateOfService = new DateTime(DateTime.Today.Year, DateTime.Today.Month, parametersOK.Item8.dos.Value);
+			// missing value or a day outside the current month is reported as a parameter error.
+			var today = DateTime.Today;
+			var dos = parametersOK.Item8.dos;
+			if (!dos.HasValue || dos.Value < 1 || dos.Value > DateTime.DaysInMonth(today.Year, today.Month))
+			{
+				var dosMessage = JobName + " -- Critical Error -- Can NOT start job." + Environment.NewLine + "Day of service '" + dos + "' is not a valid day in the current month. Check ListProductParameter table where ParameterName = '" + ParameterName_DayOfService + "'";
+				ErrorLog(dosMessage);
+				return (false, dosMessage);
+			}
+			DateOfService = new DateTime(today.Year, today.Month, dos.Value);
 
 			var ProcedureModifierOptional = ValidateParameter_GUID(ProcedureModifier, "Procedure Modifier", ParameterName_ProcedureModifier);
 			// The modifier is optional. Zero rows or more than one row both leave it null instead
@@ -294,6 +302,7 @@ namespace cyviRix.Framework.Utility
 			if (!procedureValidation.success ||
 				!providerValidation.success ||
 				!financialcenterValidation.success ||
+				!superbillstatusValidation.success ||
 				!dayofserviceValidation.success
 				)
 			{
@@ -577,6 +586,7 @@ namespace cyviRix.Framework.Utility
 				}
 				catch (Exception ex)
 				{
+					errorCnt++;
 					var message6 = string.Format("{0}: could not process patient ({1} of {2}), {3}, {4}: ID, {5}. EXCEPTION FOLLOWS.{6}{7}", JobName, successCnt + 1, PatientList.Count, patient.Person.LastName, patient.Person.FirstName, patient.ExternalID, Environment.NewLine, ex.Message);
 					ErrorLog(message6);
 					WriteDatabaseMessage(context, patient, false, message6, CCType, null, null, _jobHost?.JobHistory?.JobHistoryUid);
