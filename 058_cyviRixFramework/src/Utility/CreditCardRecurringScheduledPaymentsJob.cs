@@ -27,8 +27,12 @@ namespace cyviRix.Framework.Utility
             DateTime runDate = GetRunDate(xmlnodes);
 
             List<int> merchIds = GetMerchIds(xmlnodes);
-            // Only the first merchant id is used; an empty list makes this indexer throw before
-            // any payment runs.
+            // Only the first merchant id is used; an empty list fails the job with the collected
+            // configuration errors before any payment runs.
+            if (merchIds.Count == 0)
+            {
+                throw new Exception(Errors);
+            }
             int merchId = merchIds[0];
 
             Guid batchOwner = GetBatchOwner(xmlnodes);
