@@ -20,6 +20,9 @@ namespace cyviRix.Framework.Utility {
             // A missing batch owner does not stop the job here: it comes back as Guid.Empty and
             // the message is added to Errors.
             var batchOwner = GetBatchOwner(node);
+            if (!string.IsNullOrEmpty(Errors)) {
+                resultBuilder.Append(Errors);
+            }
             var workflowLogUid = Process(dbContext, batchOwner, resultBuilder);
             eo.AuditWorkflowLogUid = workflowLogUid;
 
@@ -34,8 +37,8 @@ namespace cyviRix.Framework.Utility {
             var workflowLog = WorkflowLog.Create("CreditCardRefreshARPConsentsJob.StartJob", 2);
             var workflowLogUid = Guid.Empty;
             try {
-                // Errors is cleared here, which drops any batch-owner error GetBatchOwner just
-                // added, so that error never reaches resultBuilder.
+                // Errors is cleared here; any batch-owner error GetBatchOwner added was already
+                // copied to resultBuilder by StartJob.
                 Errors = string.Empty;
                 ICreditCardProcessor creditCardProcessor = new EZPayProcessor(dbContext);
                 ProcessCreditCardRefreshArpConsents(dbContext, creditCardProcessor, batchOwner, workflowLog);
@@ -48,6 +51,10 @@ namespace cyviRix.Framework.Utility {
             } catch (Exception e) {
                 workflowLog.Add("Exception Caught In Job", true);
                 workflowLog.Add("Exception: " + e.Message, true);
+                if (errorBuilder.Length > 0) {
+                    errorBuilder.Append(Environment.NewLine);
+                }
+                errorBuilder.Append(e.Message);
             } finally {
                 var writeArgs = new WorkflowAuditWriteArgs() {
                     WorkflowDescription = "Credit Card Full Refresh ARP Consents Job",
