@@ -131,8 +131,8 @@ namespace cyviRix.Framework.Utility
 
             FetchSpecification<PatientConnectUsage> fs = new FetchSpecification<PatientConnectUsage>();
             // The filter is a strict "greater than" on the last day of M-2, so it selects rows
-            // from the 1st of M-1 onward. It has no upper bound, so rows from month M also match.
-            fs.Qualifier = Qualifier.Format("StartDate > {0} and (Category = 'group-rooms-participant-minutes' or Category = 'sms' or Category = 'small-group-rooms-participant-minutes')", lastInDate);
+            // from the 1st of M-1 onward. The upper bound is the 1st of M, so rows from month M do not match.
+            fs.Qualifier = Qualifier.Format("StartDate > {0} and StartDate < {1} and (Category = 'group-rooms-participant-minutes' or Category = 'sms' or Category = 'small-group-rooms-participant-minutes')", lastInDate, currDate);
             IEntityObjectList<PatientConnectUsage> usageList = oc.GetObjects<PatientConnectUsage>(fs);
 
             // FirstOrDefault takes one row per category. If several rows share a category, the one
