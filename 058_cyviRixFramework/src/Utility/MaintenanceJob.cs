@@ -109,9 +109,9 @@ namespace cyviRix.Framework.Utility
                             // Status 2 marks the start and 3 a failure in the 'Weekly Updates'
                             // parameter row.
                             UpdateLPP(dbContext, "RunWeeklyUpdates Started", 2);
-                            // The task is not awaited, so the maintenance procedure below runs at
-                            // once, and failures inside the task never reach the catch below or
-                            // the support e-mail.
+                            // The task is waited on, so the maintenance procedure below runs after
+                            // it, and failures inside the task reach the catch below and the
+                            // support e-mail.
                             Task.Run(async () =>
                             {
                                 await PRMUpdates.RunWeeklyUpdates(baseURL, PRMDBVer, regInfo.CustomerNumber, dbContext.Server, dbContext.Database);
@@ -125,7 +125,7 @@ namespace cyviRix.Framework.Utility
                                     await Task.Delay(new TimeSpan(0, i * 5, 0));
                                     RegistrationSvc.CallRegistration(dbContext, false);
                                 }
-                            });
+                            }).Wait();
 
                         }
                         catch (Exception exu)
