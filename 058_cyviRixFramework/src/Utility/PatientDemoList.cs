@@ -81,18 +81,17 @@ namespace cyviRix.Framework.Utility
                             {
                                 if (!patientDataSet.Tables[0].Rows[i].Table.Columns[index2].ColumnName.Equals("LastModifieddate"))
                                 {
-                                    // Quotes are added but embedded quotes are not escaped.
+                                    // Quotes are added and embedded quotes are doubled.
                                     sb.Append('"');
-                                    sb.Append(item.ToString());
+                                    sb.Append(item.ToString().Replace("\"", "\"\""));
                                     sb.Append('"');
                                     sb.Append(',');
                                 }
                                 else
                                 {
                                     // Reformatted to yyyyMMddHHmmss and emitted after all other
-                                    // columns; a DBNull value gives an empty string, which makes
-                                    // Convert.ToDateTime throw.
-                                    lastmoddatetime = Convert.ToDateTime(item.ToString()).ToString("yyyyMMddHHmmss");
+                                    // columns; a DBNull value is emitted as an empty string.
+                                    lastmoddatetime = item == DBNull.Value ? "" : Convert.ToDateTime(item.ToString()).ToString("yyyyMMddHHmmss");
                                 }
                             }
                             index2 += 1;
