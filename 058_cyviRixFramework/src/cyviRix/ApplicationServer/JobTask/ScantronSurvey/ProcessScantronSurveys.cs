@@ -107,11 +107,11 @@ namespace cyviRix.ApplicationServer.JobTask.ScantronSurvey
 
                 if (strImagePath != null && strImagePath.Length > 0)
                 {
-                    // The pattern is the XML base name followed by a wildcard. For scan1.xml this
-                    // matches scan1.tif, and it also matches scan10.tif. Only the first match
+                    // The pattern is the XML base name followed by a dot and a wildcard. For
+                    // scan1.xml this matches scan1.tif but not scan10.tif. Only the first match
                     // returned is attached and deleted, and any other matches are left in the
                     // folder.
-                    string[] files = Directory.GetFiles(strImagePath, shortXMLFilename + "*");
+                    string[] files = Directory.GetFiles(strImagePath, shortXMLFilename + ".*");
 
                     if (files.Length > 0)
                     {
@@ -137,7 +137,7 @@ namespace cyviRix.ApplicationServer.JobTask.ScantronSurvey
 
                 if (strImagePath != null && strImagePath.Length > 0)
                 {
-                    string[] files = Directory.GetFiles(strImagePath, shortXMLFilename + "*");
+                    string[] files = Directory.GetFiles(strImagePath, shortXMLFilename + ".*");
 
                     if (files.Length > 0)
                     {
@@ -177,7 +177,14 @@ namespace cyviRix.ApplicationServer.JobTask.ScantronSurvey
 
             if (xmlDoc != null)
             {
-                xmlDoc.Load(xmlFilePath);
+                try
+                {
+                    xmlDoc.Load(xmlFilePath);
+                }
+                catch (XmlException ex)
+                {
+                    HandleError(string.Format(SURVEYERR + "The xml file, {0}, could not be read: {1}", xmlFilePath, ex.Message), xmlFilePath);
+                }
 
                 string formID = utils.GetFormID(xmlDoc);
 
@@ -312,7 +319,6 @@ namespace cyviRix.ApplicationServer.JobTask.ScantronSurvey
                     // this single import only.
                     relSurveyPatient.ExpirationDate = relSurveyPatient.EffectiveDate;
                     relSurveyPatient.OneTime = true;
-                    bool bResponsesFound = false;
 
                     foreach (ListScantronSurveyFormFields field in formDefinition.ListScantronSurveyFormFieldsScantronSurveyForm)
                     {
@@ -332,11 +338,6 @@ namespace cyviRix.ApplicationServer.JobTask.ScantronSurvey
                                 // value, such as "yes" or "0", saves nothing for that field.
                                 if (node.InnerText == "Yes" || node.InnerText == "1")
                                 {
-
-                                    if (!bResponsesFound)
-                                    {
-                                        bResponsesFound = true;
-                                    }
 
                                     string answerText;
 
@@ -362,11 +363,6 @@ namespace cyviRix.ApplicationServer.JobTask.ScantronSurvey
                                 // text is still saved as an answer.
                                 if (node.InnerText != "")
                                 {
-                                    if (!bResponsesFound)
-                                    {
-                                        bResponsesFound = true;
-                                    }
-
                                     SaveResponse(field.SurveyQuestion, field.SurveyAnswer, relSurveyPatient.RelSurveyPatientUid, patient.PersonUid,
                                         field.SurveyUid, field.SurveySection.SurveySectionUid, node.InnerText, null, objContext);
                                 }
@@ -375,13 +371,9 @@ namespace cyviRix.ApplicationServer.JobTask.ScantronSurvey
 
                     }
 
-                    // Files are attached only when at least one response was saved. Otherwise the
-                    // XML and scan stay in their folders, while the survey entry is still marked
-                    // completed below.
-                    if (bResponsesFound)
-                    {
-                        HandleAttachments(patient, xmlFile, imageFilesPath, "Patient Paper Questionnaire", true, relSurveyPatient.RelSurveyPatientUid);
-                    }
+                    // Files are attached to the survey entry whether or not any response was
+                    // saved, so they do not stay in their folders once the entry is completed.
+                    HandleAttachments(patient, xmlFile, imageFilesPath, "Patient Paper Questionnaire", true, relSurveyPatient.RelSurveyPatientUid);
 
                     relSurveyPatient.Completed = true;
                     relSurveyPatient.CompletionDate = System.DateTime.Now;
