@@ -38,9 +38,10 @@ namespace JsBridge
 
 		private void AddEventListener (IEventListener eventListener)
 		{
-			// Locking the context, not the dictionary, so two different contexts can add at the
-			// same time against the same shared dictionary.
+			// Locking the context and then the dictionary, so the shared dictionary is only
+			// touched by one thread at a time.
 			lock (eventListener.JsBridgeContext)
+			lock (_eventListeners)
 			{
 				IList<IEventListener> listeners;
 				if (!_eventListeners.ContainsKey (eventListener.JsBridgeContext))
@@ -86,6 +87,7 @@ namespace JsBridge
 		private void RemoveEventListener (IEventListener eventListener)
 		{
 			lock (eventListener.JsBridgeContext)
+			lock (_eventListeners)
 			{
 				IList<IEventListener> listeners = _eventListeners.ContainsKey (eventListener.JsBridgeContext) ? 
 					_eventListeners [eventListener.JsBridgeContext] : new IEventListener[0];
@@ -107,6 +109,7 @@ namespace JsBridge
 		public void RemoveAllListeners(IJsBridgeContext source)
 		{
 			lock (source)
+			lock (_eventListeners)
 			{
 				if (_eventListeners.ContainsKey (source))
 				{
@@ -126,6 +129,7 @@ namespace JsBridge
 			}
 
 			lock (source)
+			lock (_eventListeners)
 			{
 				IList<IEventListener> listeners = _eventListeners.ContainsKey (source) ?
 					_eventListeners [source] : new IEventListener[0];
@@ -212,17 +216,22 @@ namespace JsBridge
 
 		private void JsEventFired(BridgeEvent eventData, IJsBridgeContext jsBridgeContext)
 		{
-			// JsEventFired reads the dictionary without taking the context lock.
-			if (!_eventListeners.ContainsKey (jsBridgeContext))
+			// JsEventFired copies the matching listeners under the locks and runs them outside.
+			List<IEventListener> eventListenersAssociatedWithContext;
+			lock (jsBridgeContext)
+			lock (_eventListeners)
 			{
-				return;
+				if (!_eventListeners.ContainsKey (jsBridgeContext))
+				{
+					return;
+				}
+				// Name match ignores case; ToList copies so a handler may add or remove listeners
+				// while the loop runs.
+				eventListenersAssociatedWithContext = _eventListeners [jsBridgeContext]
+					.AsEnumerable()
+					.Where (oo => string.Equals (oo.EventName, eventData.Name, StringComparison.CurrentCultureIgnoreCase))
+					.ToList ();
 			}
-			// Name match ignores case; ToList copies so a handler may add or remove listeners
-			// while the loop runs.
-			var eventListenersAssociatedWithContext = _eventListeners [jsBridgeContext]
-				.AsEnumerable()
-				.Where (oo => string.Equals (oo.EventName, eventData.Name, StringComparison.CurrentCultureIgnoreCase))
-				.ToList ();
 			
 			foreach (var eventListener in eventListenersAssociatedWithContext) {
 				if (eventListener.EventSink == null || !eventListener.EventSink.IsDisposed) {
