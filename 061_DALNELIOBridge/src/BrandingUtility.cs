@@ -58,9 +58,9 @@ namespace DALNELIO.Bridge
 			try
 			{
 				input = File.OpenRead(inputFilename);
-				// File.OpenWrite does not truncate, so a shorter result over an existing longer
-				// file leaves its old tail bytes in place.
-				output = File.OpenWrite(outputFilename);
+				// File.Create truncates an existing file, so a shorter result over an existing
+				// longer file leaves no old tail bytes in place.
+				output = File.Create(outputFilename);
 
 				return BrandPCL(resource, x, y, input, output);
 			}
@@ -146,7 +146,7 @@ namespace DALNELIO.Bridge
 			Stream output = null;
 
 			input = File.OpenRead(inputFilename);
-			output = File.OpenWrite(outputFilename);
+			output = File.Create(outputFilename);
 
 			return BrandPDF(resource, input, output);
 		}
