@@ -171,7 +171,7 @@ namespace DALNELIO.Bridge
 					sb.Append( getValues[i] );
 				}
 			}
-			WebClient client = new WebClient();
+			WebClient client = new TimeoutWebClient( _cacheConnectTimeout, _cacheReadTimeout );
 			if( _webProxy != null ) client.Proxy = _webProxy;
 			string strxml = client.DownloadString( sb.ToString( ) );
 			XmlDocument xmlDoc = new XmlDocument( );
@@ -179,6 +179,26 @@ namespace DALNELIO.Bridge
 			xmlDoc.XmlResolver = null;
 			xmlDoc.LoadXml( strxml );
 			return xmlDoc;
+		}
+
+		// WebClient that applies the configured connect and read timeouts to its requests. The
+		// request timeout covers both the connection and the wait for the response, so it gets both.
+		private class TimeoutWebClient : WebClient {
+			private int _connectTimeout;
+			private int _readTimeout;
+
+			public TimeoutWebClient( int connectTimeout, int readTimeout ){
+				_connectTimeout = connectTimeout;
+				_readTimeout = readTimeout;
+			}
+
+			protected override WebRequest GetWebRequest( Uri address ){
+				WebRequest request = base.GetWebRequest( address );
+				request.Timeout = _connectTimeout + _readTimeout;
+				HttpWebRequest httpRequest = request as HttpWebRequest;
+				if( httpRequest != null ) httpRequest.ReadWriteTimeout = _readTimeout;
+				return request;
+			}
 		}
 	}
 }
