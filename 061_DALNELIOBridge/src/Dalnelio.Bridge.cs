@@ -585,6 +585,7 @@ namespace DALNELIO.Bridge
 			                        }
 			                        else
 			                        {
+			                            currentOutput.Close();
 			                            string tempFile = rootPath + "Temp/" + filename;
 			                            data = File.ReadAllBytes(tempFile);
 			                        }
