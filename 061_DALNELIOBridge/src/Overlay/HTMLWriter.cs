@@ -182,6 +182,11 @@ namespace DALNELIO.Bridge.Overlay
                     output.Replace("<!-- [[[$CARDHOLDERID]]] -->", WebUtility.HtmlEncode(cardHolderID));
                 }
 
+                if (patient == null)
+                {
+                    return output.ToString();
+                }
+
                 XmlNode tmp = null;
                 tmp = response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/emailCode");
                 if (tmp != null)
