@@ -124,6 +124,7 @@ namespace DALNELIO.Bridge.Overlay
 					{
 						gd.DrawString(location.PhoneNumber, locationFont, brush, phoneX, phoneY + lineHeight * lineIndex++);
 					}
+					locationFont.Dispose();
 				}
 				
 				if (patient != null)
@@ -147,6 +148,7 @@ namespace DALNELIO.Bridge.Overlay
                         gd.DrawString("Date: " + patient.Date, patientFont, brush, fromX, fromY + lineHeight * lineIndex++);
                     }
                     gd.DrawString("Message ID: " + patient.ShortTransactionID + "-" + patient.ProgramID, patientFont, brush, fromX, fromY + lineHeight * lineIndex++);
+                    patientFont.Dispose();
                 }
 
                 int pharmacyX = GetAttribute(node, "x11");
@@ -171,11 +173,13 @@ namespace DALNELIO.Bridge.Overlay
                     {
                         gd.DrawString(pharmacy.PhoneNumber, pharmacyFont, brush, pharmacyX, pharmacyY + lineHeight * lineIndex++);
                     }
+                    pharmacyFont.Dispose();
                 }
                 else if (pharmacyX > 0 && pharmacyY > 0 && _caduceusStream != null)
                 {
                     Image img1 = Image.FromStream(_caduceusStream);
                     gd.DrawImage(img1, pharmacyX + CADUCEUS_XOFFSET, pharmacyY + CADUCEUS_YOFFSET);
+                    img1.Dispose();
                 }
 
 				if (type.ToUpper() == "COU") 
@@ -187,10 +191,11 @@ namespace DALNELIO.Bridge.Overlay
                     if (att1 != null) { cardHolderIdFontSize = float.Parse(att1.Value); }
                     Font cardHolderIdFont = new Font("Arial", cardHolderIdFontSize);          
                     gd.DrawString(cardHolderID, cardHolderIdFont, brush, cardHolderIdX, cardHolderIdY);
+                    cardHolderIdFont.Dispose();
 				}
 
                 XmlNode tmp2 = null;
-                tmp2 = response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection1");
+                tmp2 = patient == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection1");
                 if (tmp2 != null)
                 {
                     int x = GetAttribute(node, "x3");
@@ -202,10 +207,11 @@ namespace DALNELIO.Bridge.Overlay
                     Font font = new Font("Arial", fontSize);
 
                     gd.DrawString(GetInjectionValue(tmp2.InnerText, request), font, brush, x, y);
+                    font.Dispose();
                 }
 
 
-                tmp2 = response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection2");
+                tmp2 = patient == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection2");
                 if (tmp2 != null)
                 {
                     int x = GetAttribute(node, "x4");
@@ -217,9 +223,10 @@ namespace DALNELIO.Bridge.Overlay
                     Font font = new Font("Arial", fontSize);
 
                     gd.DrawString(GetInjectionValue(tmp2.InnerText, request), font, brush, x, y);
+                    font.Dispose();
                 }
 
-                tmp2 = response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection3");
+                tmp2 = patient == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection3");
                 if (tmp2 != null)
                 {
                     int x = GetAttribute(node, "x5");
@@ -231,9 +238,10 @@ namespace DALNELIO.Bridge.Overlay
                     Font font = new Font("Arial", fontSize);
 
                     gd.DrawString(GetInjectionValue(tmp2.InnerText, request), font, brush, x, y);
+                    font.Dispose();
                 }
 
-                tmp2 = response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection4");
+                tmp2 = patient == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection4");
                 if (tmp2 != null)
                 {
                     int x = GetAttribute(node, "x6");
@@ -245,9 +253,10 @@ namespace DALNELIO.Bridge.Overlay
                     Font font = new Font("Arial", fontSize);
 
                     gd.DrawString(GetInjectionValue(tmp2.InnerText, request), font, brush, x, y);
+                    font.Dispose();
                 }
 
-                tmp2 = response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection5");
+                tmp2 = patient == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/injection5");
                 if (tmp2 != null)
                 {
                     int x = GetAttribute(node, "x7");
@@ -259,9 +268,13 @@ namespace DALNELIO.Bridge.Overlay
                     Font font = new Font("Arial", fontSize);
 
                     gd.DrawString(GetInjectionValue(tmp2.InnerText, request), font, brush, x, y);
+                    font.Dispose();
                 }
 								
                 originalImage.Save(output, System.Drawing.Imaging.ImageFormat.Jpeg);
+                gd.Dispose();
+                if (hackImage) { originalImage.Dispose(); }
+                img.Dispose();
 			}
 			catch 
 			{
