@@ -84,6 +84,11 @@ namespace DALNELIO.Bridge.Overlay
 					}
 				}
 			}
+
+			if (findPosition > 0)
+			{
+				output.Write(search, 0, findPosition);
+			}
 		}
 
 		/// <summary>
@@ -243,6 +248,7 @@ namespace DALNELIO.Bridge.Overlay
 								// The end marker is dropped as well; output resumes with the byte
 								// after it.
 								bIgnore = false;
+								ignoreEndPosition = 0;
 							}
 						}
 						else
@@ -251,6 +257,11 @@ namespace DALNELIO.Bridge.Overlay
 						}
 					}
 				}
+			}
+
+			for (int j = 0; j < ignoreBuffer.Count; j++)
+			{
+				output.WriteByte(ignoreBuffer[j].Byte);
 			}
 		}
 	}
