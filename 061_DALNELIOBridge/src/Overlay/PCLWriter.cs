@@ -232,7 +232,7 @@ namespace DALNELIO.Bridge.Overlay
 					writer.Write(GenerateString(cardholderID, cardHolderIDX, cardHolderIDY, (int)Convert.ToInt16(cardHolderIDFont)));
 				}
 
-				XmlNode injectionNode = response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection1");
+				XmlNode injectionNode = p == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection1");
 				if (injectionNode != null)
 				{
 					// Each injectionN takes its position and font from slot N+2, so injection1
@@ -246,7 +246,7 @@ namespace DALNELIO.Bridge.Overlay
 
 					writer.Write(GenerateString(GetInjectionValue(injectionNode.InnerText, request), injectionIDX, injectionIDY, (int)Convert.ToInt16(injectionIDFont)));
 				}
-				injectionNode = response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection2");
+				injectionNode = p == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection2");
 				if (injectionNode != null)
 				{
 					int injectionIDX = GetAttribute(imgCache, "x4");
@@ -258,7 +258,7 @@ namespace DALNELIO.Bridge.Overlay
 
 					writer.Write(GenerateString(GetInjectionValue(injectionNode.InnerText, request), injectionIDX, injectionIDY, (int)Convert.ToInt16(injectionIDFont)));
 				}
-				injectionNode = response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection3");
+				injectionNode = p == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection3");
 				if (injectionNode != null)
 				{
 					int injectionIDX = GetAttribute(imgCache, "x5");
@@ -270,7 +270,7 @@ namespace DALNELIO.Bridge.Overlay
 
 					writer.Write(GenerateString(GetInjectionValue(injectionNode.InnerText, request), injectionIDX, injectionIDY, (int)Convert.ToInt16(injectionIDFont)));
 				}
-				injectionNode = response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection4");
+				injectionNode = p == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection4");
 				if (injectionNode != null)
 				{
 					int injectionIDX = GetAttribute(imgCache, "x6");
@@ -282,7 +282,7 @@ namespace DALNELIO.Bridge.Overlay
 
 					writer.Write(GenerateString(GetInjectionValue(injectionNode.InnerText, request), injectionIDX, injectionIDY, (int)Convert.ToInt16(injectionIDFont)));
 				}
-				injectionNode = response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection5");
+				injectionNode = p == null ? null : response.SelectSingleNode("/response/programs/program[@id=" + p.ProgramID + "]/injection5");
 				if (injectionNode != null)
 				{
 					int injectionIDX = GetAttribute(imgCache, "x7");
