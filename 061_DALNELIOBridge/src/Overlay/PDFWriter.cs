@@ -70,6 +70,7 @@ namespace DALNELIO.Bridge.Overlay
             try
             {
                 var stamper = new PdfStamper(reader, output);
+                bool stamped = false;
                 try
                 {
                     AcroFields af = stamper.AcroFields;
@@ -194,17 +195,20 @@ namespace DALNELIO.Bridge.Overlay
                     // This must be set before the stamper closes, because the values are flattened
                     // into the page content then.
                     stamper.FormFlattening = true;
+                    stamped = true;
                 }
                 finally
                 {
                     try
                     {
-                        // Errors on close are swallowed. The stamper closes before the reader
-                        // because it still reads from the reader while writing.
+                        // Errors on close are swallowed only when stamping already failed. The
+                        // stamper closes before the reader because it still reads from the reader
+                        // while writing.
                         stamper.Close();
                     }
                     catch
                     {
+                        if (stamped) throw;
                     }
                 }
             }
