@@ -142,6 +142,11 @@ namespace DALNELIO.Bridge.Overlay
 					sb.Replace("@cardHolderId", cardHolderId);
 				}
 
+				if (patient == null)
+				{
+					return sb.ToString();
+				}
+
 				// The program ID goes unquoted into the XPath, so it has to be numeric, or the
 				// query matches nothing or throws into the catch.
 				XmlNode node = response.SelectSingleNode("/response/programs/program[@id=" + patient.ProgramID + "]/textCode");
