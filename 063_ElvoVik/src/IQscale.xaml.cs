@@ -62,14 +62,14 @@ namespace ElvoVik
 
             m_DisplayUpdateTimer = new DispatcherTimer();
             m_DisplayUpdateTimer.Tag = "DisplayUpdateTimer";
-            m_DisplayUpdateTimer.Interval = new TimeSpan(500);
+            m_DisplayUpdateTimer.Interval = TimeSpan.FromMilliseconds(500);
             m_DisplayUpdateTimer.Tick += new EventHandler(m_Timer_Tick);
             m_DisplayUpdateTimer.Start();
 
             // Runs only while a move button is held; the mouse-down handlers start it and the
             // mouse-up handlers stop it.
             m_CmdMouseDownTimer = new DispatcherTimer();
-            m_CmdMouseDownTimer.Interval = new TimeSpan(1000);
+            m_CmdMouseDownTimer.Interval = TimeSpan.FromMilliseconds(1000);
             m_CmdMouseDownTimer.Tick += new EventHandler(m_CmdDownTimer_Tick);
 
             txtBoxWt.Text = "";
@@ -346,7 +346,8 @@ namespace ElvoVik
             float weight;
             if (float.TryParse(txtBoxWt.Text, out weight))
             {
-                if (weight != m_Scale.Weight || (weight == m_Scale.Weight && (!m_Scale.WeightIsOutofRange || m_bIgnoreMFCode)))
+                float scaleDispWeight = float.Parse(WeightToDisplayWeightUnit(m_Scale.Weight));
+                if (weight != scaleDispWeight || (weight == scaleDispWeight && (!m_Scale.WeightIsOutofRange || m_bIgnoreMFCode)))
                 {
                     bWeightChanged = true;
                 }
