@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Text;
+using System.Globalization;
 using System.Windows.Threading;
 using System.Diagnostics;
 #endregion
@@ -838,7 +839,7 @@ namespace ElvoVik
                 switch (enumRSstatus)
                 {
                     case EnumRestrictedMode.EnteringRMode:
-                        EnterRestrictedMode();
+                        ControlMode();
                         break;
                     case EnumRestrictedMode.InRestrictedMode:
                         {
@@ -1298,10 +1299,10 @@ namespace ElvoVik
                     }
                     else
                     {
-                        float wtvalue = float.Parse(weightvalue);
+                        float wtvalue = float.Parse(weightvalue, CultureInfo.InvariantCulture);
                         // While zeroing, only a zero reading is accepted; otherwise any reading
                         // whose status is not IncorrectWeight is stored. float.Parse reads the
-                        // text with the current culture's number format and throws on a
+                        // text with the invariant number format and throws on a
                         // non-numeric field, which the catch only logs.
                         if (!m_bZeroScaleWeight || wtvalue == 0)
                         {
@@ -1439,18 +1440,20 @@ namespace ElvoVik
                     if (cmdrsp.Length >= 5)
                     {
                         int len = cmdrsp.IndexOf(ResponseMessages.Commer);
-                        // Takes the three characters just before the comma. Example: "0000.0,M0"
-                        // has the comma at 6 and gives "0.0", which ends zeroing with weight 0 and
-                        // status Idle. "0001.2,M0" gives "1.2", and the weight is requested again.
-                        // A comma at index 0 to 2 makes Substring throw; the catch only logs, so
-                        // no further request is sent. Under five characters, weightvalue stays
-                        // empty and the weight is requested again.
-                        weightvalue = cmdrsp.Substring(len - 3, 3);
+                        // Takes up to six characters before the comma. Example: "0000.0,M0"
+                        // has the comma at 6 and gives "0000.0", which ends zeroing with weight 0
+                        // and status Idle. "0001.2,M0" gives "0001.2", and the weight is requested
+                        // again. A value that does not parse also requests the weight again. Under
+                        // five characters, weightvalue stays empty and the weight is requested
+                        // again.
+                        weightvalue = cmdrsp.Substring(Math.Max(len - 6, 0), Math.Min(len, 6));
                     }
-                    if (weightvalue.Contains("0.0"))
+                    float zerovalue;
+                    if (float.TryParse(weightvalue, NumberStyles.Float, CultureInfo.InvariantCulture, out zerovalue) && zerovalue == 0)
                     {
                         m_ScaleData.WeightStatusCode = EnumWeightStatusCode.Valid;
-                        m_ScaleData.Weight = float.Parse(weightvalue);
+                        m_ScaleData.Weight = zerovalue;
+                        m_TimeOutThread.Stop();
                         m_ScaleData.Status = EnumScaleStatus.Idle;
                     }
                     else
