@@ -304,8 +304,8 @@ namespace Melvoria.IQconnect.DataStorage
                 return null;
             }
 
-            // The file taken is whichever one Directory.GetFiles lists first.
-            return GetCalibrationReportFromFile(calibrationFiles[0]);
+            // The file taken is the one with the latest creation time.
+            return GetCalibrationReportFromFile(calibrationFiles.OrderByDescending(f => File.GetCreationTime(f)).First());
         }
 
         private IdentifiableCalibrationReport GetCalibrationReportFromFile(string calibrationFile, Func<byte[], DateTime?> dateExtractor = null)
