@@ -158,9 +158,9 @@ namespace Melvoria.IQconnect.DataStorage
             try
             {
                 IQLog.LogInformation(this.GetType().ToString() + "In GetReportList() for patient ID: " + strPatientId);
-                // Unlike the other queries this always passes ConnectionString, so it needs the
-                // connection string to be set first.
-                return (from grp in (from rpt in (new IQconnectReportsEntities(ConnectionString)).Reports
+                // Like the other queries this falls back to the default connection when
+                // ConnectionString is null.
+                return (from grp in (from rpt in (ConnectionString == null ? new IQconnectReportsEntities() : new IQconnectReportsEntities(ConnectionString)).Reports
                                      group rpt by rpt.ReportId)
                         let grp_latest = grp.OrderByDescending(o => o.Version).FirstOrDefault()
                         where grp_latest.PatientId.Equals(strPatientId) && grp_latest.DeviceId.Equals(pluginId)
