@@ -500,8 +500,8 @@ namespace Melvoria.IQconnect.DataStorage
 
     /// <summary>
     /// For example, Smith, Ann, display id 123, type ECG on 3 May 2021 at 14:05:09 gives
-    /// "SmithAnn_123_ECG__05032021_020509.car". The "hh" format is a 12-hour clock, so morning and
-    /// afternoon times can give the same name.
+    /// "SmithAnn_123_ECG__05032021_140509.car". The "HH" format is a 24-hour clock, so morning and
+    /// afternoon times give different names.
     /// </summary>
     public string MakeCarfileName(JallaRex.DeviceReport devRpt)
     {
@@ -517,7 +517,7 @@ namespace Melvoria.IQconnect.DataStorage
         patientDisplayId = pInfo.PatientDisplayId;
       }
 
-      string dtStr = (devRpt.CreateDate == null ? "" : devRpt.CreateDate.Value.ToString("MMddyyyy_hhmmss"));
+      string dtStr = (devRpt.CreateDate == null ? "" : devRpt.CreateDate.Value.ToString("MMddyyyy_HHmmss"));
 
       return $"{lastName}{firstName}_{patientDisplayId}_{devRpt.ReportType}__{dtStr}.car";
     }
