@@ -397,8 +397,8 @@ namespace JallaRex
 
                         // No suffix when no table entry matches the current offset and daylight
                         // state.
-                        if (tzAbbreviation != null && !setting.EndsWith(tzAbbreviation))
-                            setting = string.Concat(setting, " ", tzAbbreviation);
+                        if (tzAbbreviation != null && !setting.EndsWith("'" + tzAbbreviation + "'"))
+                            setting = string.Concat(setting, " '", tzAbbreviation, "'");
                     }
                 }
                 else
