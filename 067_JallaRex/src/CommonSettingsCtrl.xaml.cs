@@ -49,7 +49,7 @@ namespace JallaRex
 
         public override bool Save()
         {
-            CommonSettings.Copy(VM.CommonSettings, true);
+            (this.CommonSettings ?? CommonSettings.Base).Copy(VM.CommonSettings, true);
             return base.Save();
         }
         public override void Cancel()
