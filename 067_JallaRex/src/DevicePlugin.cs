@@ -383,8 +383,8 @@ namespace JallaRex
 		/// </summary>
 		public virtual Guid PluginId
 		{
-			// The resource "PluginId" must be a GUID string. If the lookup fails, the string stays
-			// empty, and new Guid("") throws out of this getter rather than returning Guid.Empty.
+			// The resource "PluginId" must be a GUID string. If the lookup fails or the entry is
+			// missing, the getter returns Guid.Empty.
 			get
 			{
 				if (_PluginId != Guid.Empty)
@@ -401,7 +401,7 @@ namespace JallaRex
 					{
 						ExceptionUtility.HandleThrow(ex, ExceptionPolicies.Report);
 					}
-					return new Guid(strPluginId);
+					return string.IsNullOrEmpty(strPluginId) ? System.Guid.Empty : new Guid(strPluginId);
 				}
 				return System.Guid.Empty;
 			}
