@@ -365,6 +365,8 @@ namespace JallaRex
             this.SmokingQuitYear = src.SmokingQuitYear;
             this.SmokingQuantity = src.SmokingQuantity;
             this.TempInDegC = src.TempInDegC;
+            this._HeightInCm = src._HeightInCm;
+            this._HeightInInches = src._HeightInInches;
             this.WeightInKg = src.WeightInKg;
             // Weight is assigned twice, so the kilogram value ends as the one converted back from
             // the pound value.
@@ -376,6 +378,10 @@ namespace JallaRex
             this.RespRate = src.RespRate;
             this.PainScore = src.PainScore;
             this.MedicalHistory = (src.MedicalHistory != null) ? String.Copy(src.MedicalHistory) : null;
+            this.Pacemaker = (src.Pacemaker != null) ? String.Copy(src.Pacemaker) : null;
+            this.PatientNotes = (src.PatientNotes != null) ? String.Copy(src.PatientNotes) : null;
+            this.RiskFactors = new List<string>(src.RiskFactors);
+            this.LinkedPatientIds = new List<string>(src.LinkedPatientIds);
             // The lazy getter creates the list if needed. It is cleared before the copy so that
             // repeated Copy calls do not add duplicate entries.
             if (Medications.Count > 0)
