@@ -292,9 +292,9 @@ namespace JallaRex
                 {
                     try
                     {
-                        // This deserializes to ISettings rather than to settingsType, which is
-                        // what the other overload does.
-                        settings.SettingsObject = deviceSettings.SettingsXml.Deserialize<ISettings>();
+                        // This deserializes to settingsType, which is what the other overload
+                        // does.
+                        settings.SettingsObject = deviceSettings.SettingsXml.Deserialize(settingsType);
                     }
                     catch
                     {
