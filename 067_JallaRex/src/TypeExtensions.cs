@@ -40,9 +40,9 @@ namespace JallaRex
                 try
                 {
                     IQLog.LogInformation("Deserialize bytes as Json");
-                    // The JSON fallback decodes with the system default code page, not UTF-8, so
-                    // non-ASCII text written as UTF-8 can come back altered.
-                    return JsonConvert.DeserializeObject<T>(Encoding.Default.GetString(data));
+                    // The JSON fallback decodes as UTF-8, the same encoding the settings are
+                    // written with.
+                    return JsonConvert.DeserializeObject<T>(Encoding.UTF8.GetString(data));
                 }
                 catch (Exception)
                 {
@@ -70,7 +70,7 @@ namespace JallaRex
                 try
                 {
                     IQLog.LogInformation("Deserialize bytes as Json");
-                    return JsonConvert.DeserializeObject(Encoding.Default.GetString(data), settingsType);
+                    return JsonConvert.DeserializeObject(Encoding.UTF8.GetString(data), settingsType);
                 }
                 catch (Exception)
                 {
