@@ -506,8 +506,14 @@ namespace PRMAppServer
                 eddMonitorRequest = null;
             }
 
-            // The per-table list is not emptied and the ListProductParameter monitor is not
-            // stopped here.
+            if (eddMonitorLPP != null)
+            {
+                eddMonitorLPP.Stop();
+                eddMonitorLPP.OnChanged -= EDDMonitorLPP_OnChanged;
+                eddMonitorLPP = null;
+            }
+
+            // The per-table list is not emptied here.
             foreach (TableDependencyObject tdo in tableDependencyObjects)
             {
                 switch (tdo.TableModelType)
