@@ -123,10 +123,10 @@ namespace PRMAppServer.PullCharts.Infrastructure
             _totalProcessingTime = 0;
             _maxProcessingTime = 0;
 
-            // The controls are built on the UI thread, so they can still be null right after
-            // Instance is first read. In that case the bar keeps Maximum 100 and later values are
-            // clamped to it.
-            if (_progressBar != null && !_progressBar.IsDisposed)
+            // The controls are built on the UI thread, so they can still be null, or without a
+            // window handle, right after Instance is first read. In that case the bar keeps
+            // Maximum 100 and later values are clamped to it.
+            if (_progressBar != null && !_progressBar.IsDisposed && _progressBar.IsHandleCreated)
             {
                 _progressBar.BeginInvoke(new Action(() =>
                 {
@@ -144,7 +144,7 @@ namespace PRMAppServer.PullCharts.Infrastructure
             _configInfo = string.Format("Server: {0} | Database: {1} | Output: {2} | Zip: {3}",
                 sqlServer, database, storageLocation, isZipped);
 
-            if (_configLabel != null && !_configLabel.IsDisposed)
+            if (_configLabel != null && !_configLabel.IsDisposed && _configLabel.IsHandleCreated)
             {
                 _configLabel.BeginInvoke(new Action(() =>
                 {
@@ -267,7 +267,7 @@ namespace PRMAppServer.PullCharts.Infrastructure
 
         private void UpdateCurrentPatientLabel()
         {
-            if (_currentPatientLabel != null && !_currentPatientLabel.IsDisposed)
+            if (_currentPatientLabel != null && !_currentPatientLabel.IsDisposed && _currentPatientLabel.IsHandleCreated)
             {
                 _currentPatientLabel.BeginInvoke(new Action(() =>
                 {
@@ -294,7 +294,7 @@ namespace PRMAppServer.PullCharts.Infrastructure
 
         private void UpdateTotalProgressLabel()
         {
-            if (_totalProgressLabel != null && !_totalProgressLabel.IsDisposed)
+            if (_totalProgressLabel != null && !_totalProgressLabel.IsDisposed && _totalProgressLabel.IsHandleCreated)
             {
                 _totalProgressLabel.BeginInvoke(new Action(() =>
                 {
@@ -307,7 +307,7 @@ namespace PRMAppServer.PullCharts.Infrastructure
                 }));
             }
 
-            if (_progressBar != null && !_progressBar.IsDisposed)
+            if (_progressBar != null && !_progressBar.IsDisposed && _progressBar.IsHandleCreated)
             {
                 _progressBar.BeginInvoke(new Action(() =>
                 {
