@@ -220,8 +220,10 @@ namespace PRMAppServer
                             var parameters = completeChart.LoadParametersFromXml();
 
                             // Set custom parameters
-                            parameters.outputToFile = XUtil.GetAttributeValue<bool>(parametersElement, "outputAttachmentsAsFiles", false);
-                            parameters.embedAttachments = XUtil.GetAttributeValue<bool>(parametersElement, "embedAttachments", true);
+                            bool taskOutputToFile;
+                            bool.TryParse(outputAttachmentsAsFiles, out taskOutputToFile);
+                            parameters.outputToFile = parametersElement == null ? taskOutputToFile : XUtil.GetAttributeValue<bool>(parametersElement, "outputAttachmentsAsFiles", taskOutputToFile);
+                            parameters.embedAttachments = parametersElement == null ? true : XUtil.GetAttributeValue<bool>(parametersElement, "embedAttachments", true);
                             // When there is no per-patient override, this keeps the value loaded
                             // from the chart print definition.
                             parameters.excludeLogo = parametersElement == null ? parameters.excludeLogo : XUtil.GetAttributeValue<bool>(parametersElement, "excludeLogo", parameters.excludeLogo);
