@@ -78,7 +78,7 @@ namespace cyviRix.PrmAppServer
 							namePrmAppService = args[1];
 							// The service command line includes -s so the service control manager
 							// takes the Run branch, not console mode.
-							cyviRixServiceInstaller.InstallService(Assembly.GetExecutingAssembly().Location + " -s", namePrmAppService, namePrmAppService, namePrmAppServiceDesc, false, null, null);
+							cyviRixServiceInstaller.InstallService("\"" + Assembly.GetExecutingAssembly().Location + "\" -s", namePrmAppService, namePrmAppService, namePrmAppServiceDesc, false, null, null);
 							var result = "Installed: " + Assembly.GetExecutingAssembly().Location + " as Service: " + namePrmAppService;
 							System.Console.WriteLine(result);
 						}
