@@ -15,6 +15,13 @@ namespace Utilities.Tests
         }
 
         [Fact]
+        public void DiagnosisCodeWithEndingCharactersMatchesCodesUnderIt()
+        {
+            Assert.True(UserDefinedFunctions.IsDiagnosisCodeInRange(new SqlString("S72(A)(D)"), new SqlString("S72.001A")).Value);
+            Assert.False(UserDefinedFunctions.IsDiagnosisCodeInRange(new SqlString("S72(A)(D)"), new SqlString("S72.001S")).Value);
+        }
+
+        [Fact]
         public void VersionsCompareByNumberNotByText()
         {
             Assert.Equal(-1, UserDefinedFunctions.ComparePRMVersion(new SqlString("9.1.0.0"), new SqlString("10.0.0.0")).Value);

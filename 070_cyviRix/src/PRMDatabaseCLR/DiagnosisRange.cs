@@ -93,9 +93,9 @@ namespace PRMDatabaseCLR
         {
             if (string.IsNullOrEmpty(upper))
             {
-                // An empty upper limit, as from "X-", turns the check into a prefix match, while a
-                // missing upper limit (null) needs an exact match.
-                if (Compare(lower, value, upper == string.Empty) != 0)
+                // An empty upper limit, as from "X-", or ending characters turn the check into a
+                // prefix match, while a missing upper limit (null) otherwise needs an exact match.
+                if (Compare(lower, value, upper == string.Empty || (endingCharacters != null && endingCharacters.Length > 0)) != 0)
                     return false;
             }
             else
