@@ -213,7 +213,7 @@ public class Registration
 		{
 			// The chars are assumed to be unicode
 			SqlStringRegistrationAttribute sr = a as SqlStringRegistrationAttribute;
-			return string.Format("nchar({0})", sr == null ? "max" : sr.Length.ToString());
+			return sr == null ? "nvarchar(max)" : string.Format("nchar({0})", sr.Length.ToString());
 		}
 		else if (type == typeof(IEnumerable))
 		{
