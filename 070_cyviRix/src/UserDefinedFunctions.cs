@@ -779,6 +779,7 @@ public class UserDefinedFunctions
             // name and the destination Uid.
             xDstElement = new XElement(xSrcElement.Name);
             xDstElement.SetAttributeValue("Uid", dstUid);
+            xDst.Add(xDstElement);
         }
         
         // Attributes already on the destination and not present in the source are left in place;
@@ -1029,8 +1030,8 @@ public class UserDefinedFunctions
     }
 
     /// <summary>
-    /// Removes the single character at a 1-based line and column, counting lines the same way
-    /// RemoveAttribute does. Does nothing if the position lies past the end of the text.
+    /// Removes the single character at a 1-based line and column, counting only CRLF pairs as
+    /// line breaks. Does nothing if the position lies past the end of the text.
     /// </summary>
     private static void RemoveCharacter(ref string value, int line, int pos)
     {
@@ -1071,7 +1072,8 @@ public class UserDefinedFunctions
         for (int i = 0; i < value.Length; i++)
         {
             // Windows machines use CRLF for the line marker.
-            if (value[i] == '\r' && i < value.Length - 1 && value[i + 1] == '\n')
+            if (value[i] == '\r' && i < value.Length - 1 && value[i + 1] == '\n') continue;
+            if (value[i] == '\n' || value[i] == '\r')
             {
                 currentLine++;
                 currentPos = 1;

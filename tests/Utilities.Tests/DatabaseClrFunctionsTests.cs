@@ -1,4 +1,8 @@
+using System;
 using System.Data.SqlTypes;
+using System.IO;
+using System.Xml;
+using System.Xml.Linq;
 using Xunit;
 
 namespace Utilities.Tests
@@ -19,6 +23,18 @@ namespace Utilities.Tests
         {
             Assert.True(UserDefinedFunctions.IsDiagnosisCodeInRange(new SqlString("S72(A)(D)"), new SqlString("S72.001A")).Value);
             Assert.False(UserDefinedFunctions.IsDiagnosisCodeInRange(new SqlString("S72(A)(D)"), new SqlString("S72.001S")).Value);
+        }
+
+        [Fact]
+        public void CopiedOverrideIsAddedWhereTheDestinationHasNone()
+        {
+            var srcUid = Guid.NewGuid();
+            var dstUid = Guid.NewGuid();
+            var src = new SqlXml(XmlReader.Create(new StringReader("<Kdb><Item Uid='" + srcUid + "' Text='Cough' /></Kdb>")));
+            var dst = new SqlXml(XmlReader.Create(new StringReader("<Kdb />")));
+            var item = XElement.Parse(UserDefinedFunctions.CopyKDBOverride(src, srcUid, dst, dstUid).Value).Element("Item");
+            Assert.Equal(dstUid.ToString(), (string)item.Attribute("Uid"));
+            Assert.Equal("Cough", (string)item.Attribute("Text"));
         }
 
         [Fact]
