@@ -235,7 +235,7 @@ namespace cyviRix.Framework.Util
                 return string.Empty;
             if (string.IsNullOrEmpty(end))
                 return value.Substring(idx1);
-            return value.Substring(idx1, idx2 - idx1 - end.Length + 1);
+            return value.Substring(idx1, Math.Max(0, idx2 - idx1 - end.Length + 1));
         }
 
 
