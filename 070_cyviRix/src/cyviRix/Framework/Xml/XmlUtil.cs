@@ -119,11 +119,12 @@ namespace cyviRix.Framework.Xml
             if (document.DocumentElement == null && create)
             {
                 string rootName;
-                int start = path.IndexOf('/');
+                string rootPath = path.TrimStart('/');
+                int start = rootPath.IndexOf('/');
                 if (start == -1)
-                    rootName = path;
+                    rootName = rootPath;
                 else
-                    rootName = path.Substring(0, start);
+                    rootName = rootPath.Substring(0, start);
                 root = document.CreateElement(rootName);
                 document.AppendChild(root);
             }
