@@ -186,8 +186,8 @@ namespace PRMIntegrationService
                 // in returnData.
                 returnData = results;
 
-                // Both identities are required, because the SID below is taken from one or the
-                // other.
+                // Both identities are required, and the SID below is taken from the impersonated
+                // identity.
                 if (impersonatedUser == null || windowsUser == null)
                 {
                     InterfaceXmlExceptions.FormatError(ref results, "1", "IIS authentication failure");
@@ -205,10 +205,11 @@ namespace PRMIntegrationService
                 {
                     sid = impersonatedUser.User.Value;
                 }
-                // Falls back to the process account's SID when the impersonated identity has none.
+                // The logon is refused when the impersonated identity has no SID.
                 if (string.IsNullOrEmpty(sid))
                 {
-                    sid = windowsUser.User.Value;
+                    InterfaceXmlExceptions.FormatError(ref results, "1", "IIS authentication failure");
+                    return false;
                 }
                 webService.Session["SID"] = sid;
 
