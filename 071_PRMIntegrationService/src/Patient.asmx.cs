@@ -153,7 +153,7 @@ namespace PRMIntegrationService
             }
             catch (Exception e)
             {
-                return e.Message + e.StackTrace;
+                return cyviRix.Framework.Exceptions.InterfaceXmlExceptions.GetException(e, null).OuterXml;
             }
         }
 
