@@ -178,8 +178,8 @@ namespace PrmWebServiceInterface
                 response.StatusCode = 500;
                 response.ContentType = "text/html";
                 return response.WriteAsync(String.Format("<html><body>Error procesing file {0}.  {1}</body></html>",
-                    modifier,
-                    ErrorMessage.FullErrorMessage(exce)
+                    HttpUtility.HtmlEncode(modifier),
+                    HttpUtility.HtmlEncode(ErrorMessage.FullErrorMessage(exce))
                     ));
             }
         }
@@ -246,7 +246,7 @@ namespace PrmWebServiceInterface
                 var result = methodInfo.Invoke(webServiceAPI, args);
                 if(result == null)
                 {
-                    return null;
+                    return Task.FromResult(0);
                 }
                 else if(result is String)
                 {
@@ -281,8 +281,8 @@ namespace PrmWebServiceInterface
                 response.StatusCode = 500;
                 response.ContentType = "text/html";
                 return response.WriteAsync(String.Format("<html><body>Error executing the method {0}.  {1}</body></html>",
-                    methodName,
-                    ErrorMessage.FullErrorMessage(exce)
+                    HttpUtility.HtmlEncode(methodName),
+                    HttpUtility.HtmlEncode(ErrorMessage.FullErrorMessage(exce))
                     ));
             }
         }
@@ -326,7 +326,7 @@ namespace PrmWebServiceInterface
                 {
                     owinContext.Response.StatusCode = 404;
                     owinContext.Response.ContentType = "text/html";
-                    return owinContext.Response.WriteAsync(String.Format("<html><body>The end point could not be located {0}</body></html>", fullPath));
+                    return owinContext.Response.WriteAsync(String.Format("<html><body>The end point could not be located {0}</body></html>", HttpUtility.HtmlEncode(fullPath)));
                 }
                 using (var fs = File.OpenRead(fullPath))
                 {
@@ -341,8 +341,8 @@ namespace PrmWebServiceInterface
                 owinContext.Response.StatusCode = 500;
                 owinContext.Response.ContentType = "text/html";
                 return owinContext.Response.WriteAsync(String.Format("<html><body>Error procesing file {0}.  {1}</body></html>",
-                    owinContext.Request.Path.Value,
-                    ErrorMessage.FullErrorMessage(exce)
+                    HttpUtility.HtmlEncode(owinContext.Request.Path.Value),
+                    HttpUtility.HtmlEncode(ErrorMessage.FullErrorMessage(exce))
                     ));
             }
         }
@@ -400,6 +400,7 @@ namespace PrmWebServiceInterface
     {
         protected HttpADAuthorization authorization = null;
         protected Dictionary<Guid, DateTime> authorizedUsers;
+        private readonly Dictionary<Guid, string> authorizedUserNames = new Dictionary<Guid, string>();
         protected Task<HttpADAuthorization> taskCreateAuthorization;
         public DralanoTaskAuthentication(OwinMiddleware next, ServerRuntimeContext src)
             : base(next)
@@ -427,15 +428,24 @@ namespace PrmWebServiceInterface
             if (!String.IsNullOrEmpty(context.Request.Cookies["DralanoToken"]) && Guid.TryParse(context.Request.Cookies["DralanoToken"], out tokenValue))
             {
                 var lastTime = DateTime.MinValue;
-                if (authorizedUsers.TryGetValue(tokenValue, out lastTime))
+                string tokenUserName = null;
+                bool found;
+                lock (authorizedUsers)
+                {
+                    found = authorizedUsers.TryGetValue(tokenValue, out lastTime) && authorizedUserNames.TryGetValue(tokenValue, out tokenUserName);
+                }
+                if (found)
                 {
                     if (DateTime.Now.Subtract(lastTime).TotalMinutes < 1440)
                     {
-                        var newClaim = new Claim("UserName", context.Request.Cookies["UserName"], "string", "Dralano");
+                        var newClaim = new Claim("UserName", tokenUserName, "string", "Dralano");
                         var newClaim2 = new Claim("Token", tokenValue.ToString(), "Dralano");
                         var newClaimsIdentity = new ClaimsIdentity(context.Authentication.User.Identity, new Claim[] { newClaim, newClaim2 });
                         helper.AddUserIdentity(newClaimsIdentity);
-                        authorizedUsers[tokenValue] = DateTime.Now;
+                        lock (authorizedUsers)
+                        {
+                            authorizedUsers[tokenValue] = DateTime.Now;
+                        }
                         context.Response.Cookies.Append("DralanoToken", tokenValue.ToString(), new CookieOptions());
                         return Next.Invoke(context);
                     }
@@ -443,6 +453,7 @@ namespace PrmWebServiceInterface
             }
             tokenValue = Guid.NewGuid();
             ClaimsIdentity newClaimsIdentity2 = null;
+            string userName = null;
             try
             {
                 if (this.authorization == null)
@@ -462,6 +473,7 @@ namespace PrmWebServiceInterface
 
                         return context.Response.WriteAsync("Unauthorized");
                     }
+                    userName = sessionData != null ? (string)sessionData["UserName"] : httpContext.Name;
                     var newClaim = new Claim("UserName", sessionData != null ? (string)sessionData["UserName"] : httpContext.Name, "string", "Dralano");
                     var newClaim2 = new Claim("Token", tokenValue.ToString(), "Dralano");
                     newClaimsIdentity2 = new ClaimsIdentity(context.Authentication.User.Identity, new Claim[] { newClaim, newClaim2 });
@@ -476,13 +488,17 @@ namespace PrmWebServiceInterface
             {
                 return context.Response.WriteAsync("Authentication failure exception " + exce.Message);
             }
-            if (authorizedUsers.ContainsKey(tokenValue))
+            lock (authorizedUsers)
             {
-                authorizedUsers[tokenValue] = DateTime.Now;
-            }
-            else
-            {
-                authorizedUsers.Add(tokenValue, DateTime.Now);
+                if (authorizedUsers.ContainsKey(tokenValue))
+                {
+                    authorizedUsers[tokenValue] = DateTime.Now;
+                }
+                else
+                {
+                    authorizedUsers.Add(tokenValue, DateTime.Now);
+                }
+                authorizedUserNames[tokenValue] = userName;
             }
 
             return this.Next.Invoke(context);
