@@ -87,12 +87,12 @@ namespace PrmWebServiceInterface
 
                 string results = (string)mi.Invoke(rootInstance, parameters.ToArray());
                 context.Response.ContentType = "text/html";
-                context.Response.ContentLength = results?.Length;
+                context.Response.ContentLength = results == null ? (long?)null : System.Text.Encoding.UTF8.GetByteCount(results);
                 return context.Response.WriteAsync(results ?? string.Empty);
             }
             catch (Exception exception)
             {
-                return context.Response.WriteAsync(string.Format("<html><body>{0}</body></html>", cyviRix.Framework.Exceptions.ErrorMessage.FullExceptionAndStack(exception)));
+                return context.Response.WriteAsync(string.Format("<html><body>{0}</body></html>", HttpUtility.HtmlEncode(exception.Message)));
             }
             finally
             {
