@@ -68,12 +68,12 @@ namespace PrmWebServiceInterface
                 string path = Path.Combine(assemblyPath, "WebMobile", absolutePath);
                 string results = Razor.Parse(File.ReadAllText(path), rootInstance);
                 context.Response.ContentType = MimeTypeMapping.GetMimeTypeFromFileName(path);
-                context.Response.ContentLength = results.Length;
+                context.Response.ContentLength = System.Text.Encoding.UTF8.GetByteCount(results);
                 return context.Response.WriteAsync(results);
             }
             catch (Exception exception)
             {
-                return context.Response.WriteAsync(string.Format("<html><body>{0}</body></html>", cyviRix.Framework.Exceptions.ErrorMessage.FullExceptionAndStack(exception)));
+                return context.Response.WriteAsync(string.Format("<html><body>{0}</body></html>", HttpUtility.HtmlEncode(exception.Message)));
             }
             finally
             {
