@@ -642,7 +642,7 @@ namespace PrmWebServiceInterface
                         if (vc == null || string.IsNullOrEmpty(vc.PhysicianComment))
                             return "<ApprovalComment />";
                         else
-                            return "<ApprovalComment>" + vc.PhysicianComment + "</ApprovalComment>";
+                            return new XElement("ApprovalComment", vc.PhysicianComment).ToString(SaveOptions.DisableFormatting);
                     }
                 }
             }
@@ -1248,7 +1248,10 @@ namespace PrmWebServiceInterface
                 var wsBinding = new WSHttpBinding("PrmWebServiceInterface.WebServiceAPI");
                 binding = wsBinding;
                 if (!needsSecurity)
-                    wsBinding.Security.Mode = SecurityMode.None;
+                {
+                    wsBinding.Security.Mode = SecurityMode.Transport;
+                    wsBinding.Security.Transport.ClientCredentialType = HttpClientCredentialType.None;
+                }
             }
             else
             {
