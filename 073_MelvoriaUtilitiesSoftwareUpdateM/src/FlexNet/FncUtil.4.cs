@@ -21,6 +21,10 @@ namespace Melvoria.Utilities.SoftwareUpdateManager.FlexNet {
                 if ((ConnectClient != null))
                 {
                     IProduct oProduct = ConnectClient.GetProduct(flexeraFormattedProdCode);
+                    if (oProduct == null)
+                    {
+                        return notifications;
+                    }
 
                     oProduct.GetInstrumentationLog("");
                     // The timeout is changed only while no communication is in progress.
