@@ -248,11 +248,13 @@ namespace Melvoria.Utilities.SoftwareUpdateManager
                     {
                         if (objSelectOptionDlg.SelectedResult == SelectOptionDialog.SelectOptionResults.Proceed)
                         {
-                            // This flag is set here but only cleared by worker_RunWorkerCompleted,
-                            // which runs on the DownloadUpdates path.
+                            // This flag is set here and cleared by worker_RunWorkerCompleted on the
+                            // DownloadUpdates path, or below when no download is still running.
                             _UpdateInProgress = true;
                             var performUpdateDlg = new PerformUpdateDialog( strProductName);
                             performUpdateDlg.ShowDialog();
+                            if (_BackgroundUpdateWorker == null || !_BackgroundUpdateWorker.IsBusy)
+                                _UpdateInProgress = false;
 
                         }
                         else if (objSelectOptionDlg.SelectedResult == SelectOptionDialog.SelectOptionResults.RemindInOneDay)
