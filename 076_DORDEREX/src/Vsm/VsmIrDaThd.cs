@@ -67,9 +67,9 @@ namespace DORDEREX.Vsm
                 // Wakes when a message is queued or after 100 ms, whichever comes first.
                 m_Event.WaitOne(100, true);
 
-                // After a missing-adapter report, the search stops for the life of this thread,
-                // because nothing here resets IrDaNotifyError.
-                if (!m_DeviceFound && !IrDaNotifyError)
+                // After a missing-adapter report, the search keeps being retried while no device
+                // is found; IrDaNotifyError only keeps the report from repeating.
+                if (!m_DeviceFound)
                 {
                     m_PendingRead = true;
                     m_DeviceFound = SearchForDevices();
@@ -121,6 +121,7 @@ namespace DORDEREX.Vsm
                         }
                         else
                         {
+                            m_DeviceFound = false;
                             FireVsmDisconnected();
                         }
                     }
@@ -139,8 +140,9 @@ namespace DORDEREX.Vsm
             m_PendingRead = false;
             if (len == 0)
             {
-                // A read of zero bytes is taken as a lost link, and m_DeviceFound is left
-                // unchanged.
+                // A read of zero bytes is taken as a lost link, and m_DeviceFound is cleared
+                // so the device is searched for again.
+                m_DeviceFound = false;
                 FireVsmDisconnected();
             }
             else
