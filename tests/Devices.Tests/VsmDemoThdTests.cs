@@ -40,5 +40,13 @@ namespace Devices.Tests
             Assert.Equal(95.8, weight.WeightInKilograms, 1);
             Assert.Equal(WeightStatus.MeasurementComplete, weight.Status);
         }
+
+        [Fact]
+        public void SerialNumberWithTheTopBitSetReadsBack()
+        {
+            var msg = new SetSerialNumber();
+            msg.SerialNumber = 3000000000;
+            Assert.Equal(3000000000u, msg.SerialNumber);
+        }
     }
 }

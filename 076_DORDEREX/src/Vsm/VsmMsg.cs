@@ -177,9 +177,9 @@ namespace DORDEREX.Vsm
             if (StartIdx > m_Msg.Length - 4)
                 throw new IndexOutOfRangeException("In MsgBase.GetDWord(), the StartIdx parameter is out of range");
 
-            // The top byte shifted by 24 is an int, so a value at or above 0x80 makes it negative.
-            // Convert.ToUInt32 would throw OverflowException for such addresses.
-            uint retVal = Convert.ToUInt32((m_Msg[StartIdx] << 24) | (m_Msg[StartIdx + 1] << 16) | (m_Msg[StartIdx + 2] << 8) | (m_Msg[StartIdx + 3]));
+            // The top byte is widened to uint before the shift by 24, so a value at or above 0x80 stays unsigned.
+            // Convert.ToUInt32 therefore accepts such addresses.
+            uint retVal = Convert.ToUInt32(((uint)m_Msg[StartIdx] << 24) | ((uint)m_Msg[StartIdx + 1] << 16) | ((uint)m_Msg[StartIdx + 2] << 8) | (uint)m_Msg[StartIdx + 3]);
             return retVal;
         }
 
