@@ -1321,7 +1321,7 @@ namespace DORDEREX.Vsm
                 switch (value)
                 {
                     case TempProbeType.NoProbe:
-                        Probe = (int)NoProbeMask;
+                        Probe = 0;
                         break;
                     case TempProbeType.OralProbe:
                         Probe = (int)OralProbeMask;
@@ -1330,14 +1330,13 @@ namespace DORDEREX.Vsm
                         Probe = (int)RectalProbeMask;
                         break;
                     default:
-                        Probe = (int)NoProbeMask;
+                        Probe = 0;
                         break;
                 }
 
-                // The setter ORs the probe bits into the status byte without clearing the bits
-                // already there. Writing NoProbe sets both bits, 0x0C, and the getter then reads
-                // that as Oral.
-                m_Msg[TempStatusIdx] = Convert.ToByte((m_Msg[TempStatusIdx] | Probe));
+                // The setter clears both probe bits before ORing in the new ones. Writing NoProbe
+                // leaves both bits clear.
+                m_Msg[TempStatusIdx] = Convert.ToByte((m_Msg[TempStatusIdx] & ~NoProbeMask) | Probe);
             }
         }
         #endregion
@@ -1861,9 +1860,9 @@ namespace DORDEREX.Vsm
                         Probe = (int)NoProbeMask;
                         break;
                 }
-                // The probe bits are ORed in without clearing the bits already there. Because
-                // NoProbeMask is zero, writing NoProbe leaves the existing probe bits unchanged.
-                m_Msg[StatusByteIdx] = Convert.ToByte(m_Msg[StatusByteIdx] | Probe);
+                // The existing probe bits are cleared before the new ones are ORed in. Because
+                // NoProbeMask is zero, writing NoProbe leaves both probe bits clear.
+                m_Msg[StatusByteIdx] = Convert.ToByte((m_Msg[StatusByteIdx] & ~(OralProbeMask | AxillaryProbeMask)) | Probe);
             }
         }
 
