@@ -485,9 +485,9 @@ namespace DORDEREX.Vsm
                 // Nibp is now non-active.
                 SendNibpMessage(m_LastSystolic, m_LastDiastolic, m_LastMap, m_LastPulse, false);
 
-                // The cached reading has now been sent once, so the flag is set again. The next
-                // QueryNibp then polls the device instead of repeating the cache.
-                m_NibpInProgress = true;
+                // The flag stays clear, so the next QueryNibp repeats the cache until a new
+                // measurement is started.
+                m_NibpInProgress = false;
             }
         }
 
