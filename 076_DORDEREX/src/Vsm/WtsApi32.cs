@@ -40,9 +40,26 @@ namespace DORDEREX.Vsm {
         /// The buffer is passed by ref as a managed array, and bytesRead is an int here while read
         /// and write use uint.
         /// </summary>
-        [DllImport("Wtsapi32.dll", SetLastError = true)]
-        public static extern bool WTSVirtualChannelQuery(IntPtr channelHandle,
-                 int wts_virtual_class, ref byte[] buffer, ref int bytesRead);
+        public static bool WTSVirtualChannelQuery(IntPtr channelHandle,
+                 int wts_virtual_class, ref byte[] buffer, ref int bytesRead) {
+            IntPtr native;
+            if (!WTSVirtualChannelQueryNative(channelHandle, wts_virtual_class, out native, out bytesRead))
+                return false;
+            try {
+                buffer = new byte[bytesRead];
+                Marshal.Copy(native, buffer, 0, bytesRead);
+            } finally {
+                WTSFreeMemory(native);
+            }
+            return true;
+        }
+
+        [DllImport("Wtsapi32.dll", EntryPoint = "WTSVirtualChannelQuery", SetLastError = true)]
+        private static extern bool WTSVirtualChannelQueryNative(IntPtr channelHandle,
+                 int wts_virtual_class, out IntPtr buffer, out int bytesRead);
+
+        [DllImport("Wtsapi32.dll")]
+        private static extern void WTSFreeMemory(IntPtr memory);
 
     }
 }
