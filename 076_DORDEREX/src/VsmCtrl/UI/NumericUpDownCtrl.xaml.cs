@@ -77,9 +77,7 @@ namespace DORDEREX.VsmCtrl.UI
             int intNUDValue;
             // An empty box counts as 0, so a press of "+" on empty text gives 1 even when MinValue
             // is higher.
-            if(NUDTextBox.Text != "")
-                intNUDValue = Convert.ToInt32(NUDTextBox.Text);
-            else
+            if(!Int32.TryParse(NUDTextBox.Text, out intNUDValue))
                 intNUDValue = 0;
             // The step happens only while below MaxValue, but ValueChanged still fires at the
             // limit.
@@ -96,9 +94,7 @@ namespace DORDEREX.VsmCtrl.UI
         private void NUDBtnDown_Click(object sender, RoutedEventArgs e)
         {
             int intNUDValue;
-            if(NUDTextBox.Text != "")
-                intNUDValue = Convert.ToInt32(NUDTextBox.Text);
-            else
+            if(!Int32.TryParse(NUDTextBox.Text, out intNUDValue))
                 intNUDValue = 0;
             // The step happens only while above MinValue; ValueChanged still fires at the limit.
             if (intNUDValue > MinValue)
