@@ -42,7 +42,7 @@ namespace DORDEREX.VsmCtrl.UI
 			if (this.m_sb != null)
 			{
 				double num = iRate / 30f;
-				if (Math.Abs(num - this.m_sb.SpeedRatio) > 0.1)
+				if (num > 0 && Math.Abs(num - this.m_sb.SpeedRatio) > 0.1)
 				{
 					this.m_sb.Stop();
 					this.m_sb.SpeedRatio = num;
