@@ -91,7 +91,7 @@ namespace DORDEREX.VsmCtrl
     /// path.
     /// </summary>
     public void GetObjectData (SerializationInfo info, StreamingContext context) {
-      info.AddValue("m_Version", Convert.ToInt32(m_Version));
+      info.AddValue("m_Version", Convert.ToInt32(VsmConfigSettingsVERSION));
       info.AddValue("VsmIfType", VsmIfType, VsmIfType.GetType());
       info.AddValue("ComPort", Convert.ToInt32(ComPort));
       info.AddValue("TemperatureUnits", TemperatureUnits, TemperatureUnits.GetType());
