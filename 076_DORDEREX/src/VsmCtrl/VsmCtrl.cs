@@ -608,6 +608,7 @@ namespace DORDEREX.VsmCtrl
 				return;
 			}
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter fmt = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			fmt.Binder = new VsmConfigSettingsBinder();
 			System.IO.Stream str = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read);
 
 			m_ConfigSettings = (VsmConfigSettings)fmt.Deserialize(str);
@@ -633,11 +634,32 @@ namespace DORDEREX.VsmCtrl
 			// Use the BinaryFormatter class to step through the stream.
 			System.Runtime.Serialization.Formatters.Binary.BinaryFormatter fmt = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
 			
+			fmt.Binder = new VsmConfigSettingsBinder();
+
 			//Create the stream to read from memory
 			System.IO.MemoryStream mem = new System.IO.MemoryStream(ConfigBytes);
 			m_ConfigSettings = (VsmConfigSettings)fmt.Deserialize(mem);
 			mem.Close();
 			SaveSettingsInRegistry(Microsoft.Win32.Registry.CurrentUser);
+		}
+
+		private sealed class VsmConfigSettingsBinder : System.Runtime.Serialization.SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				System.Reflection.Assembly own = typeof(VsmConfigSettings).Assembly;
+				System.Reflection.Assembly core = typeof(object).Assembly;
+				string name = new System.Reflection.AssemblyName(assemblyName).Name;
+				Type t = null;
+				if( name == own.GetName().Name ) t = own.GetType(typeName, false);
+				else if( name == core.GetName().Name )
+				{
+					t = core.GetType(typeName, false);
+					if( t != null && !t.IsPrimitive && t != typeof(string) ) t = null;
+				}
+				if( t == null ) throw new System.Runtime.Serialization.SerializationException("Unexpected type in configuration data: " + typeName);
+				return t;
+			}
 		}
 
 		public byte[] SaveConfigToMemory()
@@ -1016,7 +1038,7 @@ namespace DORDEREX.VsmCtrl
 		
 		void ProcWeightMeasurement(WeightMeasurement Wm)
 		{
-			if( Wm.Status == WeightStatus.MeasurementComplete ) m_Weight = Wm.WeightInKilograms;
+			if( Wm.Status == WeightStatus.MeasurementComplete ) m_Weight = (m_ConfigSettings.WeightUnits == WeightUnits.WeightInK) ? Wm.WeightInKilograms : Math.Round(Wm.WeightInPounds, 2);
 			if( !ControlPanelOnly )
 			{
 				if( NewWeightDlg != null ) NewWeightDlg(m_Weight, m_ConfigSettings.WeightUnits);
