@@ -223,11 +223,11 @@ namespace WebserviceTester
                         break;
                     case "Visit":
                         textAttachmentTarget.Text = GetVisitInfo(this.selectedVisit);
-                        textAttachmentTarget.Tag = GetAttachmentTarget(AttachmentTarget.AttachmentTargetType.Visit, this.selectedVisit);
+                        textAttachmentTarget.Tag = this.selectedVisit == null ? null : GetAttachmentTarget(AttachmentTarget.AttachmentTargetType.Visit, this.selectedVisit);
                         break;
                     case "Order":
                         textAttachmentTarget.Text = GetOrderInfo(this.selectedOrder);
-                        textAttachmentTarget.Tag = GetAttachmentTarget(AttachmentTarget.AttachmentTargetType.Order, this.selectedOrder);
+                        textAttachmentTarget.Tag = this.selectedOrder == null ? null : GetAttachmentTarget(AttachmentTarget.AttachmentTargetType.Order, this.selectedOrder);
                         break;
                 }
             }
@@ -681,7 +681,7 @@ namespace WebserviceTester
             }
             else
             {
-                DisplayResult("DocumentUpload failed\n" + XmlToString(result));
+                DisplayResult("DocumentUpload failed\n" + (string.IsNullOrEmpty(result) || result.StartsWith("<") == false ? result : XmlToString(result)));
             }
 
             // Only return our result if the call was successful
@@ -696,7 +696,7 @@ namespace WebserviceTester
             foreach (XmlNode userPRM in userPRMList)
             {
                 // If no userUid, then it isn't a valid User node
-                var     useruid = userPRM.Attributes["UserUid"].InnerText;
+                var     useruid = userPRM.Attributes["UserUid"] != null ? userPRM.Attributes["UserUid"].InnerText : "";
                 if (string.IsNullOrEmpty(useruid) == false)
                 {
                     XmlElement  node = metaData.CreateElement("ReviewerUid");
