@@ -87,8 +87,8 @@ namespace WebserviceTester
 
             grid.SuspendLayout();
 
-            // Columns come only from the first matching node's attributes. A later node with extra
-            // attributes would write past the visible columns.
+            // Columns come only from the first matching node's attributes. Extra attributes of a
+            // later node get no column and are not shown.
             InitColumns(grid, results[0]);
             PopulateCells(grid, results);
 
@@ -116,6 +116,11 @@ namespace WebserviceTester
                 int iCol = 0;
                 foreach (XmlAttribute attrib in node.Attributes)
                 {
+                    if (iCol >= grid.Columns["data"].Index)
+                    {
+                        break;
+                    }
+
                     // This assumes every node lists its attributes in the same order as the first
                     // node. Otherwise values land under the wrong headers.
                     grid[iCol, iRow].Value = attrib.Value;
