@@ -84,7 +84,7 @@ namespace Melvoria.IQconnect.DataStorage
         {
             // The file name is built from the current local time only. HardwareID does not take
             // part in it.
-            return "Calibration" + DateTime.Now.ToString("yyyyMMdd_hhmmss");
+            return "Calibration" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
         }
 
         /// <summary>
