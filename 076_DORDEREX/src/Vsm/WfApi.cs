@@ -38,9 +38,26 @@ namespace DORDEREX.Vsm {
         /// The class value and buffer are passed as in WTSVirtualChannelQuery, so both paths can be
         /// called the same way.
         /// </summary>
-        [DllImport("WfApi.dll", SetLastError = true)]
-        public static extern bool WFVirtualChannelQuery(IntPtr channelHandle,
-                 int wf_virtual_class, ref byte[] buffer, ref int bytesRead);
+        public static bool WFVirtualChannelQuery(IntPtr channelHandle,
+                 int wf_virtual_class, ref byte[] buffer, ref int bytesRead) {
+            IntPtr native;
+            if (!WFVirtualChannelQueryNative(channelHandle, wf_virtual_class, out native, out bytesRead))
+                return false;
+            try {
+                buffer = new byte[bytesRead];
+                Marshal.Copy(native, buffer, 0, bytesRead);
+            } finally {
+                WFFreeMemory(native);
+            }
+            return true;
+        }
+
+        [DllImport("WfApi.dll", EntryPoint = "WFVirtualChannelQuery", SetLastError = true)]
+        private static extern bool WFVirtualChannelQueryNative(IntPtr channelHandle,
+                 int wf_virtual_class, out IntPtr buffer, out int bytesRead);
+
+        [DllImport("WfApi.dll")]
+        private static extern void WFFreeMemory(IntPtr memory);
 
     }
 }
