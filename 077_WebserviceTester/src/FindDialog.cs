@@ -121,7 +121,7 @@ namespace WebserviceTester
 
             if (Form1.TestResult(result) == false)
             {
-                MessageBox.Show(this, "Search failed\n" + Form1.XmlToString(result));
+                MessageBox.Show(this, "Search failed\n" + (string.IsNullOrEmpty(result) || result.StartsWith("<") == false ? result : Form1.XmlToString(result)));
                 return;
             }
             GridHelper.PopulateGrid(grid, result, nodeItemName, isMultiSelect);
