@@ -213,7 +213,7 @@ namespace InstallationManager
 						managementObject.Get();
 						if (managementObject != null)
 						{
-							string directoryName = Path.GetDirectoryName(managementObject["PathName"].ToString());
+							string directoryName = Path.GetDirectoryName(managementObject["PathName"].ToString().Replace("\"", ""));
 							int processId = Convert.ToInt32(managementObject["ProcessId"]);
 							LocalTrace(string.Format("Found {0} Server: {1} PID:{2} Path: {3}", new object[] { serviceName, serverName, processId, directoryName }), false);
 							if (string.IsNullOrEmpty(this.apps.GetSettingByKey("AppServiceInstallPath")))
@@ -455,9 +455,9 @@ namespace InstallationManager
 							throw new ApplicationException(string.Concat("AppService install failed. File not found: ", serviceExePath));
 						}
 						// Empty user name and password are passed as null so the service installer
-						// uses its default account; the -s switch is appended to the binary path
+						// uses its default account; the -s switch follows the quoted binary path
 						// the service is registered with.
-						if (!ServiceInstaller.InstallService(string.Concat(serviceExePath, " -s"), serviceName, serviceName, string.Format("{0} - {1}", "PRM Application Service", installPath), false, ((this.apps.GetSettingByKey("ServiceUserName") == "" ? null : this.apps.GetSettingByKey("ServiceUserName"))), ((this.apps.GetSettingByKey("ServicePassword") == "" ? null : this.apps.GetSettingByKey("ServicePassword")))))
+						if (!ServiceInstaller.InstallService(string.Concat("\"", serviceExePath, "\" -s"), serviceName, serviceName, string.Format("{0} - {1}", "PRM Application Service", installPath), false, ((this.apps.GetSettingByKey("ServiceUserName") == "" ? null : this.apps.GetSettingByKey("ServiceUserName"))), ((this.apps.GetSettingByKey("ServicePassword") == "" ? null : this.apps.GetSettingByKey("ServicePassword")))))
 						{
 							throw new ApplicationException(string.Concat("AppService install failed. Error: ", ServiceInstaller.GetServiceError()));
 						}
