@@ -430,7 +430,7 @@ namespace InstallationManager
                         if (!File.Exists(fileName))
                             throw new ApplicationException("AppService install failed. File not found: " + fileName);
 
-                        if (ServiceInstaller.InstallService(fileName + " -s",
+                        if (ServiceInstaller.InstallService("\"" + fileName + "\" -s",
                                                             serviceName,
                                                             serviceName,
                                                             string.Format("{0} - {1}", "PRM Application Service", fullPath),
