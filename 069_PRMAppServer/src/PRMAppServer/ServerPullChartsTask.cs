@@ -222,8 +222,8 @@ namespace PRMAppServer
                             // Set custom parameters
                             bool taskOutputToFile;
                             bool.TryParse(outputAttachmentsAsFiles, out taskOutputToFile);
-                            parameters.outputToFile = parametersElement == null ? taskOutputToFile : XUtil.GetAttributeValue<bool>(parametersElement, "outputAttachmentsAsFiles", taskOutputToFile);
-                            parameters.embedAttachments = parametersElement == null ? true : XUtil.GetAttributeValue<bool>(parametersElement, "embedAttachments", true);
+                            parameters.outputToFile = XUtil.GetAttributeValue<bool>(parametersElement, "outputAttachmentsAsFiles", taskOutputToFile);
+                            parameters.embedAttachments = XUtil.GetAttributeValue<bool>(parametersElement, "embedAttachments", true);
                             // When there is no per-patient override, this keeps the value loaded
                             // from the chart print definition.
                             parameters.excludeLogo = parametersElement == null ? parameters.excludeLogo : XUtil.GetAttributeValue<bool>(parametersElement, "excludeLogo", parameters.excludeLogo);
