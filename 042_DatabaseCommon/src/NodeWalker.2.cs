@@ -1,7 +1,0 @@
-using System.Windows.Forms;
-
-using Microsoft.SqlServer.Management.Smo;
-
-namespace DatabaseCommon
-{
-}
