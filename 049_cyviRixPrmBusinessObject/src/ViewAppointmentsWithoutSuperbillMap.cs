@@ -1,6 +1,0 @@
-namespace cyviRix.Prm.BusinessObject
-{
-    using Neo.Framework;
-    using Neo.Core;
-
-}
