@@ -1,3 +1,0 @@
-namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Misc.SendDocuments.Domain.Model
-{
-}
