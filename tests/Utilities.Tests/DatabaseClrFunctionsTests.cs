@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Utilities.Tests
 {
-    // 070_cyviRix: the SQL CLR functions, called as the plain static methods they are.
+    // cyviRix: the SQL CLR functions, called as the plain static methods they are.
     public class DatabaseClrFunctionsTests
     {
         [Fact]
