@@ -746,7 +746,7 @@ namespace cyviRix.Prm.BusinessObject {
 			public bool ShouldSerializeSubmitByUid() { return ( SubmitByUid != Guid.Empty ); }
 			public bool ShouldSerializeVisitUid() { return ( VisitUid != Guid.Empty ); }
 			public bool ShouldSerializeRelVisitMedicationUid() { return ( RelVisitMedicationUid != Guid.Empty ); }
-			public bool ShouldSerializlanleRiationSIGUid() { return ( this.MedicationSIGUid != Guid.Empty ); }
+			public bool ShouldSerializeMedicationSIGUid() { return ( this.MedicationSIGUid != Guid.Empty ); }
 		}
 
 		// Serialize-ignore methods
