@@ -220,10 +220,10 @@ namespace AppService.DataAccessLayer.Lists
         /// <summary>
         /// The saved filters (ListFilter) of the given filter type, e.g. "ControlMedicalHxFilter".
         /// </summary>
-        public IEnumerable<GenericFilterDto> GetGenericFilterList(string arg1)
+        public IEnumerable<GenericFilterDto> GetGenericFilterList(string filterType)
         {
             return GetList<ListFilter, GenericFilterDto>(x => new GenericFilterDto { Id = x.FilterUid, Name = x.Name },
-                Where(nameof(ListFilter.Type), arg1));
+                Where(nameof(ListFilter.Type), filterType));
         }
 
         public IEnumerable<HxRelationshipDto> GetHxRelationshipList()
@@ -481,10 +481,10 @@ namespace AppService.DataAccessLayer.Lists
         /// Prescription quantity units; excludeImperialUnits drops the imperial ones (drops, fluid
         /// ounces, spoons, ...).
         /// </summary>
-        public IEnumerable<UnitOfMeasureDto> GetUnitsOfMeasures(bool arg1)
+        public IEnumerable<UnitOfMeasureDto> GetUnitsOfMeasures(bool excludeImperialUnits)
         {
             var qualifier = new FluentDynamicQualifier();
-            if (arg1)
+            if (excludeImperialUnits)
                 qualifier.AppendNotInCondition(nameof(ListSIGQuantityUnitOfMeasure.SIGQuantityUnitOfMeasureUid), ListSIGQuantityUnitOfMeasure.ImperialUnits);
 
             return GetMapped<ListSIGQuantityUnitOfMeasure, UnitOfMeasureDto>(qualifier);

@@ -344,7 +344,7 @@ namespace AppService.Core.Repositories
         IEnumerable<GenderDto> GetGenders();
         IEnumerable<GeneralNoteTypeDto> GetGeneralNoteTypes();
         IEnumerable<GeneralNoteDto> GetGeneralNotes(Guid noteTypeId);
-        IEnumerable<GenericFilterDto> GetGenericFilterList(string arg1);
+        IEnumerable<GenericFilterDto> GetGenericFilterList(string filterType);
         IEnumerable<HxRelationshipDto> GetHxRelationshipList();
         IEnumerable<InsuranceCarrierDto> GetInsuranceCarriers();
         IEnumerable<InsurancePlanDto> GetInsurancePlans();
@@ -374,7 +374,7 @@ namespace AppService.Core.Repositories
         IEnumerable<TimeFrameDto> GetTimeFrames();
         IEnumerable<TimespanDto> GetTimespanList();
         IEnumerable<UIConfigurationDto> GetUIConfigurationList(Guid datatypeid, string configname);
-        IEnumerable<UnitOfMeasureDto> GetUnitsOfMeasures(bool arg1);
+        IEnumerable<UnitOfMeasureDto> GetUnitsOfMeasures(bool excludeImperialUnits);
         IEnumerable<UserGroupUserDto> GetUserGroupUsers();
         IEnumerable<UserGroupUserDto> GetUserGroupUsers(IEnumerable<Guid> userGroupUsersUids);
         IEnumerable<VaccineCompletionDto> GetVaccineCompletion();
