@@ -51,23 +51,23 @@ namespace AppService.Core.Services.Users
 
     public partial interface IFndEduFormService
     {
-        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Documents.EduFormAddResultDto> AddEduFormToVisit(global::Neo.Core.ObjectContext arg1, global::System.Guid arg2, global::System.Guid arg3, global::cyviRix.Framework.Context.CurrentUserDto arg4, global::AppService.Core.Models.Users.Settings.CurrentUserSettingsDto arg5, global::System.Collections.Generic.List<global::System.Guid> arg6);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.Documents.EduFormAddResultDto> AddEduFormToVisit(global::Neo.Core.ObjectContext objectContext, global::System.Guid visitId, global::System.Guid eduFormId, global::cyviRix.Framework.Context.CurrentUserDto currentUser, global::AppService.Core.Models.Users.Settings.CurrentUserSettingsDto currentUserSettings, global::System.Collections.Generic.List<global::System.Guid> copyRestrictedVisitUids);
     }
 
     public partial interface IFndImmunizationHistoryService
     {
         global::AppService.Frameworks.Validation.CommandResult<bool> DeleteImmunizationHistory(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::System.Guid visitId, global::cyviRix.Framework.Context.CurrentUserDto securityDto, global::AppService.Core.Models.FND.History.ImmunizationHistoryDeleteDto deleteDto);
-        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.History.UpdateImmunizationHistoryResponseDto> UpdateImmunizationHistory(global::Neo.Core.ObjectContext arg1, global::System.Guid arg2, global::System.Guid arg3, global::cyviRix.Framework.Context.CurrentUserDto arg4, global::AppService.Core.Models.FND.History.ImmunizationHistoryDto[] arg5, global::System.Collections.Generic.List<global::System.Guid> arg6, bool arg7);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.History.UpdateImmunizationHistoryResponseDto> UpdateImmunizationHistory(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::System.Guid visitId, global::cyviRix.Framework.Context.CurrentUserDto securityDto, global::AppService.Core.Models.FND.History.ImmunizationHistoryDto[] updateDtos, global::System.Collections.Generic.List<global::System.Guid> copyRestrictedVisitUids, bool isHistorical);
     }
 
     public partial interface IFndPatientHistoryService
     {
-        global::AppService.Frameworks.Validation.CommandResult<bool> DeletePatientHistoryLinear(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::cyviRix.Prm.BusinessObject.PatientHistory patientHistory, string reasonText, global::AppService.Core.Models.Users.CurrentUser currentUser, global::System.Guid visitId, global::Neo.Core.NeoDate? arg7);
+        global::AppService.Frameworks.Validation.CommandResult<bool> DeletePatientHistoryLinear(global::Neo.Core.ObjectContext objectContext, global::System.Guid patientId, global::cyviRix.Prm.BusinessObject.PatientHistory patientHistory, string reasonText, global::AppService.Core.Models.Users.CurrentUser currentUser, global::System.Guid visitId, global::Neo.Core.NeoDate? visitDate);
     }
 
     public partial interface IFndVisitCommentService
     {
-        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto> GetContent(global::Neo.Core.ObjectContext arg1, global::cyviRix.Prm.BusinessObject.Visit arg2, global::System.Collections.Generic.List<global::System.Guid> arg3, global::cyviRix.Framework.Context.CurrentUserDto arg4, global::System.Guid arg5);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto> GetContent(global::Neo.Core.ObjectContext objectContext, global::cyviRix.Prm.BusinessObject.Visit visit, global::System.Collections.Generic.List<global::System.Guid> copyRestrictedVisitUids, global::cyviRix.Framework.Context.CurrentUserDto currentUser, global::System.Guid tileId);
         void MergeDSTPlansToPlanTile(global::cyviRix.Prm.BusinessObject.Visit visit);
     }
 
@@ -90,7 +90,7 @@ namespace AppService.Core.Services.Users
 
     public partial interface IVisitNoteService
     {
-        global::AppService.Frameworks.Validation.CommandResult<global::cyviRix.Prm.BusinessObject.Visit> CreateFullVisitFromAppointment(global::Neo.Core.ObjectContext arg1, global::System.Guid arg2, global::System.Guid arg3, global::System.Guid arg4, global::System.Guid? arg5);
+        global::AppService.Frameworks.Validation.CommandResult<global::cyviRix.Prm.BusinessObject.Visit> CreateFullVisitFromAppointment(global::Neo.Core.ObjectContext objectContext, global::System.Guid appointmentId, global::System.Guid clinicalNoteTypeId, global::System.Guid userId, global::System.Guid? visitId);
         void InitValues(global::cyviRix.Prm.BusinessObject.Visit visit, global::System.Guid userId);
     }
 }

@@ -78,7 +78,7 @@ namespace AppService.Core.Services.Users
         string CacheKey { get; }
         CurrentUser CurrentUser { get; set; }
         CustomerDatabaseConfig CurrentUserDatabaseConfig { get; }
-        void SetServerDatabaseConfig(CustomerDatabaseConfig customerDatabaseConfig, bool arg2);
+        void SetServerDatabaseConfig(CustomerDatabaseConfig customerDatabaseConfig, bool overwrite);
     }
 
     public partial interface ICurrentUserMappingService
@@ -301,10 +301,10 @@ namespace AppService.Core.Services.Users
 
     public partial interface IRxDrugService
     {
-        DrugDto GetDrugFromSelectedDrug(global::Neo.Core.ObjectContext objectContext, ConsentParameters arg2, DrugDto selected);
+        DrugDto GetDrugFromSelectedDrug(global::Neo.Core.ObjectContext objectContext, ConsentParameters consentParameters, DrugDto selected);
         bool GetDrugRequiresPatientConsent(DrugPatientConsentQueryDto x, HashSet<ConsentMedicationSettingDto> consentMeds);
         string GetPackageSizes(global::Neo.Core.ObjectContext objectContext, int medId);
-        bool GetRequiresConsent(DrugDto drug, HashSet<ConsentMedicationSettingDto> arg2);
+        bool GetRequiresConsent(DrugDto drug, HashSet<ConsentMedicationSettingDto> consentMeds);
     }
 
     public interface ISmartChartAIResultsProcessingService
