@@ -2,9 +2,9 @@ namespace cyviRix.FrameworkBO
 {
     public interface IXmlWriterStream
     {
-        void WriteAttributeString(string arg1, string error);
+        void WriteAttributeString(string name, string value);
         void WriteEndElement();
-        void WriteRaw(string debugLog);
-        void WriteStartElement(string arg1);
+        void WriteRaw(string data);
+        void WriteStartElement(string name);
     }
 }

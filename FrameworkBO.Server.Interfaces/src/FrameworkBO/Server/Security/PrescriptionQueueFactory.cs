@@ -28,7 +28,7 @@ namespace FrameworkBO.Server.Security
             _currentUserContext = currentUserContext;
         }
 
-        public PrescriptionQueueDto CreatePrescriptionQueue(RelVisitMedication rvm, SendRxFrom sendRxFrom, string arg3, Guid? rxWorkflowUid, PrescribeMessageDto prescribeMessageDto)
+        public PrescriptionQueueDto CreatePrescriptionQueue(RelVisitMedication rvm, SendRxFrom sendRxFrom, string defaultDx, Guid? rxWorkflowUid, PrescribeMessageDto prescribeMessageDto)
         {
             MedicationSIG sig = rvm.MedicationSIG;
             var dto = new PrescriptionQueueDto
@@ -36,8 +36,8 @@ namespace FrameworkBO.Server.Security
                 RelVisitMedicationUid = rvm.RelVisitMedicationUid,
                 ProviderUid = sig == null ? (Guid?)null : sig.ProviderUid,
                 PrescriptionName = sig?.Name,
-                DefaultDx = arg3,
-                DefaultDxIsSelected = !string.IsNullOrEmpty(arg3),
+                DefaultDx = defaultDx,
+                DefaultDxIsSelected = !string.IsNullOrEmpty(defaultDx),
                 OriginalPrescribeMessageDto = prescribeMessageDto
             };
 

@@ -55,9 +55,9 @@ namespace cyviRix.FrameworkBO.DravaTo
         public void DisableStatementsFeature(ObjectContext ctx) => Write(ctx, "Statements").BoolValue = false;
 
         /// <summary>The log entries sent within the span (the log's times are UTC) that were not transmitted.</summary>
-        public int GetErrorCountFromMessageLogOverTimeSpan(ObjectContext ctx, TimeSpan arg2)
+        public int GetErrorCountFromMessageLogOverTimeSpan(ObjectContext ctx, TimeSpan timeSpan)
         {
-            return new IcMessageLogFactory(ctx).Find("SentDateTime >= {0}", DateTime.UtcNow - arg2).Count(l => l.SuccessfullyTransmittedNull == false);
+            return new IcMessageLogFactory(ctx).Find("SentDateTime >= {0}", DateTime.UtcNow - timeSpan).Count(l => l.SuccessfullyTransmittedNull == false);
         }
 
         public bool IsDravaToOutboundJobActive(ObjectContext ctx) => Job(ctx, "PremiumPatientPortalJob") != null;

@@ -4,6 +4,6 @@ namespace cyviRix.FrameworkBO.Interfaces
 {
     public interface IDrugCommonUtility
     {
-        string GetMedicationInstruction(MedicationSIG sig, string empty, bool arg3, int arg4, bool arg5);
+        string GetMedicationInstruction(MedicationSIG sig, string notes, bool defaultSig, int maxLength, bool reducedDetail);
     }
 }

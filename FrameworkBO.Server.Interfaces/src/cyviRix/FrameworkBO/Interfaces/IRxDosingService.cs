@@ -7,10 +7,10 @@ namespace cyviRix.FrameworkBO.Interfaces
 {
     public interface IRxDosingService
     {
-        string CreateMaxMinInformation(NDD_DoseRangeChecking source, bool arg2);
+        string CreateMaxMinInformation(NDD_DoseRangeChecking source, bool useAdjustedDoses);
         string CreateMaxMinInformation(global::AppService.Core.Models.Dosing.WeightBasedDoseRange source);
         global::System.Collections.Generic.IEnumerable<global::AppService.Core.Models.Dosing.WeightBasedDoseRange> GetWeightBasedDoseRanges(ObjectContext objectContext, int gcnSeqNo, out string error);
-        PatientDosingDetailsDto GetComprehensiveDosingDetails(ObjectContext objectContext, Guid? arg2, Guid? arg3);
+        PatientDosingDetailsDto GetComprehensiveDosingDetails(ObjectContext objectContext, Guid? patientId, Guid? visitId);
         PatientDosingDetailsDto GetPatientDosingDetails(ObjectContext objectContext, Guid patientId);
         PatientDosingDetailsDto GetPatientDosingDetailsForVisit(ObjectContext objectContext, Guid visitId);
     }

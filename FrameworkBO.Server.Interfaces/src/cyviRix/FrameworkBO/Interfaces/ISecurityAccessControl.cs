@@ -11,16 +11,16 @@ namespace cyviRix.FrameworkBO.Interfaces
         SecurityMask GetFindTablePermission(string findTableName);
         SecurityMask GetMessagePermission(ViewMessageFilter filter);
         SecurityMask GetMessagePermission(cyviRix.Prm.BusinessObject.Message message);
-        SecurityMask GetPermission(Guid chartAccessControlsSecurityUid);
+        SecurityMask GetPermission(Guid securityUid);
         SecurityMask GetPermission(string securityId);
         SecurityMask GetPermission(Guid objectUid, Guid securityUid);
-        SecurityMask GetSecurityAccessControlKdb(string findTableUid, Guid empty);
+        SecurityMask GetSecurityAccessControlKdb(string findTableUid, Guid overrideUid);
         SecurityMask GetSecurityGroupMask(Guid securityGroupUid);
         XmlNodeList GetSecurityObjects(Guid batchProcessTypeSecurityUid);
         bool IsSecurityAllowed(string permissionDescription);
         bool IsSecurityAllowed(string permissionDescription, Guid parentUserId);
         bool ValidateAllowAccess(IWin32Window prmForm, string securityId);
         bool ValidateAllowAccess(IWin32Window parentForm, string securityValue, bool suppressMessage);
-        bool ValidateFindTablePermssion(IWin32Window arg1, string arg2, bool arg3, bool arg4, bool arg5);
+        bool ValidateFindTablePermssion(IWin32Window form, string findTableName, bool checkNew, bool checkModify, bool checkDelete);
     }
 }

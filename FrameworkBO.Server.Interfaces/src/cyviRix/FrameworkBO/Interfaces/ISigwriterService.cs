@@ -10,7 +10,7 @@ namespace cyviRix.FrameworkBO.Interfaces
 {
     public interface ISigwriterService
     {
-        DateTime? CalculateSigEndDate(DateTime value1, short arg2, short value3);
+        DateTime? CalculateSigEndDate(DateTime startDate, short refills, short duration);
         bool CanSendSurescriptsFlags(string sigType);
         bool CheckHighRiskDrugSettings(ObjectContext objectContext, int medId);
         bool? CheckIsSpecialty(ObjectContext objectContext, string ndc, string rxNormCode, Guid providerId, Guid? serviceSite, out bool isSpecialtyEnabled);

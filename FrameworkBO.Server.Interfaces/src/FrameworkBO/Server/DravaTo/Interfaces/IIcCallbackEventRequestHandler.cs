@@ -6,7 +6,7 @@ namespace FrameworkBO.Server.DravaTo.Interfaces
 {
     public interface IIcCallbackEventRequestHandler<T>
     {
-        Task<CommandResult<IcCallbackEventResponseDto>> ReceivedAsync(IcEventDelgateResponseDto eventDelegateResponse, string arg2, bool arg3);
-        Task<CommandResult<IcCallbackEventResponseDto>> ReceivedAsync(IcCallbackEventRequestDto callbackEventRequestDto, string arg2, bool arg3, bool arg4);
+        Task<CommandResult<IcCallbackEventResponseDto>> ReceivedAsync(IcEventDelgateResponseDto eventDelegateResponse, string pollName, bool isPriority);
+        Task<CommandResult<IcCallbackEventResponseDto>> ReceivedAsync(IcCallbackEventRequestDto callbackEventRequestDto, string pollName, bool isPriority, bool runImmediately);
     }
 }

@@ -7,6 +7,6 @@ namespace FrameworkBO.Server.Interfaces.Security
 {
     public interface IPrescriptionQueueFactory
     {
-        PrescriptionQueueDto CreatePrescriptionQueue(RelVisitMedication rvm, SendRxFrom sendRxFrom, string arg3, Guid? rxWorkflowUid, PrescribeMessageDto prescribeMessageDto);
+        PrescriptionQueueDto CreatePrescriptionQueue(RelVisitMedication rvm, SendRxFrom sendRxFrom, string defaultDx, Guid? rxWorkflowUid, PrescribeMessageDto prescribeMessageDto);
     }
 }

@@ -15,7 +15,7 @@ namespace cyviRix.FrameworkBO.Interfaces.Dravato
         string GetClientID(ObjectContext ctx);
         string GetDralanoClientID(ObjectContext ctx);
         string GetDravaToLicenseKey(ObjectContext ctx);
-        int GetErrorCountFromMessageLogOverTimeSpan(ObjectContext ctx, TimeSpan arg2);
+        int GetErrorCountFromMessageLogOverTimeSpan(ObjectContext ctx, TimeSpan timeSpan);
         bool GetForceResubscribeStatus(ObjectContext ctx);
         int GetMessageLogRetentionDays(ObjectContext ctx);
         decimal GetResultLimit(ObjectContext context);

@@ -7,8 +7,8 @@ namespace cyviRix.FrameworkBO.Interfaces.Dravato
 {
     public interface IDravaToMedicalHistoryPollAcknowledgmentService
     {
-        void Accept(ObjectContext objectContext, MedicalHistoryUpdateDto medicalHistoryDto, DiagnosticDetails arg3);
+        void Accept(ObjectContext objectContext, MedicalHistoryUpdateDto medicalHistoryDto, DiagnosticDetails diagnosticDetails);
         IcTransactedIdentifierParameters CreateIcTransactedIdentifierParameters(Guid personUid);
-        void Reject(ObjectContext objectContext, MedicalHistoryUpdateDto medicalHistoryDto, DiagnosticDetails arg3);
+        void Reject(ObjectContext objectContext, MedicalHistoryUpdateDto medicalHistoryDto, DiagnosticDetails diagnosticDetails);
     }
 }

@@ -6,7 +6,7 @@ namespace cyviRix.FrameworkBO.Interfaces.Dravato
 {
     public interface IDravaToSocialHistoryPollAcknowledgmentService
     {
-        void Accept(ObjectContext arg1, SocialHistoryUpdateDto arg2, DiagnosticDetails arg3);
-        void Reject(ObjectContext arg1, SocialHistoryUpdateDto arg2, DiagnosticDetails arg3);
+        void Accept(ObjectContext objectContext, SocialHistoryUpdateDto socialHistoryDto, DiagnosticDetails diagnosticDetails);
+        void Reject(ObjectContext objectContext, SocialHistoryUpdateDto socialHistoryDto, DiagnosticDetails diagnosticDetails);
     }
 }

@@ -6,6 +6,6 @@ namespace cyviRix.FrameworkBO.Interfaces.Dravato
 {
     public interface IIcAuthenticateAccountService
     {
-        void Accept(ObjectContext objectContext, IcPatientAccountAuthenticationDto authenticationRequest, DiagnosticDetails arg3);
+        void Accept(ObjectContext objectContext, IcPatientAccountAuthenticationDto authenticationRequest, DiagnosticDetails diagnosticDetails);
     }
 }

@@ -49,9 +49,9 @@ namespace cyviRix.FrameworkBO.Services.Notifications
             }
         }
 
-        public InteruptStatementResult InteruptWhereEmailNotificationInactiveForStatementBatches(InteruptStatementRequest arg1)
+        public InteruptStatementResult InteruptWhereEmailNotificationInactiveForStatementBatches(InteruptStatementRequest request)
         {
-            if (!arg1.IsNew || arg1.BatchProcessTypeUid != SystemGuid.StatementsBatchProcessTypeUid)
+            if (!request.IsNew || request.BatchProcessTypeUid != SystemGuid.StatementsBatchProcessTypeUid)
                 return new InteruptStatementResult { Interupt = false };
 
             EmailDependencyStatusesDto statuses = EmailDependencyStatuses();

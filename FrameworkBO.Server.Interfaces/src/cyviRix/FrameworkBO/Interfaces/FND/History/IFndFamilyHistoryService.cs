@@ -10,7 +10,7 @@ namespace cyviRix.FrameworkBO.Interfaces.FND.History
     {
         CommandResult<PatientFamilyHistoryDto> DeleteFamilyHistory(ObjectContext ctx, Guid patientId, Guid visitId, PatientFamilyHistoryDeleteItemDto deleteDto);
         CommandResult<bool> DeleteFamilyHistoryDisease(ObjectContext ctx, Guid patientId, Guid visitId, PatientFamilyHistoryDiseaseDto deleteDto);
-        CommandResult<IList<PatientFamilyHistoryDto>> GetFamilyHistory(ObjectContext ctx, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, bool arg5, Guid? diseaseId, Guid? patientFamilyHistoryId, Guid? hxRelationshipId);
+        CommandResult<IList<PatientFamilyHistoryDto>> GetFamilyHistory(ObjectContext ctx, Guid patientId, Guid visitId, List<Guid> copyRestrictedVisitUids, bool includeDeleted, Guid? diseaseId, Guid? patientFamilyHistoryId, Guid? hxRelationshipId);
         CommandResult<bool> UpdateFamilyHistory(ObjectContext ctx, Guid patientId, Guid visitId, IList<PatientFamilyHistoryDto> updateListDto);
         CommandResult<bool> UpdateFamilyHistoryDisease(ObjectContext ctx, Guid patientId, Guid visitId, IList<PatientFamilyHistoryDiseaseDto> updateListDto);
     }

@@ -5,6 +5,6 @@ namespace cyviRix.FrameworkBO.Services.Notifications.Interfaces
     public interface IEmailDependencyStatusLookupService
     {
         EmailDependencyStatusesDto EmailDependencyStatuses();
-        InteruptStatementResult InteruptWhereEmailNotificationInactiveForStatementBatches(InteruptStatementRequest arg1);
+        InteruptStatementResult InteruptWhereEmailNotificationInactiveForStatementBatches(InteruptStatementRequest request);
     }
 }
