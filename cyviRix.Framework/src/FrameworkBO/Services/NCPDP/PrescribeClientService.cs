@@ -167,7 +167,7 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         /// Queues the item's response (REFRES). From the prescription queue the item counts as processed there, and
         /// the message is completed once all its items are.
         /// </summary>
-        public void SendRxRefill(Message_Rx_Refill_Request message, MessageRxRefillData.RxRefillItem rxRefillItem, int medIndex, bool arg4, Guid personUid, Guid userId)
+        public void SendRxRefill(Message_Rx_Refill_Request message, MessageRxRefillData.RxRefillItem rxRefillItem, int medIndex, bool fromPrescribeMessageQueue, Guid personUid, Guid userId)
         {
             TransmissionOutbound outbound = QueueResponse(message, "REFRES", "RxRefillIndex", medIndex, rxRefillItem.RelVisitMedicationUid, rxRefillItem.ProviderUid, personUid, rxRefillItem.ServiceSiteUid, userId,
                 string.Format("Refill Response. Accepted={0}.", IsAccepted(rxRefillItem.AcceptRefillRequest) ? "Yes" : "No"));
@@ -177,7 +177,7 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
             rxRefillItem.TransmissionInfo.OrderDateTime = DateTime.Now;
             rxRefillItem.TransmissionInfo.Processed = false;
             rxRefillItem.TransmissionInfo.Successful = false;
-            if (arg4)
+            if (fromPrescribeMessageQueue)
             {
                 rxRefillItem.RxWorkflowProcessed = true;
                 if (message.MessageDataXML.RxRefillItems.All(x => x.RxWorkflowProcessed) && !message.IsMessageCompleted)
@@ -223,7 +223,7 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         }
 
         /// <summary>Queues the change item's response (CHGRES), as SendRxRefill does for a refill item.</summary>
-        public void SendChangeRx(Message_Electronic_Rx_Change_Request message, MessageChangeRxData.ChangeRxItem changeRxItem, int medIndex, bool arg4, Guid personUid, Guid userId)
+        public void SendChangeRx(Message_Electronic_Rx_Change_Request message, MessageChangeRxData.ChangeRxItem changeRxItem, int medIndex, bool fromPrescribeMessageQueue, Guid personUid, Guid userId)
         {
             TransmissionOutbound outbound = QueueResponse(message, "CHGRES", "ChangeRxIndex", medIndex, changeRxItem.RelVisitMedicationUid, changeRxItem.ProviderUid, personUid, changeRxItem.ServiceSiteUid, userId,
                 string.Format("Change Response. Accepted={0}.", IsAccepted(changeRxItem.AcceptChangeRequest) ? "Yes" : "No"));
@@ -233,7 +233,7 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
             changeRxItem.TransmissionInfo.OrderDateTime = DateTime.Now;
             changeRxItem.TransmissionInfo.Processed = false;
             changeRxItem.TransmissionInfo.Successful = false;
-            if (arg4)
+            if (fromPrescribeMessageQueue)
             {
                 changeRxItem.RxWorkflowProcessed = true;
                 if (message.MessageDataXML.ChangeRxItems.All(x => x.RxWorkflowProcessed) && !message.IsMessageCompleted)
@@ -281,9 +281,9 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         /// written again by the current user in a prescription visit of their prescriber, the queued one pointing to
         /// its new one and leaving the workflow; the others are sent as they are.
         /// </summary>
-        public List<RelVisitMedication> GetRxWorkflowVisitMedications(ObjectContext objectContext, List<Guid> rvmUidList, string clientId, Guid currentUserUid, string currentUsername, ConsentParameters consentParameters, PRMServerContext prmServerContext, out List<(Guid oldRelVisitMedicationUid, Guid newRelVisitMedicationUid)> rvmList2)
+        public List<RelVisitMedication> GetRxWorkflowVisitMedications(ObjectContext objectContext, List<Guid> rvmUidList, string clientId, Guid currentUserUid, string currentUsername, ConsentParameters consentParameters, PRMServerContext prmServerContext, out List<(Guid oldRelVisitMedicationUid, Guid newRelVisitMedicationUid)> rvmUidMappings)
         {
-            rvmList2 = new List<(Guid oldRelVisitMedicationUid, Guid newRelVisitMedicationUid)>();
+            rvmUidMappings = new List<(Guid oldRelVisitMedicationUid, Guid newRelVisitMedicationUid)>();
             var result = new List<RelVisitMedication>();
             var visits = new Dictionary<(Guid patient, Guid provider), Visit>();
             var factory = new RelVisitMedicationFactory(objectContext);
@@ -322,7 +322,7 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
                     workflow.SetChanged(true);
                 }
                 RemoveRxWorkflow(queued, currentUsername, currentUserUid);
-                rvmList2.Add((queued.RelVisitMedicationUid, written.RelVisitMedicationUid));
+                rvmUidMappings.Add((queued.RelVisitMedicationUid, written.RelVisitMedicationUid));
                 result.Add(written);
             }
             return result;
@@ -342,12 +342,12 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         #region Changes of a history medication
 
         /// <summary>The history medication's SIG as the sig writer's starting point of its change.</summary>
-        public CommandResult<StartChangeFromHistoryOnlyResponseDto> StartChangePrescriptionFromHistoryOnly(ObjectContext objectContext, Guid patientId, Guid visitId, Guid relPatientMedicationId, Guid userId, ConsentParameters arg6)
+        public CommandResult<StartChangeFromHistoryOnlyResponseDto> StartChangePrescriptionFromHistoryOnly(ObjectContext objectContext, Guid patientId, Guid visitId, Guid relPatientMedicationId, Guid userId, ConsentParameters consentParameters)
         {
             RelPatientMedication rpm = new RelPatientMedicationFactory(objectContext).FindObject(relPatientMedicationId);
             if (rpm == null || rpm.PatientUid != patientId || rpm.MedicationSIG == null)
                 return CommandResult.Failure<StartChangeFromHistoryOnlyResponseDto>("relPatientMedicationId is invalid");
-            SigwriterResultsDto prescription = _sigwriterService.GetSigwriterResultsFromMedication(arg6, SigWriterType.WriteRx, null, rpm.MedicationSIG);
+            SigwriterResultsDto prescription = _sigwriterService.GetSigwriterResultsFromMedication(consentParameters, SigWriterType.WriteRx, null, rpm.MedicationSIG);
             prescription.RelVisitMedicationId = null;
             return CommandResult.Success(new StartChangeFromHistoryOnlyResponseDto { Prescription = prescription });
         }
@@ -356,7 +356,7 @@ namespace cyviRix.FrameworkBO.Services.NCPDP
         /// Records the change in the patient's medication history only (no prescription is sent): the medication
         /// takes a new, revised SIG written from the sig writer's results in the visit, and the old SIG ends today.
         /// </summary>
-        public CommandResult<ChangePrescriptionFromHistoryOnlyResponseDto> ChangePrescriptionFromHistoryOnly(ObjectContext objectContext, Guid patientId, Guid changeRxVisitId, Guid relPatientMedicationId, Guid userId, SigwriterResultsDto sigWriterResults, ConsentParameters arg7, PRMServerContext prmServerContext, string clientId, CorepointDirectClientUtil arg10)
+        public CommandResult<ChangePrescriptionFromHistoryOnlyResponseDto> ChangePrescriptionFromHistoryOnly(ObjectContext objectContext, Guid patientId, Guid changeRxVisitId, Guid relPatientMedicationId, Guid userId, SigwriterResultsDto sigWriterResults, ConsentParameters consentParameters, PRMServerContext prmServerContext, string clientId, CorepointDirectClientUtil corepointDirectClientUtil)
         {
             RelPatientMedication rpm = new RelPatientMedicationFactory(objectContext).FindObject(relPatientMedicationId);
             if (rpm == null || rpm.PatientUid != patientId || rpm.MedicationSIG == null)
