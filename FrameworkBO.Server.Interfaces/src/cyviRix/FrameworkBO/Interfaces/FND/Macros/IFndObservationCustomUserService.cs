@@ -8,6 +8,6 @@ namespace cyviRix.FrameworkBO.Interfaces.FND.Macros
 {
     public interface IFndObservationCustomUserService
     {
-        CommandResult<List<FndObservationCustomUserDto>> GetList(ObjectContext objectContext, Guid empty);
+        CommandResult<List<FndObservationCustomUserDto>> GetList(ObjectContext objectContext, Guid filterId);
     }
 }
