@@ -238,8 +238,8 @@ namespace Neo.Core
             if (IsNull(a)) return IsNull(b) ? 0 : -1;
             if (IsNull(b)) return 1;
             if (a is string sa && b is string sb) return string.Compare(sa, sb, StringComparison.OrdinalIgnoreCase);
-            if (a is bool ab && IsNumber(b)) a = ab ? 1m : 0m;
-            if (b is bool bb && IsNumber(a)) b = bb ? 1m : 0m;
+            if (a is bool boolA && IsNumber(b)) a = boolA ? 1m : 0m;
+            if (b is bool boolB && IsNumber(a)) b = boolB ? 1m : 0m;
             if (IsNumber(a) && IsNumber(b)) return CompareNumbers(a, b);
             var target = a.GetType();
             if (b.GetType() != target)
@@ -253,7 +253,7 @@ namespace Neo.Core
             if (a is string s1 && b is string s2) return string.Compare(s1, s2, StringComparison.OrdinalIgnoreCase);
             if (IsNumber(a) && IsNumber(b)) return CompareNumbers(a, b);
             if (a is IComparable ca && a.GetType() == b.GetType()) return ca.CompareTo(b);
-            if (a is byte[] ba && b is byte[] bb2) return ba.SequenceEqual(bb2) ? 0 : 1;
+            if (a is byte[] bytesA && b is byte[] bytesB) return bytesA.SequenceEqual(bytesB) ? 0 : 1;
             return a.Equals(b) ? 0 : string.CompareOrdinal(a.ToString(), b.ToString());
         }
 

@@ -33,7 +33,7 @@ namespace Neo.Core.Util
             if (type.IsInstanceOfType(value)) return value;
             if (underlying != null)
             {
-                if (value is string s0 && s0.Length == 0) return null;
+                if (value is string text && text.Length == 0) return null;
                 if (value is NeoDate nd && !nd.HasValue) return null;
                 return ConvertType(value, underlying);
             }
@@ -85,10 +85,10 @@ namespace Neo.Core.Util
         /// <summary>Equal values (arrays element by element, text ignoring case, Guids from text).</summary>
         public static bool CompareObjects(object a, object b)
         {
-            if (a is Array aa && b is Array ab)
+            if (a is Array arrayA && b is Array arrayB)
             {
-                if (aa.Length != ab.Length) return false;
-                for (int i = 0; i < aa.Length; i++) if (!CompareObjects(aa.GetValue(i), ab.GetValue(i))) return false;
+                if (arrayA.Length != arrayB.Length) return false;
+                for (int i = 0; i < arrayA.Length; i++) if (!CompareObjects(arrayA.GetValue(i), arrayB.GetValue(i))) return false;
                 return true;
             }
             return ValueComparer.CompareValues(a, b) == 0;
