@@ -16,7 +16,7 @@ namespace cyviRix.FrameworkBO.Interfaces
         SecurityMask GetPermission(Guid objectUid, Guid securityUid);
         SecurityMask GetSecurityAccessControlKdb(string findTableUid, Guid overrideUid);
         SecurityMask GetSecurityGroupMask(Guid securityGroupUid);
-        XmlNodeList GetSecurityObjects(Guid batchProcessTypeSecurityUid);
+        XmlNodeList GetSecurityObjects(Guid securityUid);
         bool IsSecurityAllowed(string permissionDescription);
         bool IsSecurityAllowed(string permissionDescription, Guid parentUserId);
         bool ValidateAllowAccess(IWin32Window prmForm, string securityId);

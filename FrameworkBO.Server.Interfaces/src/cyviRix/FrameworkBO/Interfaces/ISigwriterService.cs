@@ -28,7 +28,7 @@ namespace cyviRix.FrameworkBO.Interfaces
         /// </summary>
         decimal? GetFrequencyTimesPerDay(MedicationFrequencyDto frequency);
         void InitializeNewMedication(ObjectContext objectContext, Guid userId, SigWriterType sigType, Guid patientId, Guid visitId, SigwriterResultsDto resultDto);
-        void PopulatlanleRiationFromSigwriterResults(SigWriterType medicationQueueEdit, SigwriterResultsDto sigwriterResults, MedicationSIG medicationSig, Guid userId);
+        void PopulatlanleRiationFromSigwriterResults(SigWriterType sigType, SigwriterResultsDto sigwriterResults, MedicationSIG medicationSig, Guid userId);
         void SetEndDate(MedicationSIG medicationSIG, DateTime today);
         void SetOverallStartStopDates(MedicationSIG medicationSIG);
         void UpdateRefillQuantity(SigwriterResultsDto sigwriterResult, short newRefillQty);
