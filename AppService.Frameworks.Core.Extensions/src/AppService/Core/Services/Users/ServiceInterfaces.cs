@@ -203,7 +203,7 @@ namespace AppService.Core.Services.Users
 
     public partial interface IFndVisitCommentService
     {
-        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto> UpdateContent(global::Neo.Core.ObjectContext objectContext, global::System.Guid visitId, global::System.Guid fndVitalsTileUid, global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto visitCommentDto);
+        global::AppService.Frameworks.Validation.CommandResult<global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto> UpdateContent(global::Neo.Core.ObjectContext objectContext, global::System.Guid visitId, global::System.Guid tileId, global::AppService.Core.Models.FND.VisitComment.FndVisitCommentDto visitCommentDto);
     }
 
     public interface IFndVisitDiagnosisService
@@ -302,7 +302,7 @@ namespace AppService.Core.Services.Users
     public partial interface IRxDrugService
     {
         DrugDto GetDrugFromSelectedDrug(global::Neo.Core.ObjectContext objectContext, ConsentParameters consentParameters, DrugDto selected);
-        bool GetDrugRequiresPatientConsent(DrugPatientConsentQueryDto x, HashSet<ConsentMedicationSettingDto> consentMeds);
+        bool GetDrugRequiresPatientConsent(DrugPatientConsentQueryDto query, HashSet<ConsentMedicationSettingDto> consentMeds);
         string GetPackageSizes(global::Neo.Core.ObjectContext objectContext, int medId);
         bool GetRequiresConsent(DrugDto drug, HashSet<ConsentMedicationSettingDto> consentMeds);
     }
