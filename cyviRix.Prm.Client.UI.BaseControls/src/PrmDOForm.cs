@@ -203,7 +203,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
             IEntityObject eo;
             if (guid == Guid.Empty)
             {
-                eo = (IEntityObject)ObjectContext.CreateObject(businessObjectType, new object[] { Guid.NewGuid() });
+                eo = ObjectContext.CreateObject(businessObjectType, new object[] { Guid.NewGuid() });
                 isNew = true;
             }
             else

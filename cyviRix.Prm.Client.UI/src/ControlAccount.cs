@@ -1255,7 +1255,7 @@ namespace cyviRix.Prm.Client.UI
             }
             if (_account != null)
             {
-                _enrollmentToolStrip = EnrollmentToolStrip.AddEnrollmentToolStrip((PrmForm)ParentForm, _account);
+                _enrollmentToolStrip = EnrollmentToolStrip.AddEnrollmentToolStrip(ParentForm, _account);
             }
         }
 
@@ -2269,7 +2269,7 @@ namespace cyviRix.Prm.Client.UI
         {
             var ea = (ControlAccountInsurance.EnrollmentEventArgs)e;
             _enrollmentToolStrip =
-                EnrollmentToolStrip.AddEnrollmentToolStrip((PrmForm)ParentForm, _account, ea.InsuranceCarrierUid);
+                EnrollmentToolStrip.AddEnrollmentToolStrip(ParentForm, _account, ea.InsuranceCarrierUid);
         }
 
 

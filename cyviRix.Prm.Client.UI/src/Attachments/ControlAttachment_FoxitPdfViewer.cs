@@ -99,7 +99,7 @@ namespace cyviRix.Prm.Client.UI.Attachments
             m_mainform.OpenPDFFile(pdfBytes, dataLength);
             this.CreateFoxit(m_mainform);
             // The array stays pinned for as long as the viewer that reads it exists.
-            ((Control)m_mainform.Viewer).Disposed += (sender, e) => pinnedData.Free();
+            m_mainform.Viewer.Disposed += (sender, e) => pinnedData.Free();
             #endregion
         }
         #endregion

@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI.FNC
 
         public async Task AddNonDocumentedCode(bool bmiRefused)
         {
-            Visit visit = (Visit)this.fncParent.VisitNote.Visit;
+            Visit visit = this.fncParent.VisitNote.Visit;
             if (visit.Patient.Person.AgeInYears < 18)
             {
                 return;

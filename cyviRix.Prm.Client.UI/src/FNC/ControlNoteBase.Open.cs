@@ -219,7 +219,7 @@ namespace cyviRix.Prm.Client.UI.FNC {
                     this.visitNote.UnlockVisit();
                 }
                 if (this.readOnlyContext != null) {
-                    ((ObjectContext)this.readOnlyContext).Dispose();
+                    this.readOnlyContext.Dispose();
                     this.readOnlyContext = null;
                 }
             }

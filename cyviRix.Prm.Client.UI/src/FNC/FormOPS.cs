@@ -758,7 +758,7 @@ namespace cyviRix.Prm.Client.UI.FNC
                 // A restricted visit is opened only for users in the emergency chart access group,
                 // and only after the grant succeeds and is logged. Everyone else is refused with a
                 // message.
-                if (((cyviRix.Prm.Client.Interfaces.IChartAccessUtilities)this._cau).IsRestrictedVisitUid(VisitUid))
+                if (this._cau.IsRestrictedVisitUid(VisitUid))
                 {
                     // if the visit is restricted and the user is in the emergency patient access
                     // group, then grant access to the patient at this point.

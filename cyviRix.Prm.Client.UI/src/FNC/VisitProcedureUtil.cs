@@ -74,13 +74,13 @@ namespace cyviRix.Prm.Client.UI.FNC
 
         public bool RemoveByProcedure(Visit visit, Guid procedureUid, bool servicePerformed, bool suppressWarning, IVisitNote visitNote)
         {
-            VisitProcedure vp = (VisitProcedure)visit.VisitProcedureVisit.FindFirst("ProcedureUid = {0} and IsPerformed = {1}", procedureUid, servicePerformed);
+            VisitProcedure vp = visit.VisitProcedureVisit.FindFirst("ProcedureUid = {0} and IsPerformed = {1}", procedureUid, servicePerformed);
             return vp != null && RemoveVisitProcedure(visit, vp, suppressWarning);
         }
 
         public bool RemoveVisitProcedure(Visit visit, Guid visitProcedureUid, bool servicePerformed, bool suppressWarning = false)
         {
-            VisitProcedure vp = (VisitProcedure)visit.VisitProcedureVisit.FindFirst("VisitProcedureUid = {0} and IsPerformed = {1}", visitProcedureUid, servicePerformed);
+            VisitProcedure vp = visit.VisitProcedureVisit.FindFirst("VisitProcedureUid = {0} and IsPerformed = {1}", visitProcedureUid, servicePerformed);
             return vp != null && RemoveVisitProcedure(visit, vp, suppressWarning);
         }
 
@@ -104,7 +104,7 @@ namespace cyviRix.Prm.Client.UI.FNC
         /// <summary>The ordered procedure becomes a performed one; false when the visit holds no such procedure.</summary>
         public bool ChangeSOToSP(Visit visit, string vpUidStr)
         {
-            VisitProcedure vp = (VisitProcedure)visit.VisitProcedureVisit.FindFirst("VisitProcedureUid = {0}", new Guid(vpUidStr));
+            VisitProcedure vp = visit.VisitProcedureVisit.FindFirst("VisitProcedureUid = {0}", new Guid(vpUidStr));
             if (vp == null)
                 return false;
             vp.IsPerformed = true;

@@ -87,7 +87,7 @@ namespace cyviRix.Prm.Client.UI.Report
 
             // Restricted visits always use the access-denied template, overriding the user's
             // formatting preference.
-            if (((IChartAccessUtilities)chartAccessUtilities).IsRestrictedVisitUid(visit.VisitUid))
+            if (chartAccessUtilities.IsRestrictedVisitUid(visit.VisitUid))
                 formattingTemplateGuid = SystemGuid.AccessDeniedTemplate;
 
             // This is the user's saved medication history filter. If it is absent, the filter Guid

@@ -30,7 +30,7 @@ namespace cyviRix.Prm.Client.UI.Report
 
             public bool IsRestrictedVisitUid(Guid visitUid)
             {
-                return access != null && ((IChartAccessUtilities)access).IsRestrictedVisitUid(visitUid);
+                return access != null && access.IsRestrictedVisitUid(visitUid);
             }
 
             /// <summary>A result (observation order or attachment group) is restricted with the visit it belongs to.</summary>

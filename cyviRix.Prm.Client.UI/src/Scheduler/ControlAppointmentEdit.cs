@@ -742,7 +742,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             // original row version, so both values stay null.
             if (!appointment.IsCreated)
             {
-                object o1 = ((Neo.Framework.EntityObject<Appointment>)appointment).Row["StartDateTime", DataRowVersion.Original];
+                object o1 = appointment.Row["StartDateTime", DataRowVersion.Original];
                 if (o1 != DBNull.Value && o1 != null)
                 {
                     DateTime orig = (DateTime)o1;
@@ -751,7 +751,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
                     appointmentStartTimeOfNoRecurrenceInProgress = orig.ToLocalTime();
                 }
 
-                object o2 = ((Neo.Framework.EntityObject<Appointment>)appointment).Row["CalendarUid", DataRowVersion.Original];
+                object o2 = appointment.Row["CalendarUid", DataRowVersion.Original];
                 if (o2 is Guid)
                 {
                     appointmentCalendarUidOfNoRecurrenceIInProgress = (Guid)o2;
@@ -1604,7 +1604,7 @@ namespace cyviRix.Prm.Client.UI.Scheduler
             // The cancel prompts apply only to a stored appointment whose status changed to a
             // canceled one during this edit. Links as primary are checked before links as
             // resource.
-            if (appointment != null && appointment.AppointmentStatusUid != Guid.Empty && appointment.AppointmentStatus.IsCanceledStatus && !appointment.IsCreated && ((Neo.Framework.EntityObject<Appointment>)appointment).Row["AppointmentStatusUid", DataRowVersion.Original] != ((Neo.Framework.EntityObject<Appointment>)appointment).Row["AppointmentStatusUid", DataRowVersion.Current])
+            if (appointment != null && appointment.AppointmentStatusUid != Guid.Empty && appointment.AppointmentStatus.IsCanceledStatus && !appointment.IsCreated && appointment.Row["AppointmentStatusUid", DataRowVersion.Original] != appointment.Row["AppointmentStatusUid", DataRowVersion.Current])
             {
                 if (appointment.RelAppointmentResourceAppointmentAppointment.Count > 0)
                 {

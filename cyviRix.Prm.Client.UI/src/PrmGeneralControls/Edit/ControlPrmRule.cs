@@ -99,7 +99,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Edit
                 IEntityObjectList<RelPrmRulePrmAction> actionList = _prmRule.RelPrmRulePrmActionPrmRule.GetSortedList("CaseOrder", SortDirection.Descending);
                 if (actionList.Count > 0)
                 {
-                    iNumOfCase = Math.Max(iNumOfCase, ((RelPrmRulePrmAction)actionList[0]).CaseOrder - 1);
+                    iNumOfCase = Math.Max(iNumOfCase, actionList[0].CaseOrder - 1);
                 }
 
                 for (int iCaseOrder = 0; iCaseOrder <= iNumOfCase; iCaseOrder++ )

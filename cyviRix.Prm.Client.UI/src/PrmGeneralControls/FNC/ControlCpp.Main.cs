@@ -237,7 +237,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         private VisitCC FindVisitCC(CppCC cc)
         {
-            return (VisitCC)childVisit.VisitCCVisit.FindFirst("CCSystemUid = {0} and CCSymptomUid = {1}", cc.CCSystemUid, cc.CCSymptomUid);
+            return childVisit.VisitCCVisit.FindFirst("CCSystemUid = {0} and CCSymptomUid = {1}", cc.CCSystemUid, cc.CCSymptomUid);
         }
 
         private VisitRos FindVisitRos(CppRos cppRos)
@@ -248,17 +248,17 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         private VisitPE FindVisitPE(CppPEDescription d)
         {
-            return (VisitPE)childVisit.VisitPEVisit.FindFirst(_VisitPE_SearchFilter, d.PETemplateUid, d.PEParentSystemUid, d.PESystemUid, d.PESymptomUid, d.PEDescriptionUid);
+            return childVisit.VisitPEVisit.FindFirst(_VisitPE_SearchFilter, d.PETemplateUid, d.PEParentSystemUid, d.PESystemUid, d.PESymptomUid, d.PEDescriptionUid);
         }
 
         private VisitDiagnosis FindVisitDiagnosis(CppDiagnosis d)
         {
-            return (VisitDiagnosis)childVisit.VisitDiagnosisVisit.FindFirst("Code10 = {0}", d.Code10);
+            return childVisit.VisitDiagnosisVisit.FindFirst("Code10 = {0}", d.Code10);
         }
 
         private VisitProcedure FindVisitProcedure(ICppProcedure p)
         {
-            return (VisitProcedure)childVisit.VisitProcedureVisit.FindFirst("ProcedureUid = {0} and IsPerformed = {1}", p.ProcedureUid, p is CppSP);
+            return childVisit.VisitProcedureVisit.FindFirst("ProcedureUid = {0} and IsPerformed = {1}", p.ProcedureUid, p is CppSP);
         }
 
         #endregion Display
@@ -368,7 +368,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
         private void AddRemoveEduForm(CppEduForm cppEduForm, int row, int column)
         {
-            VisitEduForm vef = (VisitEduForm)childVisit.VisitEduFormVisit.FindFirst("EduFormUid = {0}", cppEduForm.EduFormUid);
+            VisitEduForm vef = childVisit.VisitEduFormVisit.FindFirst("EduFormUid = {0}", cppEduForm.EduFormUid);
             if (vef != null)
                 vef.Delete();
             else
@@ -386,7 +386,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// <summary>edit opens nothing extra here: the form's data and text are copied from the CPP.</summary>
         private void AddRemoveAssessmentForm(CppAssessmentForm cppForm, int row, int column, bool edit)
         {
-            VisitAssessmentForm vaf = (VisitAssessmentForm)childVisit.VisitAssessmentFormVisit.FindFirst("AssessmentFormUid = {0}", cppForm.AssessmentFormUid);
+            VisitAssessmentForm vaf = childVisit.VisitAssessmentFormVisit.FindFirst("AssessmentFormUid = {0}", cppForm.AssessmentFormUid);
             if (vaf != null && !edit)
             {
                 vaf.Delete();
@@ -449,7 +449,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// </summary>
         private bool ModifyPlanVisitObject(string keys)
         {
-            VisitPlan plan = (VisitPlan)new VisitPlanFactory(childVisit.Context).FindFirst("VisitUid = {0}", childVisit.VisitUid);
+            VisitPlan plan = new VisitPlanFactory(childVisit.Context).FindFirst("VisitUid = {0}", childVisit.VisitUid);
             if (plan == null)
                 return false;
             string number = ApplyKeys(plan.ReturnNumNull.HasValue ? plan.ReturnNum.ToString() : "", keys);
@@ -462,7 +462,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
         /// the row text to show, or empty when the visit does not hold that HPI.</summary>
         private string ModifyHpiVisitObject(ViewFindCCSymptomHpi view, string keys)
         {
-            VisitHpi vhpi = (VisitHpi)childVisit.VisitHpiVisit.FindFirst("CCSymptomUid = {0} and HpiCategoryUid = {1} and HpiUid = {2}", view.CCSymptomUid, view.HpiCategoryUid, view.HpiUid);
+            VisitHpi vhpi = childVisit.VisitHpiVisit.FindFirst("CCSymptomUid = {0} and HpiCategoryUid = {1} and HpiUid = {2}", view.CCSymptomUid, view.HpiCategoryUid, view.HpiUid);
             if (vhpi == null)
                 return "";
             vhpi.Notes = ApplyKeys(vhpi.Notes ?? "", keys);

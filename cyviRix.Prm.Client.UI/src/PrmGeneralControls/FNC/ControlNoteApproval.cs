@@ -218,7 +218,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             // For restricted visits the access-denied template replaces the user's note approval
             // template.
-            if (((IChartAccessUtilities)iChart).IsRestrictedVisitUid(visit.VisitUid))
+            if (iChart.IsRestrictedVisitUid(visit.VisitUid))
                 templateObjectUid = SystemGuid.AccessDeniedTemplate;
 
             TemplateInterpreter.UIParameters uiP = new TemplateInterpreter.UIParameters();

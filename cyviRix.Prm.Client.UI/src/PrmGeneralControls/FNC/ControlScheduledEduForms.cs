@@ -513,11 +513,11 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
 
             if (existingRel == null)
             {
-                ScheduledEduForm scheduledEduForm = (ScheduledEduForm)new ScheduledEduFormFactory(this.visitNote.Visit.Context).CreateObject();
+                ScheduledEduForm scheduledEduForm = new ScheduledEduFormFactory(this.visitNote.Visit.Context).CreateObject();
                 scheduledEduForm.EduFormUid = eduFormUid;
                 scheduledEduForm.DisbursementDate = disDateTime;
 
-                RelScheduledEduForm rSchedEduForm = (RelScheduledEduForm)new RelScheduledEduFormFactory(this.visitNote.Visit.Context).CreateObject();
+                RelScheduledEduForm rSchedEduForm = new RelScheduledEduFormFactory(this.visitNote.Visit.Context).CreateObject();
                 rSchedEduForm.ScheduledEduFormUid = scheduledEduForm.ScheduledEduFormUid;
                 rSchedEduForm.VisitUid = this.visitNote.Visit.VisitUid;
 

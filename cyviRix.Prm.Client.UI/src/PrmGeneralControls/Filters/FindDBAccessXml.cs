@@ -66,7 +66,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Filters
             string name = null;
             Guid guid = Guid.Empty;
             ArrayList predicates = ConvertQualifierToArray(qualifier.QualifierFormat);
-            object[] parameters = (object[])qualifier.Parameters;
+            object[] parameters = qualifier.Parameters;
             for (int i = 0; i < predicates.Count && i < parameters.Length; i++)
             {
                 if (parameters[i] == null)

@@ -123,7 +123,7 @@ namespace cyviRix.Prm.Client.UI
         {
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
-                var call = new CreditCardServiceCallFactory(objectContext).FindFirst("CreditCardServiceCallUid = {0}", creditCardServiceCallUid) as CreditCardServiceCall;
+                var call = new CreditCardServiceCallFactory(objectContext).FindFirst("CreditCardServiceCallUid = {0}", creditCardServiceCallUid);
                 if (call == null)
                     return new CreditCardServiceCallResponseType[0];
                 return new[]
@@ -150,7 +150,7 @@ namespace cyviRix.Prm.Client.UI
         {
             using (ObjectContext objectContext = PrmApplication.ApplicationContext.CreateDefaultObjectContext())
             {
-                var log = new CreditCardErrorLogFactory(objectContext).FindFirst("ErrorLogUid = {0}", errorLogUid) as CreditCardErrorLog;
+                var log = new CreditCardErrorLogFactory(objectContext).FindFirst("ErrorLogUid = {0}", errorLogUid);
                 if (log == null)
                     return new CreditCardErrorLogResponseType[0];
                 return new[]
