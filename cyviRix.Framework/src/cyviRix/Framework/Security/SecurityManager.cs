@@ -121,7 +121,7 @@ namespace cyviRix.Framework.Security
             }
 
             DBContext database = string.IsNullOrEmpty(credentials.DbContextString)
-                ? ServerRuntimeContext.CurrentRuntimeContext?.DBConnection as DBContext
+                ? ServerRuntimeContext.CurrentRuntimeContext?.DBConnection
                 : new DBContext(credentials.DbContextString);
             UserPRM user = null;
             if (database != null)
