@@ -756,7 +756,7 @@ namespace FarPoint.Win.Spread
                 OnChange(new ChangeEventArgs(GetRootWorkbook(), row, column));
                 return;
             }
-            IEditor ed = type as IEditor;
+            IEditor ed = type;
             object reserved = null;
             using (Graphics g = CreateGraphics())
             {
@@ -790,7 +790,7 @@ namespace FarPoint.Win.Spread
             if (hit == HitArea.ColumnHeader && ResizeEdge(l, e.X) >= 0) { cursor = Cursors.VSplit; }
             else if (hit == HitArea.Cells)
             {
-                IEditor ed = s.EffectiveCellType(s.DataArea, row, column) as IEditor;
+                IEditor ed = s.EffectiveCellType(s.DataArea, row, column);
                 if (ed is HyperLinkCellType) { cursor = Cursors.Hand; }
             }
             if (Cursor != cursor) { Cursor = cursor; }
@@ -1024,7 +1024,7 @@ namespace FarPoint.Win.Spread
             int row = s.ActiveRowIndex, column = s.ActiveColumnIndex;
             if (!CanEdit(s, row, column)) { return false; }
             ICellType type = s.EffectiveCellType(s.DataArea, row, column) ?? generalType;
-            IEditor ed = type as IEditor;
+            IEditor ed = type;
             if (ed == null || type is CheckBoxCellType || type is ButtonCellType || type is HyperLinkCellType) { return false; }
             ShowCell(0, 0, row, column, VerticalPosition.Nearest, HorizontalPosition.Nearest);
             Layout l = GetLayout();

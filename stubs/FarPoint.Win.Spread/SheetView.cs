@@ -282,7 +282,7 @@ namespace FarPoint.Win.Spread
         {
             object value = area.GetValue(row, column);
             if (value == null) { return string.Empty; }
-            IFormatter formatter = EffectiveCellType(area, row, column) as IFormatter;
+            IFormatter formatter = EffectiveCellType(area, row, column);
             if (formatter == null) { return Convert.ToString(value); }
             try { return formatter.Format(value) ?? string.Empty; }
             catch (Exception) { return Convert.ToString(value); }
@@ -290,7 +290,7 @@ namespace FarPoint.Win.Spread
 
         internal object ParseCell(Area area, int row, int column, string text)
         {
-            IFormatter formatter = EffectiveCellType(area, row, column) as IFormatter;
+            IFormatter formatter = EffectiveCellType(area, row, column);
             if (formatter == null || text == null) { return text; }
             try { return formatter.Parse(text); }
             catch (Exception) { return text; }
@@ -318,7 +318,7 @@ namespace FarPoint.Win.Spread
 
         public void SetRowHeight(int row, int height) { Rows[row].Height = height; }
 
-        public IEditor GetEditor(int row, int column) { return GetCellType(row, column) as IEditor; }
+        public IEditor GetEditor(int row, int column) { return GetCellType(row, column); }
 
         /// <summary>Rows up to the last one holding a value.</summary>
         public int NonEmptyRowCount { get { return GetLastNonEmptyRow(NonEmptyItemFlag.Data) + 1; } }
@@ -591,7 +591,7 @@ namespace FarPoint.Win.Spread
             for (int r = 0; r < RowCount; r++) { for (int c = 0; c < ColumnCount; c++) { values[r, c] = dataModel.GetValue(r, order[c]); tags[r, c] = dataModel.GetTag(r, order[c]); } }
             for (int r = 0; r < RowCount; r++) { for (int c = 0; c < ColumnCount; c++) { dataModel.SetValue(r, c, values[r, c]); dataModel.SetTag(r, c, tags[r, c]); } }
             Permute(columnAxes, order.ToArray());
-            foreach (Area area in new[] { (Area)DataArea, ColumnHeaderArea })
+            foreach (Area area in new[] { DataArea, ColumnHeaderArea })
             {
                 area.SyncInfos();
                 for (int r = 0; r < area.Infos.Count; r++)

@@ -242,7 +242,7 @@ namespace Neo.Framework
         public int IndexOf(T item) => Items.IndexOf(item);
         int IList.IndexOf(object value) => value is T t ? IndexOf(t) : -1;
         public void CopyTo(T[] array, int arrayIndex) => Items.CopyTo(array, arrayIndex);
-        void ICollection.CopyTo(Array array, int index) => ((ICollection)Items.ToArray()).CopyTo(array, index);
+        void ICollection.CopyTo(Array array, int index) => Items.ToArray().CopyTo(array, index);
 
         public IEntityObjectList<T> Find(string qualifierFormat, params object[] parameters) => Find(Qualifier.Format(qualifierFormat, parameters));
 

@@ -113,7 +113,7 @@ namespace Neo.Core
         }
 
         /// <summary>A child context: it fetches from the parent and saves into it (copy: starts with the parent's rows).</summary>
-        public ObjectContext(ObjectContext parent, bool copy) : this((IDataStore)parent)
+        public ObjectContext(ObjectContext parent, bool copy) : this(parent)
         {
             ParentContext = parent;
             foreach (DictionaryEntry e in parent.ExtendedProperties) ExtendedProperties[e.Key] = e.Value;

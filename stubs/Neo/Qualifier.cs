@@ -57,7 +57,7 @@ namespace Neo.Core
         {
             if (entity?.Row == null) return false;
             var navigator = entity.Context != null ? entity.Context.CreateNavigator(true) : (RowNavigator)new DataSetNavigator(entity.Row.Table.DataSet);
-            return Evaluate(new QualifierEvaluation(navigator), (EntityMap)entity.EntityMap, entity.Row);
+            return Evaluate(new QualifierEvaluation(navigator), entity.EntityMap, entity.Row);
         }
 
         internal abstract bool Evaluate(QualifierEvaluation ev, EntityMap map, DataRow row);
