@@ -293,7 +293,7 @@ namespace ClientUI.Tests
                 new System.Threading.Thread(() =>
                 {
                     ObjectContext ctx = PrmApplication.ApplicationContext.CreateDefaultObjectContext();
-                    PrmDataObject batch = new PrmDataObject((IGeneralObject)new BatchProcessFactory(ctx).FindObject(batchUid));
+                    PrmDataObject batch = new PrmDataObject(new BatchProcessFactory(ctx).FindObject(batchUid));
                     using (FormEdit form = new FormEdit("Modify Batch Process", batch, new cyviRix.Prm.Client.UI.PrmGeneralControls.Edit.ControlEditBatchProcess(Guid.Empty)))
                         form.ShowDialog();
                 }) { IsBackground = true }.Start();

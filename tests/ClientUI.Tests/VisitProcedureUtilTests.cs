@@ -55,7 +55,7 @@ namespace ClientUI.Tests
                 }
                 using (var ctx = session.OpenDatabase())
                 {
-                    VisitProcedure vp = (VisitProcedure)new VisitFactory(ctx).FindObject(visitUid).VisitProcedureVisit.FindFirst("ProcedureUid = {0}", procedureUid);
+                    VisitProcedure vp = new VisitFactory(ctx).FindObject(visitUid).VisitProcedureVisit.FindFirst("ProcedureUid = {0}", procedureUid);
                     Assert.True(vp.IsPerformed);
                     Assert.Equal("99213", vp.Code);
                 }

@@ -96,8 +96,8 @@ namespace WebApi.Tests
             {
                 Assert.Equal(_api.UserUid, new AttachmentFactory(ctx).FindObject(attachment).AttachmentApprovalAttachment.ApprovedByUserPRMUid);
                 Assert.True(new MessageFactory(ctx).FindObject(message).IsMessageCompleted);
-                Assert.Equal("Reviewed with the patient.", ((MessageNote)new MessageNoteFactory(ctx).Find("MessageUid = {0}", message)[0]).Note);
-                Assert.Contains(form.ToString(), ((IcBackgroundTaskQueue)new IcBackgroundTaskQueueFactory(ctx).Find("ProcessorName = {0}", "MarkFormReviewed")[0]).ProcessorParameters);
+                Assert.Equal("Reviewed with the patient.", new MessageNoteFactory(ctx).Find("MessageUid = {0}", message)[0].Note);
+                Assert.Contains(form.ToString(), new IcBackgroundTaskQueueFactory(ctx).Find("ProcessorName = {0}", "MarkFormReviewed")[0].ProcessorParameters);
             }
         }
 
