@@ -256,8 +256,7 @@ namespace Neo.Framework
         {
             if (row.Table.Columns.Contains(propName))
             {
-                var v = GetRowValue<object>(propName, false);
-                return v;
+                return GetRowValue<object>(propName, false);
             }
             if (relations.TryGetValue(propName, out var rel))
             {

@@ -32,8 +32,7 @@ namespace cyviRix.Framework.Reporting
         {
             XmlDocument document = new XmlDocument();
             document.AppendChild(document.CreateElement("WorkflowLog"));
-            WorkflowLog log = new WorkflowLog(NewSection(document.DocumentElement, section, tag), null);
-            return log;
+            return new WorkflowLog(NewSection(document.DocumentElement, section, tag), null);
         }
 
         public static WorkflowLog Create(string section, WorkflowLogType logType)
