@@ -5,6 +5,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Security;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Threading;
@@ -160,6 +161,7 @@ namespace ValmeRen
                             if (bReportBarRead == true)
                             {
                                 BinaryFormatter deserializer = new BinaryFormatter();
+                                deserializer.Binder = new DeviceReportBinder();
                                 memoryStreamObjReport.Seek(0, SeekOrigin.Begin);
                                 objReceivedReport = (DeviceReport)deserializer.Deserialize(memoryStreamObjReport);
                             }
@@ -177,6 +179,29 @@ namespace ValmeRen
             }
             m_httpListener.Close();
             IQLog.LogInformation(GetType().ToString() + " - httpListener thread has ended");
+        }
+
+        /// <summary>
+        /// A posted report may bring only a DeviceReport and the types it holds; any other type is refused before it is created.
+        /// </summary>
+        private sealed class DeviceReportBinder : SerializationBinder
+        {
+            private static readonly Type[] ReportTypes =
+            {
+                typeof(DeviceReport), typeof(ReportFormat), typeof(ReportInfo), typeof(PatientInfo), typeof(Sex), typeof(Race),
+                typeof(PatientInfo.Medication), typeof(PatientInfo.Medication[]), typeof(List<PatientInfo.Medication>), typeof(List<string>),
+                typeof(DiscreteDatum), typeof(DatumAcquireMethod), typeof(Dictionary<string, DiscreteDatum>),
+                typeof(KeyValuePair<string, DiscreteDatum>), typeof(KeyValuePair<string, DiscreteDatum>[]), EqualityComparer<string>.Default.GetType(),
+                typeof(Guid), typeof(DateTime?), typeof(bool?), typeof(short?), typeof(int?), typeof(float?)
+            };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Array.Find(ReportTypes, t => t.FullName == typeName);
+                if (type == null)
+                    throw new SerializationException("A device report does not hold the type " + typeName);
+                return type;
+            }
         }
     } //end of class
 }
