@@ -26,6 +26,7 @@ namespace EDI837Xmitter
         private string sSecreteKeyRingPath;
         private string sSourceFilePath;
         private string sDestinationFilePath;
+        private string sOutputFilePath;
         private int iEncryptionAlg;
         private int iProtectionLevel;
         private string sPassPhrase;
@@ -233,7 +234,18 @@ namespace EDI837Xmitter
                     FileStream input = new FileStream(files[iCount], FileMode.Open);
                     try
                     {
+                        vals = null;
+                        sOutputFilePath = null;
                         pgpReader.DecryptAndVerify(input, 0);
+                        // The signatures are known only after the content is written: unsigned or badly signed content leaves Outbound.
+                        if (vals == null || vals.Length == 0 ||
+                            Array.Exists(vals, v => v != TSBPGPSignatureValidity.svValid))
+                        {
+                            if (sOutputFilePath != null)
+                                File.Delete(sOutputFilePath);
+                            logMessage("File '" + files[iCount] + "' has no valid signature.");
+                            throw new IOException("File '" + files[iCount] + "' has no valid signature.");
+                        }
                     }
                     finally
                     {
@@ -254,6 +266,7 @@ namespace EDI837Xmitter
                 logMessage("Invalid output file name '" + Filename + "'.");
                 throw new IOException("Invalid output file name '" + Filename + "'.");
             }
+            sOutputFilePath = outPath;
             Stream = new FileStream(outPath,
                             FileMode.Create);
             FreeOnExit = true;
