@@ -35,6 +35,8 @@ namespace PrmWebServiceInterface
                 List<object> parameters = new List<object>();
 
                 Type objectType = TypeResolver.GetTypeWithPartialName(objectAQN, true);
+                if (!IsPrmType(objectType))
+                    throw new ArgumentException("The objectAQN must name a type of the PRM assemblies");
                 ConstructorInfo[] constructors = objectType.GetConstructors();
 
                 if (constructors == null || constructors.Length != 1)
@@ -66,7 +68,7 @@ namespace PrmWebServiceInterface
                 string methodName = absolutePath.Substring(0, absolutePath.Length - 3);
                 MethodInfo mi = rootInstance.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.IgnoreCase);
 
-                if (mi == null)
+                if (mi == null || mi.ReturnType != typeof(string))
                     throw new ApplicationException(string.Format("The method {0} could not be found in object {1}", methodName, rootInstance.GetType().FullName));
 
                 parameters = new List<object>();
@@ -100,6 +102,16 @@ namespace PrmWebServiceInterface
                 if (disposableObject != null)
                     disposableObject.Dispose();
             }
+        }
+
+        /// <summary>
+        /// The objects a document URL names are the suite's own: types of the assembly of IDBContext or of an assembly built
+        /// on it. Types of .NET and of other libraries are refused before any is created.
+        /// </summary>
+        internal static bool IsPrmType(Type type)
+        {
+            Assembly prm = typeof(IDBContext).Assembly;
+            return type.Assembly == prm || type.Assembly.GetReferencedAssemblies().Any(a => a.Name == prm.GetName().Name);
         }
     }
 }

@@ -38,6 +38,8 @@ namespace PrmWebServiceInterface
                 List<object> parameters = new List<object>();
 
                 Type objectType = TypeResolver.GetTypeWithPartialName(objectAQN, true);
+                if (!CSDocumentTypeHandler.IsPrmType(objectType))
+                    throw new ArgumentException("The objectAQN must name a type of the PRM assemblies");
                 ConstructorInfo[] constructors = objectType.GetConstructors();
 
                 if(constructors == null || constructors.Length != 1)
