@@ -84,6 +84,41 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void AnItemOfARestrictedVisitIsNotDeletedFromTheTable()
+        {
+            Guid patientUid = Guid.NewGuid(), visitUid = Guid.NewGuid(), itemUid = Guid.NewGuid();
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                new PersonFactory(ctx).CreateObject(patientUid).LastName = "Ames";
+                new PatientFactory(ctx).CreateObject(patientUid);
+                // As the demographics' "Deny Chart Access" list stores the user: each visit of the chart is restricted.
+                var deny = new ChartAccessDenyFactory(ctx).CreateObject();
+                deny.PatientUid = patientUid;
+                deny.UserUid = deny.LastModifiedByUid = _api.UserUid;
+                deny.LastModifiedDate = DateTime.Now;
+                var visit = new VisitFactory(ctx).CreateObject(visitUid);
+                visit.PatientUid = patientUid;
+                visit.VisitDate = DateTime.Today;
+                visit.FinancialCenterUid = Guid.NewGuid();
+                visit.ProviderUid = new ProviderFactory(ctx).CreateObject(new PersonFactory(ctx).CreateObject().PersonUid).PersonUid;
+                var history = new PatientHistoryFactory(ctx).CreateObject(itemUid);
+                history.PatientUid = patientUid;
+                history.HistoryGroupUid = Guid.NewGuid();
+                history.VisitUid = visitUid;
+                history.ActiveDate = DateTime.Today;
+                ctx.SaveChanges();
+            }
+
+            _api.AdmitUser(_api.UserUid);
+            var response = _api.Send(HttpMethod.Post, $"api/v1/patients/{patientUid}/visit/{visitUid}/fnd/history/tabular/delete", _api.StaffToken(),
+                "{\"patientHistoryId\":\"" + itemUid + "\",\"visitId\":\"" + visitUid + "\"}");
+
+            Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.NotNull(new PatientHistoryFactory(ctx).FindObject(itemUid));
+        }
+
+        [Fact]
         public void AProcedureHistoryTermIsAddedAndListed()
         {
             Guid visitUid = SeedVisit(DateTime.Today), groupUid = Guid.NewGuid(), termUid = Guid.NewGuid();

@@ -139,6 +139,10 @@ namespace AppService.DataAccessLayer.FND.History
             _chartAccessUtilities.GetRestrictedPatient(patientId);
             var copyRestrictedVisitIds = _chartAccessUtilities.GetCopyRestrictedVisitUids;
 
+            var patientHistory = new PatientHistoryFactory(objectContext).FindObject(deleteDto.PatientHistoryId);
+            if (patientHistory?.Visit != null && copyRestrictedVisitIds.Contains(patientHistory.Visit.VisitUid))
+                return CommandResult.Failure<bool>("History was added from restricted visit.");
+
             return _fndPatientHistoryService.DeletePatientHistoryTabular(objectContext, deleteDto);
         }
     }
