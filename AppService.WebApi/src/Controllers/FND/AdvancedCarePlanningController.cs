@@ -49,6 +49,7 @@ namespace AppService.WebApi.Controllers.FND
         [Route("patients/{patientId:Guid}/advanced-directive")]
         [HttpGet]
         [PrmAuthorize(Permissions = new[] { Permission.CreatePatient | Permission.MasterDataReadonly })]
+        [AuthorizeAccessiblePatient]
         public IHttpActionResult GetPatientAdvancedDirective(Guid patientId)
         {
             // The repository call runs inside the shared validation wrapper, which builds the

@@ -2,10 +2,12 @@ using System;
 using System.Web.Http;
 using AppService.Core.Models.Common;
 using AppService.Core.Repositories.FND;
+using AppService.WebApi.CustomAttributes;
 
 namespace AppService.WebApi.Controllers.FND
 {
     [RoutePrefix("api/v1/patients/{patientId:Guid}/visit/{visitId:Guid}/fnd/timeframe")]
+    [AuthorizeAccessiblePatient]
     public class FndTimeFrameController : PrmControllerBase
     {
         private readonly IFndTimeFrameRepository _fndTimeFrameRepository;

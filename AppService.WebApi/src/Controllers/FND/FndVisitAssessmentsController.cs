@@ -1,6 +1,7 @@
 using AppService.Core.Models.FND.VisitAssessment;
 using AppService.Core.Repositories.FND;
 using AppService.WebApi.Core;
+using AppService.WebApi.CustomAttributes;
 using System;
 using System.Threading.Tasks;
 using System.Web.Http;
@@ -49,6 +50,7 @@ namespace AppService.WebApi.Controllers.FND
 
         [Route("content-historical/patient/{patientId:Guid}/visit/{currentVisitId:Guid}")]
         [HttpGet]
+        [AuthorizeAccessiblePatient]
         public IHttpActionResult GetHistoricalAssessments(Guid patientId, Guid currentVisitId)
         {
             return HandleWithValidationActionResult(() =>
