@@ -52,6 +52,14 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void TheStaffNotificationsOfAnotherUserAreRefused()
+        {
+            var response = _api.Send(HttpMethod.Get, "api/v1/notifications/" + Guid.NewGuid() + "?calendarUid=" + Guid.NewGuid() + "&hideDischarged=false", _api.StaffToken());
+
+            Assert.Equal(HttpStatusCode.Forbidden, response.StatusCode);
+        }
+
+        [Fact]
         public void ThePortalNotificationsAnswerThePatientAndRefuseAnotherOne()
         {
             // The portal sign-in needs the portal licence asset, which the data here lacks: the token is the one it

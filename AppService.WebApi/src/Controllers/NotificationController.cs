@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Web.Http;
 using AppService.Core.Models.Notifications;
+using AppService.Core.Services.Users;
 using AppService.DataAccessLayer.Notifications;
 using AppService.WebApi.CustomAttributes;
 
@@ -13,14 +15,17 @@ namespace AppService.WebApi.Controllers
     public class NotificationController : PrmControllerBase
     {
         private readonly INotificationService _notification;
+        private readonly ICurrentUserContext _currentUserContext;
 
         /// <summary>
         /// Initializes a new instance of the NotificationController class
         /// </summary>
         /// <param name="notification"></param>
-        public NotificationController(INotificationService notification)
+        /// <param name="currentUserContext"></param>
+        public NotificationController(INotificationService notification, ICurrentUserContext currentUserContext)
         {
             _notification = notification;
+            _currentUserContext = currentUserContext;
         }
 
         /// <summary>
@@ -33,6 +38,11 @@ namespace AppService.WebApi.Controllers
         public IEnumerable<NotificationDto> Get(Guid userId, Guid calendarUid, bool hideDischarged,
             int offsetMinutes = 0,  Guid? messageFilterId = null)
         {
+            if (_currentUserContext.CurrentUser == null || userId != _currentUserContext.CurrentUser.UserId)
+            {
+                throw new HttpResponseException(HttpStatusCode.Forbidden);
+            }
+
             return _notification.GetNotifications(userId, calendarUid, messageFilterId ?? Guid.Empty, hideDischarged,
                 offsetMinutes);
         }
