@@ -56,7 +56,14 @@ namespace AppService.WebApi.Controllers.PatientControllers
                 return StatusCode(HttpStatusCode.Forbidden);
             }
 
-            return Ok(_patientVisitAppointmentRepository.GetAppointment(apptId));
+            // The appointment must be the validated patient's own.
+            var appointment = _patientVisitAppointmentRepository.GetAppointment(apptId);
+            if (appointment?.Patient?.Id != patientId)
+            {
+                return StatusCode(HttpStatusCode.Forbidden);
+            }
+
+            return Ok(appointment);
         }
 
         /// <summary>
@@ -69,7 +76,8 @@ namespace AppService.WebApi.Controllers.PatientControllers
         [HttpPut]
         public IHttpActionResult PutAppointment(Guid patientId, PatientVisitAppointmentDto patientVisitAppointment)
         {
-            if (!_responsiblePartyValidationService.ValidateCurrentUserRequest(patientId))
+            if (!_responsiblePartyValidationService.ValidateCurrentUserRequest(patientId)
+                || _patientVisitAppointmentRepository.GetAppointment(patientVisitAppointment.Id)?.Patient?.Id != patientId)
             {
                 return StatusCode(HttpStatusCode.Forbidden);
             }
@@ -88,7 +96,8 @@ namespace AppService.WebApi.Controllers.PatientControllers
         [HttpPut]
         public IHttpActionResult PutAppointmentStatus(Guid patientId, Guid apptId, Guid newStatusId)
         {
-            if (!_responsiblePartyValidationService.ValidateCurrentUserRequest(patientId))
+            if (!_responsiblePartyValidationService.ValidateCurrentUserRequest(patientId)
+                || _patientVisitAppointmentRepository.GetAppointment(apptId)?.Patient?.Id != patientId)
             {
                 return StatusCode(HttpStatusCode.Forbidden);
             }
