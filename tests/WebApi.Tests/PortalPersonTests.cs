@@ -79,6 +79,32 @@ namespace WebApi.Tests
             Assert.Equal("Living with asthma", (string)group["groupName"]);
         }
 
+        [Fact]
+        public void ADemographicsUpdateIsForThePatientOfTheRouteNotTheOneTheBodyNames()
+        {
+            Guid otherUid;
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                otherUid = ClinicalSeed.Patient(ctx, "Olga", "Other", "PP-" + Guid.NewGuid().ToString("N").Substring(0, 8)).PersonUid;
+                // The message a portal demographics change is sent as.
+                var survey = new ListMessageTypeFactory(ctx).FindObject(SystemGuid.SurveyMessageType) ?? new ListMessageTypeFactory(ctx).CreateObject(SystemGuid.SurveyMessageType);
+                survey.Name = "Survey";
+                survey.AssemblyQualifiedName = typeof(MessageSurvey).AssemblyQualifiedName;
+                var demographics = new ListMessageSubTypeFactory(ctx).FindObject(SystemGuid.PatientDemographicsSubMessageType) ?? new ListMessageSubTypeFactory(ctx).CreateObject(SystemGuid.PatientDemographicsSubMessageType);
+                demographics.Name = "Demographics";
+                demographics.MessageTypeUid = SystemGuid.SurveyMessageType;
+                (new ListMessageUrgencyFactory(ctx).FindObject(SystemGuid.RoutineMessageUrgency) ?? new ListMessageUrgencyFactory(ctx).CreateObject(SystemGuid.RoutineMessageUrgency)).Name = "Routine";
+                ctx.SaveChanges();
+            }
+
+            var response = _api.Send(HttpMethod.Put, $"api/patient/v1/person/{_api.PatientUid}/details", _token,
+                "{\"id\":\"" + otherUid + "\",\"firstName\":\"Pat\",\"lastName\":\"Tester\"}");
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            Assert.Equal(_api.PatientUid, (Guid)JObject.Parse(body)["id"]);
+        }
+
         private string Get(string route)
         {
             var response = _api.Send(HttpMethod.Get, route, _token);

@@ -116,8 +116,9 @@ namespace AppService.WebApi.Controllers.PatientControllers
                 return StatusCode(HttpStatusCode.Forbidden);
             }
 
-            // The route id is only checked for access and is not passed on. The update uses
-            // whatever patient the body names, so the body and route ids are not compared here.
+            // The update is for the patient of the route id checked above, whatever patient the
+            // body names.
+            patient.Id = id;
             return HandleWithValidationActionResult(() => _patientDetailsRepository.CreateUpdateDemographicsRequest(patient));
         }
 
