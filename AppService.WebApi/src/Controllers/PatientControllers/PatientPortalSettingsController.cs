@@ -1,6 +1,8 @@
 using AppService.Core.Repositories.PatientPortal;
+using AppService.Core.Services.Security;
 using System;
 using System.Linq;
+using System.Net;
 using System.Web.Http;
 using AppService.WebApi.CustomAttributes;
 
@@ -9,11 +11,14 @@ namespace AppService.WebApi.Controllers.PatientControllers
     public class PatientPortalSettingsController : PatientPortalControllerBase
     {
         private readonly IPatientPortalSettingRepository _patientPortalSettingRepository;
+        private readonly IResponsiblePartyValidationService _responsiblePartyValidationService;
 
         public PatientPortalSettingsController(
-            IPatientPortalSettingRepository patientPortalSettingRepository)
+            IPatientPortalSettingRepository patientPortalSettingRepository,
+            IResponsiblePartyValidationService responsiblePartyValidationService)
         {
             _patientPortalSettingRepository = patientPortalSettingRepository;
+            _responsiblePartyValidationService = responsiblePartyValidationService;
         }
 
         [Route("api/patient/v1/settings/usersettings/{userId:guid}"), HttpGet]
@@ -34,6 +39,11 @@ namespace AppService.WebApi.Controllers.PatientControllers
         [Route("api/patient/v1/settings/{userId:guid}/message-settings"), HttpGet]
         public IHttpActionResult GetPatientPortalMessageSettings(Guid userId)
         {
+            if (!_responsiblePartyValidationService.ValidateCurrentUserRequest(userId))
+            {
+                return StatusCode(HttpStatusCode.Forbidden);
+            }
+
             var userSettings = _patientPortalSettingRepository.GetPatientPortalMessageSettings(userId);
             return Ok(userSettings);
         }
