@@ -56,6 +56,28 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void AFenbeniaProviderUpdateNeedsTheTaskCreatePermission()
+        {
+            Guid clerkUid, providerUid;
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                clerkUid = ClinicalSeed.Person(ctx, "Cleo", "Clerk").PersonUid;
+                new UserPRMFactory(ctx).CreateObject(clerkUid).Login = @"PRM\cclerk";
+                providerUid = ClinicalSeed.Provider(ctx, "Ann", "Lee").PersonUid;
+                ctx.SaveChanges();
+            }
+            string token = _api.Container.GetInstance<AppService.Core.Services.Security.ILoginService>()
+                .DesktopLogin(clerkUid, "webapi-tests", "workstation", _api.Db.Server, _api.Db.Database, false).JsonWebToken;
+
+            var update = _api.Send(HttpMethod.Put, "api/v1/fenbenia/Provider/" + providerUid, token,
+                "{\"MessageID\":\"M-2\",\"FirstName\":\"Ann\",\"LastName\":\"Leigh\"}");
+
+            Assert.Equal(HttpStatusCode.Forbidden, update.StatusCode);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.Equal("Lee", new PersonFactory(ctx).FindObject(providerUid).LastName);
+        }
+
+        [Fact]
         public void ARenewalOfThePatientsMedicationIsRequested()
         {
             Guid medicationUid = Guid.NewGuid();

@@ -25,6 +25,7 @@ namespace AppService.WebApi.Controllers.FENBENIA
 
         [Route("api/v1/fenbenia/Provider/{RemoteProviderID}")]
         [HttpPut]
+        [PrmAuthorize(Permissions = new AppService.Core.Security.Permission[] { AppService.Core.Security.Permission.EligibilityTaskCreate })]
         public IHttpActionResult updateGuarantor(Guid RemoteProviderID, [FromBody] FENBENIAProviderDTO fenbeNiaProviderDTO)
         {
             if (fenbeNiaProviderDTO == null)
