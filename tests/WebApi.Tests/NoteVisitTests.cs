@@ -217,6 +217,39 @@ namespace WebApi.Tests
                 Assert.True(new ObservationOrderFactory(ctx).FindObject(orderUid).IsDelete);
         }
 
+        [Fact]
+        public void AChecklistUpdateIsSavedOnTheVisitOfTheRouteNotTheOneTheBodyNames()
+        {
+            var visits = new Guid[2];
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var configuration = new ListUIConfigurationFactory(ctx).CreateObject();
+                for (int i = 0; i < visits.Length; i++)
+                {
+                    var visit = new VisitFactory(ctx).CreateObject();
+                    visit.PatientUid = _api.PatientUid;
+                    visit.VisitDate = DateTime.Today;
+                    visit.FinancialCenterUid = _financialCenterUid;
+                    visit.ProviderUid = _providerUid;
+                    var checklist = new VisitCheckListDataFactory(ctx).CreateObject();
+                    checklist.VisitUid = visit.VisitUid;
+                    checklist.UIConfigurationUid = configuration.UIConfigurationUid;
+                    checklist.Data = "unchecked";
+                    checklist.LastModifiedDate = DateTime.Now;
+                    visits[i] = visit.VisitUid;
+                }
+                ctx.SaveChanges();
+            }
+
+            Send(HttpMethod.Put, "api/v1/visitchecklist/visit/" + visits[0] + "/update", "{\"visitId\":\"" + visits[1] + "\",\"data\":\"checked\"}");
+
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                Assert.Equal("checked", new VisitCheckListDataFactory(ctx).FindFirst("VisitUid = {0}", visits[0]).Data);
+                Assert.Equal("unchecked", new VisitCheckListDataFactory(ctx).FindFirst("VisitUid = {0}", visits[1]).Data);
+            }
+        }
+
         private JObject Json(HttpMethod method, string url, string json = null) => JObject.Parse(Send(method, url, json));
 
         private string Send(HttpMethod method, string url, string json = null)

@@ -28,9 +28,14 @@ namespace AppService.WebApi.Controllers.FND
 
         [Route("update")]
         [HttpPut]
-        public IHttpActionResult UpdateVisitChecklist([FromBody]VisitChecklistDataDto updateDto)
+        public IHttpActionResult UpdateVisitChecklist(Guid visitId, [FromBody]VisitChecklistDataDto updateDto)
         {
-            // The update takes its target from the body, not from the route's visitId.
+            // The update takes its target from the route's visitId, whatever visit the body names.
+            if (updateDto != null)
+            {
+                updateDto.VisitId = visitId;
+            }
+
             return HandleWithValidationActionResult(() => _visitChecklistRepository.UpdateVisitChecklistData(updateDto));
         }
     }
