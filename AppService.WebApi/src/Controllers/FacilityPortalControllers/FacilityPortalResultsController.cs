@@ -148,6 +148,11 @@ namespace AppService.WebApi.Controllers.FacilityPortalControllers
         [HttpGet]
         public IHttpActionResult GetObservationOrderPdf(Guid resultId, Guid patientId)
         {
+            if (!_facilityPortalSecurityRepository.CanFacilityUserAccessPatient(patientId, true))
+            {
+                return StatusCode(HttpStatusCode.Forbidden);
+            }
+
             var settings = new DocumentRequestSettings
             {
                 DocumentUid = resultId,
