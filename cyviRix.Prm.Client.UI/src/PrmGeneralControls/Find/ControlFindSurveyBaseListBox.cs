@@ -733,7 +733,7 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
             if (this.listItem.Items.Count > 0)
             {
                 this.buttonItemModify.Enabled = true;
-                this.commandSaveAsItem.Enabled = true;
+                this.commandSaveAsItem.Enabled = this.security.New;
             }
             else
             {
@@ -809,12 +809,12 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.Find
 			this.buttonGroupNew.Enabled = !disableAll;
 			this.buttonGroupModify.Enabled = !disableAll;
 			this.buttonGroupMerge.Enabled = !disableAll;
-            this.commandSaveAsGroup.Enabled = !disableAll;
+            this.commandSaveAsGroup.Enabled = !disableAll && this.security.New;
 
 			this.buttonItemNew.Enabled = !disableAll;
 			this.buttonItemModify.Enabled = !disableAll;
 			this.buttonItemMerge.Enabled = !disableAll;
-            this.commandSaveAsItem.Enabled = !disableAll;
+            this.commandSaveAsItem.Enabled = !disableAll && this.security.New;
 
 			if (this.listGroup.Items.Count == 0)
 			{
