@@ -415,14 +415,14 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 				}
 			}
 
-			// After a chart grant every visit returned by FindAllObjects is unlocked too, so the
+			// After a chart grant every visit of the granted patients is unlocked too, so the
 			// user is not asked again for each visit note.
 			if (bSavedOK == true)
 			{
 				//This will make all future visit edits breakable if the user didn't break the first one.
 				VisitFactory visitFactory = new VisitFactory(objectContext);
-				IEntityObjectList<Visit> allVisits = visitFactory.FindAllObjects();
-				foreach (Visit visit in allVisits)
+				foreach (Patient restrictedPatient in selectedRestrictedPatients)
+				foreach (Visit visit in visitFactory.Find("PatientUid = {0}", restrictedPatient.PersonUid))
 				{
 					AddVisitToCurrentUsersBrokenGlassList(visit.VisitUid);
 				}
@@ -475,7 +475,7 @@ namespace cyviRix.Prm.Client.UI.BaseControls
 			VisitFactory visitFactory = new VisitFactory(objectContext);
 			// The visits are loaded before the dialog opens, so they are fetched even if the user
 			// then cancels.
-			IEntityObjectList<Visit> allVisits = visitFactory.FindAllObjects();
+			IEntityObjectList<Visit> allVisits = visitFactory.Find("PatientUid = {0}", patientUid);
 
 
 
