@@ -56,9 +56,9 @@ namespace cyviRix.Prm.Client.UI.PrmGeneralControls.FNC
             if (_dataObject.GO is VisitCommentExtension)
 			{
                 VisitCommentExtension visitCommentExtension = (VisitCommentExtension)_dataObject.GO;
-				// No access rows means a new note: seed them from the provider's defaults. The
+				// A new note with no access rows yet: seed them from the provider's defaults. The
 				// current user is always allowed on this path.
-				if (visitCommentExtension.RelVisitConfidentialNoteAccessVisitCommentExtension == null || visitCommentExtension.RelVisitConfidentialNoteAccessVisitCommentExtension.Count == 0)
+				if (visitCommentExtension.IsCreated && (visitCommentExtension.RelVisitConfidentialNoteAccessVisitCommentExtension == null || visitCommentExtension.RelVisitConfidentialNoteAccessVisitCommentExtension.Count == 0))
 				{
 					// This is a new object.  Use provider default.
 
