@@ -56,6 +56,47 @@ namespace ClientUI.Tests
             }
         }
 
+        // A saved confidential note that lists no one with access (the provider's list was empty and the author took
+        // themselves off) is not shown to another user who opens the visit's note: the Confidential tab's control hides.
+        [Fact]
+        public void ASavedConfidentialNoteWithNoAccessRowsIsHiddenFromAnotherUser()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                session.SeedNote();
+                Guid clerkUid, visitUid;
+                using (ObjectContext ctx = session.OpenDatabase())
+                {
+                    clerkUid = session.SeedClerk(ctx, "ClinicalInformation", "FNC");
+                    Visit visit = new VisitFactory(ctx).CreateObject();
+                    visit.PatientUid = session.PatientUid;
+                    visit.ProviderUid = session.ProviderUid;
+                    visit.VisitDate = DateTime.Today.AddDays(-7);
+                    visit.FinancialCenterUid = Guid.NewGuid();
+                    visit.ClinicalNoteTypeUid = session.NoteTypeUid;
+                    visitUid = visit.VisitUid;
+                    new VisitCommentExtensionFactory(ctx).CreateObject(visitUid).ConfidentialNote = "Confidential: family matter";
+                    ctx.SaveChanges();
+                }
+                session.Start(clerkUid, false);
+                session.OpenDesktop();
+
+                using (ObjectContext ctx = cyviRix.Prm.Client.Data.PrmApplication.ApplicationContext.CreateDefaultObjectContext())
+                {
+                    // As the note builds its Confidential tab: the visit's note, then the tab's control given it and reloaded.
+                    VisitNote visitNote = new VisitNote(ctx);
+                    Assert.True(visitNote.Init(null, session.PatientUid, visitUid, Guid.Empty, session.NoteTypeUid).Result);
+                    using (ControlConfidentialNote confidential = new ControlConfidentialNote())
+                    {
+                        confidential.InitParams(visitNote, null, null);
+                        confidential.Reload();
+                        Assert.False(confidential.Visible);
+                    }
+                    visitNote.UnlockVisit();
+                }
+            }
+        }
+
         // The follow-up panel (opened from the note's side panel menu) carries an earlier visit's
         // complaint into the note as improved, and its None takes it out again.
         [Fact]
