@@ -58,8 +58,11 @@ namespace ClientUI.Tests
 
         // A saved confidential note that lists no one with access (the provider's list was empty and the author took
         // themselves off) is not shown to another user who opens the visit's note: the Confidential tab's control hides.
-        [Fact]
-        public void ASavedConfidentialNoteWithNoAccessRowsIsHiddenFromAnotherUser()
+        // A note that lists that user is shown, its access list loaded.
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ASavedConfidentialNoteIsShownOnlyToAUserItLists(bool clerkListed)
         {
             using (ClientSession session = new ClientSession())
             {
@@ -76,6 +79,21 @@ namespace ClientUI.Tests
                     visit.ClinicalNoteTypeUid = session.NoteTypeUid;
                     visitUid = visit.VisitUid;
                     new VisitCommentExtensionFactory(ctx).CreateObject(visitUid).ConfidentialNote = "Confidential: family matter";
+                    if (clerkListed)
+                    {
+                        RelVisitConfidentialNoteAccess access = new RelVisitConfidentialNoteAccessFactory(ctx).CreateObject();
+                        access.VisitCommentExtensionUid = visitUid;
+                        access.UserPRMUid = clerkUid;
+                        access.DisplayOrder = 1;
+                        // The find view is a view in SQL Server; the data-file store keeps its rows as a table.
+                        ViewFindUserAndUserGroup row = new ViewFindUserAndUserGroupFactory(ctx).CreateObject(clerkUid);
+                        row.SetProperty("Name", "Clerk");
+                        row.SetProperty("LastName", "Clerk");
+                        row.SetProperty("Inactive", false);
+                        row.SetProperty("ForeignKeyIndex", 1);
+                        row.SetProperty("UserGroupType", "User");
+                        row.SetProperty("IsCareTeamGroupOrProvider", 1);
+                    }
                     ctx.SaveChanges();
                 }
                 session.Start(clerkUid, false);
@@ -90,7 +108,7 @@ namespace ClientUI.Tests
                     {
                         confidential.InitParams(visitNote, null, null);
                         confidential.Reload();
-                        Assert.False(confidential.Visible);
+                        Assert.Equal(clerkListed, confidential.Visible);
                     }
                     visitNote.UnlockVisit();
                 }
