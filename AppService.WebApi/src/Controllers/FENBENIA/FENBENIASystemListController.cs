@@ -25,6 +25,7 @@ namespace AppService.WebApi.Controllers.FENBENIA
 
         [Route("api/v1/fenbenia/AdjustmentCode/")]
         [HttpPost]
+        [PrmAuthorize(Permissions = new AppService.Core.Security.Permission[] { AppService.Core.Security.Permission.EligibilityTaskCreate })]
         public IHttpActionResult AddAdjustmentCode([FromBody] FENBENIAAdjustmentCodeDTO fenbeNiaAdjustmentCodeDTO)
         {
             if (fenbeNiaAdjustmentCodeDTO == null)
@@ -37,6 +38,7 @@ namespace AppService.WebApi.Controllers.FENBENIA
 
         [Route("api/v1/fenbenia/Insurance/{RemoteClientInsurancePlanID}")]
         [HttpPut]
+        [PrmAuthorize(Permissions = new AppService.Core.Security.Permission[] { AppService.Core.Security.Permission.EligibilityTaskCreate })]
         public IHttpActionResult updateInsurancePlan(Guid RemoteClientInsurancePlanID, [FromBody] FENBENIAInsurancePlanDTO fenbeNiaInsurancePlanDTO)
         {
             if (fenbeNiaInsurancePlanDTO == null)
