@@ -78,6 +78,31 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void AFenbeniaSystemListUpdateNeedsTheTaskCreatePermission()
+        {
+            Guid clerkUid;
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                clerkUid = ClinicalSeed.Person(ctx, "Cora", "Clerk").PersonUid;
+                new UserPRMFactory(ctx).CreateObject(clerkUid).Login = @"PRM\coclerk";
+                ctx.SaveChanges();
+            }
+            ClinicalSeed.Grant(_api, "EligibilityTaskCreate");
+            string token = _api.Container.GetInstance<AppService.Core.Services.Security.ILoginService>()
+                .DesktopLogin(clerkUid, "webapi-tests", "workstation", _api.Db.Server, _api.Db.Database, false).JsonWebToken;
+            const string refund = "{\"MessageID\":\"M-3\",\"Type\":\"Refund\",\"Code\":\"RF-7\",\"Description\":\"Refund\"}";
+
+            Assert.Equal(HttpStatusCode.Forbidden, _api.Send(HttpMethod.Post, "api/v1/fenbenia/AdjustmentCode/", token, refund).StatusCode);
+            Assert.Equal(HttpStatusCode.Forbidden, _api.Send(HttpMethod.Put, "api/v1/fenbenia/Insurance/" + Guid.NewGuid(), token,
+                "{\"MessageID\":\"M-4\",\"Name\":\"Gold\",\"Carrier\":\"Acme Health\"}").StatusCode);
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+                Assert.Null(new ListCreditTypeFactory(ctx).FindFirst("Name = {0}", "RF-7"));
+
+            var added = _api.Send(HttpMethod.Post, "api/v1/fenbenia/AdjustmentCode/", _api.StaffToken(), refund);
+            Assert.True(added.StatusCode == HttpStatusCode.OK, added.StatusCode + " " + added.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
         public void ARenewalOfThePatientsMedicationIsRequested()
         {
             Guid medicationUid = Guid.NewGuid();
