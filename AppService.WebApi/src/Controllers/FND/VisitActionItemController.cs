@@ -4,6 +4,7 @@ using AppService.Core.Repositories.FND;
 using AppService.Core.Security;
 using AppService.WebApi.CustomAttributes;
 using System;
+using System.Net;
 using System.Web.Http;
 using System.Web.Http.Description;
 
@@ -26,6 +27,12 @@ namespace AppService.WebApi.Controllers.FND
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult GetVisitActionItem(Guid patientId, Guid visitId)
         {
+            // The visit must be the route patient's.
+            if (_visitRepository.GetVisit(visitId, patientId) == null)
+            {
+                return StatusCode(HttpStatusCode.Forbidden);
+            }
+
             return HandleWithValidationActionResult<VisitActionItemDto>(
                 () => _visitRepository.GetVisitActionItem(visitId)
                 );
@@ -37,6 +44,17 @@ namespace AppService.WebApi.Controllers.FND
         [ApiExplorerSettings(IgnoreApi = true)]
         public IHttpActionResult PostVisitActionItem(Guid patientId, Guid visitId, [FromBody] VisitActionItemDto visitActionItemDto)
         {
+            // The update is saved on the route's visit, which must be the route patient's, whatever visit the body names.
+            if (_visitRepository.GetVisit(visitId, patientId) == null)
+            {
+                return StatusCode(HttpStatusCode.Forbidden);
+            }
+
+            if (visitActionItemDto != null)
+            {
+                visitActionItemDto.VisitId = visitId;
+            }
+
             return HandleWithValidationActionResult<VisitActionItemDto>(
                 () => _visitRepository.UpdateVisitActionItem(visitActionItemDto)
                 );
