@@ -250,6 +250,48 @@ namespace WebApi.Tests
             }
         }
 
+        [Fact]
+        public void TheActionItemIsReadOnlyOnAVisitOfTheRoutesPatient()
+        {
+            ClinicalSeed.Grant(_api, "cnPageVisitActionItems");
+            Guid otherVisitUid = OtherPatientsVisit("Follow up labs");
+            string route = $"api/v1/patients/{_api.PatientUid}/visit/";
+
+            Assert.Equal(_visitUid, (Guid)Json(HttpMethod.Get, route + _visitUid + "/fnd/visitactionitem/content")["visitId"]);
+            Assert.Equal(HttpStatusCode.Forbidden, _api.Send(HttpMethod.Get, route + otherVisitUid + "/fnd/visitactionitem/content", _api.StaffToken()).StatusCode);
+        }
+
+        [Fact]
+        public void AnActionItemUpdateIsSavedOnTheVisitOfTheRouteNotTheOneTheBodyNames()
+        {
+            ClinicalSeed.Grant(_api, "cnPageVisitActionItems");
+            Guid otherVisitUid = OtherPatientsVisit("Follow up labs");
+
+            Send(HttpMethod.Post, _visitRoute + "/visitactionitem/content", "{\"visitId\":\"" + otherVisitUid + "\",\"visitActionItem\":\"Call back\"}");
+
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                Assert.Equal("Call back", new VisitFactory(ctx).FindObject(_visitUid).VisitActionItem);
+                Assert.Equal("Follow up labs", new VisitFactory(ctx).FindObject(otherVisitUid).VisitActionItem);
+            }
+        }
+
+        private Guid OtherPatientsVisit(string actionItem)
+        {
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var other = ClinicalSeed.Patient(ctx, "Olga", "Other", "NV-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                var visit = new VisitFactory(ctx).CreateObject();
+                visit.PatientUid = other.PersonUid;
+                visit.VisitDate = DateTime.Today;
+                visit.FinancialCenterUid = _financialCenterUid;
+                visit.ProviderUid = _providerUid;
+                visit.VisitActionItem = actionItem;
+                ctx.SaveChanges();
+                return visit.VisitUid;
+            }
+        }
+
         private JObject Json(HttpMethod method, string url, string json = null) => JObject.Parse(Send(method, url, json));
 
         private string Send(HttpMethod method, string url, string json = null)
