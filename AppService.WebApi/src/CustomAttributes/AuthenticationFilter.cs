@@ -243,7 +243,7 @@ namespace AppService.WebApi.CustomAttributes
 		{
 			string parameter = actionContext.Request.Headers.Authorization?.ToString();
 			string text = actionContext.Request.Content.ReadAsStringAsync().GetAwaiter().GetResult();
-			actionContext.RequestContext.IncludeErrorDetail = true;
+			actionContext.RequestContext.IncludeErrorDetail = false;
 			string value = "Uri: " + actionContext.Request.RequestUri.ToString();
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
 			sb.AppendLine(value);
