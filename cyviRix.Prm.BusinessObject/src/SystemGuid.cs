@@ -546,7 +546,7 @@ namespace cyviRix.Prm.BusinessObject
         public static readonly Guid NoShowAppointmentStatusUid = new Guid("82e758e3-94d7-5237-8561-f20357fbe364");
         public static readonly Guid NotificationMethodUnknown = new Guid("6d18fcdb-542d-584a-8308-034ebd9db8a0");
         public static readonly Guid NotificationSmsMessageSenderJobSchedule = new Guid("ff585d1c-7fff-50ed-84fa-0a8e18151f20");
-        public static readonly Guid NPIClaimFormatValueTypeUid = new Guid("c1931082-d3a6-5da2-b0cc-b7fa2c31c789");
+        public static readonly Guid NPIClaimFormatValueTypeUid = new Guid("CE282F4E-A866-49BA-9636-C4BA0439E907");
         public static readonly Guid OBCaseTypeUid = new Guid("431ec9be-f0dc-5275-87cf-84281a46641c");
         public static readonly Guid ObservationItemSource = new Guid("cf2efe49-cf8c-5d96-9f86-1cb719abb15a");
         public static readonly Guid PatientAppointmentQuestionSubMessageType = new Guid("ba7f57ca-7da5-5947-8430-875ee1b2abd1");
