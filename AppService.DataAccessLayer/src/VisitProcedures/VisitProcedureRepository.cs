@@ -396,7 +396,7 @@ namespace AppService.DataAccessLayer.VisitProcedures
 
             if (personUid == Guid.Empty && !string.IsNullOrEmpty(visitProcedureDto.ProviderNPI))
             {
-                cf = new ClaimFormatValueFactory(oc).FindFirst("ClaimFormatValueTypeUid = {0} And Value = {1} And Provider.Inactive = 0", SystemGuid.NPIClaimFormatValueTypeUid, visitProcedureDto.ProviderNPI);
+                cf = new ClaimFormatValueFactory(oc).FindFirst("ClaimFormatValueTypeUid = {0} And Value = {1} And Provider.Inactive = 0", new Guid("CE282F4E-A866-49BA-9636-C4BA0439E907"), visitProcedureDto.ProviderNPI);
                 if (cf != null)
                 {
                     personUid = cf.ProviderUid;
