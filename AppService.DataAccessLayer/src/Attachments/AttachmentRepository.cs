@@ -199,6 +199,7 @@ namespace AppService.DataAccessLayer.Attachments
                 };
 
                 RawAttachment rawAttachment = objectContext.GetObject<RawAttachment>(fetchRawAttachmentSpec);
+                if (rawAttachment == null) return CommandResult.Failure<string>("id is invalid");
                 // Bytes are decoded with the machine's default ANSI code page, so the text depends
                 // on that setting.
                 return (CommandResult<string>)Encoding.Default.GetString(rawAttachment.AttachmentContent);
