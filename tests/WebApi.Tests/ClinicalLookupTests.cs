@@ -64,5 +64,13 @@ namespace WebApi.Tests
             using (var ctx = new ObjectContext(_api.Db.ConnectString))
                 Assert.Equal(providerUid, new ObservationOrderFactory(ctx).FindFirst("VisitUid = {0}", visitUid).OrderProviderUid);
         }
+
+        [Fact]
+        public void RawContentOfAnAttachmentWithoutOneIsABadRequest()
+        {
+            var response = _api.Send(HttpMethod.Get, "api/v1/attachments/" + Guid.NewGuid() + "/content-raw", _api.StaffToken());
+
+            Assert.True(response.StatusCode == HttpStatusCode.BadRequest, response.StatusCode + " " + response.Content.ReadAsStringAsync().Result);
+        }
     }
 }
