@@ -65,16 +65,16 @@ namespace AppService.DataAccessLayer.AddIn.NoteProcessors
 
 		public bool IsValidProcessor(List<NoteProcessorValue> request)
 		{
-			var patientId = request.FirstOrDefault(e => e.Type == NoteProcessorType.PatientId)?.Key ?? Guid.Empty;
+			var insurancePlanId = request.FirstOrDefault(e => e.Type == NoteProcessorType.InsurancePlan)?.Key ?? Guid.Empty;
 
 			// With no plans configured the rule applies to every note, whichever way IsExclude is
 			// set.
 			if (!_config.InsurancePlans.Any()) return true;
 
-			// In include mode the patient id must be in the plan list; in exclude mode it must be
-			// absent. An absent PatientId entry compares as Guid.Empty.
-			var include = !_config.IsExclude && _config.InsurancePlans.Select(p => p.Id).Contains(patientId);
-			var exclude = _config.IsExclude && !_config.InsurancePlans.Select(p => p.Id).Contains(patientId);
+			// In include mode the note's insurance plan must be in the plan list; in exclude mode it
+			// must be absent. An absent InsurancePlan entry compares as Guid.Empty.
+			var include = !_config.IsExclude && _config.InsurancePlans.Select(p => p.Id).Contains(insurancePlanId);
+			var exclude = _config.IsExclude && !_config.InsurancePlans.Select(p => p.Id).Contains(insurancePlanId);
 			return include || exclude;
 		}
 
