@@ -72,5 +72,47 @@ namespace WebApi.Tests
 
             Assert.True(response.StatusCode == HttpStatusCode.BadRequest, response.StatusCode + " " + response.Content.ReadAsStringAsync().Result);
         }
+
+        [Fact]
+        public void ADepressionScreeningFormRunsForANoteOnAnIncludedPlan()
+        {
+            Guid plan = Guid.NewGuid();
+            var config = new DepressionScreeningFormProcessorConfiguration
+            {
+                EnableCpt = true,
+                InsurancePlans = new List<InsurancePlanDto> { new InsurancePlanDto { Id = plan, Name = "Medicare" } },
+                ListenerItems = new List<DepressionScreeningFormListener>
+                {
+                    new DepressionScreeningFormListener { RangeStart = 0, RangeEnd = 9, FollowUp = false, CptCode = "G8510", CptCode2 = "" }
+                }
+            };
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                var addIn = new ListAddInFactory(ctx).CreateObject(Guid.NewGuid());
+                addIn.Name = "Depression Screening Form";
+                addIn.Inactive = false;
+                addIn.AcquirerAssemblyQualifiedName = typeof(DepressionScreeningForm).AssemblyQualifiedName;
+                var xml = new StringWriter();
+                new XmlSerializer(typeof(DepressionScreeningFormProcessorConfiguration)).Serialize(xml, config);
+                addIn.ConfigurationData = xml.ToString();
+                var type = new RelAddInTypeFactory(ctx).CreateObject(Guid.NewGuid());
+                type.AddInUid = addIn.AddInUid;
+                type.AddInTypeUid = SystemGuid.AddInType_NoteProcessor;
+                ctx.SaveChanges();
+            }
+            var note = new JArray
+            {
+                new JObject { ["type"] = "PatientId", ["key"] = _api.PatientUid },
+                new JObject { ["type"] = "InsurancePlan", ["key"] = plan },
+                new JObject { ["type"] = "VisitStartDate", ["date"] = DateTime.Today },
+                new JObject { ["key"] = SystemGuid.AddIn_PHQ9, ["date"] = DateTime.Today, ["value1"] = "<answers><answer value=\"2\"/><answer value=\"3\"/></answers>" }
+            };
+
+            var response = _api.Send(HttpMethod.Post, "api/v1/addin/noteprocessor", _api.StaffToken(), note.ToString());
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+            Assert.Contains("G8510", body);
+        }
     }
 }
