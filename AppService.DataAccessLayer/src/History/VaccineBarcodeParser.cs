@@ -167,10 +167,9 @@ namespace AppService.DataAccessLayer.History
                 {
                     if (barcode.Substring(0, GTIN_AI.Length) == GTIN_AI)
                     {
-                        // This takes the 13 characters after the AI, which leaves out the 14th
-                        // GTIN digit (the check digit), so the barcode must be at least 15
-                        // characters long.
-                        gtin = barcode.Substring(GTIN_AI.Length, 13);
+                        // This takes the 14 GTIN digits after the AI, check digit included, so
+                        // the barcode must be at least 16 characters long.
+                        gtin = barcode.Substring(GTIN_AI.Length, 14);
                     }
                     else
                     {
