@@ -74,6 +74,12 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void AVaccineBarcodesGtinKeepsItsCheckDigit()
+        {
+            Assert.Equal("00349281912016", VaccineBarcodeParser.GTIN("0100349281912016172612311012AB34"));
+        }
+
+        [Fact]
         public void ADepressionScreeningFormRunsForANoteOnAnIncludedPlan()
         {
             Guid plan = Guid.NewGuid();
