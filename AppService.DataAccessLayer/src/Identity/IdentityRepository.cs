@@ -38,14 +38,14 @@ namespace AppService.DataAccessLayer.Identity
         }
 
         /// <summary>
-        /// This method calls RegisterFhirPrmUser, the same service method used by
-        /// RegisterFhirPrmUser above.
+        /// This method calls RegisterFhirPatient, the service method for patients, not the
+        /// RegisterFhirPrmUser used above.
         /// </summary>
         public async Task<CommandResult<PersonIdentityRegistrationResponseDto>> RegisterFhirPatient(Guid personId)
         {
             using (var oc = _dbContextProvider.GetDefaultObjectContext(nameof(IdentityRepository)))
             {
-                return await _personRegistrationService.RegisterFhirPrmUser(oc, personId);
+                return await _personRegistrationService.RegisterFhirPatient(oc, personId);
             }
         }
 
