@@ -104,19 +104,28 @@ namespace AppService.DataAccessLayer.Users
 
         /// <summary>
         /// Loads the user's settings, then reads one setting as JSON. Returns defaultValue only
-        /// when the stored setting is absent. No lock is taken here, unlike the DTO methods.
+        /// when the stored setting is absent. The lock spans both Init and the read, as in the DTO
+        /// methods.
         /// </summary>
         public T GetUserJsonSetting<T>(Guid userId, SettingType settingType, string settingName, T defaultValue, bool ignoreCache = false)
         {
             string message;
             bool isUserConfigExist;
-            _userSettingsRepository.Init(userId, out message, out isUserConfigExist, ignoreCache);
-            string json = _userSettingsRepository.GetSetting<string>(settingType, settingName, null);
-            if (json == null)
+            Monitor.Enter(_userSettingsRepository);
+            try
             {
-                return defaultValue;
+                _userSettingsRepository.Init(userId, out message, out isUserConfigExist, ignoreCache);
+                string json = _userSettingsRepository.GetSetting<string>(settingType, settingName, null);
+                if (json == null)
+                {
+                    return defaultValue;
+                }
+                return JsonConvert.DeserializeObject<T>(json, cyviRix.FrameworkBO.Util.DefaultJsonSerializerSettings.Create());
             }
-            return JsonConvert.DeserializeObject<T>(json, cyviRix.FrameworkBO.Util.DefaultJsonSerializerSettings.Create());
+            finally
+            {
+                Monitor.Exit(_userSettingsRepository);
+            }
         }
 
         /// <summary>
@@ -127,18 +136,34 @@ namespace AppService.DataAccessLayer.Users
         {
             string message;
             bool isUserConfigExist;
-            _userSettingsRepository.Init(userId, out message, out isUserConfigExist, ignoreCache);
-            string json = settingValue == null ? null : JsonConvert.SerializeObject(settingValue, cyviRix.FrameworkBO.Util.DefaultJsonSerializerSettings.Create());
-            _userSettingsRepository.SetSetting(settingType, settingName, json, asAttribute);
-            _userSettingsRepository.Save();
+            Monitor.Enter(_userSettingsRepository);
+            try
+            {
+                _userSettingsRepository.Init(userId, out message, out isUserConfigExist, ignoreCache);
+                string json = settingValue == null ? null : JsonConvert.SerializeObject(settingValue, cyviRix.FrameworkBO.Util.DefaultJsonSerializerSettings.Create());
+                _userSettingsRepository.SetSetting(settingType, settingName, json, asAttribute);
+                _userSettingsRepository.Save();
+            }
+            finally
+            {
+                Monitor.Exit(_userSettingsRepository);
+            }
         }
 
         public T GetUserProperty<T>(Guid userId, string propertyName, bool ignoreCache = false)
         {
             string message;
             bool isUserConfigExist;
-            _userSettingsRepository.Init(userId, out message, out isUserConfigExist, ignoreCache);
-            return _userSettingsRepository.GetProperty<T>(propertyName);
+            Monitor.Enter(_userSettingsRepository);
+            try
+            {
+                _userSettingsRepository.Init(userId, out message, out isUserConfigExist, ignoreCache);
+                return _userSettingsRepository.GetProperty<T>(propertyName);
+            }
+            finally
+            {
+                Monitor.Exit(_userSettingsRepository);
+            }
         }
 
         /// <summary>
