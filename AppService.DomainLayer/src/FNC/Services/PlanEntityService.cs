@@ -42,11 +42,10 @@ namespace AppService.DomainLayer.FNC.Services
         {
             var entity = command.Plan.Id == Guid.Empty ? _factory.New() : Get(command.Plan.Id);
 
-            // An id that matches no stored plan still returns success, with a bare entity carrying
-            // that id. Nothing is saved in that case.
+            // An id that matches no stored plan fails, as nothing can be saved in that case.
             if (entity == null)
             {
-                return CommandResult.Success(new PlanEntity(command.Plan.Id));
+                return CommandResult.Failure<PlanEntity>("Plan cannot be updated because it does not exist.");
             }
 
             return RunCommandAsTransaction(entity, command, () => ApplyCommand(entity, command));
