@@ -15,12 +15,14 @@ namespace AppService.DomainLayer.PatientRecalls
     public PatientRecallEntity New() => new PatientRecallEntity();
 
     /// <summary>
-    /// Only Id and Patient are filled in. The other entity fields stay null, so a caller that needs
-    /// them must set them.
+    /// Only Id, Patient, Notes and Appointment are filled in. The other entity fields stay null, so
+    /// a caller that needs them must set them.
     /// </summary>
     public PatientRecallEntity FromRecall(PatientRecall recall) => new PatientRecallEntity(recall.PatientRecallUid)
     {
-      Patient = recall.Patient.Map<PatientValue>()
+      Patient = recall.Patient.Map<PatientValue>(),
+      Notes = recall.Notes,
+      Appointment = recall.Appointment.Map<AppointmentValue>()
     };
   }
 }
