@@ -16,6 +16,9 @@ namespace AppService.DomainLayer.FNC.Mappers
 				SelectionXml = source.SelectionXML,
 				ProviderId = source.ProviderUid,
 				ClinicCenterId = source.ClinicCenterUid,
+				PatientInstruction = source.PatientInstruction,
+				PhysicianComment = source.PhysicianComment,
+				PlanComment = source.PlanComment,
 				LastModifiedBy = source.LastModifiedBy
 			};
 		}
