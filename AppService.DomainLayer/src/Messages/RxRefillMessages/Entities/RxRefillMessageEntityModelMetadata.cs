@@ -38,7 +38,7 @@ namespace AppService.DomainLayer.Messages.RxRefillMessages.Entities
             // just like a null one.
             this.AddRule(x => x.AssignedUsers, null).Config(new EnumerableFieldRuleSettings<AssignedUserValue> { IsRequired = true, AllowsEmpty = false });
             this.AddRule(e => e.Header, null).Config(new StringFieldRuleSettings { IsRequired = false });
-            this.AddRule(x => x.Patient, null).Config(new ObjectFieldRuleSettings { IsRequired = true });
+            this.AddRule(x => x.Patient, null).Config(new ObjectFieldRuleSettings { IsRequired = false });
             this.AddRule(x => x.Patient.Id, e => e.Patient != null).Config(new GuidFieldRuleSettings { IsRequired = true });
             // The subtype itself is optional, but once one is given its Id must be filled in.
             this.AddRule(x => x.MessageSubType, null).Config(new ObjectFieldRuleSettings { IsRequired = false });
