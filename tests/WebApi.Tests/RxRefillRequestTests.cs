@@ -40,19 +40,43 @@ namespace WebApi.Tests
             Assert.False((bool)requested["acceptRefillRequest"]);
         }
 
-        private Guid Seed()
+        [Fact]
+        public void ARenewalRequestNotYetMappedToAPatientIsSavedWithANote()
         {
+            Guid messageUid = Seed(), siteUid = Guid.NewGuid();
             using (var ctx = new ObjectContext(_api.Db.ConnectString))
             {
-                var security = new ListSecurityFactory(ctx).CreateObject(Guid.NewGuid());
-                security.Id = security.Name = "Message";
-                security.SecurityGroupUid = Guid.NewGuid();
-                var grant = new SecurityUserGroupFactory(ctx).CreateObject(Guid.NewGuid());
-                grant.SecurityUid = grant.ObjectUid = security.SecurityUid;
-                grant.ObjectName = security.Id;
-                grant.UserPRMUid = _api.UserUid;
-                grant.Permission = new SecurityMask(SecurityMask.MASK_ALL);
-                new ProviderFactory(ctx).CreateObject(_api.UserUid);
+                // The pharmacy's patient matched no patient of the practice; the request is routine and the user's.
+                var request = new MessageFactory(ctx).FindObject(messageUid);
+                request.PersonUid = Guid.Empty;
+                if (new ListMessageUrgencyFactory(ctx).FindObject(SystemGuid.MessageUrgency_Routine) == null)
+                    new ListMessageUrgencyFactory(ctx).CreateObject(SystemGuid.MessageUrgency_Routine).Name = "Routine";
+                request.MessageUrgencyUid = SystemGuid.MessageUrgency_Routine;
+                var assigned = new MessageUserFactory(ctx).CreateObject(Guid.NewGuid());
+                assigned.MessageUid = messageUid;
+                assigned.UserUid = _api.UserUid;
+                var site = new ListServiceSiteFactory(ctx).CreateObject(siteUid);
+                site.Name = "Main Street Clinic";
+                site.ServiceSiteTypeUid = Guid.NewGuid();
+                ctx.SaveChanges();
+            }
+            var message = JObject.Parse(_api.Send(HttpMethod.Get, "api/v1/messages/rx-refill-v2/" + messageUid, _api.StaffToken()).Content.ReadAsStringAsync().Result);
+            message["serviceSite"] = new JObject { ["id"] = siteUid };
+            message["latestNote"] = "Asked the pharmacy for the patient's date of birth";
+
+            var response = _api.Send(HttpMethod.Put, "api/v1/messages/rx-refill-v2", _api.StaffToken(), message.ToString());
+
+            string body = response.Content.ReadAsStringAsync().Result;
+            Assert.True(response.StatusCode == HttpStatusCode.OK, response.StatusCode + " " + body);
+        }
+
+        private Guid Seed()
+        {
+            ClinicalSeed.Grant(_api, "Message");
+            using (var ctx = new ObjectContext(_api.Db.ConnectString))
+            {
+                if (new ProviderFactory(ctx).FindObject(_api.UserUid) == null)
+                    new ProviderFactory(ctx).CreateObject(_api.UserUid);
 
                 Message_Rx_Refill_Request message = ctx.CreateObject<Message_Rx_Refill_Request>();
                 message.SetRowValue<MessageRxRefillData>("MessageDataXML", new MessageRxRefillData(), false);
