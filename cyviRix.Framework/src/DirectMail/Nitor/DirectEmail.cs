@@ -37,7 +37,8 @@ namespace cyviRix.Framework.DirectMail.Nitor {
               }
 
               // The failure message stays in place when dmip is null or the provider returns
-              // nothing. A non-PASS response replaces it with the provider's description.
+              // nothing. A refused current password gives its own message, and a non-PASS
+              // response replaces it with the provider's description.
               NormalizedDirectMailResponse resp = new NormalizedDirectMailResponse() { Success = false, ResponseMessage = "Invalid Direct email" };
               DirectMessageIntegrationPartner dmip = GetDirectMessageIntegrationPartner(dbContext, transmissionConfigurationUid);
 
@@ -49,9 +50,15 @@ namespace cyviRix.Framework.DirectMail.Nitor {
               string facilityAdminEmail = GetFacilityAdminFullUsername(dmip);
               DirectMailManager dmm = new DirectMailManager(dmip.Nitor.ServiceUrl, dmip.IsSubdomainCertificateRequired());
 
+              // The current password must open the account's own mail summary before the change.
+              ResponseMessageList currCheck = (ResponseMessageList)dmm.GetDirectMailSummary(emailAddress, currPassword, dmip.Nitor.GetDirectMailSummaryUri);
+              if (currCheck == null || currCheck.state != "PASS") {
+                 resp.ResponseMessage = "Invalid current email password";
+                 return resp;
+              }
 
               // Description and alternative account are passed as null, so this call changes only
-              // the password. currPassword is validated but never sent to the provider.
+              // the password.
               DirectMailResponse dmResp = (DirectMailResponse)dmm.UpdateDirectAccount(emailAddress, newPassword, null, null,
                                                                                       facilityAdminEmail, dmip.Nitor.FacilityPassword, dmip.Nitor.FacilityAdminUri);
               if (dmResp != null) {
