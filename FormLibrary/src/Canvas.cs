@@ -254,14 +254,14 @@ namespace FormLibrary
 					{
 						// transparent area so check corners/sides using mouse action enumerations
 						// left side
-						if (IsInLeftBound(x))
+						if (IsInLeftBound(x, (int)rect.Left))
 							action |= MouseAction.LeftSide;
-						else if (IsInRightBound(x))
+						else if (IsInRightBound(x, (int)rect.Right))
 							action |= MouseAction.RightSide;
 						// top
-						if (IsInTopBound(y))
+						if (IsInTopBound(y, (int)rect.Top))
 							action |= MouseAction.TopSide;
-						else if (IsInBottomBound(y))
+						else if (IsInBottomBound(y, (int)rect.Bottom))
 							action |= MouseAction.BottomSide;
 					}
 					// bind operation value

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 using FormLibrary;
 using FormLibrary.Binding;
 using FormLibrary.Items;
@@ -126,6 +127,35 @@ namespace Client.Tests
             bool valid;
             Document.LoadDocument(new MemoryStream(Encoding.UTF8.GetBytes(text)), Key, hash, out valid);
             Assert.False(valid);
+        }
+
+        private class TestCanvas : Canvas
+        {
+            public void Press(int x, int y) => OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            public void Drag(int x, int y) => OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, x, y, 0));
+        }
+
+        [Fact]
+        public void EdgeOfASelectedItemOtherThanTheFirstResizesIt()
+        {
+            Page page = new Page(new Rectangle(0, 0, 400, 300));
+            TextItem first = new TextItem("First", new Font(FontFamily.GenericSansSerif, 10)) { Bounds = new RectangleF(10, 10, 100, 50) };
+            TextItem second = new TextItem("Second", new Font(FontFamily.GenericSansSerif, 10)) { Bounds = new RectangleF(200, 150, 100, 50) };
+            page.AddItem(first);
+            page.AddItem(second);
+            using (TestCanvas canvas = new TestCanvas { Size = new Size(400, 300) })
+            {
+                canvas.CreateControl();
+                canvas.Page = page;
+                canvas.CanvasMode = PageState.Editable;
+                canvas.Press(50, 30);
+                canvas.SelectAll();
+
+                // Press on the second item's right edge band and drag it 20 to the right.
+                canvas.Press(302, 175);
+                canvas.Drag(322, 175);
+                Assert.Equal(120, second.Bounds.Width);
+            }
         }
     }
 }
