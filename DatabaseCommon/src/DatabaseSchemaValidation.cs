@@ -192,12 +192,9 @@ namespace DatabaseCommon
 
         private void LoadSchemafromFile()
         {
-            // Reading into an existing DataSet merges with rows already loaded, such as from
-            // GenerateSchema on this instance, so those rows could appear twice.
-            if (MasterSchema == null)
-            {
-                MasterSchema = new DataSet();
-            }
+            // A new DataSet each time: reading into an existing one would merge with rows already
+            // loaded, such as from GenerateSchema on this instance, so those rows would appear twice.
+            MasterSchema = new DataSet();
             string path2 = this.GetSchemaName();
 
             // Load the Master Schema
