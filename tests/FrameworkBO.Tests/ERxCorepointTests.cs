@@ -3,11 +3,13 @@ using System.IO;
 using System.IO.Compression;
 using System.Text;
 using cyviRix.Framework.eRxCorepoint;
+using cyviRix.Framework.eRxCorepoint.Generator;
+using cyviRix.Prm.BusinessObject;
 using Xunit;
 
 namespace FrameworkBO.Tests
 {
-    /// <summary>Inbound eRx messages from the interface engine: payload unpacking and the SCRIPT envelope.</summary>
+    /// <summary>eRx messages of the interface engine: payload unpacking, the SCRIPT envelope and the outbound exports.</summary>
     public class ERxCorepointTests
     {
         private const string Status106 =
@@ -81,6 +83,22 @@ namespace FrameworkBO.Tests
             eRxCorepointUtil.RemoveBlankAttributes(response.DocumentElement);
 
             Assert.Equal("<Response><Provider LastName=\"Lee\"><Note>Active</Note></Provider></Response>", response.OuterXml);
+        }
+
+        [Fact]
+        public void ChangeResponseExportIsLabelledAsAChangeResponse()
+        {
+            using (var db = new Database())
+            using (var ctx = db.Open())
+            {
+                new PracticeSettingsFactory(ctx).CreateObject();
+                var item = new MessageChangeRxData.ChangeRxItem();
+                item.RequestInfo.RequestMessage_V10_6MUSCRIPT = new cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.V10_6MUSCRIPT.MessageType();
+
+                var export = new eChangeRxResponseCorepointExportGenerator().GenerateChangeRxRequest(new MessageFactory(ctx).CreateObject(), item);
+
+                Assert.Equal("CHGRES", (string)export.Root.Element("MessageERxChangeRequest").Attribute("MessageType"));
+            }
         }
     }
 }

@@ -269,7 +269,7 @@ namespace cyviRix.Framework.eRxCorepoint.Generator
                     new XAttribute("CreatedDate", _prescribeService.Scrub(relVisitMedication != null ? (DateTime?)relVisitMedication.MedicationSIG.CreatedDateTime : (DateTime?)null)),
                     new XAttribute("eRxMessageTypeUid", _prescribeService.Scrub(SystemGuid.eRxMessageType_rx_change_response)),
                     new XAttribute("AuthorizingPrescriberAgentUid", _prescribeService.Scrub(changeRxItem.SubmitByUid)),
-                    new XAttribute("MessageType", _prescribeService.Scrub("REFRES")),
+                    new XAttribute("MessageType", _prescribeService.Scrub("CHGRES")),
                     new XAttribute("PharmacyClearinghouseUid", _prescribeService.Scrub(changeRxItem.PharmacyClearinghouseUid)), // since this has been reassigned to one matching the one in dispats/cc, CRR to the proper clearinghouse, since clearinghouse for the original may not exist anymore in the case of switch CVS to DoseSpot CVS, where the legacy pharmacy clearinghouse is removed
                     new XAttribute("PharmacyClearinghouse", _prescribeService.Scrub(listPharmacyClearingHouse != null ? listPharmacyClearingHouse.Name : null)),
                     new XAttribute("PharmacyClearinghouseExternalID", _prescribeService.Scrub(listPharmacyClearingHouse != null ? listPharmacyClearingHouse.ExternalID : null)),
