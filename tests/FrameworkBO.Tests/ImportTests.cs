@@ -3,7 +3,9 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml;
+using cyviRix.Framework.eRxWS.Parser.RxHub;
 using cyviRix.FrameworkBO;
 using cyviRix.Prm.BusinessObject;
 using Xunit;
@@ -77,6 +79,20 @@ namespace FrameworkBO.Tests
                 var error = Assert.Throws<ImportExportException>(() => new InterfaceImport().ImportAttachments(db.Context, new byte[] { 1 }, metaData, "nobody"));
                 Assert.Contains("not a valid user", error.Message);
             }
+        }
+    }
+
+    /// <summary>The header record of a formulary and benefit file.</summary>
+    public class FormularyHeaderTests : ImportFormularyProcessor
+    {
+        [Fact]
+        public void HeaderDateAndTimeBecomeTheDownloadDate()
+        {
+            var reader = new StreamReader(new MemoryStream(Encoding.ASCII.GetBytes("HDR|32|PBM01|pw|RCV|Plan|1|20240131|14302500|P|F|20240130|FL")));
+            DateTime downloaded = DateTime.MinValue;
+
+            Assert.True(GetFields_HDR(reader, out _, out _, out _, out _, out _, out _, out _, ref downloaded));
+            Assert.Equal(new DateTime(2024, 1, 31, 14, 30, 25), downloaded.ToUniversalTime());
         }
     }
 }
