@@ -6,10 +6,10 @@ using System.ComponentModel.DataAnnotations;
 namespace Dralerex.ServiceContracts.CloudCustomerAPI.Models.Demographics
 {
     /// <summary>
-    /// Only Validate carries a rule here; the class does not implement IValidatableObject, so
-    /// Validator calls it only if invoked directly.
+    /// Only Validate carries a rule here; through IValidatableObject, Validator calls it when the
+    /// object is validated.
     /// </summary>
-    public class Taxonomy
+    public class Taxonomy : IValidatableObject
     {
         public string TaxonomyID { get; set; }
 
