@@ -8,11 +8,11 @@ namespace Dralerex.ServiceContracts.EMRService
         None = 0,
         Audit = 1,
         CCDZip = 2,
-        PatientRepresentative = 3,
-        InboundOutboundFaxes = 4,
-        HL7StatusDescriptions = 5,
-        PatientRepository = 6,
-        ClientToolsVersioning = 7,
-        InboundRoutingMessageJson = 8,
+        PatientRepresentative = 4,
+        InboundOutboundFaxes = 8,
+        HL7StatusDescriptions = 16,
+        PatientRepository = 32,
+        ClientToolsVersioning = 64,
+        InboundRoutingMessageJson = 128,
     }
 }
