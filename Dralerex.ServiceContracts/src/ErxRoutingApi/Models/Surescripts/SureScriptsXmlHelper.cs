@@ -46,12 +46,12 @@ namespace Dralerex.ServiceContracts.ErxRoutingApi.Models.Surescripts
         public static string RestoreCustomCharacters(string text)
         {
             var sb = new StringBuilder(text);
-            // The ampersand entity is handled first, before the specific entities that follow.
-            sb.Replace("&amp;amp;", "&amp;");
+            // The ampersand entity is handled last, after the specific entities before it.
             sb.Replace("&amp;gt;", "&gt;");
             sb.Replace("&amp;lt;", "&lt;");
             sb.Replace("&amp;quot;", "&quot;");
             sb.Replace("&amp;apos;", "&apos;");
+            sb.Replace("&amp;amp;", "&amp;");
             return sb.ToString();
         }
     }
