@@ -68,7 +68,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
 
                     DateTime _DateTime;
                     string strDate = fieldValues.ElementAt(7) + " " + fieldValues.ElementAt(8);
-                    if (DateTime.TryParseExact(strDate, "yyyyMMdd HHmmssff", CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal, out _DateTime))
+                    if (DateTime.TryParseExact(strDate, datetimeFormat, CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal, out _DateTime))
                     {
                         LastDownloadedDate = _DateTime; //File Export Date/ Time
                     }

@@ -21,7 +21,7 @@ namespace cyviRix.Framework.eRxWS.Parser.RxHub
     {
         #region - Member Variables -
         protected const string dateFormat = "yyyyMMdd";
-        protected const string datetimeFormat = "yyyyMMdd hhmmssdd";
+        protected const string datetimeFormat = "yyyyMMdd HHmmssff";
         protected const string _FormularyVendorName = "RxHub";
         protected const int _PageSize = 500;
         protected const char _separator = '|';
