@@ -55,10 +55,15 @@ namespace AppService.WebApi.Services.Documents
             return GetDocument(context);
         }
 
-        private AttachmentContentsDto GetObservationOrderDocument(Guid patientId, Guid documentId)
+        private CommandResult<AttachmentContentsDto> GetObservationOrderDocument(Guid patientId, Guid documentId)
         {
-            // Reads result.Result directly, so the repository result is assumed to hold a value.
+            // A failed lookup is passed on as the failure; only a found order's PDF is read.
             var result = _patientRepository.GetObservationOrderPdf(patientId, documentId);
+            if (result.ConvertIfFailure<AttachmentContentsDto>(out var failure))
+            {
+                return failure;
+            }
+
             return new AttachmentContentsDto
             {
                 Data = result.Result.ByteArray,
