@@ -101,6 +101,20 @@ namespace WebApi.Tests
             Assert.Equal(HttpStatusCode.NotFound, _api.Send(HttpMethod.Get, "api/v1/attachments/" + attachmentId + "?height=50&width=50&page=2", token).StatusCode);
         }
 
+        // A lab result the lookup cannot give (here no result id) is answered as the route's failure, not as a crash.
+        [Fact]
+        public void AnObservationOrderThatCannotBeFoundIsAnsweredAsAFailureNotACrash()
+        {
+            var request = new HttpRequestMessage(HttpMethod.Get, "api/patient/v1/person/" + _api.PatientUid + "/observation-order-pdf/" + Guid.Empty);
+            request.Headers.Add("Auth-Token", ClinicalSeed.Token(_api, AppService.Core.Models.Security.TokenType.PatientPortalLogin, _api.PatientUid));
+            request.Properties[System.Web.Http.Hosting.HttpPropertyKeys.IncludeErrorDetailKey] = new Lazy<bool>(() => true);
+            var response = _api.Client.SendAsync(request).Result;
+            string body = response.Content.ReadAsStringAsync().Result;
+
+            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
+            Assert.DoesNotContain("exceptionType", body);
+        }
+
         /// <summary>Adds the attachment to the patient through the REST API and answers its id from the patient's attachment list.</summary>
         private Guid AddAttachment(string token, string name, string extension, byte[] content)
         {
