@@ -242,7 +242,7 @@ namespace AppService.WebApi.Controllers.DravaTo
         {
             try
             {
-                var result = await _icCallbackEventRequestHandler.ReceivedAsync(eventDelegateResponse, "PollMedicalHistoryUpdates", true);
+                var result = await _icCallbackEventRequestHandler.ReceivedAsync(eventDelegateResponse, "PollPendingReferralRequests", true);
                 return MapResult(nameof(PendingReferralRequestCallbackAsync), result);
             }
             catch (Exception ex)
