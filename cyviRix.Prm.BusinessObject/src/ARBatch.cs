@@ -23,22 +23,23 @@ namespace cyviRix.Prm.BusinessObject
 	public class ARBatch : ARBatchBase, IViewBatch
 	{
         /// <summary>
-        /// Starts true so that GLDate assignments made while the base constructor loads the row
-        /// skip posting-date validation. The constructor body turns the check on afterwards.
+        /// Starts true so that GLDate assignments made while the base constructor loads the row,
+        /// and the default date a new batch is given, skip posting-date validation. The
+        /// constructor body turns the check on afterwards.
         /// </summary>
         private bool _bypassGLDateCheck = true;
         
 		protected internal ARBatch(DataRow aRow, ObjectContext aContext) : base(aRow, aContext)
 		{
-            // From here on every GLDate assignment, including the default just below, is checked
-            // against the earliest valid posting date.
-            _bypassGLDateCheck = false;
             if (this.IsCreated && this.IsDBNullValue("GLDate"))
 			{
                 // Formatting with "d" and parsing back drops the time part, leaving today at
                 // midnight. Both steps use the current culture.
                 this.GLDate = System.DateTime.Parse(System.DateTime.Now.ToString("d"));
 			}	
+            // From here on every GLDate assignment, the caller's first one included, is checked
+            // against the earliest valid posting date; the default just above is not.
+            _bypassGLDateCheck = false;
 		}
 
         /// <summary>

@@ -76,6 +76,32 @@ namespace BusinessObject.Tests
         }
 
         [Fact]
+        public void BatchCanBeCreatedForTheFirstOpenDayWhileTodayIsStillClosed()
+        {
+            using (var file = new DataFile())
+            {
+                var closedThrough = new NeoDate(DateTime.Today.AddDays(10));
+                using (var ctx = file.Open())
+                {
+                    var center = new FinancialCenterFactory(ctx).CreateObject();
+                    center.Name = "Main";
+                    center.ARClosedThroughDate = closedThrough;
+                    ctx.SaveChanges();
+                }
+                using (var ctx = file.Open())
+                {
+                    new PracticeSettingsFactory(ctx).CreateObject(Guid.NewGuid()).SystemFinancialsCloseThruDate = closedThrough;
+                    ctx.SaveChanges();
+                }
+                using (var ctx = file.Open())
+                {
+                    var firstOpenDay = new NeoDate(DateTime.Today.AddDays(11));
+                    Assert.Equal(firstOpenDay, ARBatch.CreateBatch(ctx, "Ahead", false, firstOpenDay, null, Guid.Empty).GLDate);
+                }
+            }
+        }
+
+        [Fact]
         public void ChargeProcessorRunsOnlyWhenItsAddInRowIsActive()
         {
             using (var file = new DataFile())
