@@ -17,11 +17,12 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Creates the EntityObject with the supplied key.
 		/// </summary>
-		/// <param name="pkvalue">(System.Guid)</param>
-		public AR_ViewFinancialCenterClosingSummary_BatchInfo CreateObject(Guid pkvalue)
+		/// <param name="arg0">FinancialCenterClosingSummaryUid (System.Guid)</param>
+		/// <param name="arg1">ARBatchUid (System.Guid)</param>
+		public AR_ViewFinancialCenterClosingSummary_BatchInfo CreateObject(Guid arg0, Guid arg1)
 		{
-	 		// This passes a single key value even though the map's primary key has two columns.
-	 		return base.CreateObject(new object[] {pkvalue});
+	 		// Both key values, in the order of the map's primary key columns.
+	 		return base.CreateObject(new object[] {arg0, arg1});
 		}
 		
 		/// <summary>
