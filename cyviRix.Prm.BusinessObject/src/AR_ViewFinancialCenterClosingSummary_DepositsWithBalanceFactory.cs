@@ -15,11 +15,11 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 
 		/// <summary>
-		/// Takes a single Guid even though the map declares a three-column key; the array holds
-		/// just that one value.
+		/// Takes the three key values in the map's key order: closing summary, deposit, then
+		/// batch name.
 		/// </summary>
-		public AR_ViewFinancialCenterClosingSummary_DepositsWithBalance CreateObject(Guid pkvalue) {
-			return base.CreateObject(new object[] { pkvalue });
+		public AR_ViewFinancialCenterClosingSummary_DepositsWithBalance CreateObject(Guid arg0, Guid arg1, String arg2) {
+			return base.CreateObject(new object[] { arg0, arg1, arg2 });
 		}
 
 		/// <summary>
