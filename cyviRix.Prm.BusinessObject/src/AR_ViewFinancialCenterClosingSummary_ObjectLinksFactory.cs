@@ -14,10 +14,11 @@ namespace cyviRix.Prm.BusinessObject {
 		}
 
 		/// <summary>
-		/// Passes a single key value although the key has three Guid parts.
+		/// Takes the three Guid key parts in the key order closing summary, object, financial
+		/// center.
 		/// </summary>
-		public AR_ViewFinancialCenterClosingSummary_ObjectLinks CreateObject(Guid pkvalue) {
-			return base.CreateObject(new object[] { pkvalue });
+		public AR_ViewFinancialCenterClosingSummary_ObjectLinks CreateObject(Guid arg0, Guid arg1, Guid arg2) {
+			return base.CreateObject(new object[] { arg0, arg1, arg2 });
 		}
 
 		/// <summary>
