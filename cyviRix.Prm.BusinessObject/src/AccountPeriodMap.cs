@@ -427,12 +427,12 @@ namespace cyviRix.Prm.BusinessObject
 
         public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
-            // LastModifiedDate alone gets ForceTimeToZero. Every other property, the two DATE
-            // columns included, keeps its DateTimeKind handling.
+            // LastModifiedDate keeps its time of day, as does every other property; the DATE
+            // type of the two period columns keeps only their date in the store.
             switch (propName)
             {
                 case "LastModifiedDate":
-                    return DateTimeBehavior.DateOnly;
+                    return DateTimeBehavior.None;
                 default:
                     return DateTimeBehavior.None;
             }
