@@ -330,16 +330,16 @@
             }
             
             /// <summary>
-            /// FileDate and LastModifiedDate are treated as date-only, so a time part such as 14:30
-            /// on a stored value is not meant to be kept; every other name falls back to
-            /// DateAndTime.
+            /// FileDate is treated as date-only, so a time part such as 14:30 on a stored value is
+            /// not meant to be kept; LastModifiedDate keeps its time, stored in UTC; every other
+            /// name falls back to DateAndTime.
             /// </summary>
             public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
             {
                 switch (propName)
                 {
                     case "FileDate": return DateTimeBehavior.DateOnly;
-                    case "LastModifiedDate": return DateTimeBehavior.DateOnly;
+                    case "LastModifiedDate": return DateTimeBehavior.Utc;
                 }
                 return DateTimeBehavior.None;
             }
