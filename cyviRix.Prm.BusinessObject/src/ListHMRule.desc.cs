@@ -973,7 +973,8 @@ namespace cyviRix.Prm.BusinessObject
         /// <returns> the data time behavior. Return 0 if propName is invalid, 1 if behavior is defined LAST_MODIFIED and 2 if CREATED</returns>
         public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
         {
-            // Both date columns report LAST_MODIFIED, and every other property reports NONE.
+            // Both date columns, like every other property, report None: a save leaves the alert
+            // acknowledgement date as it was set.
             if (propName == "AlertAcknowledgedDate")
             {
                 return Neo.Core.DateTimeBehavior.None;
