@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Xml;
 using cyviRix.Framework.Context;
+using cyviRix.Prm.BusinessObject;
 using EDI837Creator;
+using Neo.Core;
 using Xunit;
 
 namespace Claims.Tests
@@ -38,6 +41,43 @@ namespace Claims.Tests
             {
                 XML837AdapterCommon.dbContext = savedDbContext;
                 try { Directory.Delete(dataDir, true); } catch (IOException) { }
+            }
+        }
+
+        [Fact]
+        public void Claim_file_gives_each_patient_who_is_not_the_subscriber_a_new_hl_id_under_the_subscriber()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "claims-tests-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                using (var oc = new ObjectContext(path))
+                {
+                    Guid batchUid = Guid.NewGuid();
+                    string superbills = "";
+                    for (int i = 1; i <= 2; i++)
+                    {
+                        BatchProcessDetail detail = new BatchProcessDetailFactory(oc).CreateObject(Guid.NewGuid());
+                        detail.BatchProcessUid = batchUid;
+                        detail.Uid = Guid.NewGuid();
+                        detail.DetailXml = "<ClaimSuperbill><Superbill FilingType=\"Group\"><Patient PersonUid=\"" + Guid.NewGuid() + "\"/><SuperbillAccountPeriod>"
+                            + "<AccountInsurance DisplayOrder=\"1\" SubcriberGuid=\"" + Guid.NewGuid() + "\"/></SuperbillAccountPeriod></Superbill></ClaimSuperbill>";
+                        superbills += "<Superbill ExternalID=\"" + i + "\" ClaimBatchDetailUid=\"" + detail.BatchProcessDetailUid + "\"/>";
+                    }
+                    oc.SaveChanges();
+                    BatchProcess batch = new BatchProcessFactory(oc).CreateObject(batchUid);
+                    batch.IntermediateXml = "<ClaimBatchEnd><ClaimBatch InsuranceOrder=\"1\">" + superbills + "</ClaimBatch></ClaimBatchEnd>";
+                    var merge = new BPPI_MergeXML5010P(batch);
+
+                    merge.GenerateClaimXML(batch);
+
+                    Assert.Equal(new[] { "1:", "2:1", "3:2", "4:", "5:4", "6:5" },
+                        merge.xml837.Descendants("HL").Select(hl => (string)hl.Attribute("HL01") + ":" + (string)hl.Attribute("HL02")));
+                }
+            }
+            finally
+            {
+                foreach (var f in new[] { path, path + ".lock" })
+                    if (File.Exists(f)) File.Delete(f);
             }
         }
     }

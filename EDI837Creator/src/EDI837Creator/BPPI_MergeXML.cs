@@ -1243,9 +1243,11 @@ namespace EDI837Creator
 
         private void AddHL_2000C(XDocument masterDoc, XElement xOut, XDocument xSB, XElement xAcctIns)
         {
+            // The patient level takes the next id, under the subscriber level just written.
+            int nParent = HlCount;
             string[] HL = new string[]
             {
-                "HL", HlCount.ToString(), HLParent.ToString(), "23", "0"
+                "HL", (++HlCount).ToString(), nParent.ToString(), "23", "0"
             };
             this.AddSegment(HL, xOut, true);
         }
