@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using cyviRix.Framework.Context;
+using cyviRix.FrameworkBO.Interfaces;
 using cyviRix.Prm.BusinessObject;
 using EDI837Creator;
 using Neo.Core;
@@ -45,6 +46,30 @@ namespace Claims.Tests
         }
 
         [Fact]
+        public void Claim_detail_whose_claim_procedure_returns_nothing_is_kept_with_no_xml_and_not_sent()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "claims-tests-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                using (var oc = new ObjectContext(path))
+                {
+                    BatchProcessDetail detail = new BatchProcessDetailFactory(oc).CreateObject(Guid.NewGuid());
+                    ClaimBatchDetail claim = new ClaimBatchDetailFactory(oc).CreateObject(detail.BatchProcessDetailUid);
+                    claim.SuperbillUid = Guid.NewGuid();
+                    var handler = (IGenerateBatchProcessDetailHandlers)Activator.CreateInstance(Type.GetType("EDI837Creator.BPCP_GenerateClaims, EDI837Creator"));
+
+                    Assert.True(handler.GenerateDetailInfo(detail));
+                    Assert.Equal("", detail.DetailXml);
+                }
+            }
+            finally
+            {
+                foreach (var f in new[] { path, path + ".lock" })
+                    if (File.Exists(f)) File.Delete(f);
+            }
+        }
+
+        [Fact]
         public void Claim_file_gives_each_patient_who_is_not_the_subscriber_a_new_hl_id_under_the_subscriber()
         {
             string path = Path.Combine(Path.GetTempPath(), "claims-tests-" + Guid.NewGuid().ToString("N") + ".xml");
@@ -79,6 +104,18 @@ namespace Claims.Tests
                 foreach (var f in new[] { path, path + ".lock" })
                     if (File.Exists(f)) File.Delete(f);
             }
+        }
+    }
+
+    // The claim procedure of a database that holds no claim for the superbill: it returns no value.
+    public class NoClaimXmlProcedure : StoredProcedure
+    {
+        public NoClaimXmlProcedure() : base("CP_genXMLClaims", "@ClaimBatchUid", "@SuperbillUid", "@Count")
+        {
+        }
+
+        public override void Run(StoredProcedureCall call)
+        {
         }
     }
 }
