@@ -359,9 +359,8 @@ namespace EDI837Xmitter
 
                 // Look up whether the greater system is set up to "Review" claims.
                 ListProductParameterFactory productParameterFactory = new ListProductParameterFactory(subContext);
-                // This looks the parameter up by the Reviewed status Uid. Only that parameter's
-                // BoolValue decides the initial status below.
-                ListProductParameter reviewedProductParameter = productParameterFactory.FindObject(SystemGuid.ClaimReportStatusReviewedUid);
+                // Only this parameter's BoolValue decides the initial status below.
+                ListProductParameter reviewedProductParameter = productParameterFactory.FindObject(SystemGuid.ProductParameterInfoResponseReviewed);
 
                 eReportRowsFactory rowsFactory = new eReportRowsFactory(subContext);
                 eReportRows erptrows = rowsFactory.CreateObject();
