@@ -250,8 +250,8 @@ namespace EDI837Xmitter
                     finally
                     {
                         input.Close();
-                        File.Delete(files[iCount]);
                     }
+                    File.Delete(files[iCount]);
                 }
             }
         }
