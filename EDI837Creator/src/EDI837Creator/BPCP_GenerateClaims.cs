@@ -116,7 +116,7 @@ namespace EDI837Creator
             // The transmitter type is resolved by assembly-qualified name at run time, so that
             // assembly must be deployable alongside this one.
             string tempStr = "EDI837Xmitter.XmissionCorepoint, EDI837Xmitter";
-            IGenericEDITransmission xMiss = TypeResolver.CreateInstance<IGenericEDITransmission>(tempStr);
+            IGenericEDITransmission xMiss = TypeResolver.CreateInstance<IGenericEDITransmission>(tempStr, null);
 
             ClaimBatchFactory cbFactory = new ClaimBatchFactory(bpd.Context);
             ClaimBatch cb = cbFactory.FindObject(bpd.BatchProcessUid);
@@ -162,7 +162,7 @@ namespace EDI837Creator
             swTotal.Start();
 
             string tempStr = "EDI837Xmitter.XmissionCorepoint, EDI837Xmitter";
-            IGenericEDITransmission xMiss = TypeResolver.CreateInstance<IGenericEDITransmission>(tempStr);
+            IGenericEDITransmission xMiss = TypeResolver.CreateInstance<IGenericEDITransmission>(tempStr, null);
 
             ClaimBatchFactory cbFactory = new ClaimBatchFactory(bp.Context);
             ClaimBatch cb = cbFactory.FindObject(bp.BatchProcessUid);

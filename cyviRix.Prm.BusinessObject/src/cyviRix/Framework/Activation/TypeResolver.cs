@@ -21,7 +21,7 @@ namespace Framework.Activation
 
         public static object CreateInstance(string typeName, params object[] args)
         {
-            return Activator.CreateInstance(GetTypeWithPartialName(typeName, true), args ?? new object[] { null });
+            return Activator.CreateInstance(GetTypeWithPartialName(typeName, true), args);
         }
 
         public static T CreateInstance<T>(string typeName, params object[] args)
