@@ -340,10 +340,9 @@ namespace cyviRix.Prm.BusinessObject
 		
 		public override DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
 		{
-			// Both DATETIME columns are saved with their time part dropped. A FileDate of 14:35 on
-			// a given day is stored as midnight of that day.
-			if ( propName == "FileDate" ) return DateTimeBehavior.DateOnly;
-			if ( propName == "LastModifiedDate" ) return DateTimeBehavior.DateOnly;
+			// Both DATETIME columns are stored in UTC with their time of day, as their getters read them.
+			if ( propName == "FileDate" ) return DateTimeBehavior.Utc;
+			if ( propName == "LastModifiedDate" ) return DateTimeBehavior.Utc;
 			return DateTimeBehavior.None;
 		}
 
