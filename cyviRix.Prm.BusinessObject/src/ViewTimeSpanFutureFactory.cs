@@ -368,7 +368,7 @@ namespace cyviRix.Prm.BusinessObject
 			{
 				// LastModifiedDate is the only column with a date behaviour; every other column
 				// gets NotUsed.
-				case "LastModifiedDate": return DateTimeBehavior.Local;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}
