@@ -358,7 +358,7 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			switch (propName)
 			{
-				case "LastModifiedDate": return DateTimeBehavior.Local;
+				case "LastModifiedDate": return DateTimeBehavior.Utc;
 				default: return DateTimeBehavior.None;
 			}
 		}
