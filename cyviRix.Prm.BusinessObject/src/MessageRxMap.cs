@@ -67,11 +67,11 @@ namespace cyviRix.Prm.BusinessObject
 		protected override IDictionary GetRelationInfos()
 		{
 			IDictionary relInfos = new Hashtable(3);
-			// For eRxInbound and eRxOutbound the related table is the parent. For Message this
-			// table is the parent, and deletes cascade.
+			// For eRxInbound, eRxOutbound and Message the related table is the parent. Deleting a
+			// Message cascades to this table.
 			relInfos.Add( "eRxInbound", new RelationInfo( this.Factory, typeof(eRxInbound), typeof(MessageRx), "eRxInboundUid", "eRxInboundUid" ));
 			relInfos.Add( "eRxOutbound", new RelationInfo( this.Factory, typeof(eRxOutbound), typeof(MessageRx), "eRxOutboundUid", "eRxOutboundUid" ));
-			relInfos.Add( "Message", new RelationInfo( this.Factory, typeof(MessageRx), typeof(Message), "MessageUid", "MessageUid" , Rule.None, Rule.Cascade));
+			relInfos.Add( "Message", new RelationInfo( this.Factory, typeof(Message), typeof(MessageRx), "MessageUid", "MessageUid" , Rule.None, Rule.Cascade));
 			return relInfos;
 		}
 
@@ -125,14 +125,14 @@ namespace cyviRix.Prm.BusinessObject
 				relation.ChildKeyConstraint.UpdateRule = Rule.None;
 				relation.ChildKeyConstraint.DeleteRule = Rule.None;
 			}
-			// MessageRx is the parent here. Deleting a MessageRx row in the DataSet also deletes
-			// the Message rows that share its key.
-			if (table.DataSet.Relations["MessageRx*Message.MessageUid"] == null
+			// Message is the parent here, as MessageMap names it. Deleting a Message row in the
+			// DataSet also deletes the MessageRx row that shares its key.
+			if (table.DataSet.Relations["Message*MessageRx.MessageUid"] == null
 				&& table.DataSet.Tables.Contains("Message") )
 			{
-				relation = table.DataSet.Relations.Add("MessageRx*Message.MessageUid",
-					table.DataSet.Tables["MessageRx"].Columns["MessageUid"],
-					table.DataSet.Tables["Message"].Columns["MessageUid"]);
+				relation = table.DataSet.Relations.Add("Message*MessageRx.MessageUid",
+					table.DataSet.Tables["Message"].Columns["MessageUid"],
+					table.DataSet.Tables["MessageRx"].Columns["MessageUid"]);
 				relation.ChildKeyConstraint.UpdateRule = Rule.None;
 				relation.ChildKeyConstraint.DeleteRule = Rule.Cascade;
 			}

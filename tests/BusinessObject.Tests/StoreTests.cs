@@ -76,6 +76,19 @@ namespace BusinessObject.Tests
             }
         }
 
+        /// <summary>A message's Rx part is its child: deleting it leaves the message.</summary>
+        [Fact]
+        public void DeletingTheRxPartOfAMessageKeepsTheMessage()
+        {
+            using (var file = new DataFile())
+            using (var ctx = file.Open())
+            {
+                var message = new MessageFactory(ctx).CreateObject(Guid.NewGuid());
+                new MessageRxFactory(ctx).CreateObject(message.MessageUid).Delete();
+                Assert.False(message.IsDeleted || message.IsDetached);
+            }
+        }
+
         [Fact]
         public void SecondBatchWithTakenNameIsGivenSuffixedName()
         {
