@@ -19,10 +19,10 @@ namespace cyviRix.Prm.BusinessObject
 	{
 		#region Attributes
 		/// <summary>
-		/// Each row is keyed by PatientCenterUid alone, not by the pair with UserUid, so one center
-		/// appears once in this view however many users belong to it.
+		/// Each row is keyed by the pair of PatientCenterUid and UserUid, so one center appears once
+		/// for each user that belongs to it.
 		/// </summary>
-		private static readonly string[] pkcolumns = new string[] { "PatientCenterUid" };
+		private static readonly string[] pkcolumns = new string[] { "PatientCenterUid", "UserUid" };
 		/// <summary>
 		/// Columns and attributes list the same names in the same order; HasColumn checks against
 		/// this array only.
@@ -131,7 +131,7 @@ namespace cyviRix.Prm.BusinessObject
 		}
 		public override Neo.Core.IPkInitializer GetPkInitializer()
 		{
-			// New records get a fresh Guid for PatientCenterUid rather than a value supplied by
+			// New records get a fresh Guid for each empty key column rather than a value supplied by
 			// the database.
 			return (new NewGuidPkInitializer());
 		}
@@ -139,19 +139,16 @@ namespace cyviRix.Prm.BusinessObject
 		{
 			DataColumn pkcol;
 			pkcol = table.Columns.Add("PatientCenterUid", typeof(System.Guid));
-			// Unique matches the single-column key declared in pkcolumns; two rows with the same
-			// PatientCenterUid are rejected in the table.
-			pkcol.Unique = true;
 			pkcol.AllowDBNull = true;
-			// UserUid and Name keep the DataColumn default, which accepts null; IsRequired is what
-			// marks them as mandatory.
+			// Name keeps the DataColumn default, which accepts null, and UserUid refuses null once
+			// it is part of the key; IsRequired is what marks them as mandatory.
 			DataColumn idColumn = table.Columns.Add("UserUid", typeof(System.Guid));
 			DataColumn col = table.Columns.Add("Name", typeof(string));
 			col = table.Columns.Add("ExternalId", typeof(string));
 			col.AllowDBNull = true;
 			col = table.Columns.Add("Notes", typeof(string));
 			col.AllowDBNull = true;
-			table.PrimaryKey = new DataColumn[] { table.Columns["PatientCenterUid"] };
+			table.PrimaryKey = new DataColumn[] { table.Columns["PatientCenterUid"], table.Columns["UserUid"] };
 			// Applied after the key is set, so PatientCenterUid still accepts null while it is the
 			// primary key; a new row can exist before the initializer supplies its Guid.
 			table.Columns["PatientCenterUid"].AllowDBNull = true;

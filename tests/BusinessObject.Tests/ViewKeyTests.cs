@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using System.Linq;
+using cyviRix.Prm.BusinessObject;
+using Neo.Core;
+using Xunit;
+
+namespace BusinessObject.Tests
+{
+    /// <summary>Views whose rows the database holds: each row the view answers is loaded as its own object.</summary>
+    public class ViewKeyTests
+    {
+        /// <summary>Writes the rows of a view to the data file (name/value pairs per row), as the database answers them.</summary>
+        private static void Seed<T>(DataFile file, params object[][] rows)
+        {
+            var table = ObjectContext.EntityMapFactory.GetMap(typeof(T)).CreateDataTable();
+            table.PrimaryKey = null;
+            table.Constraints.Clear();
+            foreach (var pairs in rows)
+            {
+                var row = table.NewRow();
+                for (int i = 0; i < pairs.Length; i += 2) row[(string)pairs[i]] = pairs[i + 1];
+                table.Rows.Add(row);
+            }
+            var data = new DataSet("PRM");
+            data.Tables.Add(table);
+            data.WriteXml(file.Path, XmlWriteMode.WriteSchema);
+        }
+
+        [Fact]
+        public void ACenterWithTwoUsersIsListedOnceForEachUser()
+        {
+            using (var file = new DataFile())
+            {
+                Guid center = Guid.NewGuid(), ann = Guid.NewGuid(), bob = Guid.NewGuid();
+                Seed<UserPatientCenter>(file,
+                    new object[] { "PatientCenterUid", center, "UserUid", ann, "Name", "North" },
+                    new object[] { "PatientCenterUid", center, "UserUid", bob, "Name", "North" });
+                using (var ctx = file.Open())
+                {
+                    var rows = ctx.GetObjects<UserPatientCenter>(Qualifier.Format("PatientCenterUid = {0}", center));
+                    Assert.Equal(new[] { ann, bob }.OrderBy(u => u), rows.Select(r => r.UserUid).OrderBy(u => u));
+                }
+            }
+        }
+    }
+}
