@@ -45,10 +45,10 @@ namespace cyviRix.Prm.BusinessObject
 			get { return "ViewFindVideoPatientProvider"; }
 		}
 		/// <summary>
-		/// ProviderUid is the sole key, so two rows with the same provider for different patients
-		/// would collide on it.
+		/// PatientProviderRelationshipUid is the sole key, so the same provider linked to different
+		/// patients gives separate rows.
 		/// </summary>
-		private static readonly string[] pkcolumns = new string[] {"ProviderUid"};
+		private static readonly string[] pkcolumns = new string[] {"PatientProviderRelationshipUid"};
 		public override string[] PrimaryKeyColumns
 		{
 			get { return pkcolumns; }
@@ -142,7 +142,7 @@ namespace cyviRix.Prm.BusinessObject
 		
 		/// <summary>
 		/// Hands out a new-Guid initializer although the type is a view, so a newly created object
-		/// would get a fresh ProviderUid.
+		/// would get a fresh PatientProviderRelationshipUid.
 		/// </summary>
 		public override Neo.Core.IPkInitializer GetPkInitializer()
 		{
@@ -158,10 +158,10 @@ namespace cyviRix.Prm.BusinessObject
 			System.Data.DataColumn col;
 		
 			col = table.Columns.Add("ProviderUid",typeof(System.Guid));
-			col.Unique = true;
 			col.AllowDBNull = true;
 			
 			col = table.Columns.Add("PatientProviderRelationshipUid",typeof(System.Guid));
+			col.Unique = true;
 			
 			col = table.Columns.Add("PatientUid",typeof(System.Guid));
 			
@@ -204,9 +204,9 @@ namespace cyviRix.Prm.BusinessObject
 			
 			
 			// Setting the primary key makes the column non-nullable, so AllowDBNull is set back to
-			// true on the next line to keep rows with a null ProviderUid loadable.
-			table.PrimaryKey = new System.Data.DataColumn[] { table.Columns["ProviderUid"]};
-			table.Columns["ProviderUid"].AllowDBNull = true;
+			// true on the next line to keep rows with a null PatientProviderRelationshipUid loadable.
+			table.PrimaryKey = new System.Data.DataColumn[] { table.Columns["PatientProviderRelationshipUid"]};
+			table.Columns["PatientProviderRelationshipUid"].AllowDBNull = true;
 			
 		}
 

@@ -139,8 +139,8 @@ namespace cyviRix.Prm.BusinessObject
         }
 
         /// <summary>
-        /// ProviderUid is not tested, though the factory treats it as the lookup key; a row counts
-        /// as complete with only the relationship, patient and last name present.
+        /// ProviderUid is not tested; a row counts as complete with only the relationship (the
+        /// factory's lookup key), patient and last name present.
         /// </summary>
         public override bool IsComplete
         {
@@ -275,20 +275,20 @@ namespace cyviRix.Prm.BusinessObject
     #region Access Methods
 
     /// <summary>
-    /// Searches and reloads the matched records for ViewFindVideoPatientProvider based on Unique Index ProviderUid
+    /// Searches and reloads the matched records for ViewFindVideoPatientProvider based on Unique Index PatientProviderRelationshipUid
     /// </summary>
-    ///<param name="arg0">column ProviderUid value</param>
+    ///<param name="arg0">column PatientProviderRelationshipUid value</param>
     /// <returns> instance ViewFindVideoPatientProvider </returns>
     public ViewFindVideoPatientProvider ReplaceObject(Guid arg0)
     {
-      // Reloads by ProviderUid from the database, replacing any cached row.
+      // Reloads by PatientProviderRelationshipUid from the database, replacing any cached row.
       return ReloadObject(arg0);
     }
   
     /// <summary>
-    /// Searches and returns the matched records for ViewFindVideoPatientProvider based on Unique Index ProviderUid
+    /// Searches and returns the matched records for ViewFindVideoPatientProvider based on Unique Index PatientProviderRelationshipUid
     /// </summary>
-    ///<param name="arg0">column ProviderUid value</param>
+    ///<param name="arg0">column PatientProviderRelationshipUid value</param>
     /// <returns> instance ViewFindVideoPatientProvider </returns>
     public ViewFindVideoPatientProvider FindObject(Guid arg0)
     {

@@ -43,5 +43,22 @@ namespace BusinessObject.Tests
                 }
             }
         }
+
+        [Fact]
+        public void AProviderOfTwoPatientsIsFoundForEachPatient()
+        {
+            using (var file = new DataFile())
+            {
+                Guid provider = Guid.NewGuid(), first = Guid.NewGuid(), second = Guid.NewGuid();
+                Seed<ViewFindVideoPatientProvider>(file,
+                    new object[] { "ProviderUid", provider, "PatientProviderRelationshipUid", Guid.NewGuid(), "PatientUid", first, "LastName", "Grey" },
+                    new object[] { "ProviderUid", provider, "PatientProviderRelationshipUid", Guid.NewGuid(), "PatientUid", second, "LastName", "Grey" });
+                using (var ctx = file.Open())
+                {
+                    var rows = new ViewFindVideoPatientProviderFactory(ctx).Find("ProviderUid = {0}", provider);
+                    Assert.Equal(new[] { first, second }.OrderBy(u => u), rows.Select(r => r.PatientUid).OrderBy(u => u));
+                }
+            }
+        }
     }
 }
