@@ -14,21 +14,21 @@ namespace cyviRix.Prm.BusinessObject
 			: base( context )  { }
 
 		/// <summary>
-		/// Reloads by a single Guid key, which is passed as the sole key value.
+		/// Reloads by the four key values, in the order of the map's key columns.
 		/// </summary>
-		public ViewPatientProviders ReplaceObject(System.Guid arg0)
+		public ViewPatientProviders ReplaceObject(System.Guid arg0, string arg1, string arg2, string arg3)
 		{
-			return base.ReloadObject(new object[] { arg0 });
+			return base.ReloadObject(new object[] { arg0, arg1, arg2, arg3 });
 		}
 
 		#region FindObject
         /// <summary>
-        /// Looks up using one Guid as the whole key. The view lists several providers per patient,
-        /// so this key is not necessarily unique.
+        /// Looks up by the patient, last name, first name and role, the whole key; the view lists
+        /// several providers per patient.
         /// </summary>
-        public ViewPatientProviders FindObject(System.Guid arg0)
+        public ViewPatientProviders FindObject(System.Guid arg0, string arg1, string arg2, string arg3)
 		{
-			return (ViewPatientProviders)base.FindObject(new object[] { arg0 });
+			return (ViewPatientProviders)base.FindObject(new object[] { arg0, arg1, arg2, arg3 });
 		}
 		#endregion
 

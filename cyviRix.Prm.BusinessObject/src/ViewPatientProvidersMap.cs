@@ -13,8 +13,8 @@ using Neo.Framework;
 namespace cyviRix.Prm.BusinessObject
 {
 	/// <summary>
-	/// Neo map for the read-only ViewPatientProviders view, keyed by PatientUid alone; because that
-	/// column is unique, only one provider row per patient can be held in a context.
+	/// Neo map for the read-only ViewPatientProviders view, keyed by all four of its columns, so
+	/// each provider row of a patient is held in a context.
 	/// </summary>
 	[ExcludeFromCodeCoverage]
 	public class ViewPatientProvidersMap : EntityMap
@@ -50,10 +50,10 @@ namespace cyviRix.Prm.BusinessObject
 		}
 
 		// Primary Keys
-		private static readonly string[] pkcolumns = new string[]{"PatientUid"};
+		private static readonly string[] pkcolumns = new string[]{"PatientUid","LastName","FristName","Role"};
 		/// <summary>
-		/// The single key column must match the one flagged unique in WriteBasicSchema, or
-		/// DataTable merges will reject rows.
+		/// The key columns must match the primary key set in WriteBasicSchema, or DataTable merges
+		/// will reject rows.
 		/// </summary>
 		public override string[] PrimaryKeyColumns
 		{
@@ -185,17 +185,14 @@ namespace cyviRix.Prm.BusinessObject
 			// Schema
 			// column: PatientUid
 			DataColumn column = table.Columns.Add("PatientUid", typeof(System.Guid));
-			// A second row with the same PatientUid raises a ConstraintException when it is added
-			// to the table.
-			column.Unique = true;
 
 			// column: LastName
 			column = table.Columns.Add("LastName", typeof(System.String));
 
 			// column: FristName
 			column = table.Columns.Add("FristName", typeof(System.String));
-			// FristName and Role may be null, matching IsRequired; LastName keeps the DataColumn
-			// default, which also allows nulls.
+			// FristName and Role may be null, matching IsRequired; LastName, a key column, refuses
+			// nulls once the key is set.
 			column.AllowDBNull = true;
 
 			// column: Role
@@ -203,7 +200,10 @@ namespace cyviRix.Prm.BusinessObject
 			column.AllowDBNull = true;
 			
 			// Set Primary Key			
-			table.PrimaryKey = new DataColumn[]{table.Columns["PatientUid"]};
+			table.PrimaryKey = new DataColumn[]{table.Columns["PatientUid"],table.Columns["LastName"],table.Columns["FristName"],table.Columns["Role"]};
+			// The key makes its columns refuse nulls, so FristName and Role take them again here.
+			table.Columns["FristName"].AllowDBNull = true;
+			table.Columns["Role"].AllowDBNull = true;
 		}
 
 		/// <summary>

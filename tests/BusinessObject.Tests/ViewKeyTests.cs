@@ -60,5 +60,24 @@ namespace BusinessObject.Tests
                 }
             }
         }
+
+        [Fact]
+        public void EachProviderOfAPatientIsListed()
+        {
+            using (var file = new DataFile())
+            {
+                Guid patient = Guid.NewGuid();
+                Seed<ViewPatientProviders>(file,
+                    new object[] { "PatientUid", patient, "LastName", "Grey", "FristName", "Ann", "Role", "Primary care" },
+                    new object[] { "PatientUid", patient, "LastName", "Stone", "FristName", "Bob", "Role", "Referring" });
+                using (var ctx = file.Open())
+                {
+                    var rows = new ViewPatientProvidersFactory(ctx).Find("PatientUid = {0}", patient);
+                    Assert.Equal(new[] { "Grey", "Stone" }, rows.Select(r => r.LastName).OrderBy(n => n));
+                }
+            }
+        }
+
+        /// <summary>As AccountPeriod and AccountInsurance look up the superbills of an account among the person's rows.</summary>
     }
 }
