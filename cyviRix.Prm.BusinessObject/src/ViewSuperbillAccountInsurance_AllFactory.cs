@@ -20,19 +20,19 @@ namespace cyviRix.Prm.BusinessObject
 		/// <summary>
 		/// Re-reads the row for this key from the database, replacing the copy held in the context.
 		/// </summary>
-		public ViewSuperbillAccountInsurance_All ReplaceObject(System.Guid arg0)
+		public ViewSuperbillAccountInsurance_All ReplaceObject(System.Guid arg0, System.Guid arg1, System.Guid arg2, Int32 arg3)
 		{
-			return ReloadObject(new object[] { arg0 });
+			return ReloadObject(new object[] { arg0, arg1, arg2, arg3 });
 		}
 		
 		/// <summary>
 		/// Used to search for the object by its primary key
 		/// </summary>
-		/// <param name="arg0">The primary key value</param>
+		/// <param name="arg0">The primary key values: superbill, account, account period and display order</param>
 		/// <returns>The associated object or null</returns>		
-		public ViewSuperbillAccountInsurance_All FindObject(System.Guid arg0)
+		public ViewSuperbillAccountInsurance_All FindObject(System.Guid arg0, System.Guid arg1, System.Guid arg2, Int32 arg3)
 		{
-			return base.FindObject(new object[] { arg0 });
+			return base.FindObject(new object[] { arg0, arg1, arg2, arg3 });
 		}
 
 		/// <summary>

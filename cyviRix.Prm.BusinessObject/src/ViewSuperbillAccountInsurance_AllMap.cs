@@ -41,10 +41,10 @@ namespace cyviRix.Prm.BusinessObject
 		public override string TableName { get { return "ViewSuperbillAccountInsurance_All"; } }
 		
 		/// <summary>
-		/// With SuperbillUid as the only key, at most one row per superbill can be held in a table
-		/// built from this map.
+		/// Four columns form the key, as in ViewSuperbillAccountInsurance, so one superbill can list
+		/// several coverages, told apart by account, period and display order.
 		/// </summary>
-		private static readonly string[] pkcolumns = { "SuperbillUid" };
+		private static readonly string[] pkcolumns = { "SuperbillUid", "AccountUid", "AccountPeriodUid", "DisplayOrder" };
 		public override string[] PrimaryKeyColumns { get { return pkcolumns; } }
 		
 		public override string[] Columns { get { return columns; } }
@@ -107,7 +107,7 @@ namespace cyviRix.Prm.BusinessObject
 		#region IEntityMap Members
 
 		/// <summary>
-		/// Supplies a new Guid initializer for the single SuperbillUid key.
+		/// Supplies a new Guid initializer even though this view's key also has non-Guid parts.
 		/// </summary>
 		public override IPkInitializer GetPkInitializer()
 		{
@@ -119,9 +119,6 @@ namespace cyviRix.Prm.BusinessObject
 			System.Data.DataColumn cola;
 			
 			cola = table.Columns.Add("SuperbillUid", typeof(System.Guid));
-			// The Unique constraint and the primary key on SuperbillUid each reject a second row
-			// with the same superbill.
-			cola.Unique = true;
       cola = table.Columns.Add("ExternalID", typeof(string));
       cola.AllowDBNull = true;
 			cola = table.Columns.Add("AccountUid", typeof(System.Guid));
@@ -134,8 +131,6 @@ namespace cyviRix.Prm.BusinessObject
       cola.AllowDBNull = true;
 			cola = table.Columns.Add("AccountInsuranceUid", typeof(System.Guid));
       cola.AllowDBNull = true;
-			// DisplayOrder is not part of this key, so the AllowDBNull setting here holds with no
-			// later reset.
 			cola = table.Columns.Add("DisplayOrder", typeof(System.Int32));
       cola.AllowDBNull = true;
 			cola = table.Columns.Add("InsurancePlanName", typeof(string));
@@ -147,8 +142,10 @@ namespace cyviRix.Prm.BusinessObject
 			cola = table.Columns.Add("SuperbillServiceDateStart", typeof(System.DateTime));
 			cola = table.Columns.Add("SuperbillServiceDateEnd", typeof(System.DateTime));
 			cola = table.Columns.Add("PersonUid", typeof(System.Guid));
-			// Setting the key makes SuperbillUid refuse nulls, matching IsRequired.
-			table.PrimaryKey = new DataColumn[] { table.Columns["SuperbillUid"] };
+			// Setting the key makes its columns refuse nulls, so DisplayOrder must be reopened to
+			// nulls on the next line.
+			table.PrimaryKey = new DataColumn[] { table.Columns["SuperbillUid"], table.Columns["AccountUid"], table.Columns["AccountPeriodUid"], table.Columns["DisplayOrder"] };
+			table.Columns["DisplayOrder"].AllowDBNull = true;
 		}
 		#endregion
 		

@@ -79,5 +79,23 @@ namespace BusinessObject.Tests
         }
 
         /// <summary>As AccountPeriod and AccountInsurance look up the superbills of an account among the person's rows.</summary>
+        [Fact]
+        public void ASuperbillIsFoundUnderEachAccountThatInsuresIt()
+        {
+            using (var file = new DataFile())
+            {
+                Guid person = Guid.NewGuid(), superbill = Guid.NewGuid(), primary = Guid.NewGuid(), secondary = Guid.NewGuid();
+                var day = new DateTime(2024, 3, 1);
+                Seed<ViewSuperbillAccountInsurance_All>(file,
+                    new object[] { "SuperbillUid", superbill, "AccountUid", primary, "AccountPeriodUid", Guid.NewGuid(), "DisplayOrder", 1, "PersonUid", person, "SuperbillServiceDateStart", day, "SuperbillServiceDateEnd", day },
+                    new object[] { "SuperbillUid", superbill, "AccountUid", secondary, "AccountPeriodUid", Guid.NewGuid(), "DisplayOrder", 2, "PersonUid", person, "SuperbillServiceDateStart", day, "SuperbillServiceDateEnd", day });
+                using (var ctx = file.Open())
+                {
+                    var rows = new ViewSuperbillAccountInsurance_AllFactory(ctx).Find("PersonUid = {0}", person);
+                    Assert.Equal(new[] { superbill }, rows.Find("AccountUid = {0}", primary).Select(r => r.SuperbillUid));
+                    Assert.Equal(new[] { superbill }, rows.Find("AccountUid = {0}", secondary).Select(r => r.SuperbillUid));
+                }
+            }
+        }
     }
 }
