@@ -56,11 +56,11 @@ namespace cyviRix.Prm.BusinessObject
     }
 
     /// <summary>
-    /// The view is keyed on the PromiseAmount money column, so FindObject and ReplaceObject look a
-    /// row up by an amount. A second row with the same amount cannot be held under a separate key
-    /// in one context, and a DataTable built from this map rejects it.
+    /// The view is keyed on SuperbillUid, as ViewSuperbillFullInsurance and ViewSuperbillPromise
+    /// are, so FindObject and ReplaceObject look a row up by its superbill, and rows with the same
+    /// amount are held apart.
     /// </summary>
-    private static readonly string[] pkcolumns = new string[] {"PromiseAmount"};
+    private static readonly string[] pkcolumns = new string[] {"SuperbillUid"};
     public override string[] PrimaryKeyColumns
     {
       get { return pkcolumns; }
@@ -135,8 +135,7 @@ namespace cyviRix.Prm.BusinessObject
     /// </summary>
     public override IPkInitializer GetPkInitializer()
     {
-      // The initializer is a Guid initializer while the only key column is a decimal. Any code
-      // path that asks this map for a new key gets a value of a different type from PromiseAmount.
+      // The initializer is a Guid initializer, matching the Guid key column SuperbillUid.
       return new NewGuidPkInitializer();
     }
 
@@ -957,14 +956,12 @@ namespace cyviRix.Prm.BusinessObject
       // are exactly the ones IsRequired reports as true; the default itself still permits DBNull.
       DataColumn column;
       column = table.Columns.Add(@"PromiseAmount", typeof(System.Decimal));
-      // Unique mirrors the single-column primary key set at the end of this method. Loading two
-      // rows with equal PromiseAmount, for example two promises of 150.00, raises a
-      // ConstraintException when the second row is added.
-      column.Unique = true;
       column = table.Columns.Add(@"PaymentAmount", typeof(System.Decimal));
       column = table.Columns.Add(@"InsurancePromiseUid", typeof(System.Guid));
       column.AllowDBNull = true;
       column = table.Columns.Add(@"SuperbillUid", typeof(System.Guid));
+      // Unique mirrors the single-column primary key set at the end of this method.
+      column.Unique = true;
       column = table.Columns.Add(@"ExternalID", typeof(System.String));
       column.AllowDBNull = true;
       column = table.Columns.Add(@"PatientUid", typeof(System.Guid));
@@ -1075,11 +1072,11 @@ namespace cyviRix.Prm.BusinessObject
       column = table.Columns.Add(@"SuperbillProcedureCount", typeof(System.Int32));
       column.AllowDBNull = true;
       // The primary key is set after every column is added because it refers to the column object
-      // by name. Moving this above the Add call for PromiseAmount would index a column that does
+      // by name. Moving this above the Add call for SuperbillUid would index a column that does
       // not exist yet.
       table.PrimaryKey = new DataColumn[]
       {
-        table.Columns[@"PromiseAmount"],
+        table.Columns[@"SuperbillUid"],
       };
     }
 
@@ -1221,10 +1218,9 @@ namespace cyviRix.Prm.BusinessObject
     /// <summary>
     /// Re-loads the object's state from the database with the values passed.
     /// </summary>
-    public ViewSuperbillFullInsurancePromise ReplaceObject(decimal arg0)
+    public ViewSuperbillFullInsurancePromise ReplaceObject(Guid arg0)
     {
-      // The argument is the PromiseAmount key value, so the row that gets reloaded is whichever
-      // one has that amount.
+      // The argument is the SuperbillUid key value, so the row of that superbill is reloaded.
       return ReloadObject(arg0);
     }
 
@@ -1234,10 +1230,10 @@ namespace cyviRix.Prm.BusinessObject
     /// <remarks>
     /// If the object is not found it returns null.
     /// </remarks>
-    public ViewSuperbillFullInsurancePromise FindObject(decimal arg0)
+    public ViewSuperbillFullInsurancePromise FindObject(Guid arg0)
     {
       // The key is wrapped in a one-element array, matching the single entry in the primary key
-      // column list. It returns null when no row has that amount.
+      // column list. It returns null when no row has that superbill.
       return base.FindObject(new object[] {arg0});
     }
 

@@ -97,5 +97,22 @@ namespace BusinessObject.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TwoSuperbillsPromisedTheSameAmountAreBothListed()
+        {
+            using (var file = new DataFile())
+            {
+                Guid center = Guid.NewGuid(), first = Guid.NewGuid(), second = Guid.NewGuid();
+                Seed<ViewSuperbillFullInsurancePromise>(file,
+                    new object[] { "SuperbillUid", first, "PromiseAmount", 150m, "PaymentAmount", 0m, "FinancialCenterUid", center },
+                    new object[] { "SuperbillUid", second, "PromiseAmount", 150m, "PaymentAmount", 0m, "FinancialCenterUid", center });
+                using (var ctx = file.Open())
+                {
+                    var rows = new ViewSuperbillFullInsurancePromiseFactory(ctx).Find("FinancialCenterUid = {0}", center);
+                    Assert.Equal(new[] { first, second }.OrderBy(u => u), rows.Select(r => r.SuperbillUid).OrderBy(u => u));
+                }
+            }
+        }
     }
 }
