@@ -54,8 +54,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Amendments
 
 			if (type == AmendmentTypeEnum.Addendum || type == AmendmentTypeEnum.Current || type == AmendmentTypeEnum.HistoricalWithELVerification)
 			{
-				// When the amendment does not parse, the data is returned wrapped but otherwise
-				// unchanged.
+				// When the amendment does not parse, the data is returned unchanged.
 				if (amendmentDataXml.HasChildNodes)
 				{
 					XmlElement current = (XmlElement)existingDataXml.FirstChild.FirstChild;
@@ -85,7 +84,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.Amendments
 					}
 				}
 
-				result = existingDataXml.OuterXml;
+				result = existingDataXml.HasChildNodes ? existingDataXml.OuterXml : existingData ?? string.Empty;
 			}
 
 			return result;
