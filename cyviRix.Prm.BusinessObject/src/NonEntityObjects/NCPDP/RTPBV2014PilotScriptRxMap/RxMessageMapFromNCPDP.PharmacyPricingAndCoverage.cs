@@ -74,7 +74,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
         /// Wraps the single pricing block in a one-element array; returns null instead of an empty
         /// array when there is nothing to map.
         /// </summary>
-        static RxRTPBPharmacyResponse.RxPricingAndCoverage[] RxMapMulti(RTPBV2014PilotScript.PricingCoverageFactors ss, RTPBV2014PilotScript.PharmacyType1 pharmacyType)
+        static RxRTPBPharmacyResponse.RxPricingAndCoverage[] RxMapMulti(RTPBV2014PilotScript.PricingCoverageFactors ss, RTPBV2014PilotScript.PharmacyType1? pharmacyType)
         {
             if(ss == null)
             {
@@ -95,7 +95,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
         /// Builds one pricing and coverage entry, with the pharmacy type supplying the indicator.
         /// Drug use evaluation is always left null here.
         /// </summary>
-        static RxRTPBPharmacyResponse.RxPricingAndCoverage RxMap(RTPBV2014PilotScript.PricingCoverageFactors ss, RTPBV2014PilotScript.PharmacyType1 pharmacyType)
+        static RxRTPBPharmacyResponse.RxPricingAndCoverage RxMap(RTPBV2014PilotScript.PricingCoverageFactors ss, RTPBV2014PilotScript.PharmacyType1? pharmacyType)
         {
             if(ss == null)
             {
@@ -123,9 +123,9 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
 
         /// <summary>
         /// Gives a one-letter indicator per pharmacy type: Retail "R", Mail "M", 90-day-at-retail
-        /// "L", Specialty "S". Any other member comes through as its name.
+        /// "L", Specialty "S". Any other member comes through as its name; no type gives null.
         /// </summary>
-        static string RxMapIndicator(RTPBV2014PilotScript.PharmacyType1 pharmacyType)
+        static string RxMapIndicator(RTPBV2014PilotScript.PharmacyType1? pharmacyType)
         {
             switch(pharmacyType)
             {
@@ -138,7 +138,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
                 case RTPBV2014PilotScript.PharmacyType1.Specialty:
                     return "S";
                 default:
-                    return pharmacyType.ToString();
+                    return pharmacyType?.ToString();
             }
         }
 

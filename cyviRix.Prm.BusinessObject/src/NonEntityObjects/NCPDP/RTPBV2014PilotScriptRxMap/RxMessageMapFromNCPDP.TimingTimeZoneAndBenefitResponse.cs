@@ -319,7 +319,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
             return new RxMedication.RxRTPBPharmacyResponse
             {
                 Pharmacy = RxMap(ss.Pharmacy),
-                PricingAndCoverage = RxMapMulti(ss.PricingCoverage, ss.Pharmacy.PharmacyType)
+                PricingAndCoverage = RxMapMulti(ss.PricingCoverage, ss.Pharmacy?.PharmacyType)
             };
         }
         private static RxMedication.RxRTPBPharmacyResponse[] RxMap(SourcePRM.BenefitResponslanleRiationRequestedInformationAlternativlanleRiationInformationPatientSpecificPricingCoverages[] ss)
@@ -335,7 +335,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.RTPBV2014PilotScript
             return new RxMedication.RxRTPBPharmacyResponse
             {
                 Pharmacy = RxMap(ss.Pharmacy),
-                PricingAndCoverage = RxMapMulti(ss.PricingCoverage, ss.Pharmacy.PharmacyType)
+                PricingAndCoverage = RxMapMulti(ss.PricingCoverage, ss.Pharmacy?.PharmacyType)
             };
         }
         private static RxPharmacy RxMap(SourcePRM.OptionalPharmacy2 ss)
