@@ -168,5 +168,17 @@ namespace BusinessObject.Tests
             Assert.True(coverages[1].HasCoverage);
             Assert.Equal(new[] { "LTC" }, coverages[0].EligibilityNodeList.Select(coverages[0].EligibilityNode_ServiceType));
         }
+
+        // Two cancel messages compared side by side, the second without a patient: it gets an empty cell.
+        [Fact]
+        public void ACancelMessageWithoutAPatientComparesWithAnEmptyPatientCell()
+        {
+            var withPatient = new RxMessage<CancelRx> { Body = new CancelRx { Patient = new RxPatient { DateOfBirth = new Neo.Core.NeoDate(1980, 5, 17) } } };
+            var withoutPatient = new RxMessage<CancelRx> { Body = new CancelRx() };
+
+            var rows = RxMessageCompare<CancelRx>.MapToRxMessageCompare(new System.Collections.Generic.List<RxMessage<CancelRx>> { withPatient, withoutPatient });
+
+            Assert.Equal(new[] { "05/17/1980", null }, rows.Single(r => r.Section == "Patient" && r.Caption == "DateOfBirth").Value);
+        }
     }
 }

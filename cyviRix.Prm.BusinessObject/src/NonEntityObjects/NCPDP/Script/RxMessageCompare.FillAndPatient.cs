@@ -242,7 +242,7 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                 return list;
             }
 
-            if (x.Exists(t => t.DateOfBirth.HasValue))
+            if (x.Exists(t => t?.DateOfBirth != null))
             {
                 list.Add(new RxMessageCompareDto
                 {
@@ -262,14 +262,14 @@ namespace cyviRix.Prm.BusinessObject.NonEntityObjects.NCPDP.Script
                     Value = x.Select(t => RxMessageCodes.HospiceIndicator(t?.HospiceIndicator)).ToArray()
                 });
             }
-            if (x.Exists(t => t.PregnancyIndicator == true))
+            if (x.Exists(t => t?.PregnancyIndicator == true))
             {
                 list.Add(new RxMessageCompareDto
                 {
                     Section = section,
                     Number = number,
                     Caption = "PregnancyIndicator",
-                    Value = x.Select(t => t.PregnancyIndicator.ToString()).ToArray()
+                    Value = x.Select(t => t?.PregnancyIndicator.ToString()).ToArray()
                 });
             }
             if (x.Exists(t => !string.IsNullOrEmpty(t?.GestationalAge)))
