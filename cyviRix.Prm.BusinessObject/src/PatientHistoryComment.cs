@@ -18,7 +18,7 @@ namespace cyviRix.Prm.BusinessObject
         /// <summary>
         /// Get or Set Comment, when set Comment, also set CommentHTML
         /// </summary>
-        public new string Comment
+        public override string Comment
         {
             get
             {
@@ -35,7 +35,7 @@ namespace cyviRix.Prm.BusinessObject
         /// <summary>
         /// Get or Set CommentHTML, when set commenthtml, also set Comment
         /// </summary>
-        public new string CommentHTML
+        public override string CommentHTML
         {
             get
             {
