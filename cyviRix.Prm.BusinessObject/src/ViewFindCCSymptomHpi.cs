@@ -73,7 +73,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public Guid Uid
 		{
-			get { return this.RelCCSystemSymptomUid; }
+			get { return this.RelCCSymptomHpiUid; }
 		}
 
 		public string EffectiveName

@@ -54,7 +54,7 @@ namespace cyviRix.Prm.BusinessObject
 
 		public Guid Uid
 		{
-			get { return this.RelCCSystemSymptomUid; }
+			get { return this.RelCCSymptomHpiCategoryUid; }
 		}
 
 		public string EffectiveName
