@@ -265,7 +265,7 @@ namespace cyviRix.Prm.BusinessObject
             // the parent side.
             relationInfos.Add("Patient", new Neo.Core.Util.RelationInfo(Factory, typeof(ViewFindPatient), typeof(ViewPatientOutboundReferral), "PersonUid", "PatientUid"));
             relationInfos.Add("ReferralTrackingStatus", new Neo.Core.Util.RelationInfo(Factory, typeof(ListReferralTrackingStatus), typeof(ViewPatientOutboundReferral), "ReferralTrackingStatusUid", "ReferralTrackingStatusUid"));
-            relationInfos.Add("ReferredToProvider", new Neo.Core.Util.RelationInfo(Factory, typeof(ViewProvider), typeof(ViewPatientOutboundReferral), "PersonUid", "ReferredToProviderUid"));
+            relationInfos.Add("ReferredToProvider", new Neo.Core.Util.RelationInfo(Factory, typeof(ViewProvider), typeof(ViewPatientOutboundReferral), "PersonUid", "ProviderUid"));
             relationInfos.Add("ServiceSite", new Neo.Core.Util.RelationInfo(Factory, typeof(ListServiceSite), typeof(ViewPatientOutboundReferral), "ServiceSiteUid", "ServiceSiteUid"));
             relationInfos.Add("ReferredByProvider", new Neo.Core.Util.RelationInfo(Factory, typeof(ViewProvider), typeof(ViewPatientOutboundReferral), "PersonUid", "ReferredByProviderUid"));
             relationInfos.Add("ReferToSpecialty", new Neo.Core.Util.RelationInfo(Factory, typeof(ListSpecialty), typeof(ViewPatientOutboundReferral), "SpecialtyUid", "ReferToSpecialtyUid"));
@@ -420,11 +420,11 @@ dc.AllowDBNull = true;
             }
             // ReferredToProvider and ReferredByProvider both point at ViewProvider.PersonUid, so
             // the relation names carry the child column to keep them distinct.
-            if (table.DataSet.Relations["ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid"] == null && table.DataSet.Tables.Contains("ViewProvider")
-                && table.Columns.Contains("ReferredToProviderUid"))
+            if (table.DataSet.Relations["ViewProvider*ViewPatientOutboundReferral.ProviderUid"] == null && table.DataSet.Tables.Contains("ViewProvider")
+                && table.Columns.Contains("ProviderUid"))
             {
-                drel = table.DataSet.Relations.Add("ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid",
-                    table.DataSet.Tables["ViewProvider"].Columns["PersonUid"], table.DataSet.Tables["ViewPatientOutboundReferral"].Columns["ReferredToProviderUid"]);
+                drel = table.DataSet.Relations.Add("ViewProvider*ViewPatientOutboundReferral.ProviderUid",
+                    table.DataSet.Tables["ViewProvider"].Columns["PersonUid"], table.DataSet.Tables["ViewPatientOutboundReferral"].Columns["ProviderUid"]);
                 drel.ChildKeyConstraint.UpdateRule = Rule.None;
                 drel.ChildKeyConstraint.DeleteRule = Rule.None;
             }
@@ -814,10 +814,8 @@ dc.AllowDBNull = true;
 					return new Neo.Core.Util.RelationInfo(Factory, typeof(ViewFindPatient), typeof(ViewPatientOutboundReferral), "PersonUid", "PatientUid");
 				case "ReferralTrackingStatusUid":
 					return new Neo.Core.Util.RelationInfo(Factory, typeof(ListReferralTrackingStatus), typeof(ViewPatientOutboundReferral), "ReferralTrackingStatusUid", "ReferralTrackingStatusUid");
-				// ReferredToProviderUid is not one of the schema columns, so this relation only
-				// resolves if the view supplies that column.
-				case "ReferredToProviderUid":
-					return new Neo.Core.Util.RelationInfo(Factory, typeof(ViewProvider), typeof(ViewPatientOutboundReferral), "PersonUid", "ReferredToProviderUid");
+				case "ProviderUid":
+					return new Neo.Core.Util.RelationInfo(Factory, typeof(ViewProvider), typeof(ViewPatientOutboundReferral), "PersonUid", "ProviderUid");
 				case "ServiceSiteUid":
 					return new Neo.Core.Util.RelationInfo(Factory, typeof(ListServiceSite), typeof(ViewPatientOutboundReferral), "ServiceSiteUid", "ServiceSiteUid");
 				case "ReferredByProviderUid":

@@ -482,21 +482,21 @@ namespace cyviRix.Prm.BusinessObject
         }
     
         /// <summary>
-        /// Resolves the receiving provider from the ReferredToProviderUid column, matched to the
+        /// Resolves the receiving provider from the ProviderUid column, matched to the
         /// provider's PersonUid. A DBNull key gives null.
         /// </summary>
         public virtual ViewProvider ReferredToProvider
         {
             get
             {
-                object lVal = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { return Row[ "ReferredToProviderUid" ]; });
+                object lVal = this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName, () => { return Row[ "ProviderUid" ]; });
                 if( lVal != DBNull.Value )
                     return (ViewProvider)GetRelatedObject( "ViewProvider", lVal );
                 return null;
             }
             set
             {
-                SetRelatedObject( value, "ReferredToProviderUid", "PersonUid" );
+                SetRelatedObject( value, "ProviderUid", "PersonUid" );
             }
         }
     
@@ -509,14 +509,14 @@ namespace cyviRix.Prm.BusinessObject
             {
                 return this.Context.EntityObjectLock.PerformUsingReadLock(emap.TableName,() =>
             {
-                object lVal = Row[ "ReferredToProviderUid" ];
+                object lVal = Row[ "ProviderUid" ];
                 if( lVal != DBNull.Value )
                     return Context.GetObjectFromTable<ViewProvider>( lVal, ObjectContext.LoadRules.Preferred );
                 return null;
             });}
             set
             {
-                SetRelatedObject( value, "ReferredToProviderUid", "PersonUid" );
+                SetRelatedObject( value, "ProviderUid", "PersonUid" );
             }
         }
     

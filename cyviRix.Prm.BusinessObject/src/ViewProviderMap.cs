@@ -147,7 +147,7 @@ namespace cyviRix.Prm.BusinessObject
       IDictionary result = new System.Collections.Hashtable(4);
 
       result.Add("ViewFindWaitingListDetailProvider", new RelationInfo(this.Factory, typeof(ViewProvider), typeof(ViewFindWaitingListDetail), "PersonUid", "ProviderUid", Rule.None, Rule.None));
-      result.Add("ViewPatientOutboundReferralReferredToProvider", new RelationInfo(this.Factory, typeof(ViewProvider), typeof(ViewPatientOutboundReferral), "PersonUid", "ReferredToProviderUid", Rule.None, Rule.None));
+      result.Add("ViewPatientOutboundReferralReferredToProvider", new RelationInfo(this.Factory, typeof(ViewProvider), typeof(ViewPatientOutboundReferral), "PersonUid", "ProviderUid", Rule.None, Rule.None));
       result.Add("ViewPatientOutboundReferralReferredByProvider", new RelationInfo(this.Factory, typeof(ViewProvider), typeof(ViewPatientOutboundReferral), "PersonUid", "ReferredByProviderUid", Rule.None, Rule.None));
       result.Add("ViewActivePatientOutboundReferralProvider", new RelationInfo(this.Factory, typeof(ViewProvider), typeof(ViewActivePatientOutboundReferral), "PersonUid", "ProviderUid", Rule.None, Rule.None));
       return result;
@@ -263,10 +263,10 @@ namespace cyviRix.Prm.BusinessObject
         rel.ChildKeyConstraint.UpdateRule = Rule.None;
         rel.ChildKeyConstraint.DeleteRule = Rule.None;
       }
-      if (table.DataSet.Relations["ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid"] == null && table.DataSet.Tables.Contains("ViewPatientOutboundReferral")
-        && table.DataSet.Tables["ViewPatientOutboundReferral"].Columns.Contains("ReferredToProviderUid"))
+      if (table.DataSet.Relations["ViewProvider*ViewPatientOutboundReferral.ProviderUid"] == null && table.DataSet.Tables.Contains("ViewPatientOutboundReferral")
+        && table.DataSet.Tables["ViewPatientOutboundReferral"].Columns.Contains("ProviderUid"))
       {
-        rel = table.DataSet.Relations.Add("ViewProvider*ViewPatientOutboundReferral.ReferredToProviderUid", table.DataSet.Tables["ViewProvider"].Columns["PersonUid"], table.DataSet.Tables["ViewPatientOutboundReferral"].Columns["ReferredToProviderUid"]);
+        rel = table.DataSet.Relations.Add("ViewProvider*ViewPatientOutboundReferral.ProviderUid", table.DataSet.Tables["ViewProvider"].Columns["PersonUid"], table.DataSet.Tables["ViewPatientOutboundReferral"].Columns["ProviderUid"]);
         rel.ChildKeyConstraint.UpdateRule = Rule.None;
         rel.ChildKeyConstraint.DeleteRule = Rule.None;
       }
