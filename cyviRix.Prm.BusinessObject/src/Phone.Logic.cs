@@ -42,12 +42,24 @@ namespace cyviRix.Prm.BusinessObject {
 			}
 		}
 
+		// Deletes phone instance when PhoneType is empty string
+		public override string PhoneType {
+			get { return base.PhoneType; }
+			set {
+				if(string.IsNullOrEmpty(value)) {
+					Delete();
+				} else {
+					base.PhoneType = value;
+				}
+			}
+		}
+
 		public bool IsComplete => !string.IsNullOrEmpty(PhoneNumber);
 
 		public void SetPhoneType(ListPhoneType phoneType) {
 			if(phoneType == null) {
 				this.PhoneType = null;
-				// Clearing the type deletes this phone through the PhoneTypeUid setter.
+				// Clearing the type deletes this phone through the PhoneType and PhoneTypeUid setters.
 				this.PhoneTypeUid = Guid.Empty;
 				return;
 			}

@@ -1,0 +1,41 @@
+using System;
+using cyviRix.Prm.BusinessObject;
+using Neo.Core;
+using Xunit;
+
+namespace BusinessObject.Tests
+{
+    /// <summary>A patient's phones, care plans and insurance network status saved to the data file, as the screens and jobs do it.</summary>
+    public class PatientRecordTests
+    {
+        /// <summary>A demographics update that clears a phone's type (an empty type Uid) deletes the phone, as the survey editor and import do it.</summary>
+        [Fact]
+        public void ClearingThePhoneTypeDeletesThePhone()
+        {
+            using (var file = new DataFile())
+            {
+                Guid personUid;
+                using (var ctx = file.Open())
+                {
+                    var home = new ListPhoneTypeFactory(ctx).CreateObject();
+                    home.Name = "Home";
+                    var person = new PersonFactory(ctx).CreateObject();
+                    person.LastName = "Doe";
+                    person.Phone1.PhoneNumber = "555-0100";
+                    person.Phone1.SetPhoneType(home);
+                    personUid = person.PersonUid;
+                    ctx.SaveChanges();
+                }
+                using (var ctx = file.Open())
+                {
+                    new PersonFactory(ctx).FindObject(personUid).Phone1.SetPhoneType(ctx, Guid.Empty);
+                    ctx.SaveChanges();
+                }
+                using (var ctx = file.Open())
+                {
+                    Assert.True(new PersonFactory(ctx).FindObject(personUid).Phone1.IsEmpty);
+                }
+            }
+        }
+    }
+}
