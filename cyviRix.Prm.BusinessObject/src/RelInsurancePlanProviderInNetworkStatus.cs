@@ -22,7 +22,7 @@ namespace cyviRix.Prm.BusinessObject
         #region Upper Ring Specific code
                 
         /// <summary>
-        /// Checks, in order: the carrier flag if the plan defers to its carrier, then the plan's
+        /// Checks, in order: the carrier flag if the plan defers to its carrier, else the plan's
         /// NoNetwork flag, then an explicit provider row.
         /// </summary>
         internal static InsurancePlanProviderNetworkStatus GetNetworkStatus(ObjectContext objectContext, Guid providerUid, Guid insurancePlanUid)
@@ -30,20 +30,17 @@ namespace cyviRix.Prm.BusinessObject
             InsurancePlan insurancePlan = new InsurancePlanFactory(objectContext).FindObject(insurancePlanUid);
 
             bool useCarrierNoNetwork = insurancePlan.UseCarrierNoNetwork;
-            // When the plan defers to the carrier, the plan's own flags and link rows are never
-            // consulted.
+            // When the plan defers to the carrier, the carrier's NoNetwork flag stands in for the
+            // plan's own.
             if (useCarrierNoNetwork)
             {
-                // A carrier with NoNetwork false counts every provider as out of network here,
-                // even one with a link row.
-                if(!insurancePlan.InsuranceCarrier.NoNetwork)
-                    return InsurancePlanProviderNetworkStatus.OutOfNetwork;
-
-                return InsurancePlanProviderNetworkStatus.InNetwork;
+                // A carrier without a network treats every provider as in network; a carrier with
+                // one leaves it to the plan's link rows below.
+                if(insurancePlan.InsuranceCarrier.NoNetwork)
+                    return InsurancePlanProviderNetworkStatus.InNetwork;
             }
-            
             // A plan without a network treats every provider as in network.
-            if (insurancePlan.NoNetwork)
+            else if (insurancePlan.NoNetwork)
                 return InsurancePlanProviderNetworkStatus.InNetwork;
 
             // In network only when a link row exists for this provider; no row means out of

@@ -37,5 +37,29 @@ namespace BusinessObject.Tests
                 }
             }
         }
+
+        /// <summary>A plan that takes its payer's network flag, with a payer that has a network, counts a provider mapped to the plan as in network.</summary>
+        [Fact]
+        public void ProviderMappedToAPlanOfAPayerWithANetworkIsInNetwork()
+        {
+            using (var file = new DataFile())
+            using (var ctx = file.Open())
+            {
+                var carrier = new InsuranceCarrierFactory(ctx).CreateObject(Guid.NewGuid());
+                carrier.NoNetwork = false;
+                var plan = new InsurancePlanFactory(ctx).CreateObject(Guid.NewGuid());
+                plan.Name = "Acme PPO";
+                plan.InsuranceCarrier = carrier;
+                plan.UseCarrierNoNetwork = true;
+                var mapped = new ProviderFactory(ctx).CreateObject(Guid.NewGuid());
+                var other = new ProviderFactory(ctx).CreateObject(Guid.NewGuid());
+                var link = new RelInsurancePlanProviderInNetworkStatusFactory(ctx).CreateObject(Guid.NewGuid());
+                link.InsurancePlanUid = plan.InsurancePlanUid;
+                link.ProviderUid = mapped.PersonUid;
+
+                Assert.Equal(InsurancePlanProviderNetworkStatus.InNetwork, plan.GetNetworkStatus(mapped.PersonUid));
+                Assert.Equal(InsurancePlanProviderNetworkStatus.OutOfNetwork, plan.GetNetworkStatus(other.PersonUid));
+            }
+        }
     }
 }
