@@ -14,8 +14,9 @@ namespace cyviRix.Prm.BusinessObject
 	{
 		public				RelCP_CarePlan_CP_GoalBase(DataRow aRow, ObjectContext aContext) : base (aRow, aContext)
 		{
-			// Only new rows get a generated key and a UTC modified date, and only where those are
-			// still DBNull; both writes happen under the table's write lock.
+			// Only new rows get a generated key and a UTC modified date (as yyyy-MM-dd text, which
+			// fits the NCHAR(10) column), and only where those are still DBNull; both writes happen
+			// under the table's write lock.
 			if (this.IsCreated)
 			{
 				Context.EntityObjectLock.PerformUsingWriteLock(emap.TableName, () =>
@@ -27,7 +28,7 @@ namespace cyviRix.Prm.BusinessObject
 
 					if (Row["LastModifiedDate"] == DBNull.Value)
 					{
-						Row["LastModifiedDate"] = DateTime.UtcNow;
+						Row["LastModifiedDate"] = DateTime.UtcNow.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
 					}
 					return;
 				});

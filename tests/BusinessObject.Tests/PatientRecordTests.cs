@@ -38,6 +38,34 @@ namespace BusinessObject.Tests
             }
         }
 
+        /// <summary>A goal added to a care plan is saved with a modified date that fits its NCHAR(10) column.</summary>
+        [Fact]
+        public void GoalLinkedToACarePlanIsSavedWithAModifiedDateThatFitsItsColumn()
+        {
+            using (var file = new DataFile())
+            {
+                Guid linkUid;
+                using (var ctx = file.Open())
+                {
+                    var plan = new ListCP_CarePlanFactory(ctx).CreateObject();
+                    plan.Name = "Diabetes";
+                    var goal = new ListCP_GoalFactory(ctx).CreateObject();
+                    goal.Name = "HbA1c below 7%";
+                    var link = new RelCP_CarePlan_CP_GoalFactory(ctx).CreateObject();
+                    link.CP_CarePlanUid = plan.CP_CarePlanUid;
+                    link.CP_GoalUid = goal.CP_GoalUid;
+                    linkUid = link.RelCP_CarePlan_CP_GoalUid;
+                    ctx.SaveChanges();
+                }
+                using (var ctx = file.Open())
+                {
+                    var saved = new RelCP_CarePlan_CP_GoalFactory(ctx).FindObject(linkUid).LastModifiedDate;
+                    var size = ObjectContext.EntityMapFactory.GetMap(typeof(RelCP_CarePlan_CP_Goal)).GetPropertyMaxSize("LastModifiedDate");
+                    Assert.InRange(saved.Length, 1, size);
+                }
+            }
+        }
+
         /// <summary>A plan that takes its payer's network flag, with a payer that has a network, counts a provider mapped to the plan as in network.</summary>
         [Fact]
         public void ProviderMappedToAPlanOfAPayerWithANetworkIsInNetwork()
