@@ -502,8 +502,8 @@ public class PatientMedicalDeviceHistoryMap : Neo.Framework.EntityMap
       c = table.Columns.Add("InactiveDate", typeof(System.DateTime));
       c.AllowDBNull = true;
       table.Columns.Add("CreatedDateTime", typeof(System.DateTime));
-      // Sequence is a DateTime column, not a number; it is stamped with the current time on
-      // update, as GetPropertyDateTimeBehavior shows.
+      // Sequence is a DateTime column, not a number; a new row starts it at its creation time, and
+      // a save does not stamp it, as GetPropertyDateTimeBehavior shows.
       c = table.Columns.Add("Sequence", typeof(System.DateTime));
       c.AllowDBNull = true;
       c = table.Columns.Add("LastModifiedByUid", typeof(System.Guid));
@@ -652,8 +652,8 @@ public class PatientMedicalDeviceHistoryMap : Neo.Framework.EntityMap
    }
 
    /// <summary>
-   /// These three timestamps are set to the current time whenever the row is saved; all other dates
-   /// are stored as given.
+   /// These three timestamps, like all other dates, report None: a save stores them as given and
+   /// stamps none of them, so the creation time stays as the new row was given it.
    /// </summary>
    public override Neo.Core.DateTimeBehavior GetPropertyDateTimeBehavior(string propName)
    {
